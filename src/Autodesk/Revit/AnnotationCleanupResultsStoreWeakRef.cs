@@ -1,0 +1,80 @@
+namespace Autodesk.Revit
+{
+    #region Namespaces
+    using System;
+    using System.Runtime.InteropServices;
+    using System.Diagnostics.CodeAnalysis;
+    using Autodesk.Revit.Proxy.Attributes;
+    using Autodesk.Revit.Proxy;
+    using Autodesk.Revit.Proxy.Collections;
+    using Autodesk.Revit.Proxy.Exceptions;
+    #endregion
+
+    #region Implementation of AnnotationCleanupResultsStoreWeakRef
+    /// <summary>
+    /// Holds a non-owning link to a native AnnotationCleanupResultsStore; releasing it frees only
+    /// the link handle.
+    /// </summary>
+    internal class AnnotationCleanupResultsStoreWeakRef : IDisposable
+    {
+        #region Fail-safe dispose patterns
+        ~AnnotationCleanupResultsStoreWeakRef()
+        {
+            this.deleteWeakPointer();
+        }
+
+        /// <summary>
+        /// The link and then the native object are validated, so a stale link fails here instead of
+        /// yielding a dangling pointer.
+        /// </summary>
+        internal unsafe AnnotationCleanupResultsStore* getValidPtr()
+        {
+            Module1.validateManagedInstance(this.m_weakPtr);
+            AnnotationCleanupResultsStore* ptr = (AnnotationCleanupResultsStore*)Module1.ManagedObjectLinkstd_map__Node_base_((ProxyLink*)this.m_weakPtr);
+            Module1.validateNativeInstance(ptr);
+            System.GC.KeepAlive(this);
+            return ptr;
+        }
+        
+        /// <summary>
+        /// Clearing the field in finally keeps the handle from being freed twice, even when freeing
+        /// it throws.
+        /// </summary>
+        private unsafe void deleteWeakPointer()
+        {
+            try {
+                if (this.m_weakPtr != null)
+                {
+                    void* v1 = Module1.FreeProxyLinkHandleI(this.m_weakPtr, 1);
+                }
+            }
+            finally {
+                this.m_weakPtr = null;
+            }
+        }
+        /// <summary>
+        /// Both branches free the link handle, since no managed state has to be spared during
+        /// finalization.
+        /// </summary>
+        protected virtual void Dispose([MarshalAsAttribute(UnmanagedType.U1)] bool bDisposing)
+        {
+            if (bDisposing)
+            {
+                this.deleteWeakPointer();
+            }
+            else
+            {
+                this.deleteWeakPointer();
+            }
+        }
+        public void Dispose()
+        {
+            this.Dispose(true);
+            System.GC.SuppressFinalize(this);
+            System.GC.KeepAlive(this);
+        }
+        private unsafe NativeCleanupResultsLink* m_weakPtr;
+        #endregion
+    }
+    #endregion
+}

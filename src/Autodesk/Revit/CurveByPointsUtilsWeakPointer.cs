@@ -1,0 +1,64 @@
+#pragma warning disable 1591
+
+using System;
+using System.Runtime.InteropServices;
+
+namespace Autodesk.Revit
+{
+  /// <summary>
+  /// Weak link to a native CurveByPointsUtils; it never owns the object itself.
+  /// </summary>
+  internal class CurveByPointsUtilsWeakPointer : IDisposable
+  {
+    private unsafe global::CurveByPointsUtilsHandle* m_weakPtr;
+
+    // Finalizer, releases the weak pointer.
+    ~CurveByPointsUtilsWeakPointer()
+    {
+      Dispose(false);
+    }
+
+    /// <summary>
+    /// Validates the managed handle, resolves the link, then validates the resolved native pointer.
+    /// </summary>
+    internal unsafe global::CurveByPointsUtils* getValidPtr()
+    {
+      global::Module1.validateManagedInstance(m_weakPtr);
+      global::CurveByPointsUtils* pResult = (global::CurveByPointsUtils*)global::Module1.uki((global::ProxyLink*)m_weakPtr);
+      global::Module1.validateNativeInstance(pResult);
+      GC.KeepAlive(this);
+      return pResult;
+    }
+
+    /// <summary>
+    /// The handle is nulled in finally, so a second dispose or a failed free cannot free it again.
+    /// </summary>
+    private unsafe void deleteWeakPointer()
+    {
+      try
+      {
+        global::CurveByPointsUtilsHandle* pWeak = m_weakPtr;
+        if (pWeak != null)
+        {
+          global::Module1.FreeProxyLinkHandleC(pWeak, 1u);
+        }
+      }
+      finally
+      {
+        m_weakPtr = null;
+      }
+    }
+
+    protected virtual void Dispose ( [MarshalAs(UnmanagedType.U1)] bool disposing )
+    {
+      deleteWeakPointer();
+    }
+
+    public void Dispose()
+    {
+      Dispose( true );
+      GC.SuppressFinalize( this );
+      GC.KeepAlive( this );
+    }
+  }
+}

@@ -1,0 +1,75 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace Autodesk.Revit
+{
+    /// <summary>
+    /// Holds a native link to a CustomFieldData that it does not own; the link lets the proxy
+    /// detect that the object has been destroyed.
+    /// </summary>
+    internal class CustomFieldDataWeakPointer : IDisposable
+    {
+        private unsafe NativeCustomFieldDataLink* m_weakPtr;
+
+        ~CustomFieldDataWeakPointer()
+        {
+            deleteWeakPointer();
+        }
+
+        /// <summary>
+        /// LinkDestroyCheck yields the target only while it still exists, so a destroyed object
+        /// comes back as null rather than a dangling pointer.
+        /// </summary>
+        internal unsafe CustomFieldData* getValidPtr()
+        {
+            Module1.validateManagedInstance(m_weakPtr);
+            CustomFieldData* nativeObject = (CustomFieldData*)Module1.LinkDestroyCheck((ProxyLink*)m_weakPtr);
+            Module1.validateNativeInstance(nativeObject);
+            GC.KeepAlive(this);
+            return nativeObject;
+        }
+
+        /// <summary>
+        /// The link handle is freed at most once: the field is nulled in finally even if freeing
+        /// throws, so a later Dispose or finalizer skips it.
+        /// </summary>
+        private unsafe void deleteWeakPointer()
+        {
+            try
+            {
+                NativeCustomFieldDataLink* weakPtr = m_weakPtr;
+                if (weakPtr != null)
+                {
+                    void* mem = Module1.FreeProxyLinkHandleB(weakPtr, 1U);
+                }
+            }
+            finally
+            {
+                m_weakPtr = null;
+            }
+        }
+
+        /// <summary>
+        /// Both branches do the same thing because the link is native memory that must be freed
+        /// even from the finalizer.
+        /// </summary>
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            if (disposing)
+            {
+                deleteWeakPointer();
+            }
+            else
+            {
+                deleteWeakPointer();
+            }
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+            GC.KeepAlive(this);
+        }
+    }
+}

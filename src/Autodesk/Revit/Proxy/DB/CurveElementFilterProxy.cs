@@ -1,0 +1,58 @@
+#pragma warning disable 1591
+
+using System;
+using System.Runtime.InteropServices;
+using Autodesk.Revit.Proxy.Exceptions;
+using Autodesk.Revit.Proxy;
+
+namespace Autodesk.Revit.Proxy.DB
+{
+  /// <summary>
+  /// A filter used to select instances of curve elements.
+  /// </summary>
+  internal class CurveElementFilterProxy : ElementSlowFilterProxy
+  {
+    // Releases all the resources and suppresses finalization.
+    private void ReleaseAndSuppressFinalize()
+    {
+      ReleaseUnmanagedResources(true);
+      GC.SuppressFinalize( this );
+    }
+
+    // Internal version of destructor. Can take argument.
+    internal virtual void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing )
+    {
+    }
+
+    /// <summary>
+    /// Releases this filter level first, and the finally block guarantees the slow-filter base is
+    /// disposed.
+    /// </summary>
+    protected override void Dispose ( [MarshalAs(UnmanagedType.U1)] bool disposing )
+    {
+      if (disposing)
+      {
+        try
+        {
+          ReleaseAndSuppressFinalize();
+        }
+        finally
+        {
+          base.Dispose(true);
+        }
+      }
+      else
+      {
+        // The finalizer path also chains to the base class so its native state is released.
+        try
+        {
+          ReleaseUnmanagedResources(false);
+        }
+        finally
+        {
+          base.Dispose(false);
+        }
+      }
+    }
+  }
+}

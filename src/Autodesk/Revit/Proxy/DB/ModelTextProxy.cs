@@ -1,0 +1,15 @@
+using Autodesk.Revit.Proxy.DB;
+using Autodesk.Revit.Proxy.Exceptions;
+namespace Autodesk.Revit.Proxy.DB
+{
+    internal partial class ModelTextProxy : ElementProxy
+    {
+        /// <summary>
+        /// Typed accessor for the native 3D text element behind this proxy.
+        /// </summary>
+        internal unsafe Text3dElem* getNativeObjectAsText3dElem()
+        {
+			return getText3dElem();
+        }
+    }
+}

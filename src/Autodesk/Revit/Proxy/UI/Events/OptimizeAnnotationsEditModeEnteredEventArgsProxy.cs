@@ -1,0 +1,63 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Runtime.InteropServices.ComTypes;
+using Autodesk.Revit.Proxy.ApplicationServices;
+using Autodesk.Revit.Proxy.Attributes;
+using Autodesk.Revit.Proxy.DB;
+using Autodesk.Revit.Proxy.Exceptions;
+using Autodesk.Revit.Proxy.Geometry;
+using Autodesk.Revit.Proxy.Runtime;
+using Autodesk.Revit.Proxy.UI;
+using Autodesk.Revit.DB.Events;
+namespace Autodesk.Revit.Proxy.UI.Events
+{
+    /// <summary>
+    /// Event args wrapper adding no state; release is handled by RevitAPIPreEventArgsProxy.
+    /// </summary>
+    class OptimizeAnnotationsEditModeEnteredEventArgsProxy : Autodesk.Revit.Proxy.DB.Events.RevitAPIPreEventArgsProxy
+    {
+		
+        private void _ReleaseUnmanagedResources()
+        {
+            ReleaseUnmanagedResources(true);
+            GC.SuppressFinalize(this);
+        }
+        private void _ReleaseUnmanagedResources2()
+        {
+            ReleaseUnmanagedResources(false);
+        }
+        internal virtual void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+        }
+		
+        /// <summary>
+        /// Base disposal in finally ensures the base releases its object even if the local step
+        /// throws.
+        /// </summary>
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        {
+            if (A_0)
+            {
+                try
+                {
+                    _ReleaseUnmanagedResources();
+                }
+                finally
+                {
+                    base.Dispose(true);
+                }
+            }
+            else
+            {
+                try
+                {
+                    _ReleaseUnmanagedResources2();
+                }
+                finally
+                {
+                    base.Dispose(false);
+                }
+            }
+        }
+    }
+}

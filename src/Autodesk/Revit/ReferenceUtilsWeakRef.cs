@@ -1,0 +1,64 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace Autodesk.Revit;
+
+/// <summary>
+/// Non-owning link to a native ReferenceUtils object, with validity checked through the link.
+/// </summary>
+internal class ReferenceUtilsWeakRef : IDisposable
+{
+    private unsafe NativeReferenceUtilsLink* m_weakPtr;
+
+    /// <summary>
+    /// The field is cleared in the finally block, so a failed destroy still leaves it null and a
+    /// repeat call does nothing.
+    /// </summary>
+    private unsafe void deleteWeakPointer()
+    {
+        try
+        {
+            NativeReferenceUtilsLink* ptr = this.m_weakPtr;
+            if (ptr != null)
+            {
+                Module1.DestroyReferenceUtilsLink(ptr, 1u);
+            }
+        }
+        finally
+        {
+            this.m_weakPtr = null;
+        }
+    }
+
+    /// <summary>
+    /// Checks the link and then its target; a dead target fails the check instead of returning a
+    /// stale pointer.
+    /// </summary>
+    internal unsafe ReferenceUtils* getValidPtr()
+    {
+        Module1.validateManagedInstance((void*)this.m_weakPtr);
+        ReferenceUtils* ptr = (ReferenceUtils*)Module1.CPPProxyLink_getBackingObject((ProxyLink*)this.m_weakPtr);
+        Module1.validateNativeInstance((void*)ptr);
+        GC.KeepAlive(this);
+        return ptr;
+    }
+
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    {
+        if (A_0)
+        {
+            this.deleteWeakPointer();
+        }
+        else
+        {
+            this.deleteWeakPointer();
+        }
+    }
+
+    public void Dispose()
+    {
+        this.Dispose(true);
+        GC.SuppressFinalize(this);
+        GC.KeepAlive(this);
+    }
+}

@@ -1,0 +1,77 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Runtime.Versioning;
+using System.Runtime.ConstrainedExecution;
+using Autodesk.Revit;
+using Autodesk.Revit.Proxy;
+using Autodesk.Revit.Proxy.Exceptions;
+
+namespace Autodesk.Revit
+{
+    /// <summary>
+    /// Weak link to native schedule heights; it never frees the referenced object.
+    /// </summary>
+    internal class ScheduleHeightsWeakHandle : IDisposable
+    {
+        private unsafe NativeScheduleHeightsLink* m_weakPtr;
+
+        private void ScheduleHeightsWeakHandle_Dispose()
+        {
+            deleteWeakPointer();
+        }
+
+        private void ScheduleHeightsWeakHandle_Finalize()
+        {
+            deleteWeakPointer();
+        }
+
+        /// <summary>
+        /// The link is checked first and the resolved object second.
+        /// </summary>
+        internal unsafe ScheduleHeightsOnSheet* getValidPtr()
+        {
+            Module1.validateManagedInstance(m_weakPtr);
+            ScheduleHeightsOnSheet* result = (ScheduleHeightsOnSheet*)Module1.getProxyLinkObject((ProxyLink*)m_weakPtr);
+            Module1.validateNativeInstance(result);
+            GC.KeepAlive(this);
+            return result;
+        }
+
+        /// <summary>
+        /// Safe to repeat: the field is cleared in finally even if destroying the link throws.
+        /// </summary>
+        private unsafe void deleteWeakPointer()
+        {
+            try
+            {
+                NativeScheduleHeightsLink* ptr = m_weakPtr;
+                if (ptr != null)
+                {
+                    // Destroys only the link, not the schedule heights it points to.
+                    Module1.DestroyScheduleHeightsLink(ptr, 1u);
+                }
+            }
+            finally
+            {
+                m_weakPtr = null;
+            }
+        }
+
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        {
+            if (A_0)
+            {
+                deleteWeakPointer();
+                return;
+            }
+            deleteWeakPointer();
+        }
+
+        public void Dispose()
+        {
+            Dispose(A_0: true);
+            GC.SuppressFinalize(this);
+            GC.KeepAlive(this);
+        }
+    }
+}

@@ -1,0 +1,77 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Runtime.Versioning;
+using System.Runtime.ConstrainedExecution;
+using Autodesk.Revit;
+using Autodesk.Revit.Proxy;
+using Autodesk.Revit.Proxy.Exceptions;
+
+namespace Autodesk.Revit
+{
+    /// <summary>
+    /// Weak link to a native ScheduleSchema; disposal releases only the link.
+    /// </summary>
+    internal class ScheduleSchemaWeakHandle : IDisposable
+    {
+        private unsafe NativeScheduleSchemaLink* m_weakPtr;
+
+        private void ScheduleSchemaWeakHandle_Dispose()
+        {
+            deleteWeakPointer();
+        }
+
+        private void ScheduleSchemaWeakHandle_Finalize()
+        {
+            deleteWeakPointer();
+        }
+
+        /// <summary>
+        /// Both the link and the resolved schema are validated before use.
+        /// </summary>
+        internal unsafe ScheduleSchema* getValidPtr()
+        {
+            Module1.validateManagedInstance(m_weakPtr);
+            ScheduleSchema* result = (ScheduleSchema*)Module1.getProxyLinkObject((ProxyLink*)m_weakPtr);
+            Module1.validateNativeInstance(result);
+            GC.KeepAlive(this);
+            return result;
+        }
+
+        /// <summary>
+        /// The field is nulled in finally so a second call does nothing.
+        /// </summary>
+        private unsafe void deleteWeakPointer()
+        {
+            try
+            {
+                NativeScheduleSchemaLink* ptr = m_weakPtr;
+                if (ptr != null)
+                {
+                    // Releases only the link, not the referenced schema.
+                    Module1.DestroyScheduleSchemaLink(ptr, 1u);
+                }
+            }
+            finally
+            {
+                m_weakPtr = null;
+            }
+        }
+
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        {
+            if (A_0)
+            {
+                deleteWeakPointer();
+                return;
+            }
+            deleteWeakPointer();
+        }
+
+        public void Dispose()
+        {
+            Dispose(A_0: true);
+            GC.SuppressFinalize(this);
+            GC.KeepAlive(this);
+        }
+    }
+}

@@ -1,0 +1,79 @@
+namespace Autodesk.Revit
+{
+    #region Namespaces
+    using System;
+    using System.Runtime.InteropServices;
+    using System.Diagnostics.CodeAnalysis;
+    using Autodesk.Revit.Proxy.Attributes;
+    using Autodesk.Revit.Proxy;
+    using Autodesk.Revit.Proxy.Collections;
+    using Autodesk.Revit.Proxy.Exceptions;
+    #endregion
+
+    #region Implementation of ValidateCurveLoopsOptionsWeakRef
+    /// <summary>
+    /// Holds a non-owning link to a native ValidateCurveLoopsOptions; releasing it frees only the
+    /// link handle.
+    /// </summary>
+    internal class ValidateCurveLoopsOptionsWeakRef : IDisposable
+    {
+        #region Fail-safe dispose patterns
+        ~ValidateCurveLoopsOptionsWeakRef()
+        {
+            this.deleteWeakPointer();
+        }
+
+        /// <summary>
+        /// The link and then the native object are validated, so a stale link fails here rather
+        /// than returning a dangling pointer.
+        /// </summary>
+        internal unsafe ValidateCurveLoopsOptions* getValidPtr()
+        {
+            Module1.validateManagedInstance(this.m_weakPtr);
+            ValidateCurveLoopsOptions* ptr = (ValidateCurveLoopsOptions*)Module1.ManagedObjectLinkstd_map__Node_base_((ProxyLink*)this.m_weakPtr);
+            Module1.validateNativeInstance(ptr);
+            System.GC.KeepAlive(this);
+            return ptr;
+        }
+        
+        /// <summary>
+        /// The field is nulled in finally, so the handle is never freed twice, even if freeing it
+        /// throws.
+        /// </summary>
+        private unsafe void deleteWeakPointer()
+        {
+            try {
+                if (this.m_weakPtr != null)
+                {
+                    void* v1 = Module1.FreeProxyLinkHandleG(this.m_weakPtr, 1);
+                }
+            }
+            finally {
+                this.m_weakPtr = null;
+            }
+        }
+        /// <summary>
+        /// Both branches free the link handle, since no managed object is touched.
+        /// </summary>
+        protected virtual void Dispose([MarshalAsAttribute(UnmanagedType.U1)] bool bDisposing)
+        {
+            if (bDisposing)
+            {
+                this.deleteWeakPointer();
+            }
+            else
+            {
+                this.deleteWeakPointer();
+            }
+        }
+        public void Dispose()
+        {
+            this.Dispose(true);
+            System.GC.SuppressFinalize(this);
+            System.GC.KeepAlive(this);
+        }
+        private unsafe NativeCurveLoopOptionsLink* m_weakPtr;
+        #endregion
+    }
+    #endregion
+}

@@ -1,0 +1,75 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace Autodesk.Revit
+{
+  /// <summary>
+  /// Manages the lifetime of a weak pointer to an API object
+  /// </summary>
+  internal class WeakTrackedHandle : IDisposable
+  {
+    /// <summary>
+    /// Null until set elsewhere; no constructor here assigns it.
+    /// </summary>
+    private unsafe NativeTrackedHandle* m_weakPtr;
+
+    ~WeakTrackedHandle()
+    {
+      // Finalization frees the native handle too, so an undisposed wrapper still releases it.
+      DeleteWeakPointer();
+    }
+
+    /// <summary>
+    /// Implements IDisposable::Dispose for deterministic API object deletion
+    /// </summary>
+    public void Dispose()
+    {
+      Dispose(true);
+      GC.SuppressFinalize(this);
+      GC.KeepAlive(this);
+    }
+
+    /// <summary>
+    /// Virtual dispose method for derived classes
+    /// </summary>
+    /// <param name="disposing">True if explicit (not finalization) dispose</param>
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+    {
+      // Both branches free the handle the same way; it needs no managed state.
+      if (disposing)
+      {
+        DeleteWeakPointer();
+      }
+      else
+      {
+        DeleteWeakPointer();
+      }
+    }
+
+    #region Private Methods
+
+    /// <summary>
+    /// Deletes the weak pointer
+    /// </summary>
+    private unsafe void DeleteWeakPointer()
+    {
+      try
+      {
+        if (null != m_weakPtr)
+        {
+          // Call our API to destroy the weak ptr
+          void* exception = Module1.FreeProxyLinkHandleN(m_weakPtr, 1u);
+        }
+      }
+      finally
+      {
+        // Cleared in finally so a later Dispose or finalizer does not free the handle twice.
+        m_weakPtr = null;
+      }
+    }
+
+
+
+    #endregion
+  }
+}

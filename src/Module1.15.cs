@@ -1,0 +1,1106 @@
+using System;
+using System.Runtime.InteropServices;
+using std;
+using Autodesk.Revit.Proxy.DB;
+using Autodesk.Revit.Proxy.DB.Electrical;
+using Autodesk.Revit.Proxy.DB.Geolocation;
+using Autodesk.Revit.Proxy.DB.Lighting;
+using Autodesk.Revit.Proxy.DB.PointClouds;
+using Autodesk.Revit.Proxy.DB.Structure;
+
+internal partial class Module1
+{
+	/// <summary>
+	/// Bit 0 of A_0 decides whether the 8-byte handle block itself is freed after its link is
+	/// released. With the bit clear, only the link is released and the block stays valid. In both
+	/// cases the same address is returned, so a caller that set bit 0 must not dereference the
+	/// result.
+	/// </summary>
+	internal unsafe static void* FreeProxyLinkHandle(NativeCustomFieldOneRowDataLink* h, [MarshalAs(UnmanagedType.U4)] uint A_0)
+	{
+		uku((ProxyLink*)h);
+		if ((A_0 & 1U) != 0U)
+		{
+			delete((void*)h, 8UL);
+		}
+		return (void*)h;
+	}
+
+	/// <summary>
+	/// Same rule as FreeProxyLinkHandle: the link is always released, and the block is freed only
+	/// when bit 0 of A_0 is set.
+	/// </summary>
+	internal unsafe static void* FreeProxyLinkHandleAlt(NativeCustomFieldPropertiesLink* h, [MarshalAs(UnmanagedType.U4)] uint A_0)
+	{
+		uku((ProxyLink*)h);
+		if ((A_0 & 1U) != 0U)
+		{
+			delete((void*)h, 8UL);
+		}
+		return (void*)h;
+	}
+
+	/// <summary>
+	/// Same release-then-optional-free rule, with bit 0 of A_0 as the switch.
+	/// </summary>
+	internal unsafe static void* FreeProxyLinkHandleB(NativeCustomFieldDataLink* h, [MarshalAs(UnmanagedType.U4)] uint A_0)
+	{
+		uku((ProxyLink*)h);
+		if ((A_0 & 1U) != 0U)
+		{
+			delete((void*)h, 8UL);
+		}
+		return (void*)h;
+	}
+
+	/// <summary>
+	/// Same release-then-optional-free rule, with bit 0 of A_0 as the switch.
+	/// </summary>
+	internal unsafe static void* FreeProxyLinkHandleC(CurveByPointsUtilsHandle* h, [MarshalAs(UnmanagedType.U4)] uint A_0)
+	{
+		uku((ProxyLink*)h);
+		if ((A_0 & 1U) != 0U)
+		{
+			delete((void*)h, 8UL);
+		}
+		return (void*)h;
+	}
+
+	/// <summary>
+	/// Same release-then-optional-free rule, with bit 0 of A_0 as the switch.
+	/// </summary>
+	internal unsafe static void* FreeProxyLinkHandleD(InitialColorHandle* h, [MarshalAs(UnmanagedType.U4)] uint A_0)
+	{
+		uku((ProxyLink*)h);
+		if ((A_0 & 1U) != 0U)
+		{
+			delete((void*)h, 8UL);
+		}
+		return (void*)h;
+	}
+
+	/// <summary>
+	/// Same release-then-optional-free rule, with bit 0 of A_0 as the switch.
+	/// </summary>
+	internal unsafe static void* FreeProxyLinkHandleE(LightShapeHandle* h, [MarshalAs(UnmanagedType.U4)] uint A_0)
+	{
+		uku((ProxyLink*)h);
+		if ((A_0 & 1U) != 0U)
+		{
+			delete((void*)h, 8UL);
+		}
+		return (void*)h;
+	}
+
+	/// <summary>
+	/// Same release-then-optional-free rule, with bit 0 of A_0 as the switch.
+	/// </summary>
+	internal unsafe static void* FreeProxyLinkHandleF(BoundaryValidationHandle* h, [MarshalAs(UnmanagedType.U4)] uint A_0)
+	{
+		uku((ProxyLink*)h);
+		if ((A_0 & 1U) != 0U)
+		{
+			delete((void*)h, 8UL);
+		}
+		return (void*)h;
+	}
+
+	/// <summary>
+	/// Same release-then-optional-free rule, with bit 0 of A_0 as the switch.
+	/// </summary>
+	internal unsafe static void* FreeProxyLinkHandleG(NativeCurveLoopOptionsLink* h, [MarshalAs(UnmanagedType.U4)] uint A_0)
+	{
+		uku((ProxyLink*)h);
+		if ((A_0 & 1U) != 0U)
+		{
+			delete((void*)h, 8UL);
+		}
+		return (void*)h;
+	}
+
+	/// <summary>
+	/// Same release-then-optional-free rule, with bit 0 of A_0 as the switch.
+	/// </summary>
+	internal unsafe static void* FreeProxyLinkHandleH(NativeBoundaryLineLink* h, [MarshalAs(UnmanagedType.U4)] uint A_0)
+	{
+		uku((ProxyLink*)h);
+		if ((A_0 & 1U) != 0U)
+		{
+			delete((void*)h, 8UL);
+		}
+		return (void*)h;
+	}
+
+	/// <summary>
+	/// Same release-then-optional-free rule, with bit 0 of A_0 as the switch.
+	/// </summary>
+	internal unsafe static void* FreeProxyLinkHandleI(NativeCleanupResultsLink* h, [MarshalAs(UnmanagedType.U4)] uint A_0)
+	{
+		uku((ProxyLink*)h);
+		if ((A_0 & 1U) != 0U)
+		{
+			delete((void*)h, 8UL);
+		}
+		return (void*)h;
+	}
+
+	/// <summary>
+	/// Same release-then-optional-free rule, with bit 0 of A_0 as the switch.
+	/// </summary>
+	internal unsafe static void* FreeProxyLinkHandleJ(NativeCleanupOptionsLink* h, [MarshalAs(UnmanagedType.U4)] uint A_0)
+	{
+		uku((ProxyLink*)h);
+		if ((A_0 & 1U) != 0U)
+		{
+			delete((void*)h, 8UL);
+		}
+		return (void*)h;
+	}
+
+	/// <summary>
+	/// Same release-then-optional-free rule, with bit 0 of A_0 as the switch.
+	/// </summary>
+	internal unsafe static void* FreeProxyLinkHandleK(GeometryOptionsWeakHandle* h, [MarshalAs(UnmanagedType.U4)] uint A_0)
+	{
+		uku((ProxyLink*)h);
+		if ((A_0 & 1U) != 0U)
+		{
+			delete((void*)h, 8UL);
+		}
+		return (void*)h;
+	}
+
+	/// <summary>
+	/// The handle is an 8-byte slot holding an owned GLine pointer. The object is torn down only
+	/// when the slot is non-zero, so an empty handle is accepted.
+	/// </summary>
+	internal unsafe static void* FreeLineHandle([In] [Out] GLineHandle* h, [MarshalAs(UnmanagedType.U4)] uint A_0)
+	{
+		GLine* w = (GLine*)(*(long*)h);
+		if (w != null)
+		{
+			// vac runs before uuk; keep this order, because uuk receives the same address after
+			// vac has finished with it.
+			vac(w);
+			uuk((void*)w);
+		}
+		*(long*)h = 0L;
+		// The slot is zeroed before the optional free. A second call on a handle that was not
+		// freed then skips the teardown instead of repeating it on the same object.
+		if ((A_0 & 1U) != 0U)
+		{
+			delete((void*)h, 8UL);
+		}
+		return (void*)h;
+	}
+
+	/// <summary>
+	/// Same owned-slot pattern as FreeLineHandle, for a Pick: a null slot skips teardown, the slot
+	/// is always cleared, and bit 0 of A_0 frees the 8-byte block.
+	/// </summary>
+	internal unsafe static void* FreePickHandle([In] [Out] NativeHandle021* h, [MarshalAs(UnmanagedType.U4)] uint A_0)
+	{
+		Pick* w = (Pick*)(*(long*)h);
+		if (w != null)
+		{
+			vae(w);
+			utt((void*)w);
+		}
+		*(long*)h = 0L;
+		if ((A_0 & 1U) != 0U)
+		{
+			delete((void*)h, 8UL);
+		}
+		return (void*)h;
+	}
+
+	/// <summary>
+	/// Same owned-slot pattern for a CurveLoop: vay runs before uur, the slot is cleared
+	/// afterwards, and bit 0 of A_0 controls freeing the block.
+	/// </summary>
+	internal unsafe static void* FreeCurveLoopHandle([In] [Out] CurveLoopHandle* h, [MarshalAs(UnmanagedType.U4)] uint A_0)
+	{
+		CurveLoop* w = (CurveLoop*)(*(long*)h);
+		if (w != null)
+		{
+			vay(w);
+			uur((void*)w);
+		}
+		*(long*)h = 0L;
+		if ((A_0 & 1U) != 0U)
+		{
+			delete((void*)h, 8UL);
+		}
+		return (void*)h;
+	}
+
+	/// <summary>
+	/// Same release-then-optional-free rule, with bit 0 of A_0 as the switch.
+	/// </summary>
+	internal unsafe static void* FreeProxyLinkHandleL(CallbackWeakHandle* h, [MarshalAs(UnmanagedType.U4)] uint A_0)
+	{
+		uku((ProxyLink*)h);
+		if ((A_0 & 1U) != 0U)
+		{
+			delete((void*)h, 8UL);
+		}
+		return (void*)h;
+	}
+
+	/// <summary>
+	/// Same release-then-optional-free rule, with bit 0 of A_0 as the switch.
+	/// </summary>
+	internal unsafe static void* FreeProxyLinkHandleM(ClientManagerWeakHandle* h, [MarshalAs(UnmanagedType.U4)] uint A_0)
+	{
+		uku((ProxyLink*)h);
+		if ((A_0 & 1U) != 0U)
+		{
+			delete((void*)h, 8UL);
+		}
+		return (void*)h;
+	}
+
+	/// <summary>
+	/// Same release-then-optional-free rule, with bit 0 of A_0 as the switch.
+	/// </summary>
+	internal unsafe static void* FreeProxyLinkHandleN(NativeTrackedHandle* h, [MarshalAs(UnmanagedType.U4)] uint A_0)
+	{
+		uku((ProxyLink*)h);
+		if ((A_0 & 1U) != 0U)
+		{
+			delete((void*)h, 8UL);
+		}
+		return (void*)h;
+	}
+
+	/// <summary>
+	/// Releases only the proxy link and never frees the handle memory; the caller keeps ownership
+	/// of the block.
+	/// </summary>
+	internal unsafe static void ReleaseProxyLinkA(NativeReferenceUtilsLink* h)
+	{
+		uku((ProxyLink*)h);
+	}
+
+	internal unsafe static void ReleaseProxyLinkB(NativeProjectBrowserTabLink* h)
+	{
+		uku((ProxyLink*)h);
+	}
+
+	internal unsafe static void ReleaseProxyLinkC(NativeLightGroupLink* h)
+	{
+		uku((ProxyLink*)h);
+	}
+
+	internal unsafe static void ReleaseProxyLinkD(NativeLightGroupManagerLink* h)
+	{
+		uku((ProxyLink*)h);
+	}
+
+	internal unsafe static void ReleaseProxyLinkE(NativeLightTypeLink* h)
+	{
+		uku((ProxyLink*)h);
+	}
+
+	internal unsafe static void ReleaseProxyLinkF(NativeLightFamilyLink* h)
+	{
+		uku((ProxyLink*)h);
+	}
+
+	internal unsafe static void ReleaseProxyLinkG(NativeAuxHandleR* h)
+	{
+		uku((ProxyLink*)h);
+	}
+
+	internal unsafe static void ReleaseProxyLinkH(NativeAuxHandleQ* h)
+	{
+		uku((ProxyLink*)h);
+	}
+
+	internal unsafe static void ReleaseProxyLinkI(NativeScheduleFieldLink* h)
+	{
+		uku((ProxyLink*)h);
+	}
+
+	internal unsafe static void ReleaseProxyLinkJ(NativeHandleW* h)
+	{
+		uku((ProxyLink*)h);
+	}
+
+	internal unsafe static void ReleaseProxyLinkK(NativeHandleV* h)
+	{
+		uku((ProxyLink*)h);
+	}
+
+	internal unsafe static void ReleaseProxyLinkL(NativeHandleU* h)
+	{
+		uku((ProxyLink*)h);
+	}
+
+	internal unsafe static void ReleaseProxyLinkM(NativeHandleT* h)
+	{
+		uku((ProxyLink*)h);
+	}
+
+	internal unsafe static void ReleaseProxyLinkN(NativeScheduleSchemaLink* h)
+	{
+		uku((ProxyLink*)h);
+	}
+
+	internal unsafe static void ReleaseProxyLinkO(NativeScheduleHeightsLink* h)
+	{
+		uku((ProxyLink*)h);
+	}
+
+	internal unsafe static void ReleaseProxyLinkP(ImageTypeOptionsNative* h)
+	{
+		uku((ProxyLink*)h);
+	}
+
+	/// <summary>
+	/// Non-deleting counterpart of FreeProxyLinkHandle, the same as calling it with bit 0 of A_0
+	/// clear.
+	/// </summary>
+	internal unsafe static void ReleaseCustomFieldOneRowDataLink(NativeCustomFieldOneRowDataLink* h)
+	{
+		uku((ProxyLink*)h);
+	}
+
+	internal unsafe static void ReleaseCustomFieldPropertiesLink(NativeCustomFieldPropertiesLink* h)
+	{
+		uku((ProxyLink*)h);
+	}
+
+	internal unsafe static void ReleaseCustomFieldDataLink(NativeCustomFieldDataLink* h)
+	{
+		uku((ProxyLink*)h);
+	}
+
+	internal unsafe static void ReleaseCurveByPointsUtilsHandle(CurveByPointsUtilsHandle* h)
+	{
+		uku((ProxyLink*)h);
+	}
+
+	internal unsafe static void ReleaseInitialColorHandle(InitialColorHandle* h)
+	{
+		uku((ProxyLink*)h);
+	}
+
+	internal unsafe static void ReleaseLightShapeHandle(LightShapeHandle* h)
+	{
+		uku((ProxyLink*)h);
+	}
+
+	internal unsafe static void ReleaseBoundaryValidationHandle(BoundaryValidationHandle* h)
+	{
+		uku((ProxyLink*)h);
+	}
+
+	internal unsafe static void ReleaseCurveLoopOptionsLink(NativeCurveLoopOptionsLink* h)
+	{
+		uku((ProxyLink*)h);
+	}
+
+	internal unsafe static void ReleaseBoundaryLineLink(NativeBoundaryLineLink* h)
+	{
+		uku((ProxyLink*)h);
+	}
+
+	internal unsafe static void ReleaseCleanupResultsLink(NativeCleanupResultsLink* h)
+	{
+		uku((ProxyLink*)h);
+	}
+
+	internal unsafe static void ReleaseCleanupOptionsLink(NativeCleanupOptionsLink* h)
+	{
+		uku((ProxyLink*)h);
+	}
+
+	internal unsafe static void ReleaseGeometryOptionsWeakHandle(GeometryOptionsWeakHandle* h)
+	{
+		uku((ProxyLink*)h);
+	}
+
+	internal unsafe static void ReleaseCallbackWeakHandle(CallbackWeakHandle* h)
+	{
+		uku((ProxyLink*)h);
+	}
+
+	internal unsafe static void ReleaseClientManagerWeakHandle(ClientManagerWeakHandle* h)
+	{
+		uku((ProxyLink*)h);
+	}
+
+	internal unsafe static void ReleaseTrackedHandle(NativeTrackedHandle* h)
+	{
+		uku((ProxyLink*)h);
+	}
+
+	internal unsafe static void ConvertAdvancedGeolocationLinkInfoToManaged(CgpNativeObject* nativeObj, [In] [Out] ref AdvancedGeolocationLinkInfoProxy managedObj, _api_proxytype_tag_refclass _param1)
+	{
+		FromNativeAdvancedGeolocationLinkInfo(nativeObj, ref managedObj);
+	}
+
+	/// <summary>
+	/// The trailing tag parameters in these converters are never read; they only select which
+	/// overload applies to each proxy kind.
+	/// </summary>
+	internal unsafe static void ConvertAnalyticalAutomationCallbackToNative([In] [Out] ref IAnalyticalAutomationCallbackBase managedObj, IAnalyticalAutomationCallback** nativeObj, [In] [Out] ManagedProxyToNativeParameter convParam, _api_proxytype_tag_interface _param2)
+	{
+		pqa(managedObj, nativeObj, convParam);
+	}
+
+	/// <summary>
+	/// Identity helpers: the pointer comes back unchanged, with no copy and no null check.
+	/// </summary>
+	internal unsafe static ElementId* PassThroughElementId2([In] [Out] ElementId* t)
+	{
+		return t;
+	}
+
+	internal unsafe static bool* PassThroughBool([In] [Out] bool* _Arg)
+	{
+		return _Arg;
+	}
+
+	internal unsafe static void ConvertReferenceToNative([In] [Out] ref ReferenceProxy managedObj, [In] [Out] Pick** nativeObj, [In] [Out] ManagedProxyToNativeParameter convParam, [In] [Out] _api_proxytype_tag_refclass _param3)
+	{
+		ToNativePick(managedObj, nativeObj, convParam);
+	}
+
+	internal unsafe static bool* PassThroughBoolAlt(bool* t)
+	{
+		return t;
+	}
+
+	internal unsafe static void ConvertAnnotationCleanupResultToManaged(AnnotationCleanupResult* nativeObj, [In] [Out] ref AnnotationCleanupResultProxy managedObj, _api_proxytype_tag_refclass _param1)
+	{
+		prx(nativeObj, ref managedObj);
+	}
+
+	internal unsafe static void ConvertFolderItemInfoToManaged(FolderItemInfo* nativeObj, [In] [Out] ref FolderItemInfoProxy managedObj, _api_proxytype_tag_refclass _param1)
+	{
+		ptk(nativeObj, ref managedObj);
+	}
+
+	internal unsafe static double* PassThroughDouble([In] [Out] double* t)
+	{
+		return t;
+	}
+
+	internal unsafe static void ConvertReferenceToManaged(NativeHandle021* nativeObj, [In] [Out] ref ReferenceProxy managedObj, _api_proxytype_tag_refclass _param1)
+	{
+		pqu(nativeObj, ref managedObj);
+	}
+
+	internal unsafe static GCurve* PassThroughGCurve([In] [Out] GCurve* t)
+	{
+		return t;
+	}
+
+	internal unsafe static void ConvertAreaBasedLoadBoundaryLineDataToManaged(AreaBasedLoadBoundaryLineDataAccessorHandle* nativeObj, [In] [Out] ref AreaBasedLoadBoundaryLineDataProxy managedObj, _api_proxytype_tag_refclass _param1)
+	{
+		FromNativeAreaBasedLoadBoundaryLineData(nativeObj, ref managedObj);
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool IsNullHandle(NativeCustomFieldPropertiesHandle* x, void* _param1)
+	{
+		return *(long*)x == 0L;
+	}
+
+	internal unsafe static void ConvertCustomFieldPropertiesToManaged(NativeCustomFieldPropertiesHandle* nativeObj, [In] [Out] ref ICustomFieldPropertiesBase managedObj, _api_proxytype_tag_interface _param2)
+	{
+		// Unlike the owner-tagged converters, this one follows the stored pointer without checking
+		// for zero. Call IsNullHandle first when the slot may be empty.
+		ConvertNativeToCustomFieldProperties((NativeCustomFieldPropertiesHandle*)(*(long*)nativeObj), ref managedObj);
+	}
+
+	internal unsafe static ForgeTypeId* PassThroughForgeTypeId([In] [Out] ForgeTypeId* t)
+	{
+		return t;
+	}
+
+	internal unsafe static void ConvertForgeTypeIdToManaged([In] [Out] ForgeTypeId* nativeObj, [In] [Out] ref ForgeTypeIdProxy managedObj, _api_proxytype_tag_refclass _param2)
+	{
+		ppk(nativeObj, ref managedObj);
+	}
+
+	internal unsafe static void ConvertScheduleItemToManaged(NativeHandle061* nativeObj, [In] [Out] ref ScheduleItemProxy managedObj, _api_proxytype_tag_owner _param2)
+	{
+		// Owner-tagged converters map an empty native slot to a null proxy and return early. The
+		// conversion routine is never handed a zero pointer.
+		if (*(long*)nativeObj == 0L)
+		{
+			managedObj = null;
+			return;
+		}
+		pvx(nativeObj, ref managedObj);
+	}
+
+	internal unsafe static void ConvertGeometryObjectToNative([In] [Out] ref GeometryObjectProxy managedObj, GNode** nativeObj, [In] [Out] ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass _param3)
+	{
+		// Forwards the proxy by value, so overload resolution picks the by-value overload, not
+		// this ref overload.
+		ConvertGeometryObjectToNative(managedObj, nativeObj, convParam);
+	}
+
+	internal unsafe static GNode* PassThroughGNode([In] [Out] GNode* t)
+	{
+		return t;
+	}
+
+	internal unsafe static void ConvertBoundingBoxXYZToManaged(BoundedSpaceHandle* nativeObj, [In] [Out] ref BoundingBoxXYZProxy managedObj, _api_proxytype_tag_refclass _param1)
+	{
+		pww(nativeObj, ref managedObj);
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool IsNullHandleAlt(NativeOwnerString* x, void* _param1)
+	{
+		return *(long*)x == 0L;
+	}
+
+	internal unsafe static void ConvertPlanViewRangeErrorToManaged([In] [Out] PlanViewRangeError.Enum* nativeObj, [In] [Out] ref PlanViewRangeErrorProxy managedObj, _api_proxytype_tag_enum _param2)
+	{
+		// The native enum value is cast straight across as an int, so both enums must keep
+		// identical numeric values. An unknown native value becomes an undefined proxy value
+		// rather than an error.
+		managedObj = (PlanViewRangeErrorProxy)(*(int*)nativeObj);
+	}
+
+	internal unsafe static std.yo* PassThroughStdYo([In] [Out] std.yo* _Arg)
+	{
+		return _Arg;
+	}
+
+	internal unsafe static void ConvertScheduleHeightsOnSheetToManaged([In] [Out] NativeHandle059* nativeObj, [In] [Out] ref ScheduleHeightsOnSheetProxy managedObj, _api_proxytype_tag_refclass _param2)
+	{
+		ConvertNativeToScheduleHeightsOnSheet(nativeObj, ref managedObj);
+	}
+
+	internal unsafe static void ConvertCurveToManaged([In] [Out] OwnedPointer* nativeObj, [In] [Out] ref CurveProxy managedObj, _api_proxytype_tag_owner _param2)
+	{
+		// An empty slot gives a null CurveProxy. ConvertGCurveToManaged below passes its pointer
+		// to the same puu without such a check.
+		if (*(long*)nativeObj == 0L)
+		{
+			managedObj = null;
+			return;
+		}
+		puu(nativeObj, ref managedObj);
+	}
+
+	internal unsafe static void ConvertLeaderToManaged([In] [Out] LeaderHandle* nativeObj, [In] [Out] ref LeaderProxy managedObj, _api_proxytype_tag_refclass _param2)
+	{
+		pyv(nativeObj, ref managedObj);
+	}
+
+	internal unsafe static void ConvertLineToNative([In] [Out] ref LineProxy managedObj, GLine** nativeObj, [In] [Out] ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass _param3)
+	{
+		ConvertLineToNative(managedObj, nativeObj, convParam);
+	}
+
+	internal unsafe static void ConvertLinearDimensionOptionsToManaged([In] [Out] LinearDimensionGeometryOptionsHandle* nativeObj, [In] [Out] ref LinearDimensionGeometryOptionsProxy managedObj, _api_proxytype_tag_refclass _param2)
+	{
+		pzp(nativeObj, ref managedObj);
+	}
+
+	internal unsafe static void ConvertArcToNative([In] [Out] ref ArcProxy managedObj, GArc** nativeObj, [In] [Out] ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass _param3)
+	{
+		ToNativeGArc(managedObj, nativeObj, convParam);
+	}
+
+	internal unsafe static void ConvertAngularDimensionOptionsToManaged([In] [Out] AngularDimensionGeometryOptionsHandle* nativeObj, [In] [Out] ref AngularDimensionGeometryOptionsProxy managedObj, _api_proxytype_tag_refclass _param2)
+	{
+		prd(nativeObj, ref managedObj);
+	}
+
+	internal unsafe static void ConvertRadialDimensionOptionsToManaged([In] [Out] NativeHandle040* nativeObj, [In] [Out] ref RadialDimensionGeometryOptionsProxy managedObj, _api_proxytype_tag_refclass _param2)
+	{
+		pzq(nativeObj, ref managedObj);
+	}
+
+	internal unsafe static void ConvertDiameterDimensionOptionsToManaged([In] [Out] DiameterDimensionGeometryOptionsHandle* nativeObj, [In] [Out] ref DiameterDimensionGeometryOptionsProxy managedObj, _api_proxytype_tag_refclass _param2)
+	{
+		pzc(nativeObj, ref managedObj);
+	}
+
+	internal unsafe static void ConvertArcLengthDimensionOptionsToManaged([In] [Out] ArcLengthDimensionGeometryOptionsHandle* nativeObj, [In] [Out] ref ArcLengthDimensionGeometryOptionsProxy managedObj, _api_proxytype_tag_refclass _param2)
+	{
+		psi(nativeObj, ref managedObj);
+	}
+
+	internal unsafe static void ConvertGeometryObjectToManaged(NativeGeometryHandle* nativeObj, [In] [Out] ref GeometryObjectProxy managedObj, _api_proxytype_tag_refclass _param1)
+	{
+		pvv(nativeObj, ref managedObj);
+	}
+
+	internal unsafe static void ConvertDimensionLabelFormattingToManaged([In] [Out] DimensionEqualityLabelFormatting* nativeObj, [In] [Out] ref DimensionEqualityLabelFormattingProxy managedObj, _api_proxytype_tag_refclass _param1)
+	{
+		pzk(nativeObj, ref managedObj);
+	}
+
+	internal unsafe static void ConvertDimensionLabelFormattingToNative([In] [Out] ref DimensionEqualityLabelFormattingProxy managedObj, [In] [Out] DimensionEqualityLabelFormatting** nativeObj, [In] [Out] ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass _param3)
+	{
+		ConvertDimensionEqualityLabelFormattingToNative(managedObj, nativeObj, convParam);
+	}
+
+	internal unsafe static DimensionEqualityLabelFormatting* PassThroughDimensionLabelFormatting([In] [Out] DimensionEqualityLabelFormatting* t)
+	{
+		return t;
+	}
+
+	internal unsafe static void ConvertTransformToManaged([In] [Out] NativeHandle098* nativeObj, [In] [Out] ref TransformProxy managedObj, _api_proxytype_tag_refclass _param1)
+	{
+		pri(nativeObj, ref managedObj);
+	}
+
+	internal unsafe static void ConvertCurveLoopToManaged(CurveLoopHandle* nativeObj, [In] [Out] ref CurveLoopProxy managedObj, _api_proxytype_tag_owner _param2)
+	{
+		// An empty slot gives a null CurveLoopProxy, and psy is skipped.
+		if (*(long*)nativeObj == 0L)
+		{
+			managedObj = null;
+			return;
+		}
+		psy(nativeObj, ref managedObj);
+	}
+
+	internal unsafe static void ConvertGeolocationBaseToManaged(GeolocationBaseHandle* nativeObj, [In] [Out] ref GeolocationBaseProxy managedObj, _api_proxytype_tag_refclass _param2)
+	{
+		qcj(nativeObj, ref managedObj);
+	}
+
+	internal unsafe static void ConvertToleranceParamToManaged(ToleranceParam* nativeObj, [In] [Out] ref ToleranceParamProxy managedObj, _api_proxytype_tag_refclass _param1)
+	{
+		qdm(nativeObj, ref managedObj);
+	}
+
+	internal unsafe static void ConvertToleranceParamToNative([In] [Out] ref ToleranceParamProxy managedObj, [In] [Out] ToleranceParam** nativeObj, [In] [Out] ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass _param3)
+	{
+		ConvertToleranceParamToNative(managedObj, nativeObj, convParam);
+	}
+
+	internal unsafe static ToleranceParam* PassThroughToleranceParam([In] [Out] ToleranceParam* t)
+	{
+		return t;
+	}
+
+	internal unsafe static void ConvertGCurveToManaged(GCurve* nativeObj, [In] [Out] ref CurveProxy managedObj, _api_proxytype_tag_refclass _param1)
+	{
+		puu(nativeObj, ref managedObj);
+	}
+
+	internal unsafe static ToleranceParam* PassThroughToleranceParamAlt( ToleranceParam* t)
+	{
+		return t;
+	}
+
+	internal unsafe static void ConvertToleranceParamToManagedAlt(ToleranceParam* nativeObj, [In] [Out] ref ToleranceParamProxy managedObj, _api_proxytype_tag_refclass _param1)
+	{
+		qdm(nativeObj, ref managedObj);
+	}
+
+	internal unsafe static void ConvertCustomFieldOneRowDataToManaged([In] [Out] CustomFieldOneRowDataHandle* nativeObj, [In] [Out] ref CustomFieldOneRowDataProxy managedObj, _api_proxytype_tag_owner _param2)
+	{
+		// An empty slot gives a null proxy, and the native-to-managed conversion is skipped.
+		if (*(long*)nativeObj == 0L)
+		{
+			managedObj = null;
+			return;
+		}
+		ConvertNativeToCustomFieldOneRowData(nativeObj, ref managedObj);
+	}
+
+	internal unsafe static void ConvertCustomFieldValueToNative([In] [Out] ref CustomFieldValueProxy managedObj, CustomFieldValue** nativeObj, [In] [Out] ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass _param3)
+	{
+		ConvertCustomFieldValueToNative(managedObj, nativeObj, convParam);
+	}
+
+	internal unsafe static CustomFieldValue* PassThroughCustomFieldValue([In] [Out] CustomFieldValue* t)
+	{
+		return t;
+	}
+
+	internal unsafe static void ConvertCustomFieldGraphicsToNative([In] [Out] ref CustomFieldGraphicsProxy managedObj, CustomFieldGraphics** nativeObj, [In] [Out] ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass _param3)
+	{
+		ConvertCustomFieldGraphicsToNative(managedObj, nativeObj, convParam);
+	}
+
+	internal unsafe static CustomFieldGraphics* PassThroughCustomFieldGraphics([In] [Out] CustomFieldGraphics* t)
+	{
+		return t;
+	}
+
+	internal unsafe static void ConvertCustomFieldOneRowDataToNative([In] [Out] ref CustomFieldOneRowDataProxy managedObj, CustomFieldOneRowData** nativeObj, [In] [Out] ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass _param3)
+	{
+		ConvertCustomFieldOneRowDataToNative(managedObj, nativeObj, convParam);
+	}
+
+	internal unsafe static void ConvertCustomFieldValueToManaged([In] [Out] CustomFieldValue* nativeObj, [In] [Out] ref CustomFieldValueProxy managedObj, _api_proxytype_tag_refclass _param1)
+	{
+		pwp(nativeObj, ref managedObj);
+	}
+
+	internal unsafe static void ConvertCustomFieldGraphicsToManaged([In] [Out] CustomFieldGraphics* nativeObj, [In] [Out] ref CustomFieldGraphicsProxy managedObj, _api_proxytype_tag_refclass _param1)
+	{
+		pvk(nativeObj, ref managedObj);
+	}
+
+	internal unsafe static void ConvertGeometryObjectToNativeAlt([In] [Out] ref GeometryObjectProxy managedObj, GNode** nativeObj, [In] [Out] ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass _param3)
+	{
+		ConvertGeometryObjectToGNode(managedObj, nativeObj, convParam);
+	}
+
+	internal unsafe static GNode* PassThroughGNodeAlt([In] [Out] GNode* t)
+	{
+		return t;
+	}
+
+	internal unsafe static AString* PassThroughAString([In] [Out] AString* t)
+	{
+		return t;
+	}
+
+	internal unsafe static NativeTransform* PassThroughTrf([In] [Out] NativeTransform* t)
+	{
+		return t;
+	}
+
+	internal unsafe static void ConvertLinkLoadResultToManaged(LinkLoadResultHandle* nativeObj, [In] [Out] ref LinkLoadResultProxy managedObj, _api_proxytype_tag_refclass _param1)
+	{
+		qgy(nativeObj, ref managedObj);
+	}
+
+	internal unsafe static void ConvertLinkElementIdToManaged(HostOrLinkElementId* nativeObj, [In] [Out] ref LinkElementIdProxy managedObj, _api_proxytype_tag_hostorlinkelementid _param1)
+	{
+		qhi(nativeObj, ref managedObj);
+	}
+
+	internal unsafe static void ConvertInitialColorToManaged(InitialColorHandle2* nativeObj, [In] [Out] ref InitialColorProxy managedObj, _api_proxytype_tag_refclass _param1)
+	{
+		qho(nativeObj, ref managedObj);
+	}
+
+	internal unsafe static void ConvertInitialIntensityToManaged(InitialIntensityHandle* nativeObj, [In] [Out] ref InitialIntensityProxy managedObj, _api_proxytype_tag_refclass _param1)
+	{
+		qib(nativeObj, ref managedObj);
+	}
+
+	internal unsafe static void ConvertLightDistributionToManaged(LightDistributionHandle* nativeObj, [In] [Out] ref LightDistributionProxy managedObj, _api_proxytype_tag_refclass _param1)
+	{
+		qjd(nativeObj, ref managedObj);
+	}
+
+	internal unsafe static void ConvertLightFamilyToManaged(LightFamilyHandle* nativeObj, [In] [Out] ref LightFamilyProxy managedObj, _api_proxytype_tag_refclass _param1)
+	{
+		LightFamilyFromNative(nativeObj, ref managedObj);
+	}
+
+	internal unsafe static void ConvertLightTypeToManaged(LightTypeHandle* nativeObj, [In] [Out] ref LightTypeProxy managedObj, _api_proxytype_tag_refclass _param1)
+	{
+		LightTypeFromNative(nativeObj, ref managedObj);
+	}
+
+	internal unsafe static void ConvertLightGroupManagerToManaged(LightGroupManagerHandle* nativeObj, [In] [Out] ref LightGroupManagerProxy managedObj, _api_proxytype_tag_refclass _param1)
+	{
+		LightGroupManagerFromNative(nativeObj, ref managedObj);
+	}
+
+	internal unsafe static void ConvertLightGroupToManaged(LightGroupHandle* nativeObj, [In] [Out] ref LightGroupProxy managedObj, _api_proxytype_tag_refclass _param1)
+	{
+		LightGroupFromNative(nativeObj, ref managedObj);
+	}
+
+	internal unsafe static void ConvertLightShapeToManaged(LightShapeHandle2* nativeObj, [In] [Out] ref LightShapeProxy managedObj, _api_proxytype_tag_refclass _param1)
+	{
+		qjv(nativeObj, ref managedObj);
+	}
+
+	internal unsafe static void ConvertLossFactorToManaged(LossFactorHandle* nativeObj, [In] [Out] ref LossFactorProxy managedObj, _api_proxytype_tag_refclass _param1)
+	{
+		qka(nativeObj, ref managedObj);
+	}
+
+	internal unsafe static void ConvertPointCollectionToManaged(NativeHandle029* nativeObj, [In] [Out] ref PointCollectionProxy managedObj, _api_proxytype_tag_refclass _param1)
+	{
+		qlx(nativeObj, ref managedObj);
+	}
+
+	internal unsafe static void ConvertModelPathToManaged(ModelPathHandle* nativeObj, [In] [Out] ref ModelPathProxy managedObj, _api_proxytype_tag_refclass _param1)
+	{
+		qmb(nativeObj, ref managedObj);
+	}
+
+	internal unsafe static void ConvertPlaneToManaged(NativeHandle023* nativeObj, [In] [Out] ref PlaneProxy managedObj, _api_proxytype_tag_refclass _param1)
+	{
+		qbg(nativeObj, ref managedObj);
+	}
+
+	internal unsafe static int* PassThroughInt([In] [Out] int* t)
+	{
+		return t;
+	}
+
+	internal unsafe static void ConvertCustomFieldDataToManaged([In] [Out] CustomFieldDataHandle* nativeObj, [In] [Out] ref CustomFieldDataProxy managedObj, _api_proxytype_tag_refclass _param1)
+	{
+		ConvertNativeToCustomFieldData(nativeObj, ref managedObj);
+	}
+
+	internal unsafe static void ConvertTableCellCombinedParameterToNative([In] [Out] ref TableCellCombinedParameterDataProxy managedObj, TableCellCombinedParameterData** nativeObj, [In] [Out] ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass _param3)
+	{
+		ManagedToNativeTableCellCombinedParameterData(managedObj, nativeObj, convParam);
+	}
+
+	internal unsafe static TableCellCombinedParameterData* PassThroughTableCellCombinedParameter([In] [Out] TableCellCombinedParameterData* t)
+	{
+		return t;
+	}
+
+	internal unsafe static void ConvertTableCellCombinedParameterToManaged(TableCellCombinedParameterData* nativeObj, [In] [Out] ref TableCellCombinedParameterDataProxy managedObj, _api_proxytype_tag_refclass _param2)
+	{
+		qol(nativeObj, ref managedObj);
+	}
+
+	internal unsafe static ScheduleFieldId* PassThroughScheduleFieldId([In] [Out] ScheduleFieldId* t)
+	{
+		return t;
+	}
+
+	internal unsafe static void ConvertScheduleSortGroupFieldToManaged(ScheduleSortGroupField* nativeObj, [In] [Out] ref ScheduleSortGroupFieldProxy managedObj, _api_proxytype_tag_refclass _param1)
+	{
+		qpc(nativeObj, ref managedObj);
+	}
+
+	internal unsafe static ScheduleSortGroupField* PassThroughScheduleSortGroupField([In] [Out] ScheduleSortGroupField* t)
+	{
+		return t;
+	}
+
+	internal unsafe static void ConvertScheduleFilterToManaged(ScheduleFilter* nativeObj, [In] [Out] ref ScheduleFilterProxy managedObj, _api_proxytype_tag_refclass _param1)
+	{
+		qow(nativeObj, ref managedObj);
+	}
+
+	internal unsafe static ScheduleFilter* PassThroughScheduleFilter([In] [Out] ScheduleFilter* t)
+	{
+		return t;
+	}
+
+	internal unsafe static void ConvertSchedulableFieldToManaged(SchedulableField* nativeObj, [In] [Out] ref SchedulableFieldProxy managedObj, _api_proxytype_tag_refclass _param1)
+	{
+		qog(nativeObj, ref managedObj);
+	}
+
+	internal unsafe static void DestroyStdNode([In] [Out] NativeTypes.ng* _Al, [In] [Out] std.nh* _Ptr)
+	{
+		oqp(_Ptr);
+	}
+
+	internal unsafe static NativeTypes.CoreSlotQ* PassThroughCrsAlq([In] [Out] NativeTypes.CoreSlotQ* _Arg)
+	{
+		return _Arg;
+	}
+
+	internal unsafe static void SwapCustomFieldGraphicsHandles([In] [Out] CustomFieldGraphics*** _Left, [In] [Out] CustomFieldGraphics*** _Right)
+	{
+		// The swap moves raw 64-bit values through a temporary. It assumes 8-byte pointers, so it
+		// is correct only in a 64-bit process. Nothing is copied or freed; only the two slots
+		// trade contents.
+		CustomFieldGraphics** w;
+		*(long*)(&w) = *(long*)_Left;
+		*(long*)_Left = *(long*)_Right;
+		*(long*)_Right = (long)w;
+	}
+
+	internal unsafe static void SwapCustomFieldValueHandles([In] [Out] CustomFieldValue*** _Left, [In] [Out] CustomFieldValue*** _Right)
+	{
+		CustomFieldValue** w;
+		*(long*)(&w) = *(long*)_Left;
+		*(long*)_Left = *(long*)_Right;
+		*(long*)_Right = (long)w;
+	}
+
+	internal unsafe static void SwapToleranceParamHandles([In] [Out] ToleranceParam*** _Left, [In] [Out] ToleranceParam*** _Right)
+	{
+		ToleranceParam** w;
+		*(long*)(&w) = *(long*)_Left;
+		*(long*)_Left = *(long*)_Right;
+		*(long*)_Right = (long)w;
+	}
+
+	internal unsafe static void SwapGCurveHandles([In] [Out] GCurve*** _Left, [In] [Out] GCurve*** _Right)
+	{
+		GCurve** w;
+		*(long*)(&w) = *(long*)_Left;
+		*(long*)_Left = *(long*)_Right;
+		*(long*)_Right = (long)w;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool AreEqualCzr([In] NativeTypes.czr* h, [In] [Out] NativeTypes.czs* x)
+	{
+		// The result is the negation of tkw, so true means tkw returned false. Keep the negation
+		// if tkw is replaced.
+		return !tkw(h, x);
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool AreEqualCzu([In] NativeTypes.czu* h, [In] [Out] NativeTypes.czv* x)
+	{
+		// The result is the negation of tlb.
+		return !tlb(h, x);
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool AreEqualCzw([In] NativeTypes.czw* h, [In] [Out] NativeTypes.czx* x)
+	{
+		// The result is the negation of tle.
+		return !tle(h, x);
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool AreEqualCzy([In] NativeTypes.czy* h, [In] [Out] NativeTypes.czz* x)
+	{
+		// The result is the negation of tlh.
+		return !tlh(h, x);
+	}
+
+	internal unsafe static std.bdy* GetBdxTarget([In] NativeTypes.bdx* h)
+	{
+		// Reinterprets the first 8 bytes of the handle as the target pointer. The result may be
+		// zero, and it is not checked.
+		return (std.bdy*)(*(long*)h);
+	}
+
+	internal unsafe static NativeCurveHandle* GetCmaTarget([In] NativeBoolHandle* h)
+	{
+		return (NativeCurveHandle*)(*(long*)h);
+	}
+
+	internal unsafe static void DisposeDab(NativeTypes.dab* h)
+	{
+	}
+
+	/// <summary>
+	/// Zeroes the slot without releasing whatever it pointed to. Whatever the slot held must
+	/// already be released elsewhere, or it is left without an owner.
+	/// </summary>
+	internal unsafe static NativeTypes.dab* ResetDabHandle(NativeTypes.dab* h)
+	{
+		*(long*)h = 0L;
+		return h;
+	}
+
+	internal unsafe static void DisposeDac(NativeTypes.dac* h)
+	{
+	}
+
+	internal unsafe static void ReleaseCvsBuffer(NativeTypes.NativeSlotHandle* h)
+	{
+		// Zero means nothing is held, which makes this release idempotent: a second call sees the
+		// cleared slot and does nothing.
+		if (*(long*)h != 0L)
+		{
+			// txd runs before umj on the same address. The slot is cleared only after both calls,
+			// so no cleared slot points at a half-released buffer.
+			txd(*(long*)h);
+			umj(*(long*)h);
+			*(long*)h = 0L;
+		}
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool AreEqualAly(NativeTypes.aly* h, NativeTypes.CoreSlotW* x)
+	{
+		return !tlw(h, x);
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool IteratorEquals([In] [Out] std70.cyy* h, [In] std70.cyy* _Right)
+	{
+		// Iterators compare equal only when they hold the same raw address; no range or container
+		// check is made.
+		return *(long*)h == *(long*)_Right;
+	}
+
+	internal unsafe static std70.cyy* IteratorAdvance([In] [Out] std70.cyy* h)
+	{
+		*(long*)h += 4L;
+		return h;
+	}
+
+	internal unsafe static ProjectBrowserTabType.Enum* IteratorCurrent([In] std70.cyy* h)
+	{
+		// Yields the address of the current element, not its value; callers dereference it
+		// themselves.
+		return (ProjectBrowserTabType.Enum*)(*(long*)h);
+	}
+
+	internal unsafe static std70.cyy* IteratorFromHandle([In] [Out] NativeProjectBrowserTabListHandle* h, std70.cyy* n)
+	{
+		*(long*)n = (long)vba(*(long*)h);
+		return n;
+	}
+
+	internal unsafe static std70.cyy* IteratorAssign(NativeProjectBrowserTabListHandle* h, std70.cyy* n)
+	{
+		*(long*)n = *(long*)h;
+		return n;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool IteratorEqualsAlt([In] [Out] std70.cyw* h, [In] std70.cyw* _Right)
+	{
+		return *(long*)h == *(long*)_Right;
+	}
+
+	internal unsafe static std70.cyw* IteratorAdvanceAlt([In] [Out] std70.cyw* h)
+	{
+		*(long*)h += 8L;
+		return h;
+	}
+
+	internal unsafe static LightGroupHandle* IteratorCurrentAlt([In] std70.cyw* h)
+	{
+		// Returns the address of the current entry, which is the entry slot rather than the value
+		// it holds.
+		return (LightGroupHandle*)(*(long*)h);
+	}
+
+	internal unsafe static std70.cyw* IteratorFromHandleAlt([In] [Out] crm* h, std70.cyw* n)
+	{
+		*(long*)n = (long)vba(*(long*)h);
+		return n;
+	}
+
+	internal unsafe static std70.cyw* IteratorAssignAlt(crm* h, std70.cyw* n)
+	{
+		*(long*)n = *(long*)h;
+		return n;
+	}
+
+	internal unsafe static void DisposeDae(NativeTypes.dae* h)
+	{
+	}
+
+	internal unsafe static void DisposeCzv(NativeTypes.czv* h)
+	{
+	}
+
+	internal unsafe static void DisposeCyv(NativeTypes.cyv* h)
+	{
+	}
+
+	internal unsafe static void ReleaseCvwBuffer(NativeTypes.cvw* h)
+	{
+		// Same idempotent release as ReleaseCvsBuffer, except that txg runs before umj.
+		if (*(long*)h != 0L)
+		{
+			txg(*(long*)h);
+			umj(*(long*)h);
+			*(long*)h = 0L;
+		}
+	}
+}

@@ -1,0 +1,744 @@
+#nullable disable
+using System;
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Security;
+using Autodesk.Revit.Proxy.DB;
+using Autodesk.Revit.Proxy.DB.Analysis;
+using Autodesk.Revit.Proxy.DB.Electrical;
+using Autodesk.Revit.Proxy.DB.Lighting;
+using Autodesk.Revit.Proxy.DB.Mechanical;
+using Autodesk.Revit.Proxy.DB.Plumbing;
+
+internal partial class Module1
+{
+  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+  [SuppressUnmanagedCodeSecurity]
+  [MethodImpl(MethodImplOptions.Unmanaged)]
+  internal static extern unsafe char* ConvertAStringToChars(AString* p0);
+
+  internal static unsafe void ReadElementIdProxy(ElementId* nativeObj, ref ElementIdProxy managedObj)
+  {
+    // The proxy is built from a copy of the native identifier value. Later changes to the native
+    // id are not seen through it.
+    managedObj = new ElementIdProxy(*nativeObj);
+  }
+
+  internal static unsafe void ReadElementIdSet(crs_impl.ImplState* nativeObj, ref ISet<ElementIdProxy> managedObj)
+  {
+    // A default-valued tag is passed. Only its type matters: it selects the set form of the
+    // converter, which ReadElementIdCollection shares with a different managed collection type.
+    _api_proxytype_tag_set proxyTag = default;
+    ConvertNativeToElementIdSet(nativeObj, ref managedObj, proxyTag);
+  }
+
+  [return: MarshalAs(UnmanagedType.U1)]
+  internal static unsafe bool IsNullHandleVn(NativeHandle021* x, void* __unnamed001) => *(nint*) x == 0;
+
+  internal static unsafe void WriteViewProxy(ref ViewProxy managedObj, DBView** nativeObj, ManagedProxyToNativeParameter convParam)
+  {
+    // The target is a pointer slot. The converter stores a native pointer into it rather than
+    // filling an existing object.
+    ToNativeDBView(managedObj, nativeObj, convParam);
+  }
+
+  internal static unsafe void WriteArcProxy(ref ArcProxy managedObj, GArc** nativeObj, ManagedProxyToNativeParameter convParam)
+  {
+    ToNativeConstGArc(managedObj, nativeObj, convParam);
+  }
+
+  internal static unsafe void WriteReferenceList(ref IList<ReferenceProxy> managedObj, NativeRecordJ* nativeObj, ManagedProxyToNativeParameter convParam)
+  {
+    // Only the tag's type carries meaning, because a default value is passed. The
+    // owner-array-reference tag distinguishes this from the plain array converters.
+    _api_proxytype_tag_ownerarrref proxyTag = default;
+    ConvertReferenceListToNative(ref managedObj, nativeObj, convParam, proxyTag);
+  }
+
+  internal static unsafe void WriteDimensionTypeProxy(ref DimensionTypeProxy managedObj, DimensionStyle** nativeObj, ManagedProxyToNativeParameter convParam)
+  {
+    ToNativeDimensionStyle(managedObj, nativeObj, convParam);
+  }
+
+  internal static unsafe void ReadAngularDimensionProxy(AngularDim* nativeObj, ref AngularDimensionProxy managedObj)
+  {
+    CreateAngularDimensionProxy(nativeObj, ref managedObj);
+  }
+
+  [return: MarshalAs(UnmanagedType.U1)]
+  internal static unsafe bool IsNullHandleChn(AngularDimensionGeometryOptionsHandle* x, void* __unnamed001) => *(nint*) x == 0;
+
+  [return: MarshalAs(UnmanagedType.U1)]
+  internal static unsafe bool IsNullHandleWv(NativeHandle098* x, void* __unnamed001) => *(nint*) x == 0;
+
+  internal static unsafe void ReadNativeString(AString* nativeObj, ref string managedObj)
+  {
+    // new string(char*) copies characters up to the first null character. If the converter returns
+    // a null pointer, the result is the empty string rather than null.
+    managedObj = new string((char*) Module1.ConvertAStringToChars(nativeObj));
+  }
+
+  internal static unsafe void ReadTransformProxy(NativeTransform* nativeObj, ref TransformProxy managedObj)
+  {
+    CreateTransformProxy(nativeObj, ref managedObj);
+  }
+
+  /// <summary>
+  /// This is a direct copy. The caller must pass a valid, readable pointer.
+  /// </summary>
+  internal static unsafe void ReadInt32(int* nativeObj, ref int managedObj) => managedObj = *nativeObj;
+
+  internal static unsafe void WriteInt32(ref int managedObj, int* nativeObj, ManagedProxyToNativeParameter convParam)
+  {
+    *nativeObj = managedObj;
+  }
+
+  internal static unsafe void WriteNativeString(ref string managedObj, AString* nativeObj, ManagedProxyToNativeParameter convParam)
+  {
+    MarshalStringToNative(managedObj, nativeObj, convParam);
+  }
+
+  internal static unsafe void ReadElementIdList(NativeIdList* nativeObj, ref IList<ElementIdProxy> managedObj)
+  {
+    // The default array tag picks the list form of the element id converter. No data travels in
+    // the tag.
+    _api_proxytype_tag_arr proxyTag = default;
+    Module1.ConvertNativeToElementIdList(nativeObj, ref managedObj, proxyTag);
+  }
+
+  internal static unsafe void WriteElementIdList(ref IList<ElementIdProxy> managedObj, NativeIdList* nativeObj, ManagedProxyToNativeParameter convParam)
+  {
+    _api_proxytype_tag_arr proxyTag = default;
+    ConvertElementIdListToNative(ref managedObj, nativeObj, convParam, proxyTag);
+  }
+
+  internal static unsafe void ReadElementIdFlagMap(NativeTypes.NativeIdFlagMap* nativeObj, ref IDictionary<ElementIdProxy, bool> managedObj)
+  {
+    _api_proxytype_tag_map proxyTag = default;
+    ConvertNativeToIdFlagMap(nativeObj, ref managedObj, proxyTag);
+  }
+
+  internal static unsafe void WriteElementIdFlagMap(ref IDictionary<ElementIdProxy, bool> managedObj, NativeTypes.NativeIdFlagMap* nativeObj, ManagedProxyToNativeParameter convParam)
+  {
+    _api_proxytype_tag_map proxyTag = default;
+    ConvertIdFlagMapToNative(ref managedObj, nativeObj, convParam, proxyTag);
+  }
+
+  internal static unsafe void WriteElementProxy(ref ElementProxy managedObj, Element** nativeObj, ManagedProxyToNativeParameter convParam)
+  {
+    ToNativeElement(managedObj, nativeObj, convParam);
+  }
+
+  internal static unsafe void ReadAnnotationCleanupImageData(
+    AnnotationCleanupImageData* nativeObj,
+    ref AnnotationCleanupImageDataProxy managedObj)
+  {
+    CreateAnnotationCleanupImageDataProxy(nativeObj, ref managedObj);
+  }
+
+  internal static unsafe void WriteGuid(ref Guid managedObj, GUIDvalue* nativeObj, ManagedProxyToNativeParameter convParam)
+  {
+    MarshalGuidToNative(ref managedObj, nativeObj, convParam);
+  }
+
+  internal static unsafe void ReadGuid(GUIDvalue* nativeObj, ref Guid managedObj)
+  {
+    CreateGuidFromNative(nativeObj, ref managedObj);
+  }
+
+  internal static unsafe void ReadAnnotationCleanupResults(NativeCleanupResultList* nativeObj, ref IList<AnnotationCleanupResultProxy> managedObj)
+  {
+    _api_proxytype_tag_arr proxyTag = default;
+    ConvertNativeToAnnotationCleanupResultList(nativeObj, ref managedObj, proxyTag);
+  }
+
+  internal static unsafe void ReadXyzList(NativeXyzList* nativeObj, ref IList<XYZProxy> managedObj)
+  {
+    _api_proxytype_tag_arr proxyTag = default;
+    ConvertNativeToXyzList(nativeObj, ref managedObj, proxyTag);
+  }
+
+  internal static unsafe void ReadArcLengthDimensionProxy(ArcLengthDim* nativeObj, ref ArcLengthDimensionProxy managedObj)
+  {
+    CreateArcLengthDimensionProxy(nativeObj, ref managedObj);
+  }
+
+  [return: MarshalAs(UnmanagedType.U1)]
+  internal static unsafe bool IsNullHandleChu(ArcLengthDimensionGeometryOptionsHandle* x, void* __unnamed001) => *(nint*) x == 0;
+
+  [return: MarshalAs(UnmanagedType.U1)]
+  internal static unsafe bool IsNullHandleChv(AreaBasedLoadBoundaryLineDataAccessorHandle* x, void* __unnamed001) => *(nint*) x == 0;
+
+  internal static unsafe void ReadBasePointProxy(BasePoint* nativeObj, ref BasePointProxy managedObj)
+  {
+    CreateBasePointProxy(nativeObj, ref managedObj);
+  }
+
+  internal static unsafe void WriteBasicLossFactorProxy(ref BasicLossFactorProxy managedObj, BasicLossFactor** nativeObj, ManagedProxyToNativeParameter convParam)
+  {
+    MarshalBasicLossFactorToNative(managedObj, nativeObj, convParam);
+  }
+
+  [return: MarshalAs(UnmanagedType.U1)]
+  internal static unsafe bool IsNullHandleCic(CurveLoopHandle* x, void* __unnamed001) => *(nint*) x == 0;
+
+  internal static unsafe void WriteCurveLoopList(ref IList<CurveLoopProxy> managedObj, NativeRecordF* nativeObj, ManagedProxyToNativeParameter convParam)
+  {
+    _api_proxytype_tag_ownerarrref proxyTag = default;
+    CurveLoopListToNative(ref managedObj, nativeObj, convParam, proxyTag);
+  }
+
+  internal static unsafe void WriteSketchPlaneProxy(ref SketchPlaneProxy managedObj, SketchPlane** nativeObj, ManagedProxyToNativeParameter convParam)
+  {
+    ToNativeSketchPlane(managedObj, nativeObj, convParam);
+  }
+
+  internal static unsafe void ReadBrowserOrganizationType(BrowserOrganizationType.Enum* nativeObj, ref BrowserOrganizationTypeProxy managedObj)
+  {
+    // This is a plain numeric cast with no range check. Any native value, including ones without a
+    // matching proxy member, passes through unchanged, so both enums must keep the same numbering.
+    managedObj = (BrowserOrganizationTypeProxy) *nativeObj;
+  }
+
+  internal static unsafe void ReadSortingOrder(SortingOrder.Enum* nativeObj, ref SortingOrderProxy managedObj)
+  {
+    managedObj = (SortingOrderProxy) *nativeObj;
+  }
+
+  internal static unsafe void ReadFolderItemInfoList(NativeFolderItemInfoList* nativeObj, ref IList<FolderItemInfoProxy> managedObj)
+  {
+    _api_proxytype_tag_arr proxyTag = default;
+    ConvertFolderItemInfoListToManaged(nativeObj, ref managedObj, proxyTag);
+  }
+
+  internal static unsafe void ReadBrowserOrganizationProxy(BrowserOrganization* nativeObj, ref BrowserOrganizationProxy managedObj)
+  {
+    CreateBrowserOrganizationProxy(nativeObj, ref managedObj);
+  }
+
+  internal static unsafe void WriteBuildingOperatingDaySchedule(ref BuildingOperatingDayScheduleProxy managedObj, HVACLoadScheduleElem** nativeObj, ManagedProxyToNativeParameter convParam)
+  {
+    ConvertBuildingOperatingDayScheduleToNative(managedObj, nativeObj, convParam);
+  }
+
+  internal static unsafe void ReadBuildingOperatingYearSchedule(BuildingOperatingYearSchedule* nativeObj, ref BuildingOperatingYearScheduleProxy managedObj)
+  {
+    CreateBuildingOperatingYearScheduleProxy(nativeObj, ref managedObj);
+  }
+
+  internal static unsafe void WriteDateTime(ref DateTime managedObj, ATime* nativeObj, ManagedProxyToNativeParameter convParam)
+  {
+    // The DateTime is copied into a local and passed by value, so the caller's variable is never
+    // changed by the converter.
+    DateTime dateTime = managedObj;
+    MarshalDateTimeToNative(dateTime, nativeObj, convParam);
+  }
+
+  internal static unsafe void ReadBuildingOperatingDaySchedule(HVACLoadScheduleElem* nativeObj, ref BuildingOperatingDayScheduleProxy managedObj)
+  {
+    CreateBuildingOperatingDayScheduleProxy(nativeObj, ref managedObj);
+  }
+
+  internal static unsafe void WriteCurveElementType(
+    ref CurveElementTypeProxy managedObj,
+    CurveElementType.Enum* nativeObj,
+    ManagedProxyToNativeParameter convParam)
+  {
+    *nativeObj = (CurveElementType.Enum) managedObj;
+  }
+
+  internal static unsafe void ReadCurveElementType(CurveElementType.Enum* nativeObj, ref CurveElementTypeProxy managedObj)
+  {
+    managedObj = (CurveElementTypeProxy) *nativeObj;
+  }
+
+  internal static unsafe void WriteCircleLightShape(ref CircleLightShapeProxy managedObj, CircleLightShape** nativeObj, ManagedProxyToNativeParameter convParam)
+  {
+    MarshalCircleLightShapeToNative(managedObj, nativeObj, convParam);
+  }
+
+  internal static unsafe void ReadColorFillLegendProxy(ColorFillLegend* nativeObj, ref ColorFillLegendProxy managedObj)
+  {
+    CreateColorFillLegendProxy(nativeObj, ref managedObj);
+  }
+
+  internal static unsafe void ReadDoubleList(ValueBuffer* nativeObj, ref IList<double> managedObj)
+  {
+    _api_proxytype_tag_arr proxyTag = default;
+    ConvertNativeToDoubleList(nativeObj, ref managedObj, proxyTag);
+  }
+
+  internal static unsafe void WriteDoubleList(ref IList<double> managedObj, ValueBuffer* nativeObj, ManagedProxyToNativeParameter convParam)
+  {
+    _api_proxytype_tag_arr proxyTag = default;
+    ConvertDoubleListToNative(ref managedObj, nativeObj, convParam, proxyTag);
+  }
+
+  internal static unsafe void ReadMepSystemClassification(SystemClassification.Enum* nativeObj, ref MEPSystemClassificationProxy managedObj)
+  {
+    // The cast relies on the native and proxy classifications sharing values. No validation is
+    // done.
+    managedObj = (MEPSystemClassificationProxy) *nativeObj;
+  }
+
+  internal static unsafe void WriteMepSystemClassification(
+    ref MEPSystemClassificationProxy managedObj,
+    SystemClassification.Enum* nativeObj,
+    ManagedProxyToNativeParameter convParam)
+  {
+    *nativeObj = (SystemClassification.Enum) managedObj;
+  }
+
+  internal static unsafe void ReadConnectorElementProxy(ConnectorElem* nativeObj, ref ConnectorElementProxy managedObj)
+  {
+    CreateConnectorElementProxy(nativeObj, ref managedObj);
+  }
+
+  internal static unsafe void WriteConnectorElementProxy(ref ConnectorElementProxy managedObj, ConnectorElem** nativeObj, ManagedProxyToNativeParameter convParam)
+  {
+    ConvertConnectorElementToNative(managedObj, nativeObj, convParam);
+  }
+
+  internal static unsafe void WritePipeSystemType(
+    ref PipeSystemTypeProxy managedObj,
+    PipeSystemType.Enum* nativeObj,
+    ManagedProxyToNativeParameter convParam)
+  {
+    *nativeObj = (PipeSystemType.Enum) managedObj;
+  }
+
+  internal static unsafe void WritePickReference(ref ReferenceProxy managedObj, Pick** nativeObj, ManagedProxyToNativeParameter convParam)
+  {
+    ToNativeConstPick(managedObj, nativeObj, convParam);
+  }
+
+  internal static unsafe void WriteEdgeProxy(ref EdgeProxy managedObj, GEdge** nativeObj, ManagedProxyToNativeParameter convParam)
+  {
+    ConvertEdgeToNative(managedObj, nativeObj, convParam);
+  }
+
+  internal static unsafe void WriteDuctSystemType(
+    ref DuctSystemTypeProxy managedObj,
+    DuctSystemType.Enum* nativeObj,
+    ManagedProxyToNativeParameter convParam)
+  {
+    *nativeObj = (DuctSystemType.Enum) managedObj;
+  }
+
+  internal static unsafe void WriteConnectorProfileType(
+    ref ConnectorProfileTypeProxy managedObj,
+    ConnectorProfileType.Enum* nativeObj,
+    ManagedProxyToNativeParameter convParam)
+  {
+    *nativeObj = (ConnectorProfileType.Enum) managedObj;
+  }
+
+  internal static unsafe void WriteElectricalSystemType(
+    ref ElectricalSystemTypeProxy managedObj,
+    ElectricalSystemType.Enum* nativeObj,
+    ManagedProxyToNativeParameter convParam)
+  {
+    *nativeObj = (ElectricalSystemType.Enum) managedObj;
+  }
+
+  internal static unsafe void ReadInternalOriginProxy(CoordinateSystemDisplayElem* nativeObj, ref InternalOriginProxy managedObj)
+  {
+    CreateInternalOriginProxy(nativeObj, ref managedObj);
+  }
+
+  internal static unsafe void WriteCurveElementProxy(ref CurveElementProxy managedObj, CurveElem** nativeObj, ManagedProxyToNativeParameter convParam)
+  {
+    ConvertCurveElementToNative(managedObj, nativeObj, convParam);
+  }
+
+  internal static unsafe void ReadCurveProjectionType(CurveProjectionType.Enum* nativeObj, ref CurveProjectionTypeProxy managedObj)
+  {
+    managedObj = (CurveProjectionTypeProxy) *nativeObj;
+  }
+
+  internal static unsafe void WriteCurveProjectionType(
+    ref CurveProjectionTypeProxy managedObj,
+    CurveProjectionType.Enum* nativeObj,
+    ManagedProxyToNativeParameter convParam)
+  {
+    *nativeObj = (CurveProjectionType.Enum) managedObj;
+  }
+
+  internal static unsafe void ReadReferenceProxy(NativeHandle021* nativeObj, ref ReferenceProxy managedObj)
+  {
+    // An empty handle must give a null proxy rather than reach the factory. The factory is only
+    // called when the handle's first field is non-zero.
+    if (*(nint*) nativeObj == 0)
+      managedObj = (ReferenceProxy) null;
+    else
+      CreateReferenceProxy(nativeObj, ref managedObj);
+  }
+
+  internal static unsafe void ReadReferenceList(NativeHandle138* nativeObj, ref IList<ReferenceProxy> managedObj)
+  {
+    // The owner-array tag is used for this native reference list, while WriteReferenceList uses
+    // the owner-array-reference tag.
+    _api_proxytype_tag_ownerarr proxyTag = default;
+    ConvertReferenceListToManaged(nativeObj, ref managedObj, proxyTag);
+  }
+
+  internal static unsafe void WriteReferencePointProxy(
+    ref ReferencePointProxy managedObj,
+    ReferencePoint** nativeObj,
+    ManagedProxyToNativeParameter convParam)
+  {
+    ConvertReferencePointToNative(managedObj, nativeObj, convParam);
+  }
+
+  internal static unsafe void ReadCurveElementProxy(CurveElem* nativeObj, ref CurveElementProxy managedObj)
+  {
+    CreateCurveElementProxy(nativeObj, ref managedObj);
+  }
+
+  [return: MarshalAs(UnmanagedType.U1)]
+  internal static unsafe bool IsNullHandleKl(OwnedPointer* x, void* __unnamed001) => *(nint*) x == 0;
+
+  internal static unsafe void ReadElementIdCollection(crs_impl.ImplState* nativeObj, ref ICollection<ElementIdProxy> managedObj)
+  {
+    _api_proxytype_tag_set proxyTag = default;
+    // This uses the same native set type and tag as ReadElementIdSet, but the result is stored
+    // into an ICollection rather than an ISet.
+    ConvertNativeToElementIdSet(nativeObj, ref managedObj, proxyTag);
+  }
+
+  internal static unsafe void WriteCurveProxy(ref CurveProxy managedObj, GCurve** nativeObj, ManagedProxyToNativeParameter convParam)
+  {
+    ConvertCurveToNativeMutable(managedObj, nativeObj, convParam);
+  }
+
+  internal static unsafe void WriteCurveList(ref IList<CurveProxy> managedObj, NativeCell* nativeObj, ManagedProxyToNativeParameter convParam)
+  {
+    _api_proxytype_tag_arr proxyTag = default;
+    Module1.ConvertCurveListToNative(ref managedObj, nativeObj, convParam, proxyTag);
+  }
+
+  internal static unsafe void ReadCurveElementList(NativeCurveElementList* nativeObj, ref IList<CurveElementProxy> managedObj)
+  {
+    _api_proxytype_tag_arr proxyTag = default;
+    ConvertNativeToCurveElementList(nativeObj, ref managedObj, proxyTag);
+  }
+
+  internal static unsafe void ReadAreaBasedLoadBoundaryLine(AreaBasedLoadBoundaryLineDataAccessorHandle* nativeObj, ref AreaBasedLoadBoundaryLineDataProxy managedObj)
+  {
+    // A zero first field maps to a null proxy. Only a non-zero handle is passed on for conversion.
+    if (*(nint*) nativeObj == 0)
+      managedObj = (AreaBasedLoadBoundaryLineDataProxy) null;
+    else
+      FromNativeAreaBasedLoadBoundaryLineData(nativeObj, ref managedObj);
+  }
+
+  internal static unsafe void ReadStorageType(StorageType.Enum* nativeObj, ref StorageTypeProxy managedObj)
+  {
+    // The storage type is cast directly. Both enums must keep identical numbering.
+    managedObj = (StorageTypeProxy) *nativeObj;
+  }
+
+  internal static unsafe void ReadHorizontalAlignmentStyle(
+    HorizontalAlignmentStyle.Enum* nativeObj,
+    ref HorizontalAlignmentStyleProxy managedObj)
+  {
+    managedObj = (HorizontalAlignmentStyleProxy) *nativeObj;
+  }
+
+  internal static unsafe void ReadVerticalAlignmentStyle(
+    VerticalAlignmentStyle.Enum* nativeObj,
+    ref VerticalAlignmentStyleProxy managedObj)
+  {
+    managedObj = (VerticalAlignmentStyleProxy) *nativeObj;
+  }
+
+  internal static unsafe void ReadCustomFieldProperties(NativeCustomFieldPropertiesHandle* nativeObj, ref ICustomFieldPropertiesBase managedObj)
+  {
+    // The stored address is read once and tested for zero. The same value is then passed on as an
+    // unsigned 64-bit number, not as a typed pointer.
+    nint ptr = *(nint*) nativeObj;
+    if (ptr == 0)
+      managedObj = (ICustomFieldPropertiesBase) null;
+    else
+      ConvertNativeToCustomFieldProperties((ulong) ptr, ref managedObj);
+  }
+
+  internal static unsafe void WriteCustomFieldProperties(
+    ref ICustomFieldPropertiesBase managedObj,
+    ICustomFieldProperties** nativeObj,
+    ManagedProxyToNativeParameter convParam)
+  {
+    MarshalCustomFieldPropertiesToNative(managedObj, nativeObj, convParam);
+  }
+
+  internal static unsafe void ReadForgeTypeIdProxy(ForgeTypeId* nativeObj, ref ForgeTypeIdProxy managedObj)
+  {
+    CreateForgeTypeIdProxy(nativeObj, ref managedObj);
+  }
+
+  [return: MarshalAs(UnmanagedType.U1)]
+  internal static unsafe bool IsNullHandleCjd(CustomFieldDataHandle* x, void* __unnamed001) => *(nint*) x == 0;
+
+  [return: MarshalAs(UnmanagedType.U1)]
+  internal static unsafe bool IsNullHandleCje(CustomFieldOneRowDataHandle* x, void* __unnamed001) => *(nint*) x == 0;
+
+  [return: MarshalAs(UnmanagedType.U1)]
+  internal static unsafe bool IsNullHandleKf(NativeGeometryHandle* x, void* __unnamed001) => *(nint*) x == 0;
+
+  [return: MarshalAs(UnmanagedType.U1)]
+  internal static unsafe bool IsNullHandleCiw(NativeHandle061* x, void* __unnamed001) => *(nint*) x == 0;
+
+  internal static unsafe void WriteStorageType(ref StorageTypeProxy managedObj, StorageType.Enum* nativeObj, ManagedProxyToNativeParameter convParam)
+  {
+    *nativeObj = (StorageType.Enum) managedObj;
+  }
+
+  internal static unsafe void WriteHorizontalAlignmentStyle(
+    ref HorizontalAlignmentStyleProxy managedObj,
+    HorizontalAlignmentStyle.Enum* nativeObj,
+    ManagedProxyToNativeParameter convParam)
+  {
+    *nativeObj = (HorizontalAlignmentStyle.Enum) managedObj;
+  }
+
+  internal static unsafe void WriteVerticalAlignmentStyle(
+    ref VerticalAlignmentStyleProxy managedObj,
+    VerticalAlignmentStyle.Enum* nativeObj,
+    ManagedProxyToNativeParameter convParam)
+  {
+    *nativeObj = (VerticalAlignmentStyle.Enum) managedObj;
+  }
+
+  internal static unsafe void WriteForgeTypeIdList(ref IList<ForgeTypeIdProxy> managedObj, NativeForgeTypeIdList* nativeObj, ManagedProxyToNativeParameter convParam)
+  {
+    _api_proxytype_tag_arr proxyTag = default;
+    ConvertTypeIdListToNative(ref managedObj, nativeObj, convParam, proxyTag);
+  }
+
+  internal static unsafe void ReadForgeTypeIdList(NativeForgeTypeIdList* nativeObj, ref IList<ForgeTypeIdProxy> managedObj)
+  {
+    _api_proxytype_tag_arr proxyTag = default;
+    Module1.ConvertNativeToTypeIdList(nativeObj, ref managedObj, proxyTag);
+  }
+
+  internal static unsafe void ReadCustomFieldComputationResult(
+    CustomFieldValueComputaionResult.Enum* nativeObj,
+    ref CustomFieldValueComputaionResultProxy managedObj)
+  {
+    // This is a direct cast of the computation result. Numbering must match on both sides.
+    managedObj = (CustomFieldValueComputaionResultProxy) *nativeObj;
+  }
+
+  internal static unsafe void WriteCustomFieldComputationResult(
+    ref CustomFieldValueComputaionResultProxy managedObj,
+    CustomFieldValueComputaionResult.Enum* nativeObj,
+    ManagedProxyToNativeParameter convParam)
+  {
+    *nativeObj = (CustomFieldValueComputaionResult.Enum) managedObj;
+  }
+
+  internal static unsafe void ReadScheduleItemList(NativeRecordA* nativeObj, ref IList<ScheduleItemProxy> managedObj)
+  {
+    _api_proxytype_tag_ownerarr proxyTag = default;
+    ProxyScheduleItemList(nativeObj, ref managedObj, proxyTag);
+  }
+
+  internal static unsafe void WriteGeometryObjectList(
+    ref IList<GeometryObjectProxy> managedObj,
+    NativeGeometryObjectList* nativeObj,
+    ManagedProxyToNativeParameter convParam)
+  {
+    _api_proxytype_tag_arr proxyTag = default;
+    ConvertGeometryObjectListToNative(ref managedObj, nativeObj, convParam, proxyTag);
+  }
+
+  internal static unsafe void ReadGeometryObjectList(NativeHandle136* nativeObj, ref IList<GeometryObjectProxy> managedObj)
+  {
+    // Reading uses the owner-array tag, while WriteGeometryObjectList uses the plain array tag.
+    // The two directions use different native list types.
+    _api_proxytype_tag_ownerarr proxyTag = default;
+    ConvertGeometryObjectListToManaged(nativeObj, ref managedObj, proxyTag);
+  }
+
+  internal static unsafe void WriteCustomInitialColorProxy(ref CustomInitialColorProxy managedObj, CustomInitialColor** nativeObj, ManagedProxyToNativeParameter convParam)
+  {
+    MarshalCustomInitialColorToNative(managedObj, nativeObj, convParam);
+  }
+
+  [return: MarshalAs(UnmanagedType.U1)]
+  internal static unsafe bool IsNullHandleAky(BoundedSpaceHandle* x, void* __unnamed001) => *(nint*) x == 0;
+
+  internal static unsafe void ReadRenderingSettingsProxy(GRenderSettings* nativeObj, ref RenderingSettingsProxy managedObj)
+  {
+    CreateRenderingSettingsProxy(nativeObj, ref managedObj);
+  }
+
+  internal static unsafe void WriteRenderingSettingsProxy(ref RenderingSettingsProxy managedObj, GRenderSettings** nativeObj, ManagedProxyToNativeParameter convParam)
+  {
+    ConvertRenderingSettingsToNative(managedObj, nativeObj, convParam);
+  }
+
+  internal static unsafe void ReadView3DProxy(DBView3d* nativeObj, ref View3DProxy managedObj)
+  {
+    CreateView3DProxy(nativeObj, ref managedObj);
+  }
+
+  internal static unsafe void ReadViewOrientation3DProxy(ViewOrientation3D* nativeObj, ref ViewOrientation3DProxy managedObj)
+  {
+    CreateViewOrientation3DProxy(nativeObj, ref managedObj);
+  }
+
+  internal static unsafe void WriteViewOrientation3DProxy(ref ViewOrientation3DProxy managedObj, ViewOrientation3D** nativeObj, ManagedProxyToNativeParameter convParam)
+  {
+    ConvertViewOrientation3DToNative(managedObj, nativeObj, convParam);
+  }
+
+  internal static unsafe void WriteBoundingBoxProxy(ref BoundingBoxXYZProxy managedObj, BoundedSpace** nativeObj, ManagedProxyToNativeParameter convParam)
+  {
+    ConvertBoundingBoxXYZToNative(managedObj, nativeObj, convParam);
+  }
+
+  internal static unsafe void ReadBoundingBoxProxy(BoundedSpaceHandle* nativeObj, ref BoundingBoxXYZProxy managedObj)
+  {
+    // An empty handle yields null, so callers must accept a null bounding box. The factory never
+    // sees a zero handle.
+    if (*(nint*) nativeObj == 0)
+      managedObj = (BoundingBoxXYZProxy) null;
+    else
+      CreateBoundingBoxXYZProxy(nativeObj, ref managedObj);
+  }
+
+  internal static unsafe void ReadViewDraftingProxy(DBViewAnonDrafting* nativeObj, ref ViewDraftingProxy managedObj)
+  {
+    CreateViewDraftingProxy(nativeObj, ref managedObj);
+  }
+
+  internal static unsafe void ReadOwnerString(NativeOwnerString* nativeObj, ref string managedObj)
+  {
+    _api_proxytype_tag_owner proxyTag = default;
+    ConvertNativeToOwnerString(nativeObj, ref managedObj, proxyTag);
+  }
+
+  internal static unsafe void WriteElementIdCollection(
+    ref ICollection<ElementIdProxy> managedObj,
+    crs_impl.ImplState* nativeObj,
+    ManagedProxyToNativeParameter convParam)
+  {
+    _api_proxytype_tag_set proxyTag = default;
+    ConvertElementIdCollectionToNative(ref managedObj, nativeObj, convParam, proxyTag);
+  }
+
+  internal static unsafe void ReadViewSheetProxy(DBViewDrafting* nativeObj, ref ViewSheetProxy managedObj)
+  {
+    CreateViewSheetProxy(nativeObj, ref managedObj);
+  }
+
+  internal static unsafe void WriteViewportProxy(ref ViewportProxy managedObj, Viewport** nativeObj, ManagedProxyToNativeParameter convParam)
+  {
+    ConvertViewportToNative(managedObj, nativeObj, convParam);
+  }
+
+  internal static unsafe void WriteSheetDuplicateOption(
+    ref SheetDuplicateOptionProxy managedObj,
+    SheetDuplicateOption.Enum* nativeObj,
+    ManagedProxyToNativeParameter convParam)
+  {
+    *nativeObj = (SheetDuplicateOption.Enum) managedObj;
+  }
+
+  internal static unsafe void ReadViewPlanProxy(DBViewPlan* nativeObj, ref ViewPlanProxy managedObj)
+  {
+    CreateViewPlanProxy(nativeObj, ref managedObj);
+  }
+
+  internal static unsafe void ReadPlanViewRangeProxy(PlanViewRange* nativeObj, ref PlanViewRangeProxy managedObj)
+  {
+    CreatePlanViewRangeProxy(nativeObj, ref managedObj);
+  }
+
+  internal static unsafe void WritePlanViewRangeProxy(ref PlanViewRangeProxy managedObj, PlanViewRange** nativeObj, ManagedProxyToNativeParameter convParam)
+  {
+    ConvertPlanViewRangeToNative(managedObj, nativeObj, convParam);
+  }
+
+  internal static unsafe void ReadPlanViewRangeErrors(NativePlanViewRangeErrorList* nativeObj, ref IList<PlanViewRangeErrorProxy> managedObj)
+  {
+    _api_proxytype_tag_arr proxyTag = default;
+    ConvertNativeToPlanViewRangeErrorList(nativeObj, ref managedObj, proxyTag);
+  }
+
+  internal static unsafe void ReadUnderlayOrientation(UnderlayOrientation.Enum* nativeObj, ref UnderlayOrientationProxy managedObj)
+  {
+    managedObj = (UnderlayOrientationProxy) *nativeObj;
+  }
+
+  internal static unsafe void WriteUnderlayOrientation(
+    ref UnderlayOrientationProxy managedObj,
+    UnderlayOrientation.Enum* nativeObj,
+    ManagedProxyToNativeParameter convParam)
+  {
+    *nativeObj = (UnderlayOrientation.Enum) managedObj;
+  }
+
+  internal static unsafe void WriteImageTypeOptionsProxy(ref ImageTypeOptionsProxy managedObj, ImageTypeOptions** nativeObj, ManagedProxyToNativeParameter convParam)
+  {
+    ConvertImageTypeOptionsToNative(managedObj, nativeObj, convParam);
+  }
+
+  internal static unsafe void ReadImageViewProxy(DBViewRendering* nativeObj, ref ImageViewProxy managedObj)
+  {
+    CreateImageViewProxy(nativeObj, ref managedObj);
+  }
+
+  [return: MarshalAs(UnmanagedType.U1)]
+  internal static unsafe bool IsNullHandleCjm(NativeHandle059* x, void* __unnamed001) => *(nint*) x == 0;
+
+  internal static unsafe void ReadScheduleDefinitionProxy(ScheduleSchema* nativeObj, ref ScheduleDefinitionProxy managedObj)
+  {
+    // Unlike the handle readers, this checks the pointer argument itself, not a field inside it. A
+    // null pointer gives a null proxy. Otherwise the proxy wraps the pointer directly, with false
+    // as the second constructor argument.
+    if ((IntPtr) nativeObj == IntPtr.Zero)
+      managedObj = (ScheduleDefinitionProxy) null;
+    else
+      managedObj = new ScheduleDefinitionProxy(nativeObj, false);
+  }
+
+  internal static unsafe void ReadRowHeightOverrideOptions(
+    RowHeightOverrideOptions.Enum* nativeObj,
+    ref RowHeightOverrideOptionsProxy managedObj)
+  {
+    managedObj = (RowHeightOverrideOptionsProxy) *nativeObj;
+  }
+
+  internal static unsafe void WriteRowHeightOverrideOptions(
+    ref RowHeightOverrideOptionsProxy managedObj,
+    RowHeightOverrideOptions.Enum* nativeObj,
+    ManagedProxyToNativeParameter convParam)
+  {
+    *nativeObj = (RowHeightOverrideOptions.Enum) managedObj;
+  }
+
+  internal static unsafe void ReadViewScheduleProxy(DBViewSchedule* nativeObj, ref ViewScheduleProxy managedObj)
+  {
+    CreateViewScheduleProxy(nativeObj, ref managedObj);
+  }
+
+  internal static unsafe void ReadScheduleHeightsOnSheet(NativeHandle059* nativeObj, ref ScheduleHeightsOnSheetProxy managedObj)
+  {
+    // A zero handle yields a null proxy. Only a live handle is converted.
+    if (*(nint*) nativeObj == 0)
+      managedObj = (ScheduleHeightsOnSheetProxy) null;
+    else
+      ConvertNativeToScheduleHeightsOnSheet(nativeObj, ref managedObj);
+  }
+
+  internal static unsafe void WriteStripedRowPattern(
+    ref StripedRowPatternProxy managedObj,
+    StripedRowPattern.Enum* nativeObj,
+    ManagedProxyToNativeParameter convParam)
+  {
+    *nativeObj = (StripedRowPattern.Enum) managedObj;
+  }
+}

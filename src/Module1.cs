@@ -1,0 +1,1517 @@
+using System;
+using System.Diagnostics;
+using System.Runtime.InteropServices;
+using System.Security;
+
+internal partial class Module1
+{
+	/// <summary>
+	/// Writes only the first 4 bytes of self. Any other fields are left as they were.
+	/// </summary>
+	internal static unsafe EoaType* WriteTypeTag(EoaType* self, int type)
+	{
+		*(int*)self = type;
+		return self;
+	}
+
+	/// <summary>
+	/// Releases the handle stored in the box and leaves the slot zero.
+	/// </summary>
+	internal static unsafe void ReleaseBoxedHandle(APIUnmanagedBoxes.ReferenceBox* self)
+	{
+		FreeGcHandle((jw*)self);
+	}
+
+	/// <summary>
+	/// Copying gives self its own new handle to the same target rather than sharing the source
+	/// handle.
+	/// </summary>
+	internal static unsafe APIUnmanagedBoxes.ReferenceBox* CopyBoxedHandle(APIUnmanagedBoxes.ReferenceBox* self, APIUnmanagedBoxes.ReferenceBox* other)
+	{
+		CopyGcHandle((jw*)self, (jw*)other);
+		return self;
+	}
+
+	/// <summary>
+	/// The 8-byte slot must hold a live GCHandle value. Converting zero or an already freed value
+	/// to a GCHandle throws. The slot is zeroed after Free so it reads as empty afterwards.
+	/// </summary>
+	[DebuggerStepThrough]
+	[SecurityCritical]
+	internal static unsafe void FreeGcHandle(jw* self)
+	{
+		IntPtr intPtr = new IntPtr(*(long*)self);
+		GCHandle gCHandle = (GCHandle)intPtr;
+		gCHandle.Free();
+		*(long*)self = 0L;
+	}
+
+	/// <summary>
+	/// Allocates a second, independent GCHandle to the same target. Each slot owns its own handle,
+	/// so freeing one leaves the other valid. Whatever self held before is overwritten, not freed.
+	/// </summary>
+	internal static unsafe jw* CopyGcHandle(jw* self, jw* source)
+	{
+		IntPtr intPtr = new IntPtr(*(long*)source);
+		GCHandle gCHandle = (GCHandle)intPtr;
+		IntPtr intPtr2 = (IntPtr)GCHandle.Alloc(gCHandle.Target);
+		*(long*)self = (long)intPtr2;
+		return self;
+	}
+
+	/// <summary>
+	/// Pins a Type behind a normal GCHandle and stores the handle bits in the slot. The slot now
+	/// owns the handle and must later go through FreeGcHandle.
+	/// </summary>
+	internal static unsafe APIUnmanagedBoxes.ReferenceBox* AllocTypeHandle(APIUnmanagedBoxes.ReferenceBox* self, Type pObject)
+	{
+		IntPtr value = (IntPtr)GCHandle.Alloc(pObject);
+		*(long*)self = (long)value;
+		return self;
+	}
+
+	internal static unsafe jw* AllocTypeGcHandle(jw* self, Type t)
+	{
+		IntPtr value = (IntPtr)GCHandle.Alloc(t);
+		*(long*)self = (long)value;
+		return self;
+	}
+
+	internal static unsafe mb* ToMbPointer(je* self)
+	{
+		return (mb*)uki((ProxyLink*)self);
+	}
+
+	internal static unsafe md* ToMdPointer(jd* self)
+	{
+		return (md*)uki((ProxyLink*)self);
+	}
+
+	/// <summary>
+	/// Partner of placement new. It has nothing to free because no memory was allocated.
+	/// </summary>
+	internal static unsafe void @delete(void* pointer, void* place, ao.__clr_placement_new_t tag)
+	{
+	}
+
+	/// <summary>
+	/// Placement form: nothing is allocated, and the object is built at _Where, which is returned
+	/// unchanged. size is ignored.
+	/// </summary>
+	internal static unsafe void* PlacementNew(ulong size, void* _Where, ao.__clr_placement_new_t tag)
+	{
+		return _Where;
+	}
+
+	internal static unsafe CurveLoopOpenFlagSettingAccessor* AssignAccessor(CurveLoopOpenFlagSettingAccessor* self, CurveLoopOpenFlagSettingAccessor* other)
+	{
+		return self;
+	}
+
+	internal static unsafe void ReleaseWrHandle(ProxyLinkHandleA* self)
+	{
+		uku((ProxyLink*)self);
+	}
+
+	internal static unsafe void ReleaseWsHandle(ProxyLinkHandleB* self)
+	{
+		uku((ProxyLink*)self);
+	}
+
+	internal static unsafe ProxyLinkHandleB* AssignWsHandle(ProxyLinkHandleB* self, ProxyLinkHandleB* other)
+	{
+		ock((ProxyLinkHandleA*)self, (ProxyLinkHandleA*)other);
+		return self;
+	}
+
+	internal static unsafe void DestroyXd(std.xd* self)
+	{
+		ocw(self);
+	}
+
+	/// <summary>
+	/// Hands the raw pointer to the caller, who now owns it. The slot is zeroed so it no longer
+	/// refers to the object.
+	/// </summary>
+	internal static unsafe GCurve* TakeGCurve(OwnedPointer* self)
+	{
+		long num = *(long*)self;
+		*(long*)self = 0L;
+		return (GCurve*)num;
+	}
+
+	/// <summary>
+	/// Ownership transfer. The source pointer is read first, then the source is zeroed, then self
+	/// is written. If self and source are the same slot, the pointer survives: it is read, zeroed,
+	/// and written back. The previous contents of self are overwritten without being released.
+	/// </summary>
+	internal static unsafe OwnedPointer* MoveGCurve(OwnedPointer* self, OwnedPointer* source)
+	{
+		long num = *(long*)source;
+		*(long*)source = 0L;
+		*(long*)self = num;
+		return self;
+	}
+
+	/// <summary>
+	/// A null slot skips destruction. The slot is zeroed in both cases, so calling this twice only
+	/// destroys the object once. Destruction runs uks first and then returns 184 bytes through
+	/// sized delete.
+	/// </summary>
+	internal static unsafe void ReleaseFailureMessage(FailureMessageHandle* self)
+	{
+		FailureMessage* ptr = *(FailureMessage**)self;
+		if (ptr != null)
+		{
+			uks(ptr);
+			@delete((void*)ptr, 184uL);
+		}
+		*(long*)self = 0L;
+	}
+
+	/// <summary>
+	/// Same move order as MoveGCurve. Self's old message is overwritten, not released.
+	/// </summary>
+	internal static unsafe FailureMessageHandle* MoveFailureMessage(FailureMessageHandle* self, FailureMessageHandle* source)
+	{
+		FailureMessage* ptr = *(FailureMessage**)source;
+		*(long*)source = 0L;
+		*(long*)self = (long)ptr;
+		return self;
+	}
+
+	internal static unsafe ProxyLinkHandleB* AssignWsOperator(ProxyLinkHandleB* self, ProxyLinkHandleB* other)
+	{
+		ock((ProxyLinkHandleA*)self, (ProxyLinkHandleA*)other);
+		return self;
+	}
+
+	/// <summary>
+	/// Destructor entry point. uks always runs. Bit 1 of flags also frees the 184-byte block. The
+	/// returned pointer is the original address even when that memory has been freed.
+	/// </summary>
+	internal static unsafe void* DeleteFailureMessage(FailureMessage* self, uint flags)
+	{
+		uks(self);
+		if ((flags & 1) != 0)
+		{
+			@delete((void*)self, 184uL);
+		}
+		return self;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static unsafe bool HasWrValue(ProxyLinkHandleA* self)
+	{
+		return odb(self);
+	}
+
+	/// <summary>
+	/// Releases ownership to the caller and leaves the slot empty.
+	/// </summary>
+	internal static unsafe FailureMessage* TakeFailureMessage(FailureMessageHandle* self)
+	{
+		long num = *(long*)self;
+		*(long*)self = 0L;
+		return (FailureMessage*)num;
+	}
+
+	internal static unsafe std.EmptyHandle* AssignYb(std.EmptyHandle* self, std.EmptyHandle* other)
+	{
+		return self;
+	}
+
+	internal static unsafe void @delete(void* pointer, void* place, bd.__clr_placement_new_t tag)
+	{
+	}
+
+	internal static unsafe void* PlacementNew(ulong size, void* _Where, bd.__clr_placement_new_t tag)
+	{
+		return _Where;
+	}
+
+	/// <summary>
+	/// The source is read and zeroed before self is written, so self and source may be the same
+	/// slot. tag is not used.
+	/// </summary>
+	internal static unsafe NativeHandle015* MoveDoubleParameter(NativeHandle015* self, aax* source, void* tag)
+	{
+		DoubleParameterValue* ptr = *(DoubleParameterValue**)source;
+		*(long*)source = 0L;
+		*(long*)self = (long)ptr;
+		return self;
+	}
+
+	/// <summary>
+	/// Same move order as MoveDoubleParameter.
+	/// </summary>
+	internal static unsafe NativeHandle015* MoveSpecialParameter(NativeHandle015* self, NativeHandle075* source, void* tag)
+	{
+		SpecialParameterValue* ptr = *(SpecialParameterValue**)source;
+		*(long*)source = 0L;
+		*(long*)self = (long)ptr;
+		return self;
+	}
+
+	/// <summary>
+	/// Null-tolerant and idempotent. ule destroys the object and ula frees it, in that order. The
+	/// slot is zeroed whether or not it held an object.
+	/// </summary>
+	internal static unsafe void ReleaseSpecialParameter(NativeHandle075* self)
+	{
+		SpecialParameterValue* ptr = *(SpecialParameterValue**)self;
+		if (ptr != null)
+		{
+			ule(ptr);
+			ula((void*)ptr);
+		}
+		*(long*)self = 0L;
+	}
+
+	/// <summary>
+	/// Same pattern as ReleaseSpecialParameter, using ulf to destroy and ukw to free.
+	/// </summary>
+	internal static unsafe void ReleaseDoubleParameter(aax* self)
+	{
+		DoubleParameterValue* ptr = *(DoubleParameterValue**)self;
+		if (ptr != null)
+		{
+			ulf(ptr);
+			ukw((void*)ptr);
+		}
+		*(long*)self = 0L;
+	}
+
+	/// <summary>
+	/// ulf always runs. The memory is freed only when bit 1 is set. Bit 4 then chooses between a
+	/// 32-byte sized delete (set) and ukw (clear).
+	/// </summary>
+	internal static unsafe void* DeleteDoubleParameter(DoubleParameterValue* self, uint flags)
+	{
+		ulf(self);
+		if ((flags & 1) != 0)
+		{
+			if ((flags & 4) == 0)
+			{
+				ukw((void*)self);
+			}
+			else
+			{
+				@delete((void*)self, 32uL);
+			}
+		}
+		return self;
+	}
+
+	/// <summary>
+	/// Same flag rules as DeleteDoubleParameter, with ule to destroy and ula to free.
+	/// </summary>
+	internal static unsafe void* DeleteSpecialParameter(SpecialParameterValue* self, uint flags)
+	{
+		ule(self);
+		if ((flags & 1) != 0)
+		{
+			if ((flags & 4) == 0)
+			{
+				ula((void*)self);
+			}
+			else
+			{
+				@delete((void*)self, 32uL);
+			}
+		}
+		return self;
+	}
+
+	internal static unsafe double* ForwardDoublePointer(double* _Arg)
+	{
+		return _Arg;
+	}
+
+	internal static unsafe Err* ForwardErr(Err* _Arg)
+	{
+		return _Arg;
+	}
+
+	/// <summary>
+	/// Caller takes ownership and the slot is cleared.
+	/// </summary>
+	internal static unsafe SpecialParameterValue* TakeSpecialParameter(NativeHandle075* self)
+	{
+		long num = *(long*)self;
+		*(long*)self = 0L;
+		return (SpecialParameterValue*)num;
+	}
+
+	/// <summary>
+	/// Stores p without releasing what the slot held before.
+	/// </summary>
+	internal static unsafe NativeHandle075* SetSpecialParameter(NativeHandle075* self, SpecialParameterValue* p)
+	{
+		*(long*)self = (long)p;
+		return self;
+	}
+
+	/// <summary>
+	/// Caller takes ownership and the slot is cleared.
+	/// </summary>
+	internal static unsafe DoubleParameterValue* TakeDoubleParameter(aax* self)
+	{
+		long num = *(long*)self;
+		*(long*)self = 0L;
+		return (DoubleParameterValue*)num;
+	}
+
+	/// <summary>
+	/// Overwrites the slot without releasing its previous value.
+	/// </summary>
+	internal static unsafe aax* SetDoubleParameter(aax* self, DoubleParameterValue* p)
+	{
+		*(long*)self = (long)p;
+		return self;
+	}
+
+	internal static unsafe void @delete(void* pointer, void* place, an.__clr_placement_new_t tag)
+	{
+	}
+
+	internal static unsafe void* PlacementNew(ulong size, void* _Where, an.__clr_placement_new_t tag)
+	{
+		return _Where;
+	}
+
+	internal static unsafe void @delete(void* pointer, void* place, bk.__clr_placement_new_t tag)
+	{
+	}
+
+	internal static unsafe void* PlacementNew(ulong size, void* _Where, bk.__clr_placement_new_t tag)
+	{
+		return _Where;
+	}
+
+	internal static unsafe void @delete(void* pointer, void* place, f.__clr_placement_new_t tag)
+	{
+	}
+
+	internal static unsafe void* PlacementNew(ulong size, void* _Where, f.__clr_placement_new_t tag)
+	{
+		return _Where;
+	}
+
+	internal static unsafe void* PlacementNew(ulong size, void* _Where, ab.__clr_placement_new_t tag)
+	{
+		return _Where;
+	}
+
+	internal static unsafe void NoOpAgz(NativeTypes.agz* self)
+	{
+	}
+
+	internal static unsafe std.agp** AsStdAgpPointerPointer(NativeTypes.agd* self)
+	{
+		return (std.agp**)self;
+	}
+
+	internal static unsafe std.agp* GetStdAgpPointer(NativeTypes.agd* self)
+	{
+		return *(std.agp**)self;
+	}
+
+	/// <summary>
+	/// A non-zero first 8 bytes means a value is held.
+	/// </summary>
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static unsafe bool HasAgdValue(NativeTypes.agd* self)
+	{
+		return *(long*)self != 0L;
+	}
+
+	/// <summary>
+	/// Clears the slot without freeing what it pointed to. Release the buffer first if it is owned.
+	/// </summary>
+	internal static unsafe NativeTypes.agd* ResetAgd(NativeTypes.agd* self)
+	{
+		*(long*)self = 0L;
+		return self;
+	}
+
+	internal static unsafe void NoOpAha(NativeTypes.aha* self)
+	{
+	}
+
+	internal static unsafe std.ags** AsStdAgsPointerPointer(NativeTypes.agb* self)
+	{
+		return (std.ags**)self;
+	}
+
+	internal static unsafe std.ags* GetStdAgsPointer(NativeTypes.agb* self)
+	{
+		return *(std.ags**)self;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static unsafe bool HasAgbValue(NativeTypes.agb* self)
+	{
+		return *(long*)self != 0L;
+	}
+
+	/// <summary>
+	/// Clears the slot without freeing. Same rule as ResetAgd.
+	/// </summary>
+	internal static unsafe NativeTypes.agb* ResetAgb(NativeTypes.agb* self)
+	{
+		*(long*)self = 0L;
+		return self;
+	}
+
+	internal static unsafe std.agp* ForwardAgp(std.agp* _Arg)
+	{
+		return _Arg;
+	}
+
+	internal static unsafe std.ags* ForwardAgs(std.ags* _Arg)
+	{
+		return _Arg;
+	}
+
+	/// <summary>
+	/// _Count is ignored, and the whole block goes back through umj.
+	/// </summary>
+	internal static unsafe void DeallocateAgsArray(NativeTypes.ahn* _Al, std.ags* _Ptr, ulong _Count)
+	{
+		umj((void*)_Ptr);
+	}
+
+	/// <summary>
+	/// umk receives the element count together with 16.
+	/// </summary>
+	internal static unsafe std.ags* AllocateAgsArray(NativeTypes.ahn* _Al, ulong _Count)
+	{
+		return (std.ags*)umk(_Count, 16uL);
+	}
+
+	internal static unsafe void DeallocateAgpArray(NativeTypes.ahk* _Al, std.agp* _Ptr, ulong _Count)
+	{
+		umj((void*)_Ptr);
+	}
+
+	internal static unsafe std.agp* AllocateAgpArray(NativeTypes.ahk* _Al, ulong _Count)
+	{
+		return (std.agp*)umk(_Count, 16uL);
+	}
+
+	internal static unsafe void NoOpAhs(NativeTypes.ahs* self)
+	{
+	}
+
+	internal static unsafe NativeTypes.ahs* ResetAhs(NativeTypes.ahs* self)
+	{
+		*(long*)self = 0L;
+		return self;
+	}
+
+	internal static unsafe void NoOpAhdAhc(std.ahd* self, std.ahc* _Ptr)
+	{
+	}
+
+	internal static unsafe std.ahd* AsAhdFromAgn(std.agn* self)
+	{
+		return (std.ahd*)self;
+	}
+
+	internal static unsafe std.ahd* AsAhdFromAgnAlt(std.agn* self)
+	{
+		return (std.ahd*)self;
+	}
+
+	internal static unsafe ahp* AsAhpFromAgn(std.agn* self)
+	{
+		return (ahp*)self;
+	}
+
+	internal static unsafe NativeTypes.ahk* AsAhkFromAgd(NativeTypes.agd* self)
+	{
+		return (NativeTypes.ahk*)self;
+	}
+
+	internal static unsafe std.agp** AsStdAgpPointerPointerAlt(NativeTypes.agd* self)
+	{
+		return (std.agp**)self;
+	}
+
+	/// <summary>
+	/// Only a non-null buffer is torn down. oje runs on it before umj returns the memory, and the
+	/// slot is then cleared so a second call does nothing.
+	/// </summary>
+	internal static unsafe void ReleaseAgdBuffer(NativeTypes.agd* self)
+	{
+		long pointer = *(long*)self;
+		if (pointer != 0L)
+		{
+			oje((std.agn*)pointer);
+			umj((void*)(*(long*)self));
+			*(long*)self = 0L;
+		}
+	}
+
+	internal static unsafe void NoOpAht(NativeTypes.aht* self)
+	{
+	}
+
+	internal static unsafe NativeTypes.aht* ResetAht(NativeTypes.aht* self)
+	{
+		*(long*)self = 0L;
+		return self;
+	}
+
+	internal static unsafe void NoOpAhgAhf(std.ahg* self, std.ahf* _Ptr)
+	{
+	}
+
+	internal static unsafe std.ahg* AsAhgFromAgq(std.agq* self)
+	{
+		return (std.ahg*)self;
+	}
+
+	internal static unsafe std.ahg* AsAhgFromAgqAlt(std.agq* self)
+	{
+		return (std.ahg*)self;
+	}
+
+	internal static unsafe ahq* AsAhqFromAgq(std.agq* self)
+	{
+		return (ahq*)self;
+	}
+
+	internal static unsafe NativeTypes.ahn* AsAhnFromAgb(NativeTypes.agb* self)
+	{
+		return (NativeTypes.ahn*)self;
+	}
+
+	internal static unsafe std.ags** AsStdAgsPointerPointerAlt(NativeTypes.agb* self)
+	{
+		return (std.ags**)self;
+	}
+
+	/// <summary>
+	/// Same order as ReleaseAgdBuffer, with oji in place of oje.
+	/// </summary>
+	internal static unsafe void ReleaseAgbBuffer(NativeTypes.agb* self)
+	{
+		long pointer = *(long*)self;
+		if (pointer != 0L)
+		{
+			oji((std.agq*)pointer);
+			umj((void*)(*(long*)self));
+			*(long*)self = 0L;
+		}
+	}
+
+	/// <summary>
+	/// Returns the old pointer and installs the new one. The source location keeps its value and is
+	/// not cleared.
+	/// </summary>
+	internal static unsafe std.ahc* ExchangeAhcPointer(std.ahc** _Val, std.ahc** _New_val)
+	{
+		long num = *(long*)_Val;
+		*(long*)_Val = *(long*)_New_val;
+		return (std.ahc*)num;
+	}
+
+	internal static unsafe std.ahf* ExchangeAhfPointer(std.ahf** _Val, std.ahf** _New_val)
+	{
+		long num = *(long*)_Val;
+		*(long*)_Val = *(long*)_New_val;
+		return (std.ahf*)num;
+	}
+
+	internal static unsafe std.ahd* ForwardAhd(std.ahd* _Val)
+	{
+		return _Val;
+	}
+
+	internal static unsafe std.ahd* ForwardAhdAlt(std.ahd* _Val)
+	{
+		return _Val;
+	}
+
+	/// <summary>
+	/// Only runs oje on the element. The memory itself is freed elsewhere.
+	/// </summary>
+	internal static unsafe void DeallocateAgpSingle(NativeTypes.ahk* _Al, std.agp* _Ptr)
+	{
+		oje((std.agn*)_Ptr);
+	}
+
+	internal static unsafe std.ahg* ForwardAhg(std.ahg* _Val)
+	{
+		return _Val;
+	}
+
+	internal static unsafe std.ahg* ForwardAhgAlt(std.ahg* _Val)
+	{
+		return _Val;
+	}
+
+	internal static unsafe void DeallocateAgsSingle(NativeTypes.ahn* _Al, std.ags* _Ptr)
+	{
+		oji((std.agq*)_Ptr);
+	}
+
+	internal static unsafe ahp* AsAhpFromAic(std.aic* self)
+	{
+		return (ahp*)self;
+	}
+
+	internal static unsafe std.aid* AsAidFromAgn(std.agn* self)
+	{
+		return (std.aid*)self;
+	}
+
+	internal static unsafe void DeallocateRawAhk(NativeTypes.ahk* self, void* p, ulong count)
+	{
+		umj(p);
+	}
+
+	internal static unsafe std.agp* AllocateRawAhk(NativeTypes.ahk* self, ulong nObjects)
+	{
+		return (std.agp*)umk(nObjects, 16uL);
+	}
+
+	internal static unsafe ahq* AsAhqFromAif(std.aif* self)
+	{
+		return (ahq*)self;
+	}
+
+	internal static unsafe std.aig* AsAigFromAgq(std.agq* self)
+	{
+		return (std.aig*)self;
+	}
+
+	internal static unsafe void DeallocateRawAhn(NativeTypes.ahn* self, void* p, ulong count)
+	{
+		umj(p);
+	}
+
+	internal static unsafe std.ags* AllocateRawAhn(NativeTypes.ahn* self, ulong nObjects)
+	{
+		return (std.ags*)umk(nObjects, 16uL);
+	}
+
+	internal static unsafe std.ahc** ForwardAhcPointerPointer(std.ahc** _Arg)
+	{
+		return _Arg;
+	}
+
+	internal static unsafe std.ahf** ForwardAhfPointerPointer(std.ahf** _Arg)
+	{
+		return _Arg;
+	}
+
+	internal static unsafe ElementIdPlusIndex* ForwardElementIdPlusIndex(ElementIdPlusIndex* _Val)
+	{
+		return _Val;
+	}
+
+	internal static unsafe void AssignAhcPointer(std.ahc** _Obj, std.ahc** source)
+	{
+		*(long*)_Obj = *(long*)source;
+	}
+
+	internal static unsafe IndexPlusElementId* ForwardIndexPlusElementId(IndexPlusElementId* _Val)
+	{
+		return _Val;
+	}
+
+	internal static unsafe void AssignAhfPointer(std.ahf** _Obj, std.ahf** source)
+	{
+		*(long*)_Obj = *(long*)source;
+	}
+
+	internal static unsafe void NoOpDestroyElementId(ahp* _Al, ElementIdPlusIndex* _Ptr)
+	{
+	}
+
+	internal static unsafe void NoOpDestroyIndexPlusId(ahq* _Al, IndexPlusElementId* _Ptr)
+	{
+	}
+
+	internal static unsafe void DeallocateAgpFromAhk(NativeTypes.ahk* self, std.agp* p)
+	{
+		oje((std.agn*)p);
+	}
+
+	internal static unsafe void DeallocateAgsFromAhn(NativeTypes.ahn* self, std.ags* p)
+	{
+		oji((std.agq*)p);
+	}
+
+	/// <summary>
+	/// Same exchange as ExchangeAhcPointer, taking the new value from a void pointer slot.
+	/// </summary>
+	internal static unsafe std.ahf* ExchangeAhfVoid(std.ahf** _Val, void** _New_val)
+	{
+		long num = *(long*)_Val;
+		*(long*)_Val = *(long*)_New_val;
+		return (std.ahf*)num;
+	}
+
+	internal static unsafe void NoOpAhfPointer(std.ahf** _Obj)
+	{
+	}
+
+	internal static unsafe std.ahc* ExchangeAhcVoid(std.ahc** _Val, void** _New_val)
+	{
+		long num = *(long*)_Val;
+		*(long*)_Val = *(long*)_New_val;
+		return (std.ahc*)num;
+	}
+
+	internal static unsafe void NoOpAhcPointer(std.ahc** _Obj)
+	{
+	}
+
+	internal static unsafe std.aid* AsAidFromAin(std.ain* self)
+	{
+		return (std.aid*)self;
+	}
+
+	internal static unsafe std.aig* AsAigFromAio(std.aio* self)
+	{
+		return (std.aig*)self;
+	}
+
+	/// <summary>
+	/// oje always runs. Bit 1 of flags also frees the 16-byte block. The return value is only the
+	/// original address.
+	/// </summary>
+	internal static unsafe void* DeleteAgpObject(std.agp* self, uint flags)
+	{
+		oje((std.agn*)self);
+		if ((flags & 1) != 0)
+		{
+			@delete((void*)self, 16uL);
+		}
+		return self;
+	}
+
+	internal static unsafe void DestroyAgp(std.agp* self)
+	{
+		oje((std.agn*)self);
+	}
+
+	/// <summary>
+	/// oji always runs. Bit 1 of flags also frees the 16-byte block.
+	/// </summary>
+	internal static unsafe void* DeleteAgsObject(std.ags* self, uint flags)
+	{
+		oji((std.agq*)self);
+		if ((flags & 1) != 0)
+		{
+			@delete((void*)self, 16uL);
+		}
+		return self;
+	}
+
+	internal static unsafe void DestroyAgs(std.ags* self)
+	{
+		oji((std.agq*)self);
+	}
+
+	internal static unsafe std.ahc** ForwardAhcPointerAlt(std.ahc** _Val)
+	{
+		return _Val;
+	}
+
+	internal static unsafe std.ahc** AssignAhcLocation(std.ahc** _Location, std.ahc** source)
+	{
+		*(long*)_Location = *(long*)source;
+		return _Location;
+	}
+
+	internal static unsafe std.ahf** ForwardAhfPointerAlt(std.ahf** _Val)
+	{
+		return _Val;
+	}
+
+	internal static unsafe std.ahf** AssignAhfLocation(std.ahf** _Location, std.ahf** source)
+	{
+		*(long*)_Location = *(long*)source;
+		return _Location;
+	}
+
+	internal static unsafe void NoOpDestroyElementIdAlt(ahp* self, ElementIdPlusIndex* p)
+	{
+	}
+
+	internal static unsafe void NoOpDestroyIndexPlusIdAlt(ahq* self, IndexPlusElementId* p)
+	{
+	}
+
+	internal static unsafe ahp* ForwardAhpAllocator(ahp* self, ahp* _Al)
+	{
+		return self;
+	}
+
+	internal static unsafe ahp* AsAhpFromAgnAlt(std.agn* self)
+	{
+		return (ahp*)self;
+	}
+
+	internal static unsafe ahq* ForwardAhqAllocator(ahq* self, ahq* _Al)
+	{
+		return self;
+	}
+
+	internal static unsafe ahq* AsAhqFromAgqAlt(std.agq* self)
+	{
+		return (ahq*)self;
+	}
+
+	internal static unsafe ahp* ForwardAhp(ahp* _Arg)
+	{
+		return _Arg;
+	}
+
+	internal static unsafe ahq* ForwardAhq(ahq* _Arg)
+	{
+		return _Arg;
+	}
+
+	internal static unsafe ahp* AsAhpFromAicAlt(std.aic* self)
+	{
+		return (ahp*)self;
+	}
+
+	internal static unsafe ahp* AssignAhpOperator(ahp* self, ahp* other)
+	{
+		return self;
+	}
+
+	internal static unsafe std.aid* ForwardAidFromAgn(std.agn* self, std.aid* n)
+	{
+		return n;
+	}
+
+	internal static unsafe ahq* AsAhqFromAifAlt(std.aif* self)
+	{
+		return (ahq*)self;
+	}
+
+	internal static unsafe ahq* AssignAhqOperator(ahq* self, ahq* other)
+	{
+		return self;
+	}
+
+	internal static unsafe std.aig* ForwardAigFromAgq(std.agq* self, std.aig* n)
+	{
+		return n;
+	}
+
+	internal static unsafe std.aid* ForwardAid(std.aid* _Arg)
+	{
+		return _Arg;
+	}
+
+	internal static unsafe std._One_then_variadic_args_t* ForwardOneThenVariadic(std._One_then_variadic_args_t* _Arg)
+	{
+		return _Arg;
+	}
+
+	internal static unsafe std.aig* ForwardAig(std.aig* _Arg)
+	{
+		return _Arg;
+	}
+
+	internal static unsafe std.ahc* InsertElementId(std.agn* self, ElementIdPlusIndex* _Val)
+	{
+		return InsertElementIdImpl(self, _Val);
+	}
+
+	internal static unsafe std.ahf* InsertIndexPlusId(std.agq* self, IndexPlusElementId* _Val)
+	{
+		return InsertIndexPlusIdImpl(self, _Val);
+	}
+
+	internal static unsafe void AssignAhfObject(std.ahf** _Obj, std.ahf** source)
+	{
+		*(long*)_Obj = *(long*)source;
+	}
+
+	internal static unsafe void AssignAhcObject(std.ahc** _Obj, std.ahc** source)
+	{
+		*(long*)_Obj = *(long*)source;
+	}
+
+	/// <summary>
+	/// The current head pointer, read from the first 8 bytes of self, is passed to olf together
+	/// with the value.
+	/// </summary>
+	internal static unsafe std.ahc* InsertElementIdImpl(std.agn* self, ElementIdPlusIndex* n)
+	{
+		long head = *(long*)self;
+		return olf((ahp*)self, head, n);
+	}
+
+	/// <summary>
+	/// Same as InsertElementIdImpl, using olh.
+	/// </summary>
+	internal static unsafe std.ahf* InsertIndexPlusIdImpl(std.agq* self, IndexPlusElementId* n)
+	{
+		long head = *(long*)self;
+		return olh((ahq*)self, head, n);
+	}
+
+	internal static unsafe std.ahf** ForwardAhfPointerThird(std.ahf** _Arg)
+	{
+		return _Arg;
+	}
+
+	internal static unsafe std.ahf** AssignAhfLocationAlt(std.ahf** _Location, std.ahf** source)
+	{
+		*(long*)_Location = *(long*)source;
+		return _Location;
+	}
+
+	internal static unsafe std.ahc** ForwardAhcPointerThird(std.ahc** _Arg)
+	{
+		return _Arg;
+	}
+
+	internal static unsafe std.ahc** AssignAhcLocationAlt(std.ahc** _Location, std.ahc** source)
+	{
+		*(long*)_Location = *(long*)source;
+		return _Location;
+	}
+
+	internal static unsafe ElementIdPlusIndex* ForwardElementIdPlusIndexAlt(ElementIdPlusIndex* _Arg)
+	{
+		return _Arg;
+	}
+
+	internal static unsafe IndexPlusElementId* ForwardIndexPlusElementIdAlt(IndexPlusElementId* _Arg)
+	{
+		return _Arg;
+	}
+
+	internal static unsafe void ConstructElementId(ahp* _Al, ElementIdPlusIndex* _Ptr, ElementIdPlusIndex* source)
+	{
+		umg(_Ptr, source);
+	}
+
+	internal static unsafe void ConstructIndexPlusId(ahq* _Al, IndexPlusElementId* _Ptr, IndexPlusElementId* source)
+	{
+		umf(_Ptr, source);
+	}
+
+	internal static unsafe void ConstructElementIdAlt(ahp* self, ElementIdPlusIndex* p, ElementIdPlusIndex* n)
+	{
+		umg(p, n);
+	}
+
+	internal static unsafe void ConstructIndexPlusIdAlt(ahq* self, IndexPlusElementId* p, IndexPlusElementId* n)
+	{
+		umf(p, n);
+	}
+
+	internal static unsafe void @delete(void* pointer, void* place, g.__clr_placement_new_t tag)
+	{
+	}
+
+	internal static unsafe void* PlacementNew(ulong size, void* _Where, g.__clr_placement_new_t tag)
+	{
+		return _Where;
+	}
+
+	internal static unsafe std._Fake_proxy_ptr_impl* ForwardFakeProxy(std._Fake_proxy_ptr_impl* self, std._Fake_allocator* allocator, std._Container_base0* container)
+	{
+		return self;
+	}
+
+	internal static unsafe void* PlacementNewSized(ulong _Size, void* _Where)
+	{
+		return _Where;
+	}
+
+	internal static unsafe void NoOpFakeProxy(std._Fake_proxy_ptr_impl* self)
+	{
+	}
+
+	internal static unsafe void NoOpContainerBase(std._Container_base0* self)
+	{
+	}
+
+	/// <summary>
+	/// Always returns false.
+	/// </summary>
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool ReturnFalse()
+	{
+		return false;
+	}
+
+	internal static unsafe void* PlacementNew(ulong size, void* _Where, aw.__clr_placement_new_t tag)
+	{
+		return _Where;
+	}
+
+	internal static unsafe void* PlacementNew(ulong size, void* _Where, ay.__clr_placement_new_t tag)
+	{
+		return _Where;
+	}
+
+	internal static unsafe void* PlacementNew(ulong size, void* _Where, bi.__clr_placement_new_t tag)
+	{
+		return _Where;
+	}
+
+	internal static unsafe FriendOfDimInfoCollection* ForwardFriendOfDim(FriendOfDimInfoCollection* self)
+	{
+		return self;
+	}
+
+	internal static unsafe FriendOfDimInfoCollection* AssignFriendOfDim(FriendOfDimInfoCollection* self, FriendOfDimInfoCollection* other)
+	{
+		return self;
+	}
+
+	/// <summary>
+	/// Copies 16 bytes, two doubles, from the from array into the to array and returns the
+	/// destination.
+	/// </summary>
+	internal static unsafe double* vecCopy2dInline(double* from, double* to)
+	{
+		ooj((void*)to, 16uL, (void*)from, 16uL);
+		return to;
+	}
+
+	internal static unsafe long GetInt64Value(Int64Wrapper* self)
+	{
+		return *(long*)self;
+	}
+
+	internal static unsafe ake* ResetAke(ake* self)
+	{
+		*(long*)self = 0L;
+		return self;
+	}
+
+	internal static unsafe akl* ResetAkl(akl* self)
+	{
+		*(long*)self = 0L;
+		return self;
+	}
+
+	internal static unsafe Dimension* AsDimension(AObject* pObject)
+	{
+		if (pObject != null)
+		{
+			ARuntimeClass* runtimeClass = umx();
+			if (und(pObject, runtimeClass))
+			{
+				return (Dimension*)pObject;
+			}
+		}
+		return null;
+	}
+
+	internal static unsafe GTransformStack.GTransformData* GetGTransformData(ake* self)
+	{
+		// unb is given the 8-byte value stored in self, not the address of self.
+		return (GTransformStack.GTransformData*)unb(*(long*)self);
+	}
+
+	/// <summary>
+	/// Self is zeroed before onh copies, so onh never sees leftover bits in self.
+	/// </summary>
+	internal static unsafe ValueBuffer* CopyAjz(ValueBuffer* self, ValueBuffer* other)
+	{
+		*(long*)self = 0L;
+		onh(self, other);
+		return self;
+	}
+
+	internal static unsafe ARuntimeClass* GetAruntimeClassDimension()
+	{
+		return umx();
+	}
+
+	internal static unsafe SpotElevation* AsSpotElevation(AObject* pObject)
+	{
+		if (pObject != null)
+		{
+			ARuntimeClass* runtimeClass = umu();
+			if (und(pObject, runtimeClass))
+			{
+				return (SpotElevation*)pObject;
+			}
+		}
+		return null;
+	}
+
+	internal static unsafe RadialDim* AsRadialDim(AObject* pObject)
+	{
+		if (pObject != null)
+		{
+			ARuntimeClass* runtimeClass = umt();
+			if (und(pObject, runtimeClass))
+			{
+				return (RadialDim*)pObject;
+			}
+		}
+		return null;
+	}
+
+	internal static unsafe void NoOpAly(NativeTypes.aly* self)
+	{
+	}
+
+	/// <summary>
+	/// Moves count elements of 1176 bytes each, so count = 2 moves 2352 bytes. memmove allows the
+	/// source and destination ranges to overlap. isTrivial does not change the behaviour. The ulong
+	/// product is not checked for overflow.
+	/// </summary>
+	internal static unsafe void MoveMemory1176(void* toObj, void* fromObj, ulong count, [MarshalAs(UnmanagedType.U1)] bool isTrivial)
+	{
+		memmove(toObj, fromObj, count * 1176uL);
+	}
+
+	internal static unsafe void NoOpRawBuffer(ulong count, void* buffer)
+	{
+	}
+
+	/// <summary>
+	/// Same as MoveMemory1176 with 8-byte elements: count = 5 moves 40 bytes, and overlapping
+	/// ranges are allowed.
+	/// </summary>
+	internal static unsafe void MoveMemory8(void* toObj, void* fromObj, ulong count, [MarshalAs(UnmanagedType.U1)] bool isTrivial)
+	{
+		memmove(toObj, fromObj, count * 8uL);
+	}
+
+	/// <summary>
+	/// The element address is the base pointer in the first 8 bytes of self plus n times 256. For
+	/// example, n = 3 gives base + 768. Writing 256L widens n to long before multiplying, so large
+	/// n does not overflow int. Neither n nor the element count is checked, so a negative or too
+	/// large n yields an address outside the block.
+	/// </summary>
+	internal static unsafe DimSegInfo* GetDimSegInfoAt(amu* self, int n)
+	{
+		return (DimSegInfo*)(n * 256L + *(long*)self);
+	}
+
+	internal static unsafe DimSegInfo* GetDimSegInfoAtAlt(amu* self, int n)
+	{
+		return (DimSegInfo*)(n * 256L + *(long*)self);
+	}
+
+	/// <summary>
+	/// ums always runs. With bit 1 set, bit 4 chooses a 40-byte sized delete (set) or umr (clear).
+	/// </summary>
+	internal static unsafe void* DeleteUniformTextFragment(UniformTextFragment* self, uint flags)
+	{
+		ums(self);
+		if ((flags & 1) != 0)
+		{
+			if ((flags & 4) == 0)
+			{
+				umr((void*)self);
+			}
+			else
+			{
+				@delete((void*)self, 40uL);
+			}
+		}
+		return self;
+	}
+
+	internal static unsafe ARuntimeClass* GetDimensionClass()
+	{
+		return umu();
+	}
+
+	internal static unsafe ARuntimeClass* GetRadialDimClass()
+	{
+		return umt();
+	}
+
+	/// <summary>
+	/// Exchanges the two pointers through a temporary. Passing the same location twice leaves it
+	/// unchanged.
+	/// </summary>
+	internal static unsafe void SwapDoublePointers(double** _Left, double** _Right)
+	{
+		double* ptr = *_Left;
+		*_Left = *_Right;
+		*_Right = ptr;
+	}
+
+	internal static unsafe DimSegInfo* GetDimSegInfoFirst(amu* self)
+	{
+		return *(DimSegInfo**)self;
+	}
+
+	internal static unsafe DimSegInfo* GetDimSegInfoFirstAlt(amu* self)
+	{
+		return *(DimSegInfo**)self;
+	}
+
+	internal static unsafe double** ForwardDoublePointerPointer(double** _Arg)
+	{
+		return _Arg;
+	}
+
+	/// <summary>
+	/// The byte size count * 8 is passed as both the destination and source size. For example,
+	/// count = 4 copies 32 bytes.
+	/// </summary>
+	internal static unsafe void CopyEightByteBlock(void* toObj, void* fromObj, ulong count)
+	{
+		ulong num = count * 8;
+		ooj(toObj, num, fromObj, num);
+	}
+
+	internal static unsafe void NoOpSizedBuffer(ulong count, void* buffer)
+	{
+	}
+
+	internal static unsafe std._Nontrivial_dummy_type* ForwardDummyType(std._Nontrivial_dummy_type* self)
+	{
+		return self;
+	}
+
+	internal static unsafe void @delete(void* pointer, void* place, ag.__clr_placement_new_t tag)
+	{
+	}
+
+	internal static unsafe void* PlacementNew(ulong size, void* _Where, ag.__clr_placement_new_t tag)
+	{
+		return _Where;
+	}
+
+	/// <summary>
+	/// ooo always runs. Bit 1 of flags also frees the 40-byte block.
+	/// </summary>
+	internal static unsafe void* DeleteRaObject(std.ra* self, uint flags)
+	{
+		ooo(self);
+		if ((flags & 1) != 0)
+		{
+			@delete((void*)self, 40uL);
+		}
+		return self;
+	}
+
+	internal static unsafe void @delete(void* pointer, void* place, az.__clr_placement_new_t tag)
+	{
+	}
+
+	internal static unsafe void* PlacementNew(ulong size, void* _Where, az.__clr_placement_new_t tag)
+	{
+		return _Where;
+	}
+
+	internal static unsafe void @delete(void* pointer, void* place, aq.__clr_placement_new_t tag)
+	{
+	}
+
+	internal static unsafe void* PlacementNew(ulong size, void* _Where, aq.__clr_placement_new_t tag)
+	{
+		return _Where;
+	}
+
+	internal static unsafe jg* ResetJg(jg* self)
+	{
+		*(long*)self = 0L;
+		return self;
+	}
+
+	/// <summary>
+	/// Copies only the first 4 bytes from rhs.
+	/// </summary>
+	internal static unsafe ElementIterationOptions* AssignIterationOptions(ElementIterationOptions* self, ElementIterationOptions* rhs)
+	{
+		*(int*)self = *(int*)rhs;
+		return self;
+	}
+
+	/// <summary>
+	/// Same pattern with 4-byte elements: count = 10 moves 40 bytes.
+	/// </summary>
+	internal static unsafe void MoveMemory4(void* toObj, void* fromObj, ulong count, [MarshalAs(UnmanagedType.U1)] bool isTrivial)
+	{
+		memmove(toObj, fromObj, count * 4uL);
+	}
+
+	/// <summary>
+	/// The byte size is count * 4, so count = 4 copies 16 bytes. Unlike CopyEightByteBlock, this
+	/// goes through opl.
+	/// </summary>
+	internal static unsafe void CopyFourByteBlock(void* toObj, void* fromObj, ulong count)
+	{
+		ulong num = count * 4;
+		opl(toObj, num, fromObj, num);
+	}
+
+	internal static unsafe void NoOpFourByteBuffer(ulong count, void* buffer)
+	{
+	}
+
+	internal static unsafe void @delete(void* pointer, void* place, ad.__clr_placement_new_t tag)
+	{
+	}
+
+	internal static unsafe void* PlacementNew(ulong size, void* _Where, ad.__clr_placement_new_t tag)
+	{
+		return _Where;
+	}
+
+	internal static unsafe void DestroyAss(std.ass* self)
+	{
+		opr(self);
+	}
+
+	internal static unsafe std.nh* GetNhPointer(NativeTypes.NativeMappedHandle* self)
+	{
+		return *(std.nh**)self;
+	}
+
+	/// <summary>
+	/// A non-zero first 8 bytes means a value is held.
+	/// </summary>
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static unsafe bool HasMmValue(NativeTypes.NativeMappedHandle* self)
+	{
+		return *(long*)self != 0L;
+	}
+
+	/// <summary>
+	/// Clears the slot without releasing it. Use ReleaseMmBuffer to free an owned buffer.
+	/// </summary>
+	internal static unsafe NativeTypes.NativeMappedHandle* ResetMm(NativeTypes.NativeMappedHandle* self)
+	{
+		*(long*)self = 0L;
+		return self;
+	}
+
+	internal static unsafe std.nh* ForwardNh(std.nh* _Arg)
+	{
+		return _Arg;
+	}
+
+	internal static unsafe void DeallocateNhArray(NativeTypes.ng* _Al, std.nh* _Ptr, ulong _Count)
+	{
+		umj((void*)_Ptr);
+	}
+
+	internal static unsafe std.nh* AllocateNhArray(NativeTypes.ng* _Al, ulong _Count)
+	{
+		return (std.nh*)umk(_Count, 16uL);
+	}
+
+	internal static unsafe void NoOpMy(NativeTypes.my* self)
+	{
+	}
+
+	internal static unsafe NativeTypes.my* ResetMy(NativeTypes.my* self)
+	{
+		*(long*)self = 0L;
+		return self;
+	}
+
+	internal static unsafe NativeTypes.ng* AsNgFromMm(NativeTypes.NativeMappedHandle* self)
+	{
+		return (NativeTypes.ng*)self;
+	}
+
+	internal static unsafe std.nh** AsStdNhPointerPointer(NativeTypes.NativeMappedHandle* self)
+	{
+		return (std.nh**)self;
+	}
+
+	internal static unsafe std.nh** AsStdNhPointerPointerAlt(NativeTypes.NativeMappedHandle* self)
+	{
+		return (std.nh**)self;
+	}
+
+	/// <summary>
+	/// Same order as ReleaseAgdBuffer, with oqv tearing down the contents before umj frees the
+	/// block.
+	/// </summary>
+	internal static unsafe void ReleaseMmBuffer(NativeTypes.NativeMappedHandle* self)
+	{
+		long pointer = *(long*)self;
+		if (pointer != 0L)
+		{
+			oqv((std.nt*)pointer);
+			umj((void*)(*(long*)self));
+			*(long*)self = 0L;
+		}
+	}
+
+	/// <summary>
+	/// Only runs oqv. No memory is released here.
+	/// </summary>
+	internal static unsafe void DeallocateNhSingle(NativeTypes.ng* _Al, std.nh* _Ptr)
+	{
+		oqv((std.nt*)_Ptr);
+	}
+
+	internal static unsafe void DeallocateRawNg(NativeTypes.ng* self, void* p, ulong count)
+	{
+		umj(p);
+	}
+
+	internal static unsafe std.nh* AllocateRawNg(NativeTypes.ng* self, ulong nObjects)
+	{
+		return (std.nh*)umk(nObjects, 16uL);
+	}
+
+	internal static unsafe void DeallocateNhFromNg(NativeTypes.ng* self, std.nh* p)
+	{
+		oqv((std.nt*)p);
+	}
+
+	/// <summary>
+	/// oqv always runs. Bit 1 of flags also frees the 16-byte block.
+	/// </summary>
+	internal static unsafe void* DeleteNhObject(std.nh* self, uint flags)
+	{
+		oqv((std.nt*)self);
+		if ((flags & 1) != 0)
+		{
+			@delete((void*)self, 16uL);
+		}
+		return self;
+	}
+
+	internal static unsafe void DestroyNh(std.nh* self)
+	{
+		oqv((std.nt*)self);
+	}
+
+	internal static unsafe nv* ForwardNvAllocator(nv* self, nv* _Al)
+	{
+		return self;
+	}
+
+	internal static unsafe nv* AsNvFromNt(std.nt* self)
+	{
+		return (nv*)self;
+	}
+
+	internal static unsafe nv* ForwardNv(nv* _Arg)
+	{
+		return _Arg;
+	}
+
+	internal static unsafe nv* AsNvFromOd(std.od* self)
+	{
+		return (nv*)self;
+	}
+
+	internal static unsafe nv* AssignNvOperator(nv* self, nv* other)
+	{
+		return self;
+	}
+}
