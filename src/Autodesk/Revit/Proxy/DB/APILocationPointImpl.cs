@@ -77,6 +77,12 @@ namespace Autodesk.Revit.Proxy.DB
 	{
 	}
 
+	protected override unsafe XYZProxy GetPoint()
+	{
+		XYZUtils.XYZ position = Module1.GetText3dElemPosition(Location.getAPIElement().getText3dElem());
+		return new XYZProxy(position.x, position.y, position.z);
+	}
+
 	/// <summary>
 	/// Only the setter is overridden, and it defers to the base. The getter is inherited unchanged.
 	/// </summary>
@@ -93,6 +99,12 @@ namespace Autodesk.Revit.Proxy.DB
 	{
 	public LocationPointImplSpotDimension(LocationProxy pLocation) : base(pLocation)
 	{
+	}
+
+	protected override unsafe XYZProxy GetPoint()
+	{
+		XYZUtils.XYZ origin = Module1.GetSpotElevationOrigin((SpotElevation*)Location.getAPIElement().getNativeObjectAsElement());
+		return new XYZProxy(origin.x, origin.y, origin.z);
 	}
 
 	/// <summary>

@@ -5,6 +5,11 @@ namespace Autodesk.Revit.Proxy.DB
 {
     internal class LocationProxy : APIObjectProxy
     {
+        internal LocationProxy(ElementProxy pElement)
+        {
+            m_pElement = pElement;
+        }
+
         //
         //  Summary:
         //      Move the element by the translation vector.

@@ -1,0 +1,23 @@
+// Plays the host: builds a stand-in document with an element, wraps it the way the host's API
+// layer does, and calls the library's jobs on it.
+using System;
+using Autodesk.Revit.Proxy.DB;
+
+internal static unsafe class Program
+{
+    private static void Main()
+    {
+        ADocument* doc = Module1.NewDocument();
+        Text3dElem* text = Module1.NewText3dElem(doc, new XYZUtils.XYZ { x = 1, y = 2, z = 3 });
+
+        var element = new ModelTextProxy(text, false);
+        var location = new LocationPointProxy(element, typeof(LocationPointImplModelText));
+        Console.WriteLine($"model text placed at {location.Point}");
+
+        location.Point = new XYZProxy(4, 2, 0);
+        Console.WriteLine($"location point set to (4, 2, 0) reads {location.Point}");
+
+        bool moved = location.Move(new XYZProxy(1, 1, 1));
+        Console.WriteLine($"moved by (1, 1, 1): {moved}, point reads {location.Point}");
+    }
+}

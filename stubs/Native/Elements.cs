@@ -1,0 +1,86 @@
+// Stand-in for the host application: its native document and element model. A document keeps its
+// elements by id; an element knows its id, its document and its location point.
+using System.Collections.Generic;
+
+internal struct ADocument { }
+internal struct Element { }
+internal struct Text3dElem { }
+internal struct SpotElevation { }
+
+internal struct ElementId
+{
+    internal long m_id;
+}
+
+namespace XYZUtils
+{
+    internal struct XYZ
+    {
+        internal double x;
+        internal double y;
+        internal double z;
+    }
+}
+
+internal sealed unsafe class DocumentState
+{
+    internal readonly Dictionary<long, nint> Elements = new Dictionary<long, nint>();
+    internal long NextId = 1;
+}
+
+internal sealed unsafe class ElementState
+{
+    internal ADocument* Document;
+    internal ElementId Id;
+    internal XYZUtils.XYZ Point;
+}
+
+internal unsafe partial class Module1
+{
+    internal static ADocument* NewDocument()
+    {
+        return (ADocument*)NativeObjects.Create(8, new DocumentState());
+    }
+
+    internal static Text3dElem* NewText3dElem(ADocument* doc, XYZUtils.XYZ position)
+    {
+        return (Text3dElem*)AddElement(doc, position);
+    }
+
+    internal static SpotElevation* NewSpotElevation(ADocument* doc, XYZUtils.XYZ origin)
+    {
+        return (SpotElevation*)AddElement(doc, origin);
+    }
+
+    private static Element* AddElement(ADocument* doc, XYZUtils.XYZ point)
+    {
+        DocumentState docState = NativeObjects.State<DocumentState>(doc);
+        var state = new ElementState { Document = doc, Point = point };
+        state.Id.m_id = docState.NextId++;
+        Element* element = (Element*)NativeObjects.Create(64, state);
+        docState.Elements.Add(state.Id.m_id, (nint)element);
+        return element;
+    }
+
+    /// <summary>The element with that id in the document, or null when there is none.</summary>
+    internal static Element* FindElement(ADocument* doc, ElementId id)
+    {
+        return NativeObjects.State<DocumentState>(doc).Elements.TryGetValue(id.m_id, out nint element) ? (Element*)element : null;
+    }
+
+    /// <summary>Takes the element out of its document; the native object itself stays alive.</summary>
+    internal static void EraseElement(ADocument* doc, ElementId id)
+    {
+        NativeObjects.State<DocumentState>(doc).Elements.Remove(id.m_id);
+    }
+
+    internal static XYZUtils.XYZ GetText3dElemPosition(Text3dElem* text)
+    {
+        return NativeObjects.State<ElementState>(text).Point;
+    }
+
+    internal static XYZUtils.XYZ GetSpotElevationOrigin(SpotElevation* spot)
+    {
+        return NativeObjects.State<ElementState>(spot).Point;
+    }
+}
