@@ -5,6 +5,8 @@ using Autodesk.Revit.Proxy.DB;
 
 internal static unsafe class Program
 {
+    private static string Show(XYZProxy p) => $"({p.X}, {p.Y}, {p.Z})";
+
     private static void Main()
     {
         ADocument* doc = Module1.NewDocument();
@@ -12,12 +14,12 @@ internal static unsafe class Program
 
         var element = new ModelTextProxy(text, false);
         var location = new LocationPointProxy(element, typeof(LocationPointImplModelText));
-        Console.WriteLine($"model text placed at {location.Point}");
+        Console.WriteLine($"model text placed at {Show(location.Point)}");
 
         location.Point = new XYZProxy(4, 2, 0);
-        Console.WriteLine($"location point set to (4, 2, 0) reads {location.Point}");
+        Console.WriteLine($"location point set to (4, 2, 0) reads {Show(location.Point)}");
 
         bool moved = location.Move(new XYZProxy(1, 1, 1));
-        Console.WriteLine($"moved by (1, 1, 1): {moved}, point reads {location.Point}");
+        Console.WriteLine($"moved by (1, 1, 1): {moved}, point reads {Show(location.Point)}");
     }
 }

@@ -13,7 +13,5 @@ namespace Autodesk.Revit.Proxy.DB
         public double X { get; }
         public double Y { get; }
         public double Z { get; }
-
-        public override string ToString() => $"({X:0.###}, {Y:0.###}, {Z:0.###})";
     }
 }

@@ -1,6 +1,6 @@
 // Stand-in for the host application: its native heap. A native object is a block of unmanaged
 // memory, so pointers are real and stable; this registry maps each live block's address to a
-// managed state object that holds that object's fields. A destroyed object is no longer registered.
+// managed state object that holds that object's fields.
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
@@ -31,26 +31,5 @@ internal static unsafe class NativeObjects
             }
         }
         throw new AccessViolationException($"No live native {typeof(T).Name} at 0x{(nint)p:X}.");
-    }
-
-    internal static bool IsLive(void* p)
-    {
-        lock (s_states)
-        {
-            return p != null && s_states.ContainsKey((nint)p);
-        }
-    }
-
-    /// <summary>Unregisters the object and frees its block.</summary>
-    internal static void Destroy(void* p)
-    {
-        lock (s_states)
-        {
-            if (p == null || !s_states.Remove((nint)p))
-            {
-                throw new AccessViolationException($"Double free or bad pointer 0x{(nint)p:X}.");
-            }
-        }
-        NativeMemory.Free(p);
     }
 }
