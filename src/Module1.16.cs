@@ -10,7 +10,6 @@ using __off64_t = System.Int64;
 using __ssize_t = System.Int64;
 using __intptr_t = System.Int64;
 using IUnknownVtbl = Autodesk.Revit.Proxy.IUnknownVtbl;
-using _api_proxytype_tag_refclass = Autodesk.Revit.Proxy._api_proxytype_tag_refclass;
 using static Module1;
 using Autodesk.Revit.DB.Structure;
 

@@ -1,6 +1,7 @@
 // Stand-in for the host application: its native heap. A native object is a block of unmanaged
-// memory, so pointers are real and stable; this registry maps each live block's address to a
-// managed state object that holds that object's fields.
+// memory, so pointers are real and stable; this registry maps each allocated block's address to a
+// managed state object that holds that object's fields. A block whose object was destroyed (or
+// not yet constructed) is still allocated but has no state.
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
@@ -8,6 +9,12 @@ using System.Runtime.InteropServices;
 internal static unsafe class NativeObjects
 {
     private static readonly Dictionary<nint, object> s_states = new Dictionary<nint, object>();
+
+    /// <summary>Allocates a zeroed block of the given size with no object in it yet.</summary>
+    internal static void* Alloc(ulong size)
+    {
+        return Create(size, null);
+    }
 
     /// <summary>Allocates a zeroed block of the given size and registers its state.</summary>
     internal static void* Create(ulong size, object state)
@@ -18,6 +25,53 @@ internal static unsafe class NativeObjects
             s_states[(nint)p] = state;
         }
         return p;
+    }
+
+    /// <summary>Constructs an object in a block: from now on the block holds this state.</summary>
+    internal static void Construct(void* p, object state)
+    {
+        lock (s_states)
+        {
+            s_states[(nint)p] = state;
+        }
+    }
+
+    /// <summary>Destroys the object in a block; the memory stays allocated.</summary>
+    internal static void Destruct(void* p)
+    {
+        lock (s_states)
+        {
+            if (s_states.ContainsKey((nint)p))
+            {
+                s_states[(nint)p] = null;
+            }
+        }
+    }
+
+    /// <summary>Destroys the object and frees its block; a null pointer does nothing.</summary>
+    internal static void Free(void* p)
+    {
+        if (p == null)
+        {
+            return;
+        }
+        lock (s_states)
+        {
+            if (!s_states.Remove((nint)p))
+            {
+                throw new AccessViolationException($"Freeing a block that was not allocated: 0x{(nint)p:X}.");
+            }
+        }
+        NativeMemory.Free(p);
+    }
+
+    /// <summary>True while an object (a block with state) lives at the address.</summary>
+    internal static bool IsLive(void* p)
+    {
+        lock (s_states)
+        {
+            return p != null && s_states.TryGetValue((nint)p, out object state) && state != null;
+        }
     }
 
     /// <summary>The state of a live object; a pointer to nothing live fails as the host would.</summary>
