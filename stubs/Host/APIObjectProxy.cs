@@ -3,8 +3,19 @@ using System;
 
 namespace Autodesk.Revit.Proxy.DB
 {
-    internal class APIObjectProxy : IDisposable
+    internal unsafe class APIObjectProxy : IDisposable
     {
+        internal APIObjectProxy()
+        {
+        }
+
+        /// <summary>Wraps a native object; an owned one is freed when the proxy releases it.</summary>
+        internal APIObjectProxy(void* pNativeObject, bool owned)
+        {
+            m_pNativeObject = pNativeObject;
+            m_owned = owned;
+        }
+
         public void Dispose()
         {
             Dispose(true);
@@ -13,6 +24,21 @@ namespace Autodesk.Revit.Proxy.DB
 
         protected virtual void Dispose(bool A_0)
         {
+            ReleaseUnmanagedResources();
         }
+
+        /// <summary>Frees the wrapped object if this proxy owns it; afterwards the proxy wraps nothing.</summary>
+        public virtual void ReleaseUnmanagedResources()
+        {
+            if (m_owned)
+            {
+                NativeObjects.Free(m_pNativeObject);
+            }
+            m_pNativeObject = null;
+            m_owned = false;
+        }
+
+        private protected void* m_pNativeObject;
+        private bool m_owned;
     }
 }

@@ -1,5 +1,6 @@
-// Stand-in for the host application: the element, element id and document proxies of its managed
-// API layer, and the element move utility, over the stand-in document of stubs/Native.
+// Stand-in for the host application: the element, element id, document and parameter proxies of its
+// managed API layer, the element kinds the code derives from (element types, views, viewports, sketches,
+// combinable elements), and the element move utility, over the stand-in document of stubs/Native.
 using Autodesk.Revit.Proxy.Exceptions;
 
 namespace Autodesk.Revit.Proxy.DB
@@ -23,6 +24,9 @@ namespace Autodesk.Revit.Proxy.DB
 
         internal ADocument* getNativeObjectAsADocument() => m_pDocument;
 
+        /// <summary>Read access to the document: in the stand-in, the document itself.</summary>
+        internal ControlledConstDocAccess* getNativeObjectAsControlledConstDocAccess() => (ControlledConstDocAccess*)m_pDocument;
+
         private readonly ADocument* m_pDocument;
     }
 
@@ -43,9 +47,78 @@ namespace Autodesk.Revit.Proxy.DB
 
         internal Element* getNativeObjectAsElement() => m_pElement;
 
+        /// <summary>The element's built-in parameter, or null when the element has none of that kind.</summary>
+        public ParameterProxy get_Parameter(BuiltInParameterProxy parameterId)
+        {
+            Parameter* parameter = Module1.FindElementParameter(m_pElement, (int)parameterId);
+            return parameter == null ? null : new ParameterProxy(parameter, false);
+        }
+
         internal Text3dElem* getText3dElem() => (Text3dElem*)m_pElement;
 
         private readonly Element* m_pElement;
+    }
+
+    internal unsafe class ParameterProxy : APIObjectProxy
+    {
+        internal ParameterProxy(Parameter* pParameter, bool owned) : base(pParameter, owned)
+        {
+        }
+
+        public double AsDouble() => NativeObjects.State<ParameterState>(m_pNativeObject).Value;
+    }
+
+    internal unsafe class ElementTypeProxy : ElementProxy
+    {
+        internal ElementTypeProxy(ElementType* pElementType, bool owned) : base((Element*)pElementType, owned)
+        {
+        }
+    }
+
+    internal unsafe class InsertableObjectProxy : ElementTypeProxy
+    {
+        internal InsertableObjectProxy(ElementType* pElementType, bool owned) : base(pElementType, owned)
+        {
+        }
+    }
+
+    internal unsafe class ViewProxy : ElementProxy
+    {
+        internal ViewProxy(DBView* pView, bool owned) : base((Element*)pView, owned)
+        {
+        }
+
+        internal DBView* getNativeObjectAsDBView() => (DBView*)getNativeObjectAsElement();
+    }
+
+    internal unsafe class TableViewProxy : ViewProxy
+    {
+        internal TableViewProxy(DBView* pView, bool owned) : base(pView, owned)
+        {
+        }
+    }
+
+    internal unsafe class ViewportProxy : ElementProxy
+    {
+        internal ViewportProxy(Viewport* pViewport, bool owned) : base((Element*)pViewport, owned)
+        {
+        }
+
+        internal Viewport* getNativeObjectAsViewport() => (Viewport*)getNativeObjectAsElement();
+    }
+
+    internal unsafe class SketchBaseProxy : ElementProxy
+    {
+        internal SketchBaseProxy(Element* pElement, bool owned) : base(pElement, owned)
+        {
+        }
+    }
+
+    internal unsafe class CombinableElementProxy : ElementProxy
+    {
+        internal CombinableElementProxy(Element* pElement, bool owned) : base(pElement, owned)
+        {
+        }
     }
 
     internal static unsafe class ElementTransformUtilsProxy

@@ -52,4 +52,13 @@ namespace Autodesk.Revit.Proxy.Exceptions
 
         internal FunctionIdProxy FunctionId { get; }
     }
+
+    /// <summary>Raised when a proxy's native object has been released or is no longer alive.</summary>
+    internal class InvalidObjectExceptionProxy : InvalidOperationExceptionProxy
+    {
+        internal InvalidObjectExceptionProxy(FunctionIdProxy functionId, string message)
+            : base(functionId, message)
+        {
+        }
+    }
 }

@@ -44,21 +44,22 @@ internal unsafe partial class Module1
 
     internal static Text3dElem* NewText3dElem(ADocument* doc, XYZUtils.XYZ position)
     {
-        return (Text3dElem*)AddElement(doc, position);
+        return (Text3dElem*)AddElement(doc, position, uov());
     }
 
     internal static SpotElevation* NewSpotElevation(ADocument* doc, XYZUtils.XYZ origin)
     {
-        return (SpotElevation*)AddElement(doc, origin);
+        return (SpotElevation*)AddElement(doc, origin, umu());
     }
 
-    private static Element* AddElement(ADocument* doc, XYZUtils.XYZ point)
+    private static Element* AddElement(ADocument* doc, XYZUtils.XYZ point, ARuntimeClass* runtimeClass)
     {
         DocumentState docState = NativeObjects.State<DocumentState>(doc);
         var state = new ElementState { Document = doc, Point = point };
         state.Id.m_id = docState.NextId++;
         Element* element = (Element*)NativeObjects.Create(64, state);
         docState.Elements.Add(state.Id.m_id, (nint)element);
+        NativeObjects.State<RuntimeClassState>(runtimeClass).Objects.Add((nint)element);
         return element;
     }
 

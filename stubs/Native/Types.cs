@@ -173,7 +173,25 @@ internal partial struct ElementIdPlusIndex { }
 internal partial struct ElementIterationOptions { }
 internal partial struct ElementType { }
 internal partial struct EoaType { }
-internal partial struct Err { }
+internal enum Err
+{
+	Unspecified,
+	CentralFileCommunication,
+	CentralModelAccessDenied,
+	CentralModelContention,
+	CentralModelHasNewVersion,
+	CentralModelIncompatibleOverwritten,
+	CentralModelIsOldVersion,
+	CentralModelMissing,
+	CheckoutElementsRequestTooLarge,
+	ModelAlreadyExists,
+	ModelNameBreaksConvention,
+	RevitServerCollaborationNotAvailable,
+	RevitServerCommunication,
+	RevitServerLowDiskSpace,
+	RevitServerUnauthenticatedUser,
+	RevitServerUnauthorized,
+}
 internal partial struct ExportColumnHeaders
 {
 	internal enum Enum { }

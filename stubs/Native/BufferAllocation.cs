@@ -1,0 +1,49 @@
+// Stand-in for the host application: the standard-library routines behind character and byte buffers (large-block allocation, sized release, length error, checked copy).
+using System;
+using System.Runtime.InteropServices;
+
+internal unsafe partial class Module1
+{
+    /// <summary>Allocates a block of 4096 bytes or more (the large-block path of the buffer allocator).</summary>
+    internal static void* ppd(ulong bytes)
+    {
+        return NativeObjects.Alloc(bytes);
+    }
+
+    /// <summary>Releases a buffer of the given byte size, whichever allocation path it came from; null does nothing.</summary>
+    internal static void poq(void* p, ulong bytes)
+    {
+        NativeObjects.Free(p);
+    }
+
+    /// <summary>The length error: a requested buffer is too long to allocate.</summary>
+    internal static void pba()
+    {
+        throw new SEHException("string too long");
+    }
+
+    /// <summary>
+    /// Checked copy of count bytes into a destination of destSize bytes. Returns 0 on success; on a null
+    /// pointer or a destination too small it clears the destination and returns the error code.
+    /// </summary>
+    internal static int uid(void* dest, ulong destSize, void* src, ulong count)
+    {
+        const int EINVAL = 22;
+        const int ERANGE = 34;
+        if (count == 0)
+        {
+            return 0;
+        }
+        if (dest == null)
+        {
+            return EINVAL;
+        }
+        if (src == null || destSize < count)
+        {
+            NativeMemory.Clear(dest, (nuint)destSize);
+            return src == null ? EINVAL : ERANGE;
+        }
+        Buffer.MemoryCopy(src, dest, destSize, count);
+        return 0;
+    }
+}

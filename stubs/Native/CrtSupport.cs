@@ -1,0 +1,96 @@
+// Stand-in for the host application: checked byte copies, the atomic add of stop-state counts, the
+// string manager's start-up, building a native string from a managed one, and the small value
+// objects the code copies or reads through a held pointer (value buffers, transform stacks).
+using System;
+using System.Collections.Generic;
+using System.Threading;
+
+/// <summary>The values a value buffer holds; the buffer keeps this object's address in its first 8 bytes.</summary>
+internal sealed partial class ValueBufferState
+{
+    internal readonly List<double> Values = new List<double>();
+}
+
+/// <summary>A transform stack and the transform data it holds.</summary>
+internal sealed unsafe partial class GTransformStackState
+{
+    internal GTransformStack.GTransformData* Data;
+}
+
+internal unsafe partial class Module1
+{
+    private const int EINVAL = 22;
+    private const int ERANGE = 34;
+
+    /// <summary>
+    /// Checked copy of count bytes into a destination of destinationSize bytes; 0 on success. A
+    /// null source or a too small destination clears the destination and returns the error.
+    /// </summary>
+    internal static int ooj(void* destination, ulong destinationSize, void* source, ulong count)
+    {
+        if (count == 0)
+        {
+            return 0;
+        }
+        if (destination == null)
+        {
+            return EINVAL;
+        }
+        if (source == null || destinationSize < count)
+        {
+            new Span<byte>(destination, checked((int)destinationSize)).Clear();
+            return source == null ? EINVAL : ERANGE;
+        }
+        Buffer.MemoryCopy(source, destination, destinationSize, count);
+        return 0;
+    }
+
+    internal static int opl(void* destination, ulong destinationSize, void* source, ulong count)
+    {
+        return ooj(destination, destinationSize, source, count);
+    }
+
+    /// <summary>Atomically adds to the 32-bit count; returns the count before the add.</summary>
+    internal static uint usm(std.bqr* counter, uint value, std.memory_order order)
+    {
+        return (uint)Interlocked.Add(ref *(int*)counter, (int)value) - value;
+    }
+
+    /// <summary>Makes sure the process's string manager exists before any string uses it.</summary>
+    internal static void pad()
+    {
+        AfxGetStringManager();
+    }
+
+    /// <summary>
+    /// Builds the native string from a managed one (null gives an empty string): the string's first
+    /// 8 bytes receive the address of its NUL-terminated UTF-16 characters.
+    /// </summary>
+    internal static void ovx(ATL.bhh* self, string value)
+    {
+        value ??= string.Empty;
+        var chars = (char*)NativeObjects.Create((ulong)(value.Length + 1) * 2, value);
+        value.AsSpan().CopyTo(new Span<char>(chars, value.Length));
+        *(char**)self = chars;
+    }
+
+    /// <summary>The transform data of the stack at that address.</summary>
+    internal static GTransformStack.GTransformData* unb(long stack)
+    {
+        return NativeObjects.State<GTransformStackState>((void*)stack).Data;
+    }
+
+    /// <summary>Copy-constructs a value buffer: the copy gets its own values; an empty buffer copies as empty.</summary>
+    internal static void onh(ValueBuffer* self, ValueBuffer* other)
+    {
+        void* values = *(void**)other;
+        if (values == null)
+        {
+            *(void**)self = null;
+            return;
+        }
+        var copy = new ValueBufferState();
+        copy.Values.AddRange(NativeObjects.State<ValueBufferState>(values).Values);
+        *(void**)self = NativeObjects.Create(8, copy);
+    }
+}

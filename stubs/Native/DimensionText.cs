@@ -1,0 +1,104 @@
+// Stand-in for the host application: dimensions in a stand-in document and the text fields of
+// their segments (prefix, suffix, text above and below, value override), the per-segment lookup,
+// the text-position check, and the delete of a native element id.
+// A native string keeps in its first 8 bytes the address of its NUL-terminated UTF-16 characters.
+using System;
+using System.Collections.Generic;
+
+internal sealed unsafe partial class DimSegValueTextFieldsState
+{
+    internal AString* Prefix;
+    internal AString* Suffix;
+    internal AString* Above;
+    internal AString* Below;
+    internal AString* ValueOverride;
+}
+
+/// <summary>The dimension part of a dimension element (its element part is its ElementState).</summary>
+internal sealed partial class DimensionState
+{
+    /// <summary>Per segment, its text fields object, or 0 for a segment without text fields.</summary>
+    internal nint[] SegmentTextFields;
+    /// <summary>Fixed leaders block dragging the text to a new position.</summary>
+    internal bool LeadersFixed;
+}
+
+internal unsafe partial class Module1
+{
+    private static readonly Dictionary<nint, DimensionState> s_dimensions = new Dictionary<nint, DimensionState>();
+
+    /// <summary>Builds a segment's text fields; the dimension that receives them owns them.</summary>
+    internal static DimSegValueTextFields* NewDimSegValueTextFields(string prefix, string suffix, string above, string below, string valueOverride)
+    {
+        var state = new DimSegValueTextFieldsState
+        {
+            Prefix = NewAString(prefix),
+            Suffix = NewAString(suffix),
+            Above = NewAString(above),
+            Below = NewAString(below),
+            ValueOverride = NewAString(valueOverride),
+        };
+        return (DimSegValueTextFields*)NativeObjects.Create(8, state);
+    }
+
+    private static AString* NewAString(string text)
+    {
+        var s = (AString*)NativeObjects.Create(8, "AString");
+        if (text != null)
+        {
+            char* chars = (char*)NativeObjects.Create((ulong)(text.Length + 1) * 2, text);
+            text.AsSpan().CopyTo(new Span<char>(chars, text.Length));
+            *(char**)s = chars;
+        }
+        return s;
+    }
+
+    /// <summary>
+    /// Adds a dimension to the document with one entry per segment: that segment's text fields,
+    /// or null for a segment without any.
+    /// </summary>
+    internal static Dimension* NewDimension(ADocument* doc, XYZUtils.XYZ origin, bool leadersFixed, DimSegValueTextFields*[] segmentTextFields)
+    {
+        Element* element = AddElement(doc, origin, umx());
+        var state = new DimensionState { SegmentTextFields = new nint[segmentTextFields.Length], LeadersFixed = leadersFixed };
+        for (int i = 0; i < segmentTextFields.Length; i++)
+        {
+            state.SegmentTextFields[i] = (nint)segmentTextFields[i];
+        }
+        s_dimensions.Add((nint)element, state);
+        return (Dimension*)element;
+    }
+
+    private static DimensionState DimensionOf(Dimension* dimension)
+    {
+        NativeObjects.State<ElementState>(dimension);
+        return s_dimensions.TryGetValue((nint)dimension, out DimensionState state)
+            ? state
+            : throw new AccessViolationException($"No live native Dimension at 0x{(nint)dimension:X}.");
+    }
+
+    /// <summary>The text fields of the segment with that index, or null when it has none.</summary>
+    internal static DimSegValueTextFields* getTextFieldsForSegIndex(Dimension* dimension, int segmentIndex)
+    {
+        nint[] fields = DimensionOf(dimension).SegmentTextFields;
+        return segmentIndex >= 0 && segmentIndex < fields.Length ? (DimSegValueTextFields*)fields[segmentIndex] : null;
+    }
+
+    internal static AString* GetPrefix(DimSegValueTextFields* fields) => NativeObjects.State<DimSegValueTextFieldsState>(fields).Prefix;
+    internal static AString* GetSuffix(DimSegValueTextFields* fields) => NativeObjects.State<DimSegValueTextFieldsState>(fields).Suffix;
+    internal static AString* GetAbove(DimSegValueTextFields* fields) => NativeObjects.State<DimSegValueTextFieldsState>(fields).Above;
+    internal static AString* GetBelow(DimSegValueTextFields* fields) => NativeObjects.State<DimSegValueTextFieldsState>(fields).Below;
+    internal static AString* GetValueOverride(DimSegValueTextFields* fields) => NativeObjects.State<DimSegValueTextFieldsState>(fields).ValueOverride;
+
+    /// <summary>False when the dimension's leaders are fixed, so its text can never be dragged.</summary>
+    internal static bool IsDimensionTextPositionAdjustable(Dimension* dimension)
+    {
+        return !DimensionOf(dimension).LeadersFixed;
+    }
+
+    /// <summary>Deletes a heap object the proxy holds (its element id); null does nothing.</summary>
+    internal static void DeleteNativeObject(void* p)
+    {
+        NativeObjects.Free(p);
+    }
+}

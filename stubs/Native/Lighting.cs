@@ -1,0 +1,336 @@
+// Stand-in for the host application: the lighting value objects (emitting shapes, photometric
+// distributions, loss factors, initial colors and intensities), and the destructors and hospice
+// discards of the light family, type, group manager and group.
+// Each object is built from the values it is given; a copy is built from the source object's values.
+
+internal sealed partial class CircleLightShapeState
+{
+    internal double EmitDiameter;
+}
+
+internal sealed partial class PointLightShapeState
+{
+}
+
+internal sealed partial class RectangleLightShapeState
+{
+    internal double EmitLength;
+    internal double EmitWidth;
+}
+
+internal sealed partial class LineLightShapeState
+{
+    internal double EmitLength;
+}
+
+internal sealed partial class HemisphericalLightDistributionState
+{
+}
+
+internal sealed partial class SphericalLightDistributionState
+{
+}
+
+internal sealed partial class SpotLightDistributionState
+{
+    internal double SpotBeamAngle;
+    internal double SpotFieldAngle;
+    internal double TiltAngle;
+}
+
+internal sealed partial class PhotometricWebLightDistributionState
+{
+    internal string PhotometricWebFile;
+    internal double TiltAngle;
+}
+
+internal sealed partial class BasicLossFactorState
+{
+    internal double LossFactor;
+}
+
+internal sealed partial class AdvancedLossFactorState
+{
+    internal double BallastLossFactor;
+    internal double LampLumenDepreciation;
+    internal double LampTiltLossFactor;
+    internal double LuminaireDirtDepreciation;
+    internal double SurfaceDepreciationLossFactor;
+    internal double TemperatureLossFactor;
+    internal double VoltageLossFactor;
+}
+
+internal sealed partial class CustomInitialColorState
+{
+    internal double Temperature;
+}
+
+internal sealed partial class PresetInitialColorState
+{
+    internal ColorPreset.Enum Preset;
+}
+
+internal sealed partial class InitialFluxIntensityState
+{
+    internal double Flux;
+}
+
+internal sealed partial class InitialIlluminanceIntensityState
+{
+    internal double Distance;
+    internal double Illuminance;
+}
+
+internal sealed partial class InitialLuminousIntensityState
+{
+    internal double Luminosity;
+}
+
+internal sealed partial class InitialWattageIntensityState
+{
+    internal double Efficacy;
+    internal double Wattage;
+}
+
+internal unsafe partial class Module1
+{
+    // ---- emitting shapes ----
+
+    internal static CircleLightShape* ptz()
+    {
+        return (CircleLightShape*)NativeObjects.Create(8, new CircleLightShapeState());
+    }
+
+    internal static CircleLightShape* ptz(double emitDiameter)
+    {
+        return (CircleLightShape*)NativeObjects.Create(8, new CircleLightShapeState { EmitDiameter = emitDiameter });
+    }
+
+    internal static CircleLightShape* ptz(Autodesk.Revit.Proxy.DB.Lighting.CircleLightShapeProxy other)
+    {
+        return ptz(NativeObjects.State<CircleLightShapeState>(other.getNativeObjectAsLightShape()).EmitDiameter);
+    }
+
+    internal static PointLightShape* PointLightShape_PointLightShape()
+    {
+        return (PointLightShape*)NativeObjects.Create(8, new PointLightShapeState());
+    }
+
+    internal static PointLightShape* PointLightShape_PointLightShape(Autodesk.Revit.Proxy.DB.Lighting.PointLightShapeProxy other)
+    {
+        // A copy has no values to take over; the source must still be a live object of this kind.
+        NativeObjects.State<PointLightShapeState>(other.getNativeObjectAsLightShape());
+        return PointLightShape_PointLightShape();
+    }
+
+    internal static RectangleLightShape* RectangleLightShape_RectangleLightShape()
+    {
+        return (RectangleLightShape*)NativeObjects.Create(8, new RectangleLightShapeState());
+    }
+
+    internal static RectangleLightShape* RectangleLightShape_RectangleLightShape(double emitLength, double emitWidth)
+    {
+        var state = new RectangleLightShapeState { EmitLength = emitLength, EmitWidth = emitWidth };
+        return (RectangleLightShape*)NativeObjects.Create(8, state);
+    }
+
+    internal static RectangleLightShape* RectangleLightShape_RectangleLightShape(Autodesk.Revit.Proxy.DB.Lighting.RectangleLightShapeProxy other)
+    {
+        RectangleLightShapeState source = NativeObjects.State<RectangleLightShapeState>(other.getNativeObjectAsLightShape());
+        return RectangleLightShape_RectangleLightShape(source.EmitLength, source.EmitWidth);
+    }
+
+    internal static LineLightShape* qkh()
+    {
+        return (LineLightShape*)NativeObjects.Create(8, new LineLightShapeState());
+    }
+
+    internal static LineLightShape* qkh(double emitLength)
+    {
+        return (LineLightShape*)NativeObjects.Create(8, new LineLightShapeState { EmitLength = emitLength });
+    }
+
+    internal static LineLightShape* qkh(Autodesk.Revit.Proxy.DB.Lighting.LineLightShapeProxy other)
+    {
+        return qkh(NativeObjects.State<LineLightShapeState>(other.getNativeObjectAsLightShape()).EmitLength);
+    }
+
+    // ---- photometric distributions ----
+
+    internal static HemisphericalLightDistribution* qdi()
+    {
+        return (HemisphericalLightDistribution*)NativeObjects.Create(8, new HemisphericalLightDistributionState());
+    }
+
+    internal static HemisphericalLightDistribution* qdi(Autodesk.Revit.Proxy.DB.Lighting.HemisphericalLightDistributionProxy other)
+    {
+        // A copy has no values to take over; the source must still be a live object of this kind.
+        NativeObjects.State<HemisphericalLightDistributionState>(other.getNativeObjectAsLightDistribution());
+        return qdi();
+    }
+
+    internal static SphericalLightDistribution* qqg()
+    {
+        return (SphericalLightDistribution*)NativeObjects.Create(8, new SphericalLightDistributionState());
+    }
+
+    internal static SphericalLightDistribution* qqg(Autodesk.Revit.Proxy.DB.Lighting.SphericalLightDistributionProxy other)
+    {
+        // A copy has no values to take over; the source must still be a live object of this kind.
+        NativeObjects.State<SphericalLightDistributionState>(other.getNativeObjectAsLightDistribution());
+        return qqg();
+    }
+
+    internal static SpotLightDistribution* qqr()
+    {
+        return (SpotLightDistribution*)NativeObjects.Create(8, new SpotLightDistributionState());
+    }
+
+    internal static SpotLightDistribution* qqr(double spotBeamAngle, double spotFieldAngle, double tiltAngle)
+    {
+        var state = new SpotLightDistributionState { SpotBeamAngle = spotBeamAngle, SpotFieldAngle = spotFieldAngle, TiltAngle = tiltAngle };
+        return (SpotLightDistribution*)NativeObjects.Create(8, state);
+    }
+
+    internal static SpotLightDistribution* qqr(Autodesk.Revit.Proxy.DB.Lighting.SpotLightDistributionProxy other)
+    {
+        SpotLightDistributionState source = NativeObjects.State<SpotLightDistributionState>(other.getNativeObjectAsLightDistribution());
+        return qqr(source.SpotBeamAngle, source.SpotFieldAngle, source.TiltAngle);
+    }
+
+    internal static PhotometricWebLightDistribution* PhotometricWebLightDistribution_PhotometricWebLightDistribution(string photometricWebFile, double tiltAngle)
+    {
+        var state = new PhotometricWebLightDistributionState { PhotometricWebFile = photometricWebFile, TiltAngle = tiltAngle };
+        return (PhotometricWebLightDistribution*)NativeObjects.Create(8, state);
+    }
+
+    internal static PhotometricWebLightDistribution* PhotometricWebLightDistribution_PhotometricWebLightDistribution(Autodesk.Revit.Proxy.DB.Lighting.PhotometricWebLightDistributionProxy other)
+    {
+        PhotometricWebLightDistributionState source = NativeObjects.State<PhotometricWebLightDistributionState>(other.getNativeObjectAsLightDistribution());
+        return PhotometricWebLightDistribution_PhotometricWebLightDistribution(source.PhotometricWebFile, source.TiltAngle);
+    }
+
+    // ---- loss factors ----
+
+    internal static BasicLossFactor* NewBasicLossFactor()
+    {
+        return (BasicLossFactor*)NativeObjects.Create(8, new BasicLossFactorState());
+    }
+
+    internal static BasicLossFactor* NewBasicLossFactor(double lossFactor)
+    {
+        return (BasicLossFactor*)NativeObjects.Create(8, new BasicLossFactorState { LossFactor = lossFactor });
+    }
+
+    internal static BasicLossFactor* NewBasicLossFactor(Autodesk.Revit.Proxy.DB.Lighting.BasicLossFactorProxy other)
+    {
+        return NewBasicLossFactor(NativeObjects.State<BasicLossFactorState>(other.getNativeObjectAsLossFactor()).LossFactor);
+    }
+
+    internal static AdvancedLossFactor* ppv()
+    {
+        return (AdvancedLossFactor*)NativeObjects.Create(8, new AdvancedLossFactorState());
+    }
+
+    internal static AdvancedLossFactor* ppv(double ballastLossFactor, double lampLumenDepreciation, double lampTiltLossFactor, double luminaireDirtDepreciation, double surfaceDepreciationLossFactor, double temperatureLossFactor, double voltageLossFactor)
+    {
+        var state = new AdvancedLossFactorState
+        {
+            BallastLossFactor = ballastLossFactor,
+            LampLumenDepreciation = lampLumenDepreciation,
+            LampTiltLossFactor = lampTiltLossFactor,
+            LuminaireDirtDepreciation = luminaireDirtDepreciation,
+            SurfaceDepreciationLossFactor = surfaceDepreciationLossFactor,
+            TemperatureLossFactor = temperatureLossFactor,
+            VoltageLossFactor = voltageLossFactor,
+        };
+        return (AdvancedLossFactor*)NativeObjects.Create(8, state);
+    }
+
+    internal static AdvancedLossFactor* ppv(Autodesk.Revit.Proxy.DB.Lighting.AdvancedLossFactorProxy other)
+    {
+        AdvancedLossFactorState s = NativeObjects.State<AdvancedLossFactorState>(other.getNativeObjectAsLossFactor());
+        return ppv(s.BallastLossFactor, s.LampLumenDepreciation, s.LampTiltLossFactor, s.LuminaireDirtDepreciation, s.SurfaceDepreciationLossFactor, s.TemperatureLossFactor, s.VoltageLossFactor);
+    }
+
+    // ---- initial colors ----
+
+    internal static CustomInitialColor* NewCustomInitialColor(double temperature)
+    {
+        return (CustomInitialColor*)NativeObjects.Create(8, new CustomInitialColorState { Temperature = temperature });
+    }
+
+    internal static CustomInitialColor* NewCustomInitialColor(Autodesk.Revit.Proxy.DB.Lighting.CustomInitialColorProxy other)
+    {
+        return NewCustomInitialColor(NativeObjects.State<CustomInitialColorState>(other.getNativeObjectAsInitialColor()).Temperature);
+    }
+
+    internal static PresetInitialColor* qmp(Autodesk.Revit.Proxy.DB.Lighting.ColorPresetProxy preset)
+    {
+        return (PresetInitialColor*)NativeObjects.Create(8, new PresetInitialColorState { Preset = (ColorPreset.Enum)(int)preset });
+    }
+
+    internal static PresetInitialColor* qmp(Autodesk.Revit.Proxy.DB.Lighting.PresetInitialColorProxy other)
+    {
+        ColorPreset.Enum preset = NativeObjects.State<PresetInitialColorState>(other.getNativeObjectAsInitialColor()).Preset;
+        return qmp((Autodesk.Revit.Proxy.DB.Lighting.ColorPresetProxy)(int)preset);
+    }
+
+    // ---- initial intensities ----
+
+    internal static InitialFluxIntensity* qhu(double flux)
+    {
+        return (InitialFluxIntensity*)NativeObjects.Create(8, new InitialFluxIntensityState { Flux = flux });
+    }
+
+    internal static InitialFluxIntensity* qhu(Autodesk.Revit.Proxy.DB.Lighting.InitialFluxIntensityProxy other)
+    {
+        return qhu(NativeObjects.State<InitialFluxIntensityState>(other.getNativeObjectAsInitialIntensity()).Flux);
+    }
+
+    internal static InitialIlluminanceIntensity* qhy(double distance, double illuminance)
+    {
+        var state = new InitialIlluminanceIntensityState { Distance = distance, Illuminance = illuminance };
+        return (InitialIlluminanceIntensity*)NativeObjects.Create(8, state);
+    }
+
+    internal static InitialIlluminanceIntensity* qhy(Autodesk.Revit.Proxy.DB.Lighting.InitialIlluminanceIntensityProxy other)
+    {
+        InitialIlluminanceIntensityState source = NativeObjects.State<InitialIlluminanceIntensityState>(other.getNativeObjectAsInitialIntensity());
+        return qhy(source.Distance, source.Illuminance);
+    }
+
+    internal static InitialLuminousIntensity* qih(double luminosity)
+    {
+        return (InitialLuminousIntensity*)NativeObjects.Create(8, new InitialLuminousIntensityState { Luminosity = luminosity });
+    }
+
+    internal static InitialLuminousIntensity* qih(Autodesk.Revit.Proxy.DB.Lighting.InitialLuminousIntensityProxy other)
+    {
+        return qih(NativeObjects.State<InitialLuminousIntensityState>(other.getNativeObjectAsInitialIntensity()).Luminosity);
+    }
+
+    internal static InitialWattageIntensity* qil(double efficacy, double wattage)
+    {
+        var state = new InitialWattageIntensityState { Efficacy = efficacy, Wattage = wattage };
+        return (InitialWattageIntensity*)NativeObjects.Create(8, state);
+    }
+
+    internal static InitialWattageIntensity* qil(Autodesk.Revit.Proxy.DB.Lighting.InitialWattageIntensityProxy other)
+    {
+        InitialWattageIntensityState source = NativeObjects.State<InitialWattageIntensityState>(other.getNativeObjectAsInitialIntensity());
+        return qil(source.Efficacy, source.Wattage);
+    }
+
+    // ---- light family, type, group manager and group: destructors and hospice discards ----
+
+    internal static void vte(LightFamily* p) => DestructLightFamily(p);
+    internal static void vsc(LightType* p) => DestructLightType(p);
+    internal static void uyh(LightGroupManager* p) => DestructLightGroupManager(p);
+    internal static void uyi(LightGroupProxy* p) => DestructLightGroup(p);
+
+    internal static void rfu(DiscardedObjectsHospice* hospice, LightFamily* p) => Discard(hospice, p);
+    internal static void rgo(DiscardedObjectsHospice* hospice, LightType* p) => Discard(hospice, p);
+    internal static void rgd(DiscardedObjectsHospice* hospice, LightGroupManager* p) => Discard(hospice, p);
+    internal static void rgh(DiscardedObjectsHospice* hospice, LightGroupProxy* p) => Discard(hospice, p);
+}

@@ -1,0 +1,110 @@
+// Stand-in for the host application: option and parameter objects (image placement, multi-reference annotation, tag-by-example, curve-loop validation, image type, annotation cleanup, tolerance) and the teardown of browser folder infos and analytical client managers.
+using Autodesk.Revit.Proxy.DB;
+using Autodesk.Revit.Proxy.DB.Structure;
+
+/// <summary>Where an image is placed: a point and which point of the image's box sits on it.</summary>
+internal sealed partial class ImagePlacementOptionsState
+{
+    internal XYZUtils.XYZ Location;
+    internal BoxPlacement.Enum PlacementPoint;
+}
+
+internal sealed unsafe partial class MultiReferenceAnnotationOptionsState
+{
+    internal MultiReferenceAnnotationType* AnnotationType;
+}
+
+/// <summary>A tolerance: a value with its bounds and the kind of tolerance.</summary>
+internal sealed partial class ToleranceParamState
+{
+    internal double Value;
+    internal double Min;
+    internal double Max;
+    internal ToleranceType.Enum Type;
+}
+
+internal unsafe partial class Module1
+{
+    // ---- ImagePlacementOptions (32-byte block) ----
+
+    internal static ImagePlacementOptions* qgg(XYZProxy location, BoxPlacementProxy placementPoint)
+    {
+        var state = new ImagePlacementOptionsState
+        {
+            Location = XYZFromProxy(location),
+            PlacementPoint = (BoxPlacement.Enum)(int)placementPoint,
+        };
+        return (ImagePlacementOptions*)NativeObjects.Create(32, state);
+    }
+
+    /// <summary>Default options: at the origin, placed by the image's center.</summary>
+    internal static ImagePlacementOptions* qgg()
+    {
+        var state = new ImagePlacementOptionsState { PlacementPoint = (BoxPlacement.Enum)(int)BoxPlacementProxy.Center };
+        return (ImagePlacementOptions*)NativeObjects.Create(32, state);
+    }
+
+    internal static void rde(DiscardedObjectsHospice* hospice, ImagePlacementOptions* options) => Discard(hospice, options);
+
+    // ---- MultiReferenceAnnotationOptions (136-byte block) ----
+
+    internal static MultiReferenceAnnotationOptions* qku(MultiReferenceAnnotationTypeProxy multiReferenceAnnotationType)
+    {
+        var state = new MultiReferenceAnnotationOptionsState
+        {
+            AnnotationType = multiReferenceAnnotationType.getNativeObjectAsMultiReferenceAnnotationType(),
+        };
+        return (MultiReferenceAnnotationOptions*)NativeObjects.Create(136, state);
+    }
+
+    internal static void uyo(MultiReferenceAnnotationOptions* options) => NativeObjects.Destruct(options);
+    internal static void rhc(DiscardedObjectsHospice* hospice, MultiReferenceAnnotationOptions* options) => Discard(hospice, options);
+
+    // ---- TagByExampleOptions (an empty, 1-byte object) ----
+
+    internal static TagByExampleOptions* qra()
+    {
+        return (TagByExampleOptions*)NativeObjects.Create(1, "TagByExampleOptions");
+    }
+
+    internal static void rly(DiscardedObjectsHospice* hospice, TagByExampleOptions* options) => Discard(hospice, options);
+
+    // ---- ToleranceParam (32-byte block) ----
+
+    internal static ToleranceParam* qdq(double value, double min, double max, ToleranceTypeProxy type)
+    {
+        var state = new ToleranceParamState { Value = value, Min = min, Max = max, Type = (ToleranceType.Enum)(int)type };
+        return (ToleranceParam*)NativeObjects.Create(32, state);
+    }
+
+    internal static void rbv(DiscardedObjectsHospice* hospice, ToleranceParam* tolerance) => Discard(hospice, tolerance);
+
+    // ---- teardown and hospice hand-over of other option objects ----
+
+    internal static void wvh(ValidateCurveLoopsOptions* options) => NativeObjects.Destruct(options);
+    internal static void qty(DiscardedObjectsHospice* hospice, ValidateCurveLoopsOptions* options) => Discard(hospice, options);
+
+    internal static void destroyImageTypeOptions(ImageTypeOptions* options) => NativeObjects.Destruct(options);
+    internal static void discardImageTypeOptions(DiscardedObjectsHospice* hospice, ImageTypeOptions* options) => Discard(hospice, options);
+
+    internal static void uus(FolderItemInfo* info) => NativeObjects.Destruct(info);
+    internal static void qud(DiscardedObjectsHospice* hospice, FolderItemInfo* info) => Discard(hospice, info);
+
+    internal static void utq(AnalyticalAutomationClientManager* manager) => NativeObjects.Destruct(manager);
+    internal static void qrq(DiscardedObjectsHospice* hospice, AnalyticalAutomationClientManager* manager) => Discard(hospice, manager);
+
+    internal static void DeleterADE2E50A(AnnotationCleanupOptions* options) => NativeObjects.Destruct(options);
+    internal static void Deallocation29F22E9A(DiscardedObjectsHospice* hospice, AnnotationCleanupOptions* options) => Discard(hospice, options);
+
+    internal static void Deleter4F516345(AnnotationCleanupImageData* data) => NativeObjects.Destruct(data);
+    internal static void Deallocation1D7D66F8(DiscardedObjectsHospice* hospice, AnnotationCleanupImageData* data) => Discard(hospice, data);
+
+    internal static void Deleter106F87E2(AnnotationCleanupResult* result) => NativeObjects.Destruct(result);
+    internal static void Deallocation6BCF0865(DiscardedObjectsHospice* hospice, AnnotationCleanupResult* result) => Discard(hospice, result);
+
+    internal static void Deleter00C62519(AnnotationCleanupResultsStore* store) => NativeObjects.Destruct(store);
+    internal static void Deallocation2AC43C4F(DiscardedObjectsHospice* hospice, AnnotationCleanupResultsStore* store) => Discard(hospice, store);
+
+    internal static void Deleter544026AA(AreaBasedLoadBoundaryLineDataAccessor* accessor) => NativeObjects.Destruct(accessor);
+    internal static void Deallocation47FF5D90(DiscardedObjectsHospice* hospice, AreaBasedLoadBoundaryLineDataAccessor* accessor) => Discard(hospice, accessor);
+}

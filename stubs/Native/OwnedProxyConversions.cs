@@ -1,0 +1,310 @@
+// Stand-in for the host application: its converters between owning slots, value objects and geometry and the proxies of its managed API layer.
+// Native to managed: an owning slot hands its object over (the slot is emptied and the proxy owns
+// it; an empty slot gives null); a plain pointer is wrapped without being owned, or, for proxies
+// that can only own, as a copy. Managed to native: the proxy's object is written, and a null proxy
+// follows the conversion option (WriteNullProxy).
+using System;
+using System.Reflection;
+using Autodesk.Revit.Proxy.DB;
+using Autodesk.Revit.Proxy.DB.Geolocation;
+using Autodesk.Revit.Proxy.DB.Lighting;
+using Autodesk.Revit.Proxy.DB.PointClouds;
+using Autodesk.Revit.Proxy.DB.Structure;
+using Autodesk.Revit.Proxy.Exceptions;
+
+/// <summary>The native bridge of a managed analytical automation callback: calls go to that object.</summary>
+internal sealed partial class IAnalyticalAutomationCallbackState
+{
+    internal IAnalyticalAutomationCallbackBase Managed;
+}
+
+internal unsafe partial class Module1
+{
+    /// <summary>Moves the object out of an owning 8-byte slot: returns it (null when empty) and empties the slot.</summary>
+    private static void* TakeFromOwningSlot(void* slot)
+    {
+        void* p = *(void**)slot;
+        *(void**)slot = null;
+        return p;
+    }
+
+    private static readonly Func<object, object> s_copyNativeState = typeof(object)
+        .GetMethod("MemberwiseClone", BindingFlags.Instance | BindingFlags.NonPublic)
+        .CreateDelegate<Func<object, object>>();
+
+    /// <summary>Copy-constructs a native object into a new block of its size; the copy gets its own copy of
+    /// the fields. A pointer to nothing live fails as the host would.</summary>
+    private static void* CopyNativeObject(void* source, ulong size)
+    {
+        return NativeObjects.Create(size, s_copyNativeState(NativeObjects.State<object>(source)));
+    }
+
+    // ---- owning slots: the proxy takes the object over ----
+
+    internal static void prd(AngularDimensionGeometryOptionsHandle* nativeObj, ref AngularDimensionGeometryOptionsProxy managedObj)
+    {
+        var p = (AngularDimensionGeometryOptions*)TakeFromOwningSlot(nativeObj);
+        managedObj = p == null ? null : (AngularDimensionGeometryOptionsProxy)AngularDimensionGeometryOptionsProxy_AngularDimensionGeometryOptions_Creator(p, true);
+    }
+
+    internal static void psi(ArcLengthDimensionGeometryOptionsHandle* nativeObj, ref ArcLengthDimensionGeometryOptionsProxy managedObj)
+    {
+        var p = (ArcLengthDimensionGeometryOptions*)TakeFromOwningSlot(nativeObj);
+        managedObj = p == null ? null : (ArcLengthDimensionGeometryOptionsProxy)ArcLengthDimensionGeometryOptionsProxy_ArcLengthDimensionGeometryOptions_Creator(p, true);
+    }
+
+    internal static void pzc(DiameterDimensionGeometryOptionsHandle* nativeObj, ref DiameterDimensionGeometryOptionsProxy managedObj)
+    {
+        var p = (DiameterDimensionGeometryOptions*)TakeFromOwningSlot(nativeObj);
+        managedObj = p == null ? null : (DiameterDimensionGeometryOptionsProxy)DiameterDimensionGeometryOptionsProxy_DiameterDimensionGeometryOptions_Creator(p, true);
+    }
+
+    internal static void pzp(LinearDimensionGeometryOptionsHandle* nativeObj, ref LinearDimensionGeometryOptionsProxy managedObj)
+    {
+        var p = (LinearDimensionGeometryOptions*)TakeFromOwningSlot(nativeObj);
+        managedObj = p == null ? null : new LinearDimensionGeometryOptionsProxy(p, true);
+    }
+
+    internal static void pzq(NativeHandle040* nativeObj, ref RadialDimensionGeometryOptionsProxy managedObj)
+    {
+        var p = (RadialDimensionGeometryOptions*)TakeFromOwningSlot(nativeObj);
+        managedObj = p == null ? null : (RadialDimensionGeometryOptionsProxy)RadialDimensionGeometryOptionsProxy_RadialDimensionGeometryOptions_Creator(p, true);
+    }
+
+    internal static void pyv(LeaderHandle* nativeObj, ref LeaderProxy managedObj)
+    {
+        var p = (Leader*)TakeFromOwningSlot(nativeObj);
+        managedObj = p == null ? null : (LeaderProxy)LeaderProxy_Leader_Creator(p, true);
+    }
+
+    internal static void qho(InitialColorHandle2* nativeObj, ref InitialColorProxy managedObj)
+    {
+        var p = (InitialColor*)TakeFromOwningSlot(nativeObj);
+        managedObj = p == null ? null : (InitialColorProxy)InitialColorProxy_InitialColor_Creator(p, true);
+    }
+
+    internal static void qib(InitialIntensityHandle* nativeObj, ref InitialIntensityProxy managedObj)
+    {
+        var p = (InitialIntensity*)TakeFromOwningSlot(nativeObj);
+        managedObj = p == null ? null : (InitialIntensityProxy)InitialIntensityProxy_InitialIntensity_Creator(p, true);
+    }
+
+    internal static void qjd(LightDistributionHandle* nativeObj, ref LightDistributionProxy managedObj)
+    {
+        var p = (LightDistribution*)TakeFromOwningSlot(nativeObj);
+        managedObj = p == null ? null : (LightDistributionProxy)LightDistributionProxy_LightDistribution_Creator(p, true);
+    }
+
+    internal static void qjv(LightShapeHandle2* nativeObj, ref LightShapeProxy managedObj)
+    {
+        var p = (LightShape*)TakeFromOwningSlot(nativeObj);
+        managedObj = p == null ? null : (LightShapeProxy)LightShapeProxy_LightShape_Creator(p, true);
+    }
+
+    internal static void qka(LossFactorHandle* nativeObj, ref LossFactorProxy managedObj)
+    {
+        var p = (LossFactor*)TakeFromOwningSlot(nativeObj);
+        managedObj = p == null ? null : (LossFactorProxy)LossFactorProxy_LossFactor_Creator(p, true);
+    }
+
+    internal static void qbg(NativeHandle023* nativeObj, ref PlaneProxy managedObj)
+    {
+        var p = (Plane*)TakeFromOwningSlot(nativeObj);
+        managedObj = p == null ? null : new PlaneProxy(p, true);
+    }
+
+    internal static void qlx(NativeHandle029* nativeObj, ref PointCollectionProxy managedObj)
+    {
+        var p = (PointCollection*)TakeFromOwningSlot(nativeObj);
+        managedObj = p == null ? null : new PointCollectionProxy(p, true);
+    }
+
+    internal static void qmb(ModelPathHandle* nativeObj, ref ModelPathProxy managedObj)
+    {
+        var p = (ModelPath*)TakeFromOwningSlot(nativeObj);
+        managedObj = p == null ? null : new ModelPathProxy(p, true);
+    }
+
+    internal static void qcj(GeolocationBaseHandle* nativeObj, ref GeolocationBaseProxy managedObj)
+    {
+        var p = (GeolocationBase*)TakeFromOwningSlot(nativeObj);
+        managedObj = p == null ? null : new GeolocationBaseProxy(p, true);
+    }
+
+    internal static void qgy(LinkLoadResultHandle* nativeObj, ref LinkLoadResultProxy managedObj)
+    {
+        var p = (LinkLoadResult*)TakeFromOwningSlot(nativeObj);
+        managedObj = p == null ? null : new LinkLoadResultProxy(p, true);
+    }
+
+    internal static void pri(NativeHandle098* nativeObj, ref TransformProxy managedObj)
+    {
+        var p = (NativeTransform*)TakeFromOwningSlot(nativeObj);
+        managedObj = p == null ? null : new TransformProxy(p, true);
+    }
+
+    internal static void pqu(NativeHandle021* nativeObj, ref ReferenceProxy managedObj)
+    {
+        var p = (Pick*)TakeFromOwningSlot(nativeObj);
+        managedObj = p == null ? null : new ReferenceProxy(p, true);
+    }
+
+    internal static void pvv(NativeGeometryHandle* nativeObj, ref GeometryObjectProxy managedObj)
+    {
+        var p = (GNode*)TakeFromOwningSlot(nativeObj);
+        managedObj = p == null ? null : new GeometryObjectProxy(p, true);
+    }
+
+    internal static void psy(CurveLoopHandle* nativeObj, ref CurveLoopProxy managedObj)
+    {
+        var p = (CurveLoop*)TakeFromOwningSlot(nativeObj);
+        managedObj = p == null ? null : new CurveLoopProxy(p, true);
+    }
+
+    internal static void puu(OwnedPointer* nativeObj, ref CurveProxy managedObj)
+    {
+        var p = (GCurve*)TakeFromOwningSlot(nativeObj);
+        managedObj = p == null ? null : new CurveProxy(p, true);
+    }
+
+    internal static void pvx(NativeHandle061* nativeObj, ref ScheduleItemProxy managedObj)
+    {
+        var p = (ScheduleItem*)TakeFromOwningSlot(nativeObj);
+        managedObj = p == null ? null : new ScheduleItemProxy(p, true);
+    }
+
+    // ---- plain pointers: wrapped, not owned ----
+
+    internal static void puu(GCurve* nativeObj, ref CurveProxy managedObj)
+    {
+        managedObj = nativeObj == null ? null : new CurveProxy(nativeObj, false);
+    }
+
+    internal static void ppk(ForgeTypeId* nativeObj, ref ForgeTypeIdProxy managedObj)
+    {
+        managedObj = nativeObj == null ? null : new ForgeTypeIdProxy(nativeObj, false);
+    }
+
+    internal static void qhi(HostOrLinkElementId* nativeObj, ref LinkElementIdProxy managedObj)
+    {
+        managedObj = nativeObj == null ? null : new LinkElementIdProxy(nativeObj, false);
+    }
+
+    internal static void qoo(TableCellStyle* nativeObj, ref TableCellStyleProxy managedObj)
+    {
+        managedObj = nativeObj == null ? null : new TableCellStyleProxy(nativeObj, false);
+    }
+
+    internal static void qol(TableCellCombinedParameterData* nativeObj, ref TableCellCombinedParameterDataProxy managedObj)
+    {
+        managedObj = nativeObj == null ? null : new TableCellCombinedParameterDataProxy(nativeObj, false);
+    }
+
+    internal static void pta(SketchPlane* nativeObj, ref SketchPlaneProxy managedObj)
+    {
+        managedObj = nativeObj == null ? null : (SketchPlaneProxy)SketchPlaneProxy_SketchPlane_Creator(nativeObj, false);
+    }
+
+    internal static void qoz(ScheduleInstance* nativeObj, ref ScheduleSheetInstanceProxy managedObj)
+    {
+        managedObj = nativeObj == null ? null : (ScheduleSheetInstanceProxy)ScheduleSheetInstanceProxy_ScheduleInstance_Creator(nativeObj, false);
+    }
+
+    internal static void qpp(SheetCollection* nativeObj, ref SheetCollectionProxy managedObj)
+    {
+        managedObj = nativeObj == null ? null : (SheetCollectionProxy)SheetCollectionProxy_SheetCollection_Creator(nativeObj, false);
+    }
+
+    internal static void qqj(SpotElevation* nativeObj, ref SpotDimensionProxy managedObj)
+    {
+        managedObj = nativeObj == null ? null : (SpotDimensionProxy)SpotDimensionProxy_SpotElevation_Creator(nativeObj, false);
+    }
+
+    internal static void qqk(SpotElevationStyle* nativeObj, ref SpotDimensionTypeProxy managedObj)
+    {
+        managedObj = nativeObj == null ? null : (SpotDimensionTypeProxy)SpotDimensionTypeProxy_SpotElevationStyle_Creator(nativeObj, false);
+    }
+
+    // ---- plain pointers to proxies that can only own: the proxy gets a copy ----
+
+    internal static void prx(AnnotationCleanupResult* nativeObj, ref AnnotationCleanupResultProxy managedObj)
+    {
+        managedObj = nativeObj == null ? null : new AnnotationCleanupResultProxy((AnnotationCleanupResult*)CopyNativeObject(nativeObj, 32));
+    }
+
+    internal static void ptk(FolderItemInfo* nativeObj, ref FolderItemInfoProxy managedObj)
+    {
+        managedObj = nativeObj == null ? null : new FolderItemInfoProxy((FolderItemInfo*)CopyNativeObject(nativeObj, 24));
+    }
+
+    internal static void pvk(CustomFieldGraphics* nativeObj, ref CustomFieldGraphicsProxy managedObj)
+    {
+        managedObj = nativeObj == null ? null : new CustomFieldGraphicsProxy((CustomFieldGraphics*)CopyNativeObject(nativeObj, 16));
+    }
+
+    internal static void pwp(CustomFieldValue* nativeObj, ref CustomFieldValueProxy managedObj)
+    {
+        managedObj = nativeObj == null ? null : new CustomFieldValueProxy((CustomFieldValue*)CopyNativeObject(nativeObj, 24));
+    }
+
+    internal static void qog(SchedulableField* nativeObj, ref SchedulableFieldProxy managedObj)
+    {
+        managedObj = nativeObj == null ? null : new SchedulableFieldProxy((SchedulableField*)CopyNativeObject(nativeObj, 24));
+    }
+
+    internal static void qow(ScheduleFilter* nativeObj, ref ScheduleFilterProxy managedObj)
+    {
+        managedObj = nativeObj == null ? null : new ScheduleFilterProxy((ScheduleFilter*)CopyNativeObject(nativeObj, 40));
+    }
+
+    internal static void qpc(ScheduleSortGroupField* nativeObj, ref ScheduleSortGroupFieldProxy managedObj)
+    {
+        managedObj = nativeObj == null ? null : new ScheduleSortGroupFieldProxy((ScheduleSortGroupField*)CopyNativeObject(nativeObj, 12));
+    }
+
+    // ---- managed to native ----
+
+    internal static void qqf(SphericalLightDistributionProxy managedObj, SphericalLightDistribution** nativeObj, ManagedProxyToNativeParameter convParam)
+    {
+        if (!WriteNullProxy(managedObj, (void**)nativeObj, convParam, "SphericalLightDistribution"))
+        {
+            *nativeObj = (SphericalLightDistribution*)managedObj.getNativeObjectAsLightDistribution();
+        }
+    }
+
+    internal static void qqq(SpotLightDistributionProxy managedObj, SpotLightDistribution** nativeObj, ManagedProxyToNativeParameter convParam)
+    {
+        if (!WriteNullProxy(managedObj, (void**)nativeObj, convParam, "SpotLightDistribution"))
+        {
+            *nativeObj = (SpotLightDistribution*)managedObj.getNativeObjectAsLightDistribution();
+        }
+    }
+
+    /// <summary>A callback that wraps a native one gives that object; any other implementation gets a new
+    /// native bridge that calls it.</summary>
+    internal static void pqa(IAnalyticalAutomationCallbackBase managedObj, IAnalyticalAutomationCallback** nativeObj, ManagedProxyToNativeParameter convParam)
+    {
+        if (WriteNullProxy(managedObj, (void**)nativeObj, convParam, "IAnalyticalAutomationCallback"))
+        {
+            return;
+        }
+        *nativeObj = managedObj is IAnalyticalAutomationCallbackNativeWrapper wrapper
+            ? wrapper.getNativeObjectAsIAnalyticalAutomationCallback()
+            : (IAnalyticalAutomationCallback*)NativeObjects.Create(8, new IAnalyticalAutomationCallbackState { Managed = managedObj });
+    }
+
+    /// <summary>A schedule field id travels by value: its integer is written. A null proxy leaves the id
+    /// alone where no parameter is given or the option allows it.</summary>
+    internal static void qok(ScheduleFieldIdProxy managedObj, ScheduleFieldId* nativeObj, ManagedProxyToNativeParameter convParam)
+    {
+        if (managedObj != null)
+        {
+            *(int*)nativeObj = managedObj.IntegerValue;
+            return;
+        }
+        if (convParam != null && convParam.Option != ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
+        {
+            throw new ArgumentNullExceptionProxy(new FunctionIdProxy("ScheduleFieldIdProxyTypeConverter", 0, "ScheduleFieldIdProxyTypeConverter::ManagedToNative"), convParam.ArgName);
+        }
+    }
+}

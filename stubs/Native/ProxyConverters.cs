@@ -1,0 +1,191 @@
+// Stand-in for the host application: the converters of its managed API layer between single native objects and their proxies.
+using Autodesk.Revit.Proxy.DB;
+using Autodesk.Revit.Proxy.DB.Lighting;
+using Autodesk.Revit.Proxy.DB.PointClouds;
+using Autodesk.Revit.Proxy.Exceptions;
+
+internal unsafe partial class Module1
+{
+    // ---- native to managed ----
+    // Objects owned by a document (elements, types, settings) are wrapped without ownership through the
+    // proxy's creator; a null native object gives a null proxy.
+
+    internal static void qhj(IndependentTag* nativeObj, ref IndependentTagProxy managedObj)
+    {
+        managedObj = nativeObj == null ? null : (IndependentTagProxy)IndependentTagProxy_IndependentTag_Creator(nativeObj, false);
+    }
+
+    internal static void qiv(LevelAssociationCell* nativeObj, ref LevelAssociationDataProxy managedObj)
+    {
+        managedObj = nativeObj == null ? null : (LevelAssociationDataProxy)LevelAssociationDataProxy_LevelAssociationCell_Creator(nativeObj, false);
+    }
+
+    internal static void qja(Level* nativeObj, ref LevelProxy managedObj)
+    {
+        managedObj = nativeObj == null ? null : (LevelProxy)LevelProxy_Level_Creator(nativeObj, false);
+    }
+
+    internal static void qkk(LinearDimString* nativeObj, ref LinearDimensionProxy managedObj)
+    {
+        managedObj = nativeObj == null ? null : (LinearDimensionProxy)LinearDimensionProxy_LinearDimString_Creator(nativeObj, false);
+    }
+
+    internal static void qkr(MultiReferenceAnnotationType* nativeObj, ref MultiReferenceAnnotationTypeProxy managedObj)
+    {
+        managedObj = nativeObj == null ? null : (MultiReferenceAnnotationTypeProxy)MultiReferenceAnnotationTypeProxy_MultiReferenceAnnotationType_Creator(nativeObj, false);
+    }
+
+    internal static void qky(MultiReferenceAnnotation* nativeObj, ref MultiReferenceAnnotationProxy managedObj)
+    {
+        managedObj = nativeObj == null ? null : (MultiReferenceAnnotationProxy)MultiReferenceAnnotationProxy_MultiReferenceAnnotation_Creator(nativeObj, false);
+    }
+
+    /// <summary>The options proxy always owns its native object: it takes over the options it is given.</summary>
+    internal static void qkv(MultiReferenceAnnotationOptions* nativeObj, ref MultiReferenceAnnotationOptionsProxy managedObj)
+    {
+        managedObj = nativeObj == null ? null : new MultiReferenceAnnotationOptionsProxy(nativeObj);
+    }
+
+    internal static void qlj(ParamDef* nativeObj, ref InternalDefinitionProxy managedObj)
+    {
+        managedObj = nativeObj == null ? null : new InternalDefinitionProxy(nativeObj, false);
+    }
+
+    internal static void qlu(PointCloudFilter* nativeObj, ref PointCloudFilterProxy managedObj)
+    {
+        managedObj = nativeObj == null ? null : new PointCloudFilterProxy(nativeObj, false);
+    }
+
+    internal static void qlw(PointCloudInstance* nativeObj, ref PointCloudInstanceProxy managedObj)
+    {
+        managedObj = nativeObj == null ? null : (PointCloudInstanceProxy)PointCloudInstanceProxy_PointCloudInstance_Creator(nativeObj, false);
+    }
+
+    internal static void qmc(PointCloudType* nativeObj, ref PointCloudTypeProxy managedObj)
+    {
+        managedObj = nativeObj == null ? null : (PointCloudTypeProxy)PointCloudTypeProxy_PointCloudType_Creator(nativeObj, false);
+    }
+
+    internal static void qna(RadialDim* nativeObj, ref RadialDimensionProxy managedObj)
+    {
+        managedObj = nativeObj == null ? null : (RadialDimensionProxy)RadialDimensionProxy_RadialDim_Creator(nativeObj, false);
+    }
+
+    internal static void qnq(RevisionCloud* nativeObj, ref RevisionCloudProxy managedObj)
+    {
+        managedObj = nativeObj == null ? null : (RevisionCloudProxy)RevisionCloudProxy_RevisionCloud_Creator(nativeObj, false);
+    }
+
+    internal static void qoa(RvtLinkInstance* nativeObj, ref RevitLinkInstanceProxy managedObj)
+    {
+        managedObj = nativeObj == null ? null : (RevitLinkInstanceProxy)RevitLinkInstanceProxy_RvtLinkInstance_Creator(nativeObj, false);
+    }
+
+    /// <summary>
+    /// A native custom-field-properties object reaches managed code through the native wrapper, which
+    /// refers to it without owning it.
+    /// </summary>
+    internal static void pve(ICustomFieldPropertyBase* nativeObj, ref ICustomFieldPropertiesBase managedObj)
+    {
+        managedObj = nativeObj == null ? null : new ICustomFieldPropertiesNativeWrapper((ICustomFieldProperties*)nativeObj, false);
+    }
+
+    // ---- managed to native ----
+    // The slot receives the proxy's own native object, seen as the derived native type.
+
+    internal static void qht(InitialFluxIntensityProxy managedObj, InitialFluxIntensity** nativeObj, ManagedProxyToNativeParameter convParam)
+    {
+        if (!WriteNullProxy(managedObj, (void**)nativeObj, convParam, "InitialFluxIntensity"))
+        {
+            *nativeObj = (InitialFluxIntensity*)managedObj.getNativeObjectAsInitialIntensity();
+        }
+    }
+
+    internal static void qhx(InitialIlluminanceIntensityProxy managedObj, InitialIlluminanceIntensity** nativeObj, ManagedProxyToNativeParameter convParam)
+    {
+        if (!WriteNullProxy(managedObj, (void**)nativeObj, convParam, "InitialIlluminanceIntensity"))
+        {
+            *nativeObj = (InitialIlluminanceIntensity*)managedObj.getNativeObjectAsInitialIntensity();
+        }
+    }
+
+    internal static void qig(InitialLuminousIntensityProxy managedObj, InitialLuminousIntensity** nativeObj, ManagedProxyToNativeParameter convParam)
+    {
+        if (!WriteNullProxy(managedObj, (void**)nativeObj, convParam, "InitialLuminousIntensity"))
+        {
+            *nativeObj = (InitialLuminousIntensity*)managedObj.getNativeObjectAsInitialIntensity();
+        }
+    }
+
+    internal static void qik(InitialWattageIntensityProxy managedObj, InitialWattageIntensity** nativeObj, ManagedProxyToNativeParameter convParam)
+    {
+        if (!WriteNullProxy(managedObj, (void**)nativeObj, convParam, "InitialWattageIntensity"))
+        {
+            *nativeObj = (InitialWattageIntensity*)managedObj.getNativeObjectAsInitialIntensity();
+        }
+    }
+
+    internal static void qkg(LineLightShapeProxy managedObj, LineLightShape** nativeObj, ManagedProxyToNativeParameter convParam)
+    {
+        if (!WriteNullProxy(managedObj, (void**)nativeObj, convParam, "LineLightShape"))
+        {
+            *nativeObj = (LineLightShape*)managedObj.getNativeObjectAsLightShape();
+        }
+    }
+
+    internal static void qmg(PointLightShapeProxy managedObj, PointLightShape** nativeObj, ManagedProxyToNativeParameter convParam)
+    {
+        if (!WriteNullProxy(managedObj, (void**)nativeObj, convParam, "PointLightShape"))
+        {
+            *nativeObj = (PointLightShape*)managedObj.getNativeObjectAsLightShape();
+        }
+    }
+
+    internal static void qnf(RectangleLightShapeProxy managedObj, RectangleLightShape** nativeObj, ManagedProxyToNativeParameter convParam)
+    {
+        if (!WriteNullProxy(managedObj, (void**)nativeObj, convParam, "RectangleLightShape"))
+        {
+            *nativeObj = (RectangleLightShape*)managedObj.getNativeObjectAsLightShape();
+        }
+    }
+
+    internal static void qlq(PhotometricWebLightDistributionProxy managedObj, PhotometricWebLightDistribution** nativeObj, ManagedProxyToNativeParameter convParam)
+    {
+        if (!WriteNullProxy(managedObj, (void**)nativeObj, convParam, "PhotometricWebLightDistribution"))
+        {
+            *nativeObj = (PhotometricWebLightDistribution*)managedObj.getNativeObjectAsLightDistribution();
+        }
+    }
+
+    internal static void qmo(PresetInitialColorProxy managedObj, PresetInitialColor** nativeObj, ManagedProxyToNativeParameter convParam)
+    {
+        if (!WriteNullProxy(managedObj, (void**)nativeObj, convParam, "PresetInitialColor"))
+        {
+            *nativeObj = (PresetInitialColor*)managedObj.getNativeObjectAsInitialColor();
+        }
+    }
+
+    /// <summary>
+    /// The null rule of the managed-to-native converters; true when the proxy was null. A null proxy leaves
+    /// the slot alone when no parameter is given, writes null when the parameter allows it, and fails
+    /// otherwise.
+    /// </summary>
+    private static bool WriteNullProxy(object managedObj, void** nativeObj, ManagedProxyToNativeParameter convParam, string nativeType)
+    {
+        if (managedObj != null)
+        {
+            return false;
+        }
+        if (convParam == null)
+        {
+            return true;
+        }
+        if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
+        {
+            *nativeObj = null;
+            return true;
+        }
+        string converter = nativeType + "ProxyTypeConverter";
+        throw new ArgumentNullExceptionProxy(new FunctionIdProxy(converter, 0, converter + "::ManagedToNative"), convParam.ArgName);
+    }
+}

@@ -1,0 +1,29 @@
+// Stand-in for the host application: the standard-library allocator routines that container buffers and records go through.
+using System;
+
+internal unsafe partial class Module1
+{
+    /// <summary>Allocates a zeroed array of count elements of the given size; an impossible size fails as the allocator does.</summary>
+    internal static void* umk(ulong count, ulong elementSize)
+    {
+        ulong size;
+        try
+        {
+            size = checked(count * elementSize);
+        }
+        catch (OverflowException)
+        {
+            throw new OutOfMemoryException($"Cannot allocate {count} elements of {elementSize} bytes.");
+        }
+        return NativeObjects.Alloc(size);
+    }
+
+    // In-place destructors of the records these buffers hold: the record ends, its memory stays
+    // for the deallocation that follows.
+
+    internal static void txi(std.ddo* p) => NativeObjects.Destruct(p);
+    internal static void txj(std.dgf* p) => NativeObjects.Destruct(p);
+    internal static void txq(std.dax* p) => NativeObjects.Destruct(p);
+    internal static void txu(std.dej* p) => NativeObjects.Destruct(p);
+    internal static void twz(std.bdy* p) => NativeObjects.Destruct(p);
+}
