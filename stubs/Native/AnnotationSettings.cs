@@ -24,8 +24,6 @@ internal unsafe partial class Module1
     /// <summary>Destructor of the owned settings objects (leaders, dimension settings, exporter and client options).</summary>
     internal static void destroy(void* obj) => NativeObjects.Destruct(obj);
 
-    internal static void discardUnmanagedObjectPointer(DiscardedObjectsHospice* hospice, void* obj) => Discard(hospice, obj);
-
     // ---- OrdinateDimSetting (32-byte block) ----
 
     internal static OrdinateDimSetting* newOrdinateDimSetting()

@@ -1,5 +1,4 @@
 // Stand-in for the host application: the standard-library routines behind character and byte buffers (large-block allocation, sized release, length error, checked copy).
-using System;
 using System.Runtime.InteropServices;
 
 internal unsafe partial class Module1
@@ -22,28 +21,9 @@ internal unsafe partial class Module1
         throw new SEHException("string too long");
     }
 
-    /// <summary>
-    /// Checked copy of count bytes into a destination of destSize bytes. Returns 0 on success; on a null
-    /// pointer or a destination too small it clears the destination and returns the error code.
-    /// </summary>
+    /// <summary>The checked memory copy (the same routine as ooj).</summary>
     internal static int uid(void* dest, ulong destSize, void* src, ulong count)
     {
-        const int EINVAL = 22;
-        const int ERANGE = 34;
-        if (count == 0)
-        {
-            return 0;
-        }
-        if (dest == null)
-        {
-            return EINVAL;
-        }
-        if (src == null || destSize < count)
-        {
-            NativeMemory.Clear(dest, (nuint)destSize);
-            return src == null ? EINVAL : ERANGE;
-        }
-        Buffer.MemoryCopy(src, dest, destSize, count);
-        return 0;
+        return ooj(dest, destSize, src, count);
     }
 }

@@ -68,10 +68,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void ovx(ATL.bhh* self, string value)
     {
-        value ??= string.Empty;
-        var chars = (char*)NativeObjects.Create((ulong)(value.Length + 1) * 2, value);
-        value.AsSpan().CopyTo(new Span<char>(chars, value.Length));
-        *(char**)self = chars;
+        *(char**)self = NewNativeChars(value ?? string.Empty);
     }
 
     /// <summary>The transform data of the stack at that address.</summary>

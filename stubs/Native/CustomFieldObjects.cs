@@ -1,4 +1,4 @@
-// Stand-in for the host application: the custom field objects (graphics, information, necessary data, value, one-row data, field data) and curve-by-points utilities, with their constructors, destructors and hospice hand-over.
+// Stand-in for the host application: the custom field objects (graphics, information, necessary data, value, one-row data, field data) and curve-by-points utilities, with their constructors and destructors.
 
 internal unsafe partial class Module1
 {
@@ -28,7 +28,4 @@ internal unsafe partial class Module1
     internal static void DeleteUnsized(CustomFieldData* data) => NativeObjects.Free(data);
 
     internal static void DestroyCurveByPointsUtils(CurveByPointsUtils* utils) => NativeObjects.Destruct(utils);
-
-    /// <summary>Hands an object (custom field objects, curve-by-points utilities) to the hospice.</summary>
-    internal static void AddForDeletion(DiscardedObjectsHospice* hospice, void* obj) => Discard(hospice, obj);
 }

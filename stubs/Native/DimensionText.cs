@@ -3,7 +3,6 @@
 // the text-position check, and the delete of a native element id.
 // A native string keeps in its first 8 bytes the address of its NUL-terminated UTF-16 characters.
 using System;
-using System.Collections.Generic;
 
 internal sealed unsafe partial class DimSegValueTextFieldsState
 {
@@ -23,10 +22,14 @@ internal sealed partial class DimensionState
     internal bool LeadersFixed;
 }
 
+internal sealed partial class ElementState
+{
+    /// <summary>The dimension part, for an element that is a dimension.</summary>
+    internal DimensionState Dimension;
+}
+
 internal unsafe partial class Module1
 {
-    private static readonly Dictionary<nint, DimensionState> s_dimensions = new Dictionary<nint, DimensionState>();
-
     /// <summary>Builds a segment's text fields; the dimension that receives them owns them.</summary>
     internal static DimSegValueTextFields* NewDimSegValueTextFields(string prefix, string suffix, string above, string below, string valueOverride)
     {
@@ -46,9 +49,7 @@ internal unsafe partial class Module1
         var s = (AString*)NativeObjects.Create(8, "AString");
         if (text != null)
         {
-            char* chars = (char*)NativeObjects.Create((ulong)(text.Length + 1) * 2, text);
-            text.AsSpan().CopyTo(new Span<char>(chars, text.Length));
-            *(char**)s = chars;
+            *(char**)s = NewNativeChars(text);
         }
         return s;
     }
@@ -65,16 +66,14 @@ internal unsafe partial class Module1
         {
             state.SegmentTextFields[i] = (nint)segmentTextFields[i];
         }
-        s_dimensions.Add((nint)element, state);
+        NativeObjects.State<ElementState>(element).Dimension = state;
         return (Dimension*)element;
     }
 
     private static DimensionState DimensionOf(Dimension* dimension)
     {
-        NativeObjects.State<ElementState>(dimension);
-        return s_dimensions.TryGetValue((nint)dimension, out DimensionState state)
-            ? state
-            : throw new AccessViolationException($"No live native Dimension at 0x{(nint)dimension:X}.");
+        return NativeObjects.State<ElementState>(dimension).Dimension
+            ?? throw new AccessViolationException($"No live native Dimension at 0x{(nint)dimension:X}.");
     }
 
     /// <summary>The text fields of the segment with that index, or null when it has none.</summary>

@@ -28,7 +28,7 @@ internal sealed unsafe class DocumentState
     internal long NextId = 1;
 }
 
-internal sealed unsafe class ElementState
+internal sealed unsafe partial class ElementState
 {
     internal ADocument* Document;
     internal ElementId Id;
@@ -59,7 +59,7 @@ internal unsafe partial class Module1
         state.Id.m_id = docState.NextId++;
         Element* element = (Element*)NativeObjects.Create(64, state);
         docState.Elements.Add(state.Id.m_id, (nint)element);
-        NativeObjects.State<RuntimeClassState>(runtimeClass).Objects.Add((nint)element);
+        SetRuntimeClass(element, runtimeClass);
         return element;
     }
 

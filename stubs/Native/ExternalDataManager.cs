@@ -1,6 +1,5 @@
 // Stand-in for the host application: the external data manager's command, data item, tool and
-// utils objects (built from a command id or a data id, copied, destroyed, handed to the hospice),
-// and the names this part of the code uses for the hospice accessors.
+// utils objects (built from a command id or a data id, copied, destroyed, handed to the hospice).
 using System;
 
 internal sealed partial class ExternalDataManagerCommandState
@@ -72,10 +71,6 @@ internal unsafe partial class Module1
     internal static void sns(ExternalDataManagerUtils* p) => NativeObjects.Destruct(p);
 
     // ---- hospice ----
-
-    internal static DiscardedObjectsHospice** uoj() => wzf();
-    internal static DiscardedObjectsHospice* sjr(DiscardedObjectsHospice** holder) => usy(holder);
-    internal static bool uoi() => wze();
 
     internal static void pwm(DiscardedObjectsHospice* hospice, ExternalDataManagerCommand* p) => Discard(hospice, p);
     internal static void pwq(DiscardedObjectsHospice* hospice, ExternalDataManagerDataItem* p) => Discard(hospice, p);

@@ -120,7 +120,7 @@ internal unsafe partial class Module1
 
     internal static void sed(ref IDictionary<int, int> managedObj, NativeTypes.NativeDimensionMapHandle* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_map tag)
     {
-        if (NullCollection(managedObj, convParam, "DimensionMap"))
+        if (IsNullValueProxy(managedObj, convParam, "DimensionMap"))
         {
             return;
         }
@@ -137,7 +137,7 @@ internal unsafe partial class Module1
     /// <summary>The vector refers to the curves of the proxies; a null curve in the list fails.</summary>
     internal static void sef(ref IList<CurveProxy> managedObj, NativeRecordH* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_ownerarrref tag)
     {
-        if (NullCollection(managedObj, convParam, "CurveArray"))
+        if (IsNullValueProxy(managedObj, convParam, "CurveArray"))
         {
             return;
         }
@@ -156,24 +156,6 @@ internal unsafe partial class Module1
         {
             AssignPointerVector(nativeObj, items, items + curves.Length);
         }
-    }
-
-    /// <summary>
-    /// The null rule for collections; true when there is nothing to write. A null collection leaves the
-    /// native container as it is when no parameter is given or the parameter allows null, and fails otherwise.
-    /// </summary>
-    private static bool NullCollection(object managedObj, ManagedProxyToNativeParameter convParam, string nativeType)
-    {
-        if (managedObj != null)
-        {
-            return false;
-        }
-        if (convParam == null || convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
-        {
-            return true;
-        }
-        string converter = nativeType + "ProxyTypeConverter";
-        throw new ArgumentNullExceptionProxy(new FunctionIdProxy(converter, 0, converter + "::ManagedToNative"), convParam.ArgName);
     }
 
     /// <summary>Fills a vector of 8-byte items with a new buffer holding the items, and releases its earlier buffer.</summary>

@@ -58,13 +58,19 @@ internal unsafe partial class Module1
 
         string result = text.ToString();
         char* old = *(char**)h;
-        char* chars = (char*)NativeObjects.Create((ulong)(result.Length + 1) * 2, result);
-        result.AsSpan().CopyTo(new Span<char>(chars, result.Length));
-        *(char**)h = chars;
+        *(char**)h = NewNativeChars(result);
         if (NativeObjects.IsLive(old))
         {
             NativeObjects.Free(old);
         }
+    }
+
+    /// <summary>A new block with the text's NUL-terminated UTF-16 characters.</summary>
+    private static char* NewNativeChars(string text)
+    {
+        char* chars = (char*)NativeObjects.Create((ulong)(text.Length + 1) * 2, text);
+        text.AsSpan().CopyTo(new Span<char>(chars, text.Length));
+        return chars;
     }
 
     private static int ReadFormatNumber(ref char* c)

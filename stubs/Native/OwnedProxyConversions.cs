@@ -20,14 +20,6 @@ internal sealed partial class IAnalyticalAutomationCallbackState
 
 internal unsafe partial class Module1
 {
-    /// <summary>Moves the object out of an owning 8-byte slot: returns it (null when empty) and empties the slot.</summary>
-    private static void* TakeFromOwningSlot(void* slot)
-    {
-        void* p = *(void**)slot;
-        *(void**)slot = null;
-        return p;
-    }
-
     private static readonly Func<object, object> s_copyNativeState = typeof(object)
         .GetMethod("MemberwiseClone", BindingFlags.Instance | BindingFlags.NonPublic)
         .CreateDelegate<Func<object, object>>();
@@ -43,133 +35,133 @@ internal unsafe partial class Module1
 
     internal static void prd(AngularDimensionGeometryOptionsHandle* nativeObj, ref AngularDimensionGeometryOptionsProxy managedObj)
     {
-        var p = (AngularDimensionGeometryOptions*)TakeFromOwningSlot(nativeObj);
+        var p = ReleaseAngularDimensionGeometryOptions(nativeObj);
         managedObj = p == null ? null : (AngularDimensionGeometryOptionsProxy)AngularDimensionGeometryOptionsProxy_AngularDimensionGeometryOptions_Creator(p, true);
     }
 
     internal static void psi(ArcLengthDimensionGeometryOptionsHandle* nativeObj, ref ArcLengthDimensionGeometryOptionsProxy managedObj)
     {
-        var p = (ArcLengthDimensionGeometryOptions*)TakeFromOwningSlot(nativeObj);
+        var p = ReleaseArcLengthDimensionGeometryOptions(nativeObj);
         managedObj = p == null ? null : (ArcLengthDimensionGeometryOptionsProxy)ArcLengthDimensionGeometryOptionsProxy_ArcLengthDimensionGeometryOptions_Creator(p, true);
     }
 
     internal static void pzc(DiameterDimensionGeometryOptionsHandle* nativeObj, ref DiameterDimensionGeometryOptionsProxy managedObj)
     {
-        var p = (DiameterDimensionGeometryOptions*)TakeFromOwningSlot(nativeObj);
+        var p = ReleaseDiameterDimensionGeometryOptions(nativeObj);
         managedObj = p == null ? null : (DiameterDimensionGeometryOptionsProxy)DiameterDimensionGeometryOptionsProxy_DiameterDimensionGeometryOptions_Creator(p, true);
     }
 
     internal static void pzp(LinearDimensionGeometryOptionsHandle* nativeObj, ref LinearDimensionGeometryOptionsProxy managedObj)
     {
-        var p = (LinearDimensionGeometryOptions*)TakeFromOwningSlot(nativeObj);
+        var p = ReleaseLinearDimensionGeometryOptions(nativeObj);
         managedObj = p == null ? null : new LinearDimensionGeometryOptionsProxy(p, true);
     }
 
     internal static void pzq(NativeHandle040* nativeObj, ref RadialDimensionGeometryOptionsProxy managedObj)
     {
-        var p = (RadialDimensionGeometryOptions*)TakeFromOwningSlot(nativeObj);
+        var p = ReleaseRadialDimensionGeometryOptions(nativeObj);
         managedObj = p == null ? null : (RadialDimensionGeometryOptionsProxy)RadialDimensionGeometryOptionsProxy_RadialDimensionGeometryOptions_Creator(p, true);
     }
 
     internal static void pyv(LeaderHandle* nativeObj, ref LeaderProxy managedObj)
     {
-        var p = (Leader*)TakeFromOwningSlot(nativeObj);
+        var p = ReleaseLeader(nativeObj);
         managedObj = p == null ? null : (LeaderProxy)LeaderProxy_Leader_Creator(p, true);
     }
 
     internal static void qho(InitialColorHandle2* nativeObj, ref InitialColorProxy managedObj)
     {
-        var p = (InitialColor*)TakeFromOwningSlot(nativeObj);
+        var p = ReleaseInitialColor(nativeObj);
         managedObj = p == null ? null : (InitialColorProxy)InitialColorProxy_InitialColor_Creator(p, true);
     }
 
     internal static void qib(InitialIntensityHandle* nativeObj, ref InitialIntensityProxy managedObj)
     {
-        var p = (InitialIntensity*)TakeFromOwningSlot(nativeObj);
+        var p = ReleaseInitialIntensity(nativeObj);
         managedObj = p == null ? null : (InitialIntensityProxy)InitialIntensityProxy_InitialIntensity_Creator(p, true);
     }
 
     internal static void qjd(LightDistributionHandle* nativeObj, ref LightDistributionProxy managedObj)
     {
-        var p = (LightDistribution*)TakeFromOwningSlot(nativeObj);
+        var p = ReleaseLightDistribution(nativeObj);
         managedObj = p == null ? null : (LightDistributionProxy)LightDistributionProxy_LightDistribution_Creator(p, true);
     }
 
     internal static void qjv(LightShapeHandle2* nativeObj, ref LightShapeProxy managedObj)
     {
-        var p = (LightShape*)TakeFromOwningSlot(nativeObj);
+        var p = ReleaseLightShape(nativeObj);
         managedObj = p == null ? null : (LightShapeProxy)LightShapeProxy_LightShape_Creator(p, true);
     }
 
     internal static void qka(LossFactorHandle* nativeObj, ref LossFactorProxy managedObj)
     {
-        var p = (LossFactor*)TakeFromOwningSlot(nativeObj);
+        var p = TakeLossFactor(nativeObj);
         managedObj = p == null ? null : (LossFactorProxy)LossFactorProxy_LossFactor_Creator(p, true);
     }
 
     internal static void qbg(NativeHandle023* nativeObj, ref PlaneProxy managedObj)
     {
-        var p = (Plane*)TakeFromOwningSlot(nativeObj);
+        var p = ReleasePlane(nativeObj);
         managedObj = p == null ? null : new PlaneProxy(p, true);
     }
 
     internal static void qlx(NativeHandle029* nativeObj, ref PointCollectionProxy managedObj)
     {
-        var p = (PointCollection*)TakeFromOwningSlot(nativeObj);
+        var p = ReleasePointCollection(nativeObj);
         managedObj = p == null ? null : new PointCollectionProxy(p, true);
     }
 
     internal static void qmb(ModelPathHandle* nativeObj, ref ModelPathProxy managedObj)
     {
-        var p = (ModelPath*)TakeFromOwningSlot(nativeObj);
+        var p = TakeModelPath(nativeObj);
         managedObj = p == null ? null : new ModelPathProxy(p, true);
     }
 
     internal static void qcj(GeolocationBaseHandle* nativeObj, ref GeolocationBaseProxy managedObj)
     {
-        var p = (GeolocationBase*)TakeFromOwningSlot(nativeObj);
+        var p = ReleaseGeolocationBase(nativeObj);
         managedObj = p == null ? null : new GeolocationBaseProxy(p, true);
     }
 
     internal static void qgy(LinkLoadResultHandle* nativeObj, ref LinkLoadResultProxy managedObj)
     {
-        var p = (LinkLoadResult*)TakeFromOwningSlot(nativeObj);
+        var p = ReleaseLinkLoadResult(nativeObj);
         managedObj = p == null ? null : new LinkLoadResultProxy(p, true);
     }
 
     internal static void pri(NativeHandle098* nativeObj, ref TransformProxy managedObj)
     {
-        var p = (NativeTransform*)TakeFromOwningSlot(nativeObj);
+        var p = TakeTransform(nativeObj);
         managedObj = p == null ? null : new TransformProxy(p, true);
     }
 
     internal static void pqu(NativeHandle021* nativeObj, ref ReferenceProxy managedObj)
     {
-        var p = (Pick*)TakeFromOwningSlot(nativeObj);
+        var p = TakePick(nativeObj);
         managedObj = p == null ? null : new ReferenceProxy(p, true);
     }
 
     internal static void pvv(NativeGeometryHandle* nativeObj, ref GeometryObjectProxy managedObj)
     {
-        var p = (GNode*)TakeFromOwningSlot(nativeObj);
+        var p = TakeNode(nativeObj);
         managedObj = p == null ? null : new GeometryObjectProxy(p, true);
     }
 
     internal static void psy(CurveLoopHandle* nativeObj, ref CurveLoopProxy managedObj)
     {
-        var p = (CurveLoop*)TakeFromOwningSlot(nativeObj);
+        var p = ReleaseCurveLoop(nativeObj);
         managedObj = p == null ? null : new CurveLoopProxy(p, true);
     }
 
     internal static void puu(OwnedPointer* nativeObj, ref CurveProxy managedObj)
     {
-        var p = (GCurve*)TakeFromOwningSlot(nativeObj);
+        var p = TakeGCurve(nativeObj);
         managedObj = p == null ? null : new CurveProxy(p, true);
     }
 
     internal static void pvx(NativeHandle061* nativeObj, ref ScheduleItemProxy managedObj)
     {
-        var p = (ScheduleItem*)TakeFromOwningSlot(nativeObj);
+        var p = ReleaseScheduleItem(nativeObj);
         managedObj = p == null ? null : new ScheduleItemProxy(p, true);
     }
 

@@ -2,7 +2,6 @@
 using Autodesk.Revit.Proxy.DB;
 using Autodesk.Revit.Proxy.DB.Lighting;
 using Autodesk.Revit.Proxy.DB.PointClouds;
-using Autodesk.Revit.Proxy.Exceptions;
 
 internal unsafe partial class Module1
 {
@@ -172,20 +171,14 @@ internal unsafe partial class Module1
     /// </summary>
     private static bool WriteNullProxy(object managedObj, void** nativeObj, ManagedProxyToNativeParameter convParam, string nativeType)
     {
-        if (managedObj != null)
+        if (!IsNullValueProxy(managedObj, convParam, nativeType))
         {
             return false;
         }
-        if (convParam == null)
-        {
-            return true;
-        }
-        if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
+        if (convParam != null)
         {
             *nativeObj = null;
-            return true;
         }
-        string converter = nativeType + "ProxyTypeConverter";
-        throw new ArgumentNullExceptionProxy(new FunctionIdProxy(converter, 0, converter + "::ManagedToNative"), convParam.ArgName);
+        return true;
     }
 }

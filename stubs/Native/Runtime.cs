@@ -139,10 +139,12 @@ internal unsafe partial class Module1
 
     internal static DiscardedObjectsHospice** GetDiscardedObjectsHospice() => wzf();
     internal static DiscardedObjectsHospice* ResolveHospice(DiscardedObjectsHospice** holder) => usy(holder);
+    internal static void AddForDeletion(DiscardedObjectsHospice* hospice, void* obj) => Discard(hospice, obj);
     internal static bool GetdeleteChainingToLateFinalizer() => wze();
     internal static DiscardedObjectsHospice** theDiscardedObjectsHospice() => wzf();
     internal static DiscardedObjectsHospice* getRawPointer(DiscardedObjectsHospice** holder) => usy(holder);
     internal static bool isAppDomainClearing() => wze();
+    internal static void discardUnmanagedObjectPointer(DiscardedObjectsHospice* hospice, void* obj) => Discard(hospice, obj);
     internal static DiscardedObjectsHospice** getDiscardedObjectsHospiceHolder() => wzf();
     internal static DiscardedObjectsHospice* getDiscardedObjectsHospice(DiscardedObjectsHospice** holder) => usy(holder);
     internal static bool isRevitFinalized() => wze();
@@ -152,6 +154,9 @@ internal unsafe partial class Module1
     internal static DiscardedObjectsHospice** GetActiveAddInId() => wzf();
     internal static DiscardedObjectsHospice* Init5827E1AB(DiscardedObjectsHospice** holder) => usy(holder);
     internal static bool checkInitializedDelete() => wze();
+    internal static DiscardedObjectsHospice** uoj() => wzf();
+    internal static DiscardedObjectsHospice* sjr(DiscardedObjectsHospice** holder) => usy(holder);
+    internal static bool uoi() => wze();
 
     // ---- platform calls ----
 

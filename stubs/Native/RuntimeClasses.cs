@@ -2,42 +2,40 @@
 // that the checked downcasts use.
 using System.Collections.Generic;
 
-/// <summary>
-/// A runtime class: its name, the class it derives from, and the objects created as this class
-/// (the creator of an object adds it here).
-/// </summary>
+/// <summary>A runtime class: the class it derives from.</summary>
 internal sealed partial class RuntimeClassState
 {
-    internal string Name;
     internal RuntimeClassState Base;
-    internal readonly HashSet<nint> Objects = new HashSet<nint>();
 }
 
 internal unsafe partial class Module1
 {
-    private static readonly List<RuntimeClassState> s_runtimeClasses = new List<RuntimeClassState>();
+    /// <summary>The runtime class each object was created as (its creator records it).</summary>
+    private static readonly Dictionary<nint, RuntimeClassState> s_objectClasses = new Dictionary<nint, RuntimeClassState>();
 
-    private static readonly ARuntimeClass* s_dimensionClass = NewRuntimeClass("Dimension", null);
-    private static readonly ARuntimeClass* s_spotElevationClass = NewRuntimeClass("SpotElevation", s_dimensionClass);
-    private static readonly ARuntimeClass* s_radialDimClass = NewRuntimeClass("RadialDim", s_dimensionClass);
-    private static readonly ARuntimeClass* s_text3dElemClass = NewRuntimeClass("Text3dElem", null);
-    private static readonly ARuntimeClass* s_sketchPlaneClass = NewRuntimeClass("SketchPlane", null);
-    private static readonly ARuntimeClass* s_curveElemClass = NewRuntimeClass("CurveElem", null);
-    private static readonly ARuntimeClass* s_gCurveClass = NewRuntimeClass("GCurve", null);
-    private static readonly ARuntimeClass* s_edgeClass = NewRuntimeClass("Edge", null);
+    private static readonly ARuntimeClass* s_dimensionClass = NewRuntimeClass(null);
+    private static readonly ARuntimeClass* s_spotElevationClass = NewRuntimeClass(s_dimensionClass);
+    private static readonly ARuntimeClass* s_radialDimClass = NewRuntimeClass(s_dimensionClass);
+    private static readonly ARuntimeClass* s_text3dElemClass = NewRuntimeClass(null);
+    private static readonly ARuntimeClass* s_sketchPlaneClass = NewRuntimeClass(null);
+    private static readonly ARuntimeClass* s_curveElemClass = NewRuntimeClass(null);
+    private static readonly ARuntimeClass* s_gCurveClass = NewRuntimeClass(null);
+    private static readonly ARuntimeClass* s_edgeClass = NewRuntimeClass(null);
 
-    private static ARuntimeClass* NewRuntimeClass(string name, ARuntimeClass* baseClass)
+    private static ARuntimeClass* NewRuntimeClass(ARuntimeClass* baseClass)
     {
-        var state = new RuntimeClassState
-        {
-            Name = name,
-            Base = baseClass == null ? null : NativeObjects.State<RuntimeClassState>(baseClass),
-        };
-        lock (s_runtimeClasses)
-        {
-            s_runtimeClasses.Add(state);
-        }
+        var state = new RuntimeClassState { Base = baseClass == null ? null : NativeObjects.State<RuntimeClassState>(baseClass) };
         return (ARuntimeClass*)NativeObjects.Create(8, state);
+    }
+
+    /// <summary>Records the class an object is created as.</summary>
+    private static void SetRuntimeClass(void* obj, ARuntimeClass* runtimeClass)
+    {
+        RuntimeClassState state = NativeObjects.State<RuntimeClassState>(runtimeClass);
+        lock (s_objectClasses)
+        {
+            s_objectClasses[(nint)obj] = state;
+        }
     }
 
     internal static ARuntimeClass* umx() => s_dimensionClass;
@@ -59,21 +57,19 @@ internal unsafe partial class Module1
         {
             return false;
         }
-        lock (s_runtimeClasses)
+        RuntimeClassState created;
+        lock (s_objectClasses)
         {
-            foreach (RuntimeClassState created in s_runtimeClasses)
+            if (!s_objectClasses.TryGetValue((nint)obj, out created))
             {
-                if (!created.Objects.Contains((nint)obj))
-                {
-                    continue;
-                }
-                for (RuntimeClassState c = created; c != null; c = c.Base)
-                {
-                    if (c == wanted)
-                    {
-                        return true;
-                    }
-                }
+                return false;
+            }
+        }
+        for (RuntimeClassState c = created; c != null; c = c.Base)
+        {
+            if (c == wanted)
+            {
+                return true;
             }
         }
         return false;
