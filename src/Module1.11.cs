@@ -509,7 +509,7 @@ internal partial class Module1
 
 	internal unsafe static void ConvertXyzToNative(Autodesk.Revit.Proxy.DB.XYZProxy managedObj, XYZUtils.XYZ* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_xyz tag)
 	{
-		ToNativeXyz(managedObj, nativeObj, convParam);
+		ManagedToNativeXYZ(ref managedObj, nativeObj, convParam);
 	}
 
 	internal unsafe static void ConvertDoubleToNative(ref double managedObj, double* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_implicit tag)
@@ -533,7 +533,7 @@ internal partial class Module1
 
 	internal unsafe static void ConvertLossFactorToNative(ref Autodesk.Revit.Proxy.DB.Lighting.AdvancedLossFactorProxy managedObj, AdvancedLossFactor** nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass tag)
 	{
-		ToNativeAdvancedLossFactor(managedObj, nativeObj, convParam);
+		ManagedToNativeAdvancedLossFactor(ref managedObj, nativeObj, convParam);
 	}
 
 	internal unsafe static void ConvertNativeToClientManager(AnalyticalAutomationClientManager* nativeObj, ref Autodesk.Revit.Proxy.DB.Structure.AnalyticalAutomationClientManagerProxy managedObj, _api_proxytype_tag_refclass tag)
@@ -552,7 +552,7 @@ internal partial class Module1
 
 	internal unsafe static void ConvertNativeToAutomationCallback(IAnalyticalAutomationCallback* nativeObj, ref Autodesk.Revit.Proxy.DB.Structure.IAnalyticalAutomationCallbackBase managedObj, _api_proxytype_tag_interface tag)
 	{
-		FromNativeAnalyticalAutomationCallback(nativeObj, ref managedObj);
+		NativeToManagedAnalyticalAutomationCallback(nativeObj, ref managedObj);
 	}
 
 	internal unsafe static void ConvertNativeToBool(bool* nativeObj, ref bool managedObj, _api_proxytype_tag_implicit tag)
@@ -573,12 +573,12 @@ internal partial class Module1
 
 	internal unsafe static void ConvertNativeToAssociationManager(AnalyticalToPhysicalAssociationManager* nativeObj, ref Autodesk.Revit.Proxy.DB.Structure.AnalyticalToPhysicalAssociationManagerProxy managedObj, _api_proxytype_tag_refclass tag)
 	{
-		FromNativeAnalyticalToPhysicalAssociationManager(nativeObj, ref managedObj);
+		NativeToManagedAnalyticalToPhysicalAssociationManager(nativeObj, ref managedObj);
 	}
 
 	internal unsafe static void ConvertElementIdToNative(Autodesk.Revit.Proxy.DB.ElementIdProxy managedObj, ElementId* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_elementid tag)
 	{
-		ToNativeElementId(managedObj, nativeObj, convParam);
+		ManagedToNativeElementId(ref managedObj, nativeObj, convParam);
 	}
 
 	internal unsafe static void ConvertDocumentPtrToNative(ref Autodesk.Revit.Proxy.DB.DocumentProxy managedObj, ADocument** nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass tag)
@@ -618,6 +618,11 @@ internal partial class Module1
 		FromNativeAngularDimension(nativeObj, ref managedObj);
 	}
 
+	internal unsafe static void FromNativeAngularDimension(AngularDim* nativeObj, ref Autodesk.Revit.Proxy.DB.AngularDimensionProxy managedObj)
+	{
+		managedObj = nativeObj == null ? null : new Autodesk.Revit.Proxy.DB.AngularDimensionProxy(nativeObj, false);
+	}
+
 	internal unsafe static void ConvertNativeToString(AString* nativeObj, ref string managedObj, _api_proxytype_tag_astring tag)
 	{
 		// Builds a managed copy of the characters, so the resulting string does not depend on the
@@ -628,6 +633,11 @@ internal partial class Module1
 	internal unsafe static void ConvertNativeToTransform(NativeTransform* nativeObj, ref Autodesk.Revit.Proxy.DB.TransformProxy managedObj, _api_proxytype_tag_refclass tag)
 	{
 		FromNativeTransform(nativeObj, ref managedObj);
+	}
+
+	internal unsafe static void FromNativeTransform(NativeTransform* nativeObj, ref Autodesk.Revit.Proxy.DB.TransformProxy managedObj)
+	{
+		managedObj = nativeObj == null ? null : new Autodesk.Revit.Proxy.DB.TransformProxy(nativeObj, false);
 	}
 
 	internal unsafe static void ConvertNativeToInt(int* nativeObj, ref int managedObj, _api_proxytype_tag_implicit tag)
@@ -642,7 +652,7 @@ internal partial class Module1
 
 	internal unsafe static void ConvertStringToNative(string managedObj, AString* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_astring tag)
 	{
-		ToNativeAString(managedObj, nativeObj, convParam);
+		InitAString(nativeObj, managedObj);
 	}
 
 	internal unsafe static void ConvertElementToNative(ref Autodesk.Revit.Proxy.DB.ElementProxy managedObj, Element** nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass tag)
@@ -660,9 +670,19 @@ internal partial class Module1
 		ToNativeGuidValue(ref managedObj, nativeObj, convParam);
 	}
 
+	internal unsafe static void ToNativeGuidValue(ref Guid managedObj, GUIDvalue* nativeObj, ManagedProxyToNativeParameter convParam)
+	{
+		*(Guid*)nativeObj = managedObj;
+	}
+
 	internal unsafe static void ConvertNativeToGuid(GUIDvalue* nativeObj, ref Guid managedObj, _api_proxytype_tag_guidvalue tag)
 	{
 		FromNativeGuidValue(nativeObj, ref managedObj);
+	}
+
+	internal unsafe static void FromNativeGuidValue(GUIDvalue* nativeObj, ref Guid managedObj)
+	{
+		managedObj = *(Guid*)nativeObj;
 	}
 
 	internal unsafe static void ConvertNativeToArcLengthDimension(ArcLengthDim* nativeObj, ref Autodesk.Revit.Proxy.DB.ArcLengthDimensionProxy managedObj, _api_proxytype_tag_refclass tag)
@@ -670,14 +690,24 @@ internal partial class Module1
 		FromNativeArcLengthDimension(nativeObj, ref managedObj);
 	}
 
+	internal unsafe static void FromNativeArcLengthDimension(ArcLengthDim* nativeObj, ref Autodesk.Revit.Proxy.DB.ArcLengthDimensionProxy managedObj)
+	{
+		managedObj = nativeObj == null ? null : new Autodesk.Revit.Proxy.DB.ArcLengthDimensionProxy(nativeObj, false);
+	}
+
 	internal unsafe static void ConvertNativeToBasePoint(BasePoint* nativeObj, ref Autodesk.Revit.Proxy.DB.BasePointProxy managedObj, _api_proxytype_tag_refclass tag)
 	{
 		FromNativeBasePoint(nativeObj, ref managedObj);
 	}
 
+	internal unsafe static void FromNativeBasePoint(BasePoint* nativeObj, ref Autodesk.Revit.Proxy.DB.BasePointProxy managedObj)
+	{
+		managedObj = nativeObj == null ? null : new Autodesk.Revit.Proxy.DB.BasePointProxy(nativeObj, false);
+	}
+
 	internal unsafe static void ConvertBasicLossFactorToNative(ref Autodesk.Revit.Proxy.DB.Lighting.BasicLossFactorProxy managedObj, BasicLossFactor** nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass tag)
 	{
-		ToNativeBasicLossFactor(managedObj, nativeObj, convParam);
+		LossFactorToNative(managedObj, (LossFactor**)nativeObj, convParam);
 	}
 
 	internal unsafe static void ConvertSketchPlaneToNative(ref Autodesk.Revit.Proxy.DB.SketchPlaneProxy managedObj, SketchPlane** nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass tag)
@@ -703,6 +733,11 @@ internal partial class Module1
 		FromNativeBrowserOrganization(nativeObj, ref managedObj);
 	}
 
+	internal unsafe static void FromNativeBrowserOrganization(BrowserOrganization* nativeObj, ref Autodesk.Revit.Proxy.DB.BrowserOrganizationProxy managedObj)
+	{
+		managedObj = nativeObj == null ? null : new Autodesk.Revit.Proxy.DB.BrowserOrganizationProxy(nativeObj, false);
+	}
+
 	internal unsafe static void ConvertDayScheduleToNative(ref Autodesk.Revit.Proxy.DB.Analysis.BuildingOperatingDayScheduleProxy managedObj, HVACLoadScheduleElem** nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass tag)
 	{
 		ConvertBuildingOperatingDayScheduleToNative(managedObj, nativeObj, convParam);
@@ -713,6 +748,11 @@ internal partial class Module1
 		FromNativeBuildingOperatingYearSchedule(nativeObj, ref managedObj);
 	}
 
+	internal unsafe static void FromNativeBuildingOperatingYearSchedule(BuildingOperatingYearSchedule* nativeObj, ref Autodesk.Revit.Proxy.DB.Analysis.BuildingOperatingYearScheduleProxy managedObj)
+	{
+		managedObj = nativeObj == null ? null : new Autodesk.Revit.Proxy.DB.Analysis.BuildingOperatingYearScheduleProxy(nativeObj, false);
+	}
+
 	internal unsafe static void ConvertDateTimeToNative(DateTime managedObj, ATime* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_atime tag)
 	{
 		ToNativeATime(managedObj, nativeObj, convParam);
@@ -721,6 +761,11 @@ internal partial class Module1
 	internal unsafe static void ConvertNativeToDaySchedule(HVACLoadScheduleElem* nativeObj, ref Autodesk.Revit.Proxy.DB.Analysis.BuildingOperatingDayScheduleProxy managedObj, _api_proxytype_tag_refclass tag)
 	{
 		FromNativeBuildingOperatingDaySchedule(nativeObj, ref managedObj);
+	}
+
+	internal unsafe static void FromNativeBuildingOperatingDaySchedule(HVACLoadScheduleElem* nativeObj, ref Autodesk.Revit.Proxy.DB.Analysis.BuildingOperatingDayScheduleProxy managedObj)
+	{
+		managedObj = nativeObj == null ? null : new Autodesk.Revit.Proxy.DB.Analysis.BuildingOperatingDayScheduleProxy(nativeObj, false);
 	}
 
 	/// <summary>
@@ -739,12 +784,17 @@ internal partial class Module1
 
 	internal unsafe static void ConvertCircleLightShapeToNative(ref Autodesk.Revit.Proxy.DB.Lighting.CircleLightShapeProxy managedObj, CircleLightShape** nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass tag)
 	{
-		ToNativeCircleLightShape(managedObj, nativeObj, convParam);
+		LightShapeToNative(managedObj, (LightShape**)nativeObj, convParam);
 	}
 
 	internal unsafe static void ConvertNativeToColorFillLegend(ColorFillLegend* nativeObj, ref Autodesk.Revit.Proxy.DB.ColorFillLegendProxy managedObj, _api_proxytype_tag_refclass tag)
 	{
 		FromNativeColorFillLegend(nativeObj, ref managedObj);
+	}
+
+	internal unsafe static void FromNativeColorFillLegend(ColorFillLegend* nativeObj, ref Autodesk.Revit.Proxy.DB.ColorFillLegendProxy managedObj)
+	{
+		managedObj = nativeObj == null ? null : new Autodesk.Revit.Proxy.DB.ColorFillLegendProxy(nativeObj, false);
 	}
 
 	internal unsafe static void ConvertNativeToSystemClassification(SystemClassification.Enum* nativeObj, ref Autodesk.Revit.Proxy.DB.MEPSystemClassificationProxy managedObj, _api_proxytype_tag_enum tag)
@@ -760,6 +810,11 @@ internal partial class Module1
 	internal unsafe static void ConvertNativeToConnectorElement(ConnectorElem* nativeObj, ref Autodesk.Revit.Proxy.DB.ConnectorElementProxy managedObj, _api_proxytype_tag_refclass tag)
 	{
 		FromNativeConnectorElement(nativeObj, ref managedObj);
+	}
+
+	internal unsafe static void FromNativeConnectorElement(ConnectorElem* nativeObj, ref Autodesk.Revit.Proxy.DB.ConnectorElementProxy managedObj)
+	{
+		managedObj = nativeObj == null ? null : new Autodesk.Revit.Proxy.DB.ConnectorElementProxy(nativeObj, false);
 	}
 
 	internal unsafe static void ConvertConnectorElementToNative(ref Autodesk.Revit.Proxy.DB.ConnectorElementProxy managedObj, ConnectorElem** nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass tag)
@@ -802,6 +857,11 @@ internal partial class Module1
 		FromNativeInternalOrigin(nativeObj, ref managedObj);
 	}
 
+	internal unsafe static void FromNativeInternalOrigin(CoordinateSystemDisplayElem* nativeObj, ref Autodesk.Revit.Proxy.DB.InternalOriginProxy managedObj)
+	{
+		managedObj = nativeObj == null ? null : new Autodesk.Revit.Proxy.DB.InternalOriginProxy(nativeObj, false);
+	}
+
 	internal unsafe static void ConvertCurveElementToNative(ref Autodesk.Revit.Proxy.DB.CurveElementProxy managedObj, CurveElem** nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass tag)
 	{
 		ConvertCurveElementToNative(managedObj, nativeObj, convParam);
@@ -826,7 +886,7 @@ internal partial class Module1
 		}
 		else
 		{
-			FromNativeReference(nativeObj, ref managedObj);
+			pqu(nativeObj, ref managedObj);
 		}
 	}
 
@@ -838,6 +898,11 @@ internal partial class Module1
 	internal unsafe static void ConvertNativeToCurveElement(CurveElem* nativeObj, ref Autodesk.Revit.Proxy.DB.CurveElementProxy managedObj, _api_proxytype_tag_refclass tag)
 	{
 		FromNativeCurveElement(nativeObj, ref managedObj);
+	}
+
+	internal unsafe static void FromNativeCurveElement(CurveElem* nativeObj, ref Autodesk.Revit.Proxy.DB.CurveElementProxy managedObj)
+	{
+		managedObj = nativeObj == null ? null : new Autodesk.Revit.Proxy.DB.CurveElementProxy(nativeObj, false);
 	}
 
 	internal unsafe static void ConvertCurveToNative(ref Autodesk.Revit.Proxy.DB.CurveProxy managedObj, GCurve** nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass tag)
@@ -889,7 +954,7 @@ internal partial class Module1
 		}
 		else
 		{
-			ConvertNativeToCustomFieldProperties((NativeCustomFieldPropertiesHandle*)num, ref managedObj);
+			ConvertNativeToCustomFieldProperties(nativeObj, ref managedObj);
 		}
 	}
 
@@ -930,12 +995,17 @@ internal partial class Module1
 
 	internal unsafe static void ConvertCustomInitialColorToNative(ref Autodesk.Revit.Proxy.DB.Lighting.CustomInitialColorProxy managedObj, CustomInitialColor** nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass tag)
 	{
-		ToNativeCustomInitialColor(managedObj, nativeObj, convParam);
+		InitialColorToNative(managedObj, (InitialColor**)nativeObj, convParam);
 	}
 
 	internal unsafe static void ConvertNativeToRenderingSettings(GRenderSettings* nativeObj, ref Autodesk.Revit.Proxy.DB.RenderingSettingsProxy managedObj, _api_proxytype_tag_refclass tag)
 	{
 		FromNativeRenderingSettings(nativeObj, ref managedObj);
+	}
+
+	internal unsafe static void FromNativeRenderingSettings(GRenderSettings* nativeObj, ref Autodesk.Revit.Proxy.DB.RenderingSettingsProxy managedObj)
+	{
+		managedObj = nativeObj == null ? null : new Autodesk.Revit.Proxy.DB.RenderingSettingsProxy(nativeObj, false);
 	}
 
 	internal unsafe static void ConvertRenderingSettingsToNative(ref Autodesk.Revit.Proxy.DB.RenderingSettingsProxy managedObj, GRenderSettings** nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass tag)
@@ -946,6 +1016,11 @@ internal partial class Module1
 	internal unsafe static void ConvertNativeToView3D(DBView3d* nativeObj, ref Autodesk.Revit.Proxy.DB.View3DProxy managedObj, _api_proxytype_tag_refclass tag)
 	{
 		FromNativeView3D(nativeObj, ref managedObj);
+	}
+
+	internal unsafe static void FromNativeView3D(DBView3d* nativeObj, ref Autodesk.Revit.Proxy.DB.View3DProxy managedObj)
+	{
+		managedObj = nativeObj == null ? null : new Autodesk.Revit.Proxy.DB.View3DProxy(nativeObj, false);
 	}
 
 	internal unsafe static void ConvertNativeToViewOrientation3D(ViewOrientation3D* nativeObj, ref Autodesk.Revit.Proxy.DB.ViewOrientation3DProxy managedObj, _api_proxytype_tag_refclass tag)

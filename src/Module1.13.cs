@@ -12,6 +12,10 @@ internal partial class Module1
         // overload callers bind to.
         ImportInstanceNativeToManaged(nativeObj, ref managedObj);
     }
+    internal static unsafe void ImportInstanceNativeToManaged(ImportInstance* nativeObj, ref Autodesk.Revit.Proxy.DB.ImportInstanceProxy managedObj)
+    {
+        managedObj = nativeObj == null ? null : new Autodesk.Revit.Proxy.DB.ImportInstanceProxy(nativeObj, false);
+    }
     /// <summary>
     /// Managed-to-native entry points for the import option types take a pointer-to-pointer so the
     /// callee can store the address of the native object it fills. The caller must pass a writable
@@ -101,7 +105,7 @@ internal partial class Module1
     }
     internal static unsafe void IndependentTagToManaged(IndependentTag* nativeObj, ref Autodesk.Revit.Proxy.DB.IndependentTagProxy managedObj, _api_proxytype_tag_refclass tag)
     {
-        IndependentTagNativeToManaged(nativeObj, ref managedObj);
+        qhj(nativeObj, ref managedObj);
     }
     internal static unsafe void TagHeadPositionOptionsFromNative(TagHeadPositionOptions.Enum* nativeObj, ref Autodesk.Revit.Proxy.DB.TagHeadPositionOptionsProxy managedObj, _api_proxytype_tag_enum tag)
     {
@@ -124,7 +128,7 @@ internal partial class Module1
         {
             // The call has no tag argument, so it binds to a different overload and does not
             // recurse. Adding a tag argument here would make the method call itself endlessly.
-            InitialColorFromNative(nativeObj, ref managedObj);
+            qho(nativeObj, ref managedObj);
         }
     }
     /// <summary>
@@ -133,11 +137,11 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void InitialFluxIntensityToNative(ref Autodesk.Revit.Proxy.DB.Lighting.InitialFluxIntensityProxy managedObj, InitialFluxIntensity** nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass tag)
     {
-        InitialFluxIntensityToNative(managedObj, nativeObj, convParam);
+        qht(managedObj, nativeObj, convParam);
     }
     internal static unsafe void InitialIlluminanceIntensityToNative(ref Autodesk.Revit.Proxy.DB.Lighting.InitialIlluminanceIntensityProxy managedObj, InitialIlluminanceIntensity** nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass tag)
     {
-        InitialIlluminanceIntensityToNative(managedObj, nativeObj, convParam);
+        qhx(managedObj, nativeObj, convParam);
     }
     /// <summary>
     /// Same null-handle rule as the other owner-tagged conversions: an empty handle yields null,
@@ -151,16 +155,16 @@ internal partial class Module1
         }
         else
         {
-            InitialIntensityFromNative(nativeObj, ref managedObj);
+            qib(nativeObj, ref managedObj);
         }
     }
     internal static unsafe void InitialLuminousIntensityToNative(ref Autodesk.Revit.Proxy.DB.Lighting.InitialLuminousIntensityProxy managedObj, InitialLuminousIntensity** nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass tag)
     {
-        InitialLuminousIntensityToNative(managedObj, nativeObj, convParam);
+        qig(managedObj, nativeObj, convParam);
     }
     internal static unsafe void InitialWattageIntensityToNative(ref Autodesk.Revit.Proxy.DB.Lighting.InitialWattageIntensityProxy managedObj, InitialWattageIntensity** nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass tag)
     {
-        InitialWattageIntensityToNative(managedObj, nativeObj, convParam);
+        qik(managedObj, nativeObj, convParam);
     }
     /// <summary>
     /// Leader shape only converts from native in this class. The raw int cast means new native
@@ -172,11 +176,11 @@ internal partial class Module1
     }
     internal static unsafe void LevelAssociationDataToManaged(LevelAssociationCell* nativeObj, ref Autodesk.Revit.Proxy.DB.LevelAssociationDataProxy managedObj, _api_proxytype_tag_refclass tag)
     {
-        LevelAssociationDataNativeToManaged(nativeObj, ref managedObj);
+        qiv(nativeObj, ref managedObj);
     }
     internal static unsafe void LevelToManaged(Level* nativeObj, ref Autodesk.Revit.Proxy.DB.LevelProxy managedObj, _api_proxytype_tag_refclass tag)
     {
-        LevelNativeToManaged(nativeObj, ref managedObj);
+        qja(nativeObj, ref managedObj);
     }
     /// <summary>
     /// Owner-tagged conversions all share one shape. The handle is tested for zero before anything
@@ -191,7 +195,7 @@ internal partial class Module1
         }
         else
         {
-            LightDistributionFromNative(nativeObj, ref managedObj);
+            qjd(nativeObj, ref managedObj);
         }
     }
     internal static unsafe void LightFamilyFromNative(LightFamilyHandle* nativeObj, ref Autodesk.Revit.Proxy.DB.Lighting.LightFamilyProxy managedObj, _api_proxytype_tag_owner tag)
@@ -262,7 +266,7 @@ internal partial class Module1
         }
         else
         {
-            LightShapeFromNative(nativeObj, ref managedObj);
+            qjv(nativeObj, ref managedObj);
         }
     }
     /// <summary>
@@ -306,7 +310,7 @@ internal partial class Module1
         }
         else
         {
-            LossFactorFromNative(nativeObj, ref managedObj);
+            qka(nativeObj, ref managedObj);
         }
     }
     /// <summary>
@@ -319,7 +323,7 @@ internal partial class Module1
     }
     internal static unsafe void LineLightShapeToNative(ref Autodesk.Revit.Proxy.DB.Lighting.LineLightShapeProxy managedObj, LineLightShape** nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass tag)
     {
-        LineLightShapeToNative(managedObj, nativeObj, convParam);
+        qkg(managedObj, nativeObj, convParam);
     }
     /// <summary>
     /// Linear dimensions arrive as a LinearDimString pointer, and radial ones below as RadialDim.
@@ -327,7 +331,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void LinearDimensionToManaged(LinearDimString* nativeObj, ref Autodesk.Revit.Proxy.DB.LinearDimensionProxy managedObj, _api_proxytype_tag_refclass tag)
     {
-        LinearDimensionNativeToManaged(nativeObj, ref managedObj);
+        qkk(nativeObj, ref managedObj);
     }
     /// <summary>
     /// Multi-reference annotation type converts both ways through separate forwarding overloads.
@@ -340,7 +344,7 @@ internal partial class Module1
     }
     internal static unsafe void MultiReferenceAnnotationTypeToManaged(MultiReferenceAnnotationType* nativeObj, ref Autodesk.Revit.Proxy.DB.MultiReferenceAnnotationTypeProxy managedObj, _api_proxytype_tag_refclass tag)
     {
-        MultiReferenceAnnotationTypeNativeToManaged(nativeObj, ref managedObj);
+        qkr(nativeObj, ref managedObj);
     }
     internal static unsafe void DimensionStyleTypeToNative(ref Autodesk.Revit.Proxy.DB.DimensionStyleTypeProxy managedObj, DimensionStyleType.Enum* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_enum tag)
     {
@@ -352,11 +356,11 @@ internal partial class Module1
     }
     internal static unsafe void MultiReferenceAnnotationToManaged(MultiReferenceAnnotation* nativeObj, ref Autodesk.Revit.Proxy.DB.MultiReferenceAnnotationProxy managedObj, _api_proxytype_tag_refclass tag)
     {
-        MultiReferenceAnnotationNativeToManaged(nativeObj, ref managedObj);
+        qky(nativeObj, ref managedObj);
     }
     internal static unsafe void MultiReferenceAnnotationOptionsToManaged(MultiReferenceAnnotationOptions* nativeObj, ref Autodesk.Revit.Proxy.DB.MultiReferenceAnnotationOptionsProxy managedObj, _api_proxytype_tag_refclass tag)
     {
-        MultiReferenceAnnotationOptionsNativeToManaged(nativeObj, ref managedObj);
+        qkv(nativeObj, ref managedObj);
     }
     /// <summary>
     /// Ordinate dimension enums copy raw integers in both directions, so the order of members in
@@ -406,11 +410,11 @@ internal partial class Module1
     }
     internal static unsafe void InternalDefinitionToManaged(ParamDef* nativeObj, ref Autodesk.Revit.Proxy.DB.InternalDefinitionProxy managedObj, _api_proxytype_tag_refclass tag)
     {
-        InternalDefinitionNativeToManaged(nativeObj, ref managedObj);
+        qlj(nativeObj, ref managedObj);
     }
     internal static unsafe void PhotometricWebLightDistributionToNative(ref Autodesk.Revit.Proxy.DB.Lighting.PhotometricWebLightDistributionProxy managedObj, PhotometricWebLightDistribution** nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass tag)
     {
-        PhotometricWebLightDistributionToNative(managedObj, nativeObj, convParam);
+        qlq(managedObj, nativeObj, convParam);
     }
     internal static unsafe void PlanViewPlaneToNative(ref Autodesk.Revit.Proxy.DB.PlanViewPlaneProxy managedObj, PlanViewPlane.Enum* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_enum tag)
     {
@@ -430,7 +434,7 @@ internal partial class Module1
     }
     internal static unsafe void PointCloudFilterToManaged(PointCloudFilter* nativeObj, ref Autodesk.Revit.Proxy.DB.PointClouds.PointCloudFilterProxy managedObj, _api_proxytype_tag_refclass tag)
     {
-        PointCloudFilterNativeToManaged(nativeObj, ref managedObj);
+        qlu(nativeObj, ref managedObj);
     }
     internal static unsafe void PointCloudFilterToNative(ref Autodesk.Revit.Proxy.DB.PointClouds.PointCloudFilterProxy managedObj, PointCloudFilter** nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass tag)
     {
@@ -440,7 +444,7 @@ internal partial class Module1
     }
     internal static unsafe void PointCloudInstanceToManaged(PointCloudInstance* nativeObj, ref Autodesk.Revit.Proxy.DB.PointCloudInstanceProxy managedObj, _api_proxytype_tag_refclass tag)
     {
-        PointCloudInstanceNativeToManaged(nativeObj, ref managedObj);
+        qlw(nativeObj, ref managedObj);
     }
     /// <summary>
     /// The handle type for point collections is NativeHandle029. Its layout is assumed to begin
@@ -454,7 +458,7 @@ internal partial class Module1
         }
         else
         {
-            PointCollectionFromNative(nativeObj, ref managedObj);
+            qlx(nativeObj, ref managedObj);
         }
     }
     /// <summary>
@@ -471,7 +475,7 @@ internal partial class Module1
     }
     internal static unsafe void PointCloudTypeToManaged(PointCloudType* nativeObj, ref Autodesk.Revit.Proxy.DB.PointCloudTypeProxy managedObj, _api_proxytype_tag_refclass tag)
     {
-        PointCloudTypeNativeToManaged(nativeObj, ref managedObj);
+        qmc(nativeObj, ref managedObj);
     }
     /// <summary>
     /// A model path that comes back with an empty handle becomes null, so callers must treat a
@@ -485,12 +489,12 @@ internal partial class Module1
         }
         else
         {
-            ModelPathFromNative(nativeObj, ref managedObj);
+            qmb(nativeObj, ref managedObj);
         }
     }
     internal static unsafe void PointLightShapeToNative(ref Autodesk.Revit.Proxy.DB.Lighting.PointLightShapeProxy managedObj, PointLightShape** nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass tag)
     {
-        PointLightShapeToNative(managedObj, nativeObj, convParam);
+        qmg(managedObj, nativeObj, convParam);
     }
     internal static unsafe void PointOnCurveMeasurementTypeToNative(ref Autodesk.Revit.Proxy.DB.PointOnCurveMeasurementTypeProxy managedObj, PointOnCurveMeasurementType.Enum* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_enum tag)
     {
@@ -518,7 +522,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void PresetInitialColorToNative(ref Autodesk.Revit.Proxy.DB.Lighting.PresetInitialColorProxy managedObj, PresetInitialColor** nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass tag)
     {
-        PresetInitialColorToNative(managedObj, nativeObj, convParam);
+        qmo(managedObj, nativeObj, convParam);
     }
     /// <summary>
     /// Color preset enum values cross unchanged. ColorPresetToNative above is the inverse, and the
@@ -557,11 +561,11 @@ internal partial class Module1
     }
     internal static unsafe void RadialDimensionToManaged(RadialDim* nativeObj, ref Autodesk.Revit.Proxy.DB.RadialDimensionProxy managedObj, _api_proxytype_tag_refclass tag)
     {
-        RadialDimensionNativeToManaged(nativeObj, ref managedObj);
+        qna(nativeObj, ref managedObj);
     }
     internal static unsafe void RectangleLightShapeToNative(ref Autodesk.Revit.Proxy.DB.Lighting.RectangleLightShapeProxy managedObj, RectangleLightShape** nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass tag)
     {
-        RectangleLightShapeToNative(managedObj, nativeObj, convParam);
+        qnf(managedObj, nativeObj, convParam);
     }
     /// <summary>
     /// Plane conversion follows the owner-handle rule. NativeHandle023 must begin with the 8-byte
@@ -575,16 +579,16 @@ internal partial class Module1
         }
         else
         {
-            PlaneFromNative(nativeObj, ref managedObj);
+            qbg(nativeObj, ref managedObj);
         }
     }
     internal static unsafe void RevisionCloudToManaged(RevisionCloud* nativeObj, ref Autodesk.Revit.Proxy.DB.RevisionCloudProxy managedObj, _api_proxytype_tag_refclass tag)
     {
-        RevisionCloudNativeToManaged(nativeObj, ref managedObj);
+        qnq(nativeObj, ref managedObj);
     }
     internal static unsafe void RevitLinkInstanceToManaged(RvtLinkInstance* nativeObj, ref Autodesk.Revit.Proxy.DB.RevitLinkInstanceProxy managedObj, _api_proxytype_tag_refclass tag)
     {
-        RevitLinkInstanceNativeToManaged(nativeObj, ref managedObj);
+        qoa(nativeObj, ref managedObj);
     }
     /// <summary>
     /// Import placement and schedule field type only convert toward native in this file. Reading

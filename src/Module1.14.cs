@@ -167,6 +167,23 @@ internal partial class Module1
         qog(nativeObj, ref managedObj);
     }
 
+    /// <summary>
+    /// The vector holds its fields inline, 24 bytes apart; each one is converted by the overload above.
+    /// </summary>
+    internal unsafe static void ToManagedSchedulableField(SchedulableFieldListHandle* nativeObj,
+        ref System.Collections.Generic.IList<Autodesk.Revit.Proxy.DB.SchedulableFieldProxy> managedObj,
+        _api_proxytype_tag_arr tag)
+    {
+        var items = new System.Collections.Generic.List<Autodesk.Revit.Proxy.DB.SchedulableFieldProxy>();
+        for (byte* item = *(byte**)nativeObj; item < ((byte**)nativeObj)[1]; item += 24)
+        {
+            Autodesk.Revit.Proxy.DB.SchedulableFieldProxy managedItem = null;
+            ToManagedSchedulableField((SchedulableField*)item, ref managedItem, default(_api_proxytype_tag_refclass));
+            items.Add(managedItem);
+        }
+        managedObj = items;
+    }
+
     internal unsafe static void ToNativeScheduleFilterType(ref Autodesk.Revit.Proxy.DB.ScheduleFilterTypeProxy managedObj,
         ScheduleFilterType.Enum* nativeObj,
         ManagedProxyToNativeParameter unusedParam,
@@ -237,11 +254,50 @@ internal partial class Module1
         ManagedToNativeScheduleSortGroupField(managedObj, nativeObj, convParam);
     }
 
+    /// <summary>
+    /// The vector gets a new buffer holding a 12-byte copy of each sort/group field the overload above gives; its earlier
+    /// buffer is freed.
+    /// </summary>
+    internal unsafe static void ToNativeScheduleSortGroupField(ref System.Collections.Generic.IList<Autodesk.Revit.Proxy.DB.ScheduleSortGroupFieldProxy> managedObj,
+        NativeSortKeyHandle* nativeObj,
+        ManagedProxyToNativeParameter convParam,
+        _api_proxytype_tag_arr tag)
+    {
+        byte* items = (byte*)umk((ulong)managedObj.Count, 12);
+        for (int i = 0; i < managedObj.Count; i++)
+        {
+            Autodesk.Revit.Proxy.DB.ScheduleSortGroupFieldProxy managedItem = managedObj[i];
+            ScheduleSortGroupField* item = null;
+            ToNativeScheduleSortGroupField(ref managedItem, &item, convParam, default(_api_proxytype_tag_refclass));
+            System.Buffer.MemoryCopy(item, items + 12 * i, 12, 12);
+        }
+        umj(*(void**)nativeObj);
+        ((long*)nativeObj)[0] = (long)items;
+        ((long*)nativeObj)[1] = ((long*)nativeObj)[2] = (long)(items + 12 * managedObj.Count);
+    }
+
     internal unsafe static void ToManagedScheduleSortGroupField(ScheduleSortGroupField* nativeObj,
         ref Autodesk.Revit.Proxy.DB.ScheduleSortGroupFieldProxy managedObj,
         _api_proxytype_tag_refclass tag)
     {
         qpc(nativeObj, ref managedObj);
+    }
+
+    /// <summary>
+    /// The vector holds its sort/group fields inline, 12 bytes apart; each one is converted by the overload above.
+    /// </summary>
+    internal unsafe static void ToManagedScheduleSortGroupField(NativeSortKeyHandle* nativeObj,
+        ref System.Collections.Generic.IList<Autodesk.Revit.Proxy.DB.ScheduleSortGroupFieldProxy> managedObj,
+        _api_proxytype_tag_arr tag)
+    {
+        var items = new System.Collections.Generic.List<Autodesk.Revit.Proxy.DB.ScheduleSortGroupFieldProxy>();
+        for (byte* item = *(byte**)nativeObj; item < ((byte**)nativeObj)[1]; item += 12)
+        {
+            Autodesk.Revit.Proxy.DB.ScheduleSortGroupFieldProxy managedItem = null;
+            ToManagedScheduleSortGroupField((ScheduleSortGroupField*)item, ref managedItem, default(_api_proxytype_tag_refclass));
+            items.Add(managedItem);
+        }
+        managedObj = items;
     }
 
     internal unsafe static void ToNativeScheduleFilter(ref Autodesk.Revit.Proxy.DB.ScheduleFilterProxy managedObj,
@@ -252,11 +308,50 @@ internal partial class Module1
         ManagedToNativeScheduleFilter(managedObj, nativeObj, convParam);
     }
 
+    /// <summary>
+    /// The vector gets a new buffer holding a 40-byte copy of each filter the overload above gives; its earlier
+    /// buffer is freed.
+    /// </summary>
+    internal unsafe static void ToNativeScheduleFilter(ref System.Collections.Generic.IList<Autodesk.Revit.Proxy.DB.ScheduleFilterProxy> managedObj,
+        NativeGroupHandle* nativeObj,
+        ManagedProxyToNativeParameter convParam,
+        _api_proxytype_tag_arr tag)
+    {
+        byte* items = (byte*)umk((ulong)managedObj.Count, 40);
+        for (int i = 0; i < managedObj.Count; i++)
+        {
+            Autodesk.Revit.Proxy.DB.ScheduleFilterProxy managedItem = managedObj[i];
+            ScheduleFilter* item = null;
+            ToNativeScheduleFilter(ref managedItem, &item, convParam, default(_api_proxytype_tag_refclass));
+            System.Buffer.MemoryCopy(item, items + 40 * i, 40, 40);
+        }
+        umj(*(void**)nativeObj);
+        ((long*)nativeObj)[0] = (long)items;
+        ((long*)nativeObj)[1] = ((long*)nativeObj)[2] = (long)(items + 40 * managedObj.Count);
+    }
+
     internal unsafe static void ToManagedScheduleFilter(ScheduleFilter* nativeObj,
         ref Autodesk.Revit.Proxy.DB.ScheduleFilterProxy managedObj,
         _api_proxytype_tag_refclass tag)
     {
         qow(nativeObj, ref managedObj);
+    }
+
+    /// <summary>
+    /// The vector holds its filters inline, 40 bytes apart; each one is converted by the overload above.
+    /// </summary>
+    internal unsafe static void ToManagedScheduleFilter(NativeGroupHandle* nativeObj,
+        ref System.Collections.Generic.IList<Autodesk.Revit.Proxy.DB.ScheduleFilterProxy> managedObj,
+        _api_proxytype_tag_arr tag)
+    {
+        var items = new System.Collections.Generic.List<Autodesk.Revit.Proxy.DB.ScheduleFilterProxy>();
+        for (byte* item = *(byte**)nativeObj; item < ((byte**)nativeObj)[1]; item += 40)
+        {
+            Autodesk.Revit.Proxy.DB.ScheduleFilterProxy managedItem = null;
+            ToManagedScheduleFilter((ScheduleFilter*)item, ref managedItem, default(_api_proxytype_tag_refclass));
+            items.Add(managedItem);
+        }
+        managedObj = items;
     }
 
     internal unsafe static void ToNativeScheduleSortOrder(ref Autodesk.Revit.Proxy.DB.ScheduleSortOrderProxy managedObj,

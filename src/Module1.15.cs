@@ -513,7 +513,7 @@ internal partial class Module1
 	{
 		// Unlike the owner-tagged converters, this one follows the stored pointer without checking
 		// for zero. Call IsNullHandle first when the slot may be empty.
-		ConvertNativeToCustomFieldProperties((NativeCustomFieldPropertiesHandle*)(*(long*)nativeObj), ref managedObj);
+		ConvertNativeToCustomFieldProperties(nativeObj, ref managedObj);
 	}
 
 	internal unsafe static ForgeTypeId* PassThroughForgeTypeId([In] [Out] ForgeTypeId* t)
@@ -808,7 +808,7 @@ internal partial class Module1
 		LightGroupManagerFromNative(nativeObj, ref managedObj);
 	}
 
-	internal unsafe static void ConvertLightGroupToManaged(LightGroupHandle* nativeObj, [In] [Out] ref LightGroupProxy managedObj, _api_proxytype_tag_refclass _param1)
+	internal unsafe static void ConvertLightGroupToManaged(LightGroupHandle* nativeObj, [In] [Out] ref Autodesk.Revit.Proxy.DB.Lighting.LightGroupProxy managedObj, _api_proxytype_tag_refclass _param1)
 	{
 		LightGroupFromNative(nativeObj, ref managedObj);
 	}
@@ -853,6 +853,25 @@ internal partial class Module1
 		ManagedToNativeTableCellCombinedParameterData(managedObj, nativeObj, convParam);
 	}
 
+	/// <summary>
+	/// The vector gets a new buffer holding a 64-byte copy of each item the overload above gives; its earlier
+	/// buffer is freed.
+	/// </summary>
+	internal unsafe static void ConvertTableCellCombinedParameterToNative([In] [Out] ref System.Collections.Generic.IList<TableCellCombinedParameterDataProxy> managedObj, NativeScheduleHandle* nativeObj, [In] [Out] ManagedProxyToNativeParameter convParam, _api_proxytype_tag_arr _param3)
+	{
+		byte* items = (byte*)umk((ulong)managedObj.Count, 64);
+		for (int i = 0; i < managedObj.Count; i++)
+		{
+			TableCellCombinedParameterDataProxy managedItem = managedObj[i];
+			TableCellCombinedParameterData* item = null;
+			ConvertTableCellCombinedParameterToNative(ref managedItem, &item, convParam, default(_api_proxytype_tag_refclass));
+			Buffer.MemoryCopy(item, items + 64 * i, 64, 64);
+		}
+		umj(*(void**)nativeObj);
+		((long*)nativeObj)[0] = (long)items;
+		((long*)nativeObj)[1] = ((long*)nativeObj)[2] = (long)(items + 64 * managedObj.Count);
+	}
+
 	internal unsafe static TableCellCombinedParameterData* PassThroughTableCellCombinedParameter([In] [Out] TableCellCombinedParameterData* t)
 	{
 		return t;
@@ -861,6 +880,21 @@ internal partial class Module1
 	internal unsafe static void ConvertTableCellCombinedParameterToManaged(TableCellCombinedParameterData* nativeObj, [In] [Out] ref TableCellCombinedParameterDataProxy managedObj, _api_proxytype_tag_refclass _param2)
 	{
 		qol(nativeObj, ref managedObj);
+	}
+
+	/// <summary>
+	/// The vector holds its items inline, 64 bytes apart; each one is converted by the overload above.
+	/// </summary>
+	internal unsafe static void ConvertTableCellCombinedParameterToManaged(NativeScheduleHandle* nativeObj, [In] [Out] ref System.Collections.Generic.IList<TableCellCombinedParameterDataProxy> managedObj, _api_proxytype_tag_arr _param2)
+	{
+		var items = new System.Collections.Generic.List<TableCellCombinedParameterDataProxy>();
+		for (byte* item = *(byte**)nativeObj; item < ((byte**)nativeObj)[1]; item += 64)
+		{
+			TableCellCombinedParameterDataProxy managedItem = null;
+			ConvertTableCellCombinedParameterToManaged((TableCellCombinedParameterData*)item, ref managedItem, default(_api_proxytype_tag_refclass));
+			items.Add(managedItem);
+		}
+		managedObj = items;
 	}
 
 	internal unsafe static ScheduleFieldId* PassThroughScheduleFieldId([In] [Out] ScheduleFieldId* t)

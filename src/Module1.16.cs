@@ -808,23 +808,6 @@ internal partial class Module1
         return target;
     }
 
-    /// <summary>
-    /// A null CurveLoop is skipped. Otherwise vay runs before uur frees the object, and the handle
-    /// is cleared in every case.
-    /// </summary>
-    internal static unsafe void ReleaseCurveLoop(CurveLoopHandle *self )
-    {
-        CurveLoop *ptr = (CurveLoop *)*(long *)self;
-
-        if (ptr != null)
-        {
-            vay(ptr);
-            uur((void *)ptr);
-        }
-
-        *(long *)self = 0;
-    }
-
     internal static unsafe void ReleaseDawRecord(NativeTypes.daw *self )
     {
     }
@@ -1147,6 +1130,21 @@ internal partial class Module1
     internal static unsafe void ProxyScheduleItem(NativeHandle061 *nativeObj, ref Autodesk.Revit.Proxy.DB.ScheduleItemProxy managedObj, _api_proxytype_tag_refclass proxyTag )
     {
         pvx(nativeObj, ref managedObj);
+    }
+
+    /// <summary>
+    /// Each owning slot of the vector hands its item over to a new proxy through ProxyScheduleItem.
+    /// </summary>
+    internal static unsafe void ProxyScheduleItemList(NativeRecordA *nativeObj, ref System.Collections.Generic.IList<Autodesk.Revit.Proxy.DB.ScheduleItemProxy> managedObj, _api_proxytype_tag_ownerarr proxyTag )
+    {
+        var items = new System.Collections.Generic.List<Autodesk.Revit.Proxy.DB.ScheduleItemProxy>();
+        for (long *slot = *(long **)nativeObj; slot < ((long **)nativeObj)[1]; slot++)
+        {
+            Autodesk.Revit.Proxy.DB.ScheduleItemProxy managedItem = null;
+            ProxyScheduleItem((NativeHandle061 *)slot, ref managedItem, default(_api_proxytype_tag_refclass));
+            items.Add(managedItem);
+        }
+        managedObj = items;
     }
 
     internal static unsafe void ProxyCurve(OwnedPointer *nativeObj, ref Autodesk.Revit.Proxy.DB.CurveProxy managedObj, _api_proxytype_tag_refclass proxyTag )

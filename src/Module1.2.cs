@@ -1339,15 +1339,6 @@ internal partial class Module1
 
     #endregion
 
-    #region Function AllocateBytes
-
-    internal static unsafe void* AllocateBytes(ulong _Bytes)
-    {
-        return @new(_Bytes);
-    }
-
-    #endregion
-
     #region Function CopyContainerBase
 
     internal static unsafe void CopyContainerBase(std._Container_base0* self, std._Container_base0* A_0)

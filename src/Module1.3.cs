@@ -418,7 +418,7 @@ internal static unsafe partial class Module1
         {
             if ((object)convParam != null)
             {
-                if (convParam.Option == ManagedProxyToNativeOption.DefaultWhenNull)
+                if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
                 {
                     *nativeObj = default(AdvancedGeolocationLinkInfo*);
                     return;
@@ -448,7 +448,7 @@ internal static unsafe partial class Module1
         {
             if ((object)convParam != null)
             {
-                if (convParam.Option == ManagedProxyToNativeOption.DefaultWhenNull)
+                if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
                 {
                     *nativeObj = default(ForgeTypeId*);
                     return;
@@ -532,7 +532,7 @@ internal static unsafe partial class Module1
         {
             if ((object)convParam != null)
             {
-                if (convParam.Option == ManagedProxyToNativeOption.DefaultWhenNull)
+                if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
                 {
                     *nativeObj = default(ADocument*);
                     return;
@@ -556,7 +556,7 @@ internal static unsafe partial class Module1
         {
             if ((object)convParam != null)
             {
-                if (convParam.Option == ManagedProxyToNativeOption.DefaultWhenNull)
+                if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
                 {
                     *nativeObj = default(ControlledConstDocAccess*);
                     return;
@@ -588,7 +588,7 @@ internal static unsafe partial class Module1
         {
             if ((object)convParam != null)
             {
-                if (convParam.Option == ManagedProxyToNativeOption.DefaultWhenNull)
+                if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
                 {
                     *nativeObj = default(DBView*);
                     return;
@@ -608,7 +608,7 @@ internal static unsafe partial class Module1
         {
             if ((object)convParam != null)
             {
-                if (convParam.Option == ManagedProxyToNativeOption.DefaultWhenNull)
+                if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
                 {
                     *nativeObj = default(DimensionStyle*);
                     return;
@@ -630,7 +630,7 @@ internal static unsafe partial class Module1
         {
             if ((object)convParam != null)
             {
-                if (convParam.Option == ManagedProxyToNativeOption.DefaultWhenNull)
+                if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
                 {
                     *nativeObj = default(GArc*);
                     return;
@@ -654,7 +654,7 @@ internal static unsafe partial class Module1
         {
             if ((object)convParam != null)
             {
-                if (convParam.Option == ManagedProxyToNativeOption.DefaultWhenNull)
+                if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
                 {
                     *nativeObj = default(GArc*);
                     return;
@@ -677,7 +677,7 @@ internal static unsafe partial class Module1
         {
             if ((object)convParam != null)
             {
-                if (convParam.Option == ManagedProxyToNativeOption.DefaultWhenNull)
+                if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
                 {
                     *nativeObj = default(Pick*);
                     return;
@@ -697,7 +697,7 @@ internal static unsafe partial class Module1
         {
             if ((object)convParam != null)
             {
-                if (convParam.Option == ManagedProxyToNativeOption.DefaultWhenNull)
+                if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
                 {
                     *nativeObj = default(Pick*);
                     return;
@@ -747,7 +747,7 @@ internal static unsafe partial class Module1
         {
             if ((object)convParam != null)
             {
-                if (convParam.Option == ManagedProxyToNativeOption.DefaultWhenNull)
+                if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
                 {
                     *nativeObj = default(NativeTransform*);
                     return;
@@ -797,7 +797,7 @@ internal static unsafe partial class Module1
         {
             if ((object)convParam != null)
             {
-                if (convParam.Option == ManagedProxyToNativeOption.DefaultWhenNull)
+                if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
                 {
                     *nativeObj = default(Element*);
                     return;
@@ -903,7 +903,7 @@ internal static unsafe partial class Module1
         {
             if ((object)convParam != null)
             {
-                if (convParam.Option == ManagedProxyToNativeOption.DefaultWhenNull)
+                if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
                 {
                     *nativeObj = default(CurveLoop*);
                     return;
@@ -923,7 +923,7 @@ internal static unsafe partial class Module1
         {
             if ((object)convParam != null)
             {
-                if (convParam.Option == ManagedProxyToNativeOption.DefaultWhenNull)
+                if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
                 {
                     *nativeObj = default(SketchPlane*);
                     return;

@@ -65,7 +65,7 @@ partial class Module1
       {
         if (convParam == null)
           return;
-        if (convParam.Option == ManagedProxyToNativeOption.AllowNull)
+        if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
         {
           *(long*) nativeObj = 0L;
         }
@@ -75,7 +75,7 @@ partial class Module1
         }
       }
       else
-        *(long*) nativeObj = managedObj.getNativeObjectAsHVACLoadScheduleElem();
+        *(long*) nativeObj = (long) managedObj.getNativeObjectAsHVACLoadScheduleElem();
     }
 
     internal static unsafe object BuildingOperatingYearScheduleProxy_BuildingOperatingYearSchedule_Creator(
@@ -117,7 +117,7 @@ partial class Module1
       {
         if (convParam == null)
           return;
-        if (convParam.Option == ManagedProxyToNativeOption.AllowNull)
+        if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
         {
           *(long*) nativeObj = 0L;
         }
@@ -127,7 +127,7 @@ partial class Module1
         }
       }
       else
-        *(long*) nativeObj = managedObj.getNativeObjectAsConnectorElem();
+        *(long*) nativeObj = (long) managedObj.getNativeObjectAsConnectorElem();
     }
 
     /// <summary>
@@ -143,7 +143,7 @@ partial class Module1
       {
         if (convParam == null)
           return;
-        if (convParam.Option == ManagedProxyToNativeOption.AllowNull)
+        if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
         {
           *(long*) nativeObj = 0L;
         }
@@ -153,7 +153,7 @@ partial class Module1
         }
       }
       else
-        *(long*) nativeObj = managedObj.getNativeObjectAsConstGEdge();
+        *(long*) nativeObj = (long) managedObj.getNativeObjectAsConstGEdge();
     }
 
     internal static unsafe object ConnectorElementProxy_ConnectorElem_Creator(
@@ -183,7 +183,7 @@ partial class Module1
       {
         if (convParam == null)
           return;
-        if (convParam.Option == ManagedProxyToNativeOption.AllowNull)
+        if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
         {
           *(long*) nativeObj = 0L;
         }
@@ -193,7 +193,7 @@ partial class Module1
         }
       }
       else
-        *(long*) nativeObj = managedObj.getNativeObjectAsCurveElem();
+        *(long*) nativeObj = (long) managedObj.getNativeObjectAsCurveElem();
     }
 
     internal static unsafe void ConvertReferencePointToNative(
@@ -205,7 +205,7 @@ partial class Module1
       {
         if (convParam == null)
           return;
-        if (convParam.Option == ManagedProxyToNativeOption.AllowNull)
+        if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
         {
           *(long*) nativeObj = 0L;
         }
@@ -215,7 +215,7 @@ partial class Module1
         }
       }
       else
-        *(long*) nativeObj = managedObj.getNativeObjectAsReferencePoint();
+        *(long*) nativeObj = (long) managedObj.getNativeObjectAsReferencePoint();
     }
 
     /// <summary>
@@ -239,7 +239,7 @@ partial class Module1
       {
         if (convParam == null)
           return;
-        if (convParam.Option == ManagedProxyToNativeOption.AllowNull)
+        if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
         {
           *(long*) nativeObj = 0L;
         }
@@ -249,7 +249,7 @@ partial class Module1
         }
       }
       else
-        *(long*) nativeObj = managedObj.getNativeObjectAsConstGCurve();
+        *(long*) nativeObj = (long) managedObj.getNativeObjectAsConstGCurve();
     }
 
     /// <summary>
@@ -265,7 +265,7 @@ partial class Module1
       {
         if (convParam == null)
           return;
-        if (convParam.Option == ManagedProxyToNativeOption.AllowNull)
+        if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
         {
           *(long*) nativeObj = 0L;
         }
@@ -275,7 +275,7 @@ partial class Module1
         }
       }
       else
-        *(long*) nativeObj = managedObj.getNativeObjectAsGCurve();
+        *(long*) nativeObj = (long) managedObj.getNativeObjectAsGCurve();
     }
 
     /// <summary>
@@ -369,7 +369,7 @@ partial class Module1
       {
         if (convParam == null)
           return;
-        if (convParam.Option == ManagedProxyToNativeOption.AllowNull)
+        if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
         {
           *(long*) nativeObj = 0L;
         }
@@ -379,7 +379,7 @@ partial class Module1
         }
       }
       else
-        *(long*) nativeObj = managedObj.getNativeObjectAsCustomFieldGraphics();
+        *(long*) nativeObj = (long) managedObj.getNativeObjectAsCustomFieldGraphics();
     }
 
     internal static unsafe void ConvertCustomFieldInformationToNative(
@@ -391,7 +391,7 @@ partial class Module1
       {
         if (convParam == null)
           return;
-        if (convParam.Option == ManagedProxyToNativeOption.AllowNull)
+        if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
         {
           *(long*) nativeObj = 0L;
         }
@@ -401,7 +401,7 @@ partial class Module1
         }
       }
       else
-        *(long*) nativeObj = managedObj.getNativeObjectAsCustomFieldInformation();
+        *(long*) nativeObj = (long) managedObj.getNativeObjectAsCustomFieldInformation();
     }
 
     internal static unsafe void ConvertCustomFieldNecessaryDataToNative(
@@ -413,7 +413,7 @@ partial class Module1
       {
         if (convParam == null)
           return;
-        if (convParam.Option == ManagedProxyToNativeOption.AllowNull)
+        if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
         {
           *(long*) nativeObj = 0L;
         }
@@ -423,7 +423,7 @@ partial class Module1
         }
       }
       else
-        *(long*) nativeObj = managedObj.getNativeObjectAsCustomFieldNecessaryData();
+        *(long*) nativeObj = (long) managedObj.getNativeObjectAsCustomFieldNecessaryData();
     }
 
     /// <summary>
@@ -456,7 +456,7 @@ partial class Module1
       {
         if (convParam == null)
           return;
-        if (convParam.Option == ManagedProxyToNativeOption.AllowNull)
+        if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
         {
           *(long*) nativeObj = 0L;
         }
@@ -466,7 +466,7 @@ partial class Module1
         }
       }
       else
-        *(long*) nativeObj = managedObj.getNativeObjectAsCustomFieldOneRowData();
+        *(long*) nativeObj = (long) managedObj.getNativeObjectAsCustomFieldOneRowData();
     }
 
     /// <summary>
@@ -481,7 +481,7 @@ partial class Module1
       {
         if (convParam == null)
           return;
-        if (convParam.Option == ManagedProxyToNativeOption.AllowNull)
+        if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
         {
           *(long*) nativeObj = 0L;
         }
@@ -491,7 +491,7 @@ partial class Module1
         }
       }
       else
-        *(long*) nativeObj = managedObj.getNativeObjectAsConstGNode();
+        *(long*) nativeObj = (long) managedObj.getNativeObjectAsConstGNode();
     }
 
     /// <summary>
@@ -507,7 +507,7 @@ partial class Module1
       {
         if (convParam == null)
           return;
-        if (convParam.Option == ManagedProxyToNativeOption.AllowNull)
+        if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
         {
           *(long*) nativeObj = 0L;
         }
@@ -517,7 +517,7 @@ partial class Module1
         }
       }
       else
-        *(long*) nativeObj = managedObj.getNativeObjectAsGNode();
+        *(long*) nativeObj = (long) managedObj.getNativeObjectAsGNode();
     }
 
     /// <summary>
@@ -602,7 +602,7 @@ partial class Module1
       {
         if (convParam == null)
           return;
-        if (convParam.Option == ManagedProxyToNativeOption.AllowNull)
+        if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
         {
           *(long*) nativeObj = 0L;
         }
@@ -612,7 +612,7 @@ partial class Module1
         }
       }
       else
-        *(long*) nativeObj = managedObj.getNativeObjectAsCustomFieldValue();
+        *(long*) nativeObj = (long) managedObj.getNativeObjectAsCustomFieldValue();
     }
 
     internal static unsafe object CustomInitialColorProxy_CustomInitialColor_Creator(
@@ -631,7 +631,7 @@ partial class Module1
       {
         if (convParam == null)
           return;
-        if (convParam.Option == ManagedProxyToNativeOption.AllowNull)
+        if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
         {
           *(long*) nativeObj = 0L;
         }
@@ -641,7 +641,7 @@ partial class Module1
         }
       }
       else
-        *(long*) nativeObj = managedObj.getNativeObjectAsBoundedSpace();
+        *(long*) nativeObj = (long) managedObj.getNativeObjectAsBoundedSpace();
     }
 
     internal static unsafe void ConvertRenderingSettingsToNative(
@@ -653,7 +653,7 @@ partial class Module1
       {
         if (convParam == null)
           return;
-        if (convParam.Option == ManagedProxyToNativeOption.AllowNull)
+        if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
         {
           *(long*) nativeObj = 0L;
         }
@@ -663,7 +663,7 @@ partial class Module1
         }
       }
       else
-        *(long*) nativeObj = managedObj.getNativeObjectAsGRenderSettings();
+        *(long*) nativeObj = (long) managedObj.getNativeObjectAsGRenderSettings();
     }
 
     internal static unsafe void ConvertViewOrientation3DToNative(
@@ -675,7 +675,7 @@ partial class Module1
       {
         if (convParam == null)
           return;
-        if (convParam.Option == ManagedProxyToNativeOption.AllowNull)
+        if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
         {
           *(long*) nativeObj = 0L;
         }
@@ -685,7 +685,7 @@ partial class Module1
         }
       }
       else
-        *(long*) nativeObj = managedObj.getNativeObjectAsViewOrientation3D();
+        *(long*) nativeObj = (long) managedObj.getNativeObjectAsViewOrientation3D();
     }
 
     internal static unsafe object View3DProxy_DBView3d_Creator(
@@ -711,7 +711,7 @@ partial class Module1
       {
         if (convParam == null)
           return;
-        if (convParam.Option == ManagedProxyToNativeOption.AllowNull)
+        if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
         {
           *(long*) nativeObj = 0L;
         }
@@ -721,7 +721,7 @@ partial class Module1
         }
       }
       else
-        *(long*) nativeObj = managedObj.getNativeObjectAsViewport();
+        *(long*) nativeObj = (long) managedObj.getNativeObjectAsViewport();
     }
 
     /// <summary>
@@ -743,7 +743,7 @@ partial class Module1
       {
         if (convParam == null)
           return;
-        if (convParam.Option == ManagedProxyToNativeOption.AllowNull)
+        if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
         {
           *(long*) nativeObj = 0L;
         }
@@ -753,7 +753,7 @@ partial class Module1
         }
       }
       else
-        *(long*) nativeObj = managedObj.getNativeObjectAsPlanViewRange();
+        *(long*) nativeObj = (long) managedObj.getNativeObjectAsPlanViewRange();
     }
 
     internal static unsafe object ViewPlanProxy_DBViewPlan_Creator(
@@ -772,7 +772,7 @@ partial class Module1
       {
         if (convParam == null)
           return;
-        if (convParam.Option == ManagedProxyToNativeOption.AllowNull)
+        if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
         {
           *(long*) nativeObj = 0L;
         }
@@ -782,7 +782,7 @@ partial class Module1
         }
       }
       else
-        *(long*) nativeObj = managedObj.getNativeObjectAsImageTypeOptions();
+        *(long*) nativeObj = (long) managedObj.getNativeObjectAsImageTypeOptions();
     }
 
     internal static unsafe object ImageViewProxy_DBViewRendering_Creator(
@@ -815,7 +815,7 @@ partial class Module1
     {
       if ((object) managedObj == null)
       {
-        if (convParam.Option == ManagedProxyToNativeOption.AllowNull)
+        if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
           return;
         throw new ArgumentNullExceptionProxy(new FunctionIdProxy("F:\\Ship_0_1\\2027_px64\\Source\\Foundation\\UtilityAPI\\Source\\APIAColorProxyTypeConverter.h", 40, "APIAColorProxyTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
       }

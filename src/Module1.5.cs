@@ -25,7 +25,7 @@ internal partial class Module1
             return;
         // AllowNull is the only option that accepts a missing wrapper; any other option falls
         // through to the throw below.
-        if (convParam.Option == ManagedProxyToNativeOption.AllowNull)
+        if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
         {
             *nativeObj = null;
             return;
@@ -105,7 +105,7 @@ internal partial class Module1
         }
         if (convParam is null)
             return;
-        if (convParam.Option == ManagedProxyToNativeOption.AllowNull)
+        if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
         {
             *nativeObj = null;
             return;
@@ -145,7 +145,7 @@ internal partial class Module1
         }
         if (convParam is null)
             return;
-        if (convParam.Option == ManagedProxyToNativeOption.AllowNull)
+        if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
         {
             *nativeObj = null;
             return;
@@ -199,7 +199,7 @@ internal partial class Module1
         }
         if (convParam is null)
             return;
-        if (convParam.Option == ManagedProxyToNativeOption.AllowNull)
+        if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
         {
             *nativeObj = null;
             return;
@@ -221,7 +221,7 @@ internal partial class Module1
         }
         if (convParam is null)
             return;
-        if (convParam.Option == ManagedProxyToNativeOption.AllowNull)
+        if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
         {
             *nativeObj = null;
             return;
@@ -243,7 +243,7 @@ internal partial class Module1
         }
         if (convParam is null)
             return;
-        if (convParam.Option == ManagedProxyToNativeOption.AllowNull)
+        if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
         {
             *nativeObj = null;
             return;
@@ -265,7 +265,7 @@ internal partial class Module1
         }
         if (convParam is null)
             return;
-        if (convParam.Option == ManagedProxyToNativeOption.AllowNull)
+        if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
         {
             *nativeObj = null;
             return;
@@ -287,7 +287,7 @@ internal partial class Module1
         }
         if (convParam is null)
             return;
-        if (convParam.Option == ManagedProxyToNativeOption.AllowNull)
+        if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
         {
             *nativeObj = null;
             return;
@@ -309,7 +309,7 @@ internal partial class Module1
         }
         if (convParam is null)
             return;
-        if (convParam.Option == ManagedProxyToNativeOption.AllowNull)
+        if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
         {
             *nativeObj = null;
             return;
@@ -331,7 +331,7 @@ internal partial class Module1
         }
         if (convParam is null)
             return;
-        if (convParam.Option == ManagedProxyToNativeOption.AllowNull)
+        if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
         {
             *nativeObj = null;
             return;
@@ -353,7 +353,7 @@ internal partial class Module1
         }
         if (convParam is null)
             return;
-        if (convParam.Option == ManagedProxyToNativeOption.AllowNull)
+        if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
         {
             *nativeObj = null;
             return;
@@ -411,7 +411,7 @@ internal partial class Module1
         }
         if (convParam is null)
             return;
-        if (convParam.Option == ManagedProxyToNativeOption.AllowNull)
+        if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
         {
             *nativeObj = null;
             return;
@@ -457,7 +457,7 @@ internal partial class Module1
         }
         if (convParam is null)
             return;
-        if (convParam.Option == ManagedProxyToNativeOption.AllowNull)
+        if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
         {
             *nativeObj = null;
             return;
@@ -571,7 +571,7 @@ internal partial class Module1
         }
         if (convParam is null)
             return;
-        if (convParam.Option == ManagedProxyToNativeOption.AllowNull)
+        if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
         {
             *nativeObj = null;
             return;
@@ -715,7 +715,7 @@ internal partial class Module1
         }
         if (convParam is null)
             return;
-        if (convParam.Option == ManagedProxyToNativeOption.AllowNull)
+        if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
         {
             *nativeObj = null;
             return;
@@ -745,7 +745,7 @@ internal partial class Module1
         }
         if (convParam is null)
             return;
-        if (convParam.Option == ManagedProxyToNativeOption.AllowNull)
+        if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
         {
             *nativeObj = null;
             return;
@@ -819,7 +819,7 @@ internal partial class Module1
         }
         if (convParam is null)
             return;
-        if (convParam.Option == ManagedProxyToNativeOption.AllowNull)
+        if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
         {
             *nativeObj = null;
             return;
@@ -853,7 +853,7 @@ internal partial class Module1
         }
         if (convParam is null)
             return;
-        if (convParam.Option == ManagedProxyToNativeOption.AllowNull)
+        if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
         {
             *nativeObj = null;
             return;

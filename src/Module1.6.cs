@@ -57,14 +57,14 @@ internal partial class Module1 {
 			if (convParam is null) {
 				return;
 			}
-			if (convParam.Option == ManagedProxyToNativeOption.AllowNull) {
+			if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull) {
 				*nativeObj = null;
 				return;
 			}
 			string functionName = "APIParamDefProxyTypeConverter::ManagedToNative";
 			throw new ArgumentNullExceptionProxy(new FunctionIdProxy("F:\\Ship_0_1\\2027_px64\\Source\\Revit\\RevitDBAPI\\inc\\APIParamDefProxyTypeConverter.h", 79, functionName), convParam.ArgName, convParam.ToString());
 		}
-		*(long*)nativeObj = managedObj.getNativeObjectAsParamDef();
+		*(long*)nativeObj = (long)managedObj.getNativeObjectAsParamDef();
 	}
 
 	/// <summary>
@@ -101,14 +101,14 @@ internal partial class Module1 {
 			if (convParam is null) {
 				return;
 			}
-			if (convParam.Option == ManagedProxyToNativeOption.AllowNull) {
+			if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull) {
 				*nativeObj = null;
 				return;
 			}
 			string functionName = "APIPointCloudFilterProxyTypeConverter::ManagedToNative";
 			throw new ArgumentNullExceptionProxy(new FunctionIdProxy("F:\\Ship_0_1\\2027_px64\\Source\\Foundation\\PointCloudAccessAPI\\inc\\APIPointCloudFilterProxyTypeConverter.h", 79, functionName), convParam.ArgName, convParam.ToString());
 		}
-		*(long*)nativeObj = managedObj.getNativeObjectAsPointCloudFilter();
+		*(long*)nativeObj = (long)managedObj.getNativeObjectAsPointCloudFilter();
 	}
 
 	internal static unsafe object PointCloudInstanceProxy_PointCloudInstance_Creator(PointCloudInstance* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool owned) {
@@ -271,14 +271,14 @@ internal partial class Module1 {
 			if (convParam is null) {
 				return;
 			}
-			if (convParam.Option == ManagedProxyToNativeOption.AllowNull) {
+			if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull) {
 				*nativeObj = null;
 				return;
 			}
 			string functionName = "APISchedulableFieldProxyTypeConverter::ManagedToNative";
 			throw new ArgumentNullExceptionProxy(new FunctionIdProxy("F:\\Ship_0_1\\2027_px64\\Source\\Essentials\\EssentialsDBAPI\\inc\\APISchedulableFieldProxyTypeConverter.h", 69, functionName), convParam.ArgName, convParam.ToString());
 		}
-		*(long*)nativeObj = managedObj.getNativeObjectAsSchedulableField();
+		*(long*)nativeObj = (long)managedObj.getNativeObjectAsSchedulableField();
 	}
 
 	/// <summary>
@@ -303,14 +303,14 @@ internal partial class Module1 {
 			if (convParam is null) {
 				return;
 			}
-			if (convParam.Option == ManagedProxyToNativeOption.AllowNull) {
+			if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull) {
 				*nativeObj = null;
 				return;
 			}
 			string functionName = "APITableCellCombinedParameterDataProxyTypeConverter::ManagedToNative";
 			throw new ArgumentNullExceptionProxy(new FunctionIdProxy("F:\\Ship_0_1\\2027_px64\\Source\\Revit\\RevitDBAPI\\inc\\APITableCellCombinedParameterDataProxyTypeConverter.h", 82, functionName), convParam.ArgName, convParam.ToString());
 		}
-		*(long*)nativeObj = managedObj.getNativeObjectAsTableCellCombinedParameterData();
+		*(long*)nativeObj = (long)managedObj.getNativeObjectAsTableCellCombinedParameterData();
 	}
 
 	/// <summary>
@@ -322,14 +322,14 @@ internal partial class Module1 {
 			if (convParam is null) {
 				return;
 			}
-			if (convParam.Option == ManagedProxyToNativeOption.AllowNull) {
+			if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull) {
 				*nativeObj = null;
 				return;
 			}
 			string functionName = "APITableCellStyleProxyTypeConverter::ManagedToNative";
 			throw new ArgumentNullExceptionProxy(new FunctionIdProxy("F:\\Ship_0_1\\2027_px64\\Source\\Revit\\RevitDBAPI\\inc\\APITableCellStyleProxyTypeConverter.h", 82, functionName), convParam.ArgName, convParam.ToString());
 		}
-		*(long*)nativeObj = managedObj.getNativeObjectAsTableCellStyle();
+		*(long*)nativeObj = (long)managedObj.getNativeObjectAsTableCellStyle();
 	}
 
 	/// <summary>
@@ -382,14 +382,14 @@ internal partial class Module1 {
 			if (convParam is null) {
 				return;
 			}
-			if (convParam.Option == ManagedProxyToNativeOption.AllowNull) {
+			if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull) {
 				*nativeObj = null;
 				return;
 			}
 			string functionName = "APIScheduleFilterProxyTypeConverter::ManagedToNative";
 			throw new ArgumentNullExceptionProxy(new FunctionIdProxy("F:\\Ship_0_1\\2027_px64\\Source\\Essentials\\EssentialsDBAPI\\inc\\APIScheduleFilterProxyTypeConverter.h", 69, functionName), convParam.ArgName, convParam.ToString());
 		}
-		*(long*)nativeObj = managedObj.getNativeObjectAsScheduleFilter();
+		*(long*)nativeObj = (long)managedObj.getNativeObjectAsScheduleFilter();
 	}
 
 	internal static unsafe object ScheduleSheetInstanceProxy_ScheduleInstance_Creator(ScheduleInstance* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool owned) {
@@ -409,14 +409,14 @@ internal partial class Module1 {
 			if (convParam is null) {
 				return;
 			}
-			if (convParam.Option == ManagedProxyToNativeOption.AllowNull) {
+			if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull) {
 				*nativeObj = null;
 				return;
 			}
 			string functionName = "APIScheduleSortGroupFieldProxyTypeConverter::ManagedToNative";
 			throw new ArgumentNullExceptionProxy(new FunctionIdProxy("F:\\Ship_0_1\\2027_px64\\Source\\Essentials\\EssentialsDBAPI\\inc\\APIScheduleSortGroupFieldProxyTypeConverter.h", 69, functionName), convParam.ArgName, convParam.ToString());
 		}
-		*(long*)nativeObj = managedObj.getNativeObjectAsScheduleSortGroupField();
+		*(long*)nativeObj = (long)managedObj.getNativeObjectAsScheduleSortGroupField();
 	}
 
 	/// <summary>
@@ -507,14 +507,14 @@ internal partial class Module1 {
 			if (convParam is null) {
 				return;
 			}
-			if (convParam.Option == ManagedProxyToNativeOption.AllowNull) {
+			if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull) {
 				*nativeObj = null;
 				return;
 			}
 			string functionName = "APISpotElevationStyleProxyTypeConverter::ManagedToNative";
 			throw new ArgumentNullExceptionProxy(new FunctionIdProxy("F:\\Ship_0_1\\2027_px64\\Source\\Essentials\\EssentialsDBAPI\\inc\\APISpotElevationStyleProxyTypeConverter.h", 79, functionName), convParam.ArgName, convParam.ToString());
 		}
-		*(long*)nativeObj = managedObj.getNativeObjectAsSpotElevationStyle();
+		*(long*)nativeObj = (long)managedObj.getNativeObjectAsSpotElevationStyle();
 	}
 
 	internal static unsafe object SpotDimensionProxy_SpotElevation_Creator(SpotElevation* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool owned) {

@@ -13,11 +13,6 @@ using Autodesk.Revit.Proxy.DB.Plumbing;
 
 internal partial class Module1
 {
-  [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-  [SuppressUnmanagedCodeSecurity]
-  [MethodImpl(MethodImplOptions.Unmanaged)]
-  internal static extern unsafe char* ConvertAStringToChars(AString* p0);
-
   internal static unsafe void ReadElementIdProxy(ElementId* nativeObj, ref ElementIdProxy managedObj)
   {
     // The proxy is built from a copy of the native identifier value. Later changes to the native
@@ -63,7 +58,7 @@ internal partial class Module1
 
   internal static unsafe void ReadAngularDimensionProxy(AngularDim* nativeObj, ref AngularDimensionProxy managedObj)
   {
-    CreateAngularDimensionProxy(nativeObj, ref managedObj);
+    ConvertNativeToAngularDimension(nativeObj, ref managedObj, default(_api_proxytype_tag_refclass));
   }
 
   [return: MarshalAs(UnmanagedType.U1)]
@@ -81,7 +76,7 @@ internal partial class Module1
 
   internal static unsafe void ReadTransformProxy(NativeTransform* nativeObj, ref TransformProxy managedObj)
   {
-    CreateTransformProxy(nativeObj, ref managedObj);
+    ConvertNativeToTransform(nativeObj, ref managedObj, default(_api_proxytype_tag_refclass));
   }
 
   /// <summary>
@@ -96,7 +91,7 @@ internal partial class Module1
 
   internal static unsafe void WriteNativeString(ref string managedObj, AString* nativeObj, ManagedProxyToNativeParameter convParam)
   {
-    MarshalStringToNative(managedObj, nativeObj, convParam);
+    ConvertStringToNative(managedObj, nativeObj, convParam, default(_api_proxytype_tag_astring));
   }
 
   internal static unsafe void ReadElementIdList(NativeIdList* nativeObj, ref IList<ElementIdProxy> managedObj)
@@ -134,17 +129,17 @@ internal partial class Module1
     AnnotationCleanupImageData* nativeObj,
     ref AnnotationCleanupImageDataProxy managedObj)
   {
-    CreateAnnotationCleanupImageDataProxy(nativeObj, ref managedObj);
+    ConvertNativeToCleanupImageData(nativeObj, ref managedObj, default(_api_proxytype_tag_refclass));
   }
 
   internal static unsafe void WriteGuid(ref Guid managedObj, GUIDvalue* nativeObj, ManagedProxyToNativeParameter convParam)
   {
-    MarshalGuidToNative(ref managedObj, nativeObj, convParam);
+    ConvertGuidToNative(ref managedObj, nativeObj, convParam, default(_api_proxytype_tag_guidvalue));
   }
 
   internal static unsafe void ReadGuid(GUIDvalue* nativeObj, ref Guid managedObj)
   {
-    CreateGuidFromNative(nativeObj, ref managedObj);
+    ConvertNativeToGuid(nativeObj, ref managedObj, default(_api_proxytype_tag_guidvalue));
   }
 
   internal static unsafe void ReadAnnotationCleanupResults(NativeCleanupResultList* nativeObj, ref IList<AnnotationCleanupResultProxy> managedObj)
@@ -161,7 +156,7 @@ internal partial class Module1
 
   internal static unsafe void ReadArcLengthDimensionProxy(ArcLengthDim* nativeObj, ref ArcLengthDimensionProxy managedObj)
   {
-    CreateArcLengthDimensionProxy(nativeObj, ref managedObj);
+    ConvertNativeToArcLengthDimension(nativeObj, ref managedObj, default(_api_proxytype_tag_refclass));
   }
 
   [return: MarshalAs(UnmanagedType.U1)]
@@ -172,12 +167,12 @@ internal partial class Module1
 
   internal static unsafe void ReadBasePointProxy(BasePoint* nativeObj, ref BasePointProxy managedObj)
   {
-    CreateBasePointProxy(nativeObj, ref managedObj);
+    ConvertNativeToBasePoint(nativeObj, ref managedObj, default(_api_proxytype_tag_refclass));
   }
 
   internal static unsafe void WriteBasicLossFactorProxy(ref BasicLossFactorProxy managedObj, BasicLossFactor** nativeObj, ManagedProxyToNativeParameter convParam)
   {
-    MarshalBasicLossFactorToNative(managedObj, nativeObj, convParam);
+    ConvertBasicLossFactorToNative(ref managedObj, nativeObj, convParam, default(_api_proxytype_tag_refclass));
   }
 
   [return: MarshalAs(UnmanagedType.U1)]
@@ -198,12 +193,12 @@ internal partial class Module1
   {
     // This is a plain numeric cast with no range check. Any native value, including ones without a
     // matching proxy member, passes through unchanged, so both enums must keep the same numbering.
-    managedObj = (BrowserOrganizationTypeProxy) *nativeObj;
+    managedObj = (BrowserOrganizationTypeProxy) (*nativeObj);
   }
 
   internal static unsafe void ReadSortingOrder(SortingOrder.Enum* nativeObj, ref SortingOrderProxy managedObj)
   {
-    managedObj = (SortingOrderProxy) *nativeObj;
+    managedObj = (SortingOrderProxy) (*nativeObj);
   }
 
   internal static unsafe void ReadFolderItemInfoList(NativeFolderItemInfoList* nativeObj, ref IList<FolderItemInfoProxy> managedObj)
@@ -214,7 +209,7 @@ internal partial class Module1
 
   internal static unsafe void ReadBrowserOrganizationProxy(BrowserOrganization* nativeObj, ref BrowserOrganizationProxy managedObj)
   {
-    CreateBrowserOrganizationProxy(nativeObj, ref managedObj);
+    ConvertNativeToBrowserOrganization(nativeObj, ref managedObj, default(_api_proxytype_tag_refclass));
   }
 
   internal static unsafe void WriteBuildingOperatingDaySchedule(ref BuildingOperatingDayScheduleProxy managedObj, HVACLoadScheduleElem** nativeObj, ManagedProxyToNativeParameter convParam)
@@ -224,7 +219,7 @@ internal partial class Module1
 
   internal static unsafe void ReadBuildingOperatingYearSchedule(BuildingOperatingYearSchedule* nativeObj, ref BuildingOperatingYearScheduleProxy managedObj)
   {
-    CreateBuildingOperatingYearScheduleProxy(nativeObj, ref managedObj);
+    ConvertNativeToYearSchedule(nativeObj, ref managedObj, default(_api_proxytype_tag_refclass));
   }
 
   internal static unsafe void WriteDateTime(ref DateTime managedObj, ATime* nativeObj, ManagedProxyToNativeParameter convParam)
@@ -232,12 +227,12 @@ internal partial class Module1
     // The DateTime is copied into a local and passed by value, so the caller's variable is never
     // changed by the converter.
     DateTime dateTime = managedObj;
-    MarshalDateTimeToNative(dateTime, nativeObj, convParam);
+    ConvertDateTimeToNative(dateTime, nativeObj, convParam, default(_api_proxytype_tag_atime));
   }
 
   internal static unsafe void ReadBuildingOperatingDaySchedule(HVACLoadScheduleElem* nativeObj, ref BuildingOperatingDayScheduleProxy managedObj)
   {
-    CreateBuildingOperatingDayScheduleProxy(nativeObj, ref managedObj);
+    ConvertNativeToDaySchedule(nativeObj, ref managedObj, default(_api_proxytype_tag_refclass));
   }
 
   internal static unsafe void WriteCurveElementType(
@@ -250,17 +245,17 @@ internal partial class Module1
 
   internal static unsafe void ReadCurveElementType(CurveElementType.Enum* nativeObj, ref CurveElementTypeProxy managedObj)
   {
-    managedObj = (CurveElementTypeProxy) *nativeObj;
+    managedObj = (CurveElementTypeProxy) (*nativeObj);
   }
 
   internal static unsafe void WriteCircleLightShape(ref CircleLightShapeProxy managedObj, CircleLightShape** nativeObj, ManagedProxyToNativeParameter convParam)
   {
-    MarshalCircleLightShapeToNative(managedObj, nativeObj, convParam);
+    ConvertCircleLightShapeToNative(ref managedObj, nativeObj, convParam, default(_api_proxytype_tag_refclass));
   }
 
   internal static unsafe void ReadColorFillLegendProxy(ColorFillLegend* nativeObj, ref ColorFillLegendProxy managedObj)
   {
-    CreateColorFillLegendProxy(nativeObj, ref managedObj);
+    ConvertNativeToColorFillLegend(nativeObj, ref managedObj, default(_api_proxytype_tag_refclass));
   }
 
   internal static unsafe void ReadDoubleList(ValueBuffer* nativeObj, ref IList<double> managedObj)
@@ -279,7 +274,7 @@ internal partial class Module1
   {
     // The cast relies on the native and proxy classifications sharing values. No validation is
     // done.
-    managedObj = (MEPSystemClassificationProxy) *nativeObj;
+    managedObj = (MEPSystemClassificationProxy) (*nativeObj);
   }
 
   internal static unsafe void WriteMepSystemClassification(
@@ -292,7 +287,7 @@ internal partial class Module1
 
   internal static unsafe void ReadConnectorElementProxy(ConnectorElem* nativeObj, ref ConnectorElementProxy managedObj)
   {
-    CreateConnectorElementProxy(nativeObj, ref managedObj);
+    ConvertNativeToConnectorElement(nativeObj, ref managedObj, default(_api_proxytype_tag_refclass));
   }
 
   internal static unsafe void WriteConnectorElementProxy(ref ConnectorElementProxy managedObj, ConnectorElem** nativeObj, ManagedProxyToNativeParameter convParam)
@@ -344,7 +339,7 @@ internal partial class Module1
 
   internal static unsafe void ReadInternalOriginProxy(CoordinateSystemDisplayElem* nativeObj, ref InternalOriginProxy managedObj)
   {
-    CreateInternalOriginProxy(nativeObj, ref managedObj);
+    ConvertNativeToInternalOrigin(nativeObj, ref managedObj, default(_api_proxytype_tag_refclass));
   }
 
   internal static unsafe void WriteCurveElementProxy(ref CurveElementProxy managedObj, CurveElem** nativeObj, ManagedProxyToNativeParameter convParam)
@@ -354,7 +349,7 @@ internal partial class Module1
 
   internal static unsafe void ReadCurveProjectionType(CurveProjectionType.Enum* nativeObj, ref CurveProjectionTypeProxy managedObj)
   {
-    managedObj = (CurveProjectionTypeProxy) *nativeObj;
+    managedObj = (CurveProjectionTypeProxy) (*nativeObj);
   }
 
   internal static unsafe void WriteCurveProjectionType(
@@ -372,7 +367,7 @@ internal partial class Module1
     if (*(nint*) nativeObj == 0)
       managedObj = (ReferenceProxy) null;
     else
-      CreateReferenceProxy(nativeObj, ref managedObj);
+      ConvertNativeToReference(nativeObj, ref managedObj, default(_api_proxytype_tag_owner));
   }
 
   internal static unsafe void ReadReferenceList(NativeHandle138* nativeObj, ref IList<ReferenceProxy> managedObj)
@@ -393,7 +388,7 @@ internal partial class Module1
 
   internal static unsafe void ReadCurveElementProxy(CurveElem* nativeObj, ref CurveElementProxy managedObj)
   {
-    CreateCurveElementProxy(nativeObj, ref managedObj);
+    ConvertNativeToCurveElement(nativeObj, ref managedObj, default(_api_proxytype_tag_refclass));
   }
 
   [return: MarshalAs(UnmanagedType.U1)]
@@ -436,32 +431,32 @@ internal partial class Module1
   internal static unsafe void ReadStorageType(StorageType.Enum* nativeObj, ref StorageTypeProxy managedObj)
   {
     // The storage type is cast directly. Both enums must keep identical numbering.
-    managedObj = (StorageTypeProxy) *nativeObj;
+    managedObj = (StorageTypeProxy) (*nativeObj);
   }
 
   internal static unsafe void ReadHorizontalAlignmentStyle(
     HorizontalAlignmentStyle.Enum* nativeObj,
     ref HorizontalAlignmentStyleProxy managedObj)
   {
-    managedObj = (HorizontalAlignmentStyleProxy) *nativeObj;
+    managedObj = (HorizontalAlignmentStyleProxy) (*nativeObj);
   }
 
   internal static unsafe void ReadVerticalAlignmentStyle(
     VerticalAlignmentStyle.Enum* nativeObj,
     ref VerticalAlignmentStyleProxy managedObj)
   {
-    managedObj = (VerticalAlignmentStyleProxy) *nativeObj;
+    managedObj = (VerticalAlignmentStyleProxy) (*nativeObj);
   }
 
   internal static unsafe void ReadCustomFieldProperties(NativeCustomFieldPropertiesHandle* nativeObj, ref ICustomFieldPropertiesBase managedObj)
   {
-    // The stored address is read once and tested for zero. The same value is then passed on as an
-    // unsigned 64-bit number, not as a typed pointer.
+    // The stored address is read once and tested for zero. The handle itself is then passed on;
+    // the converter reads the same address out of it.
     nint ptr = *(nint*) nativeObj;
     if (ptr == 0)
       managedObj = (ICustomFieldPropertiesBase) null;
     else
-      ConvertNativeToCustomFieldProperties((ulong) ptr, ref managedObj);
+      ConvertNativeToCustomFieldProperties(nativeObj, ref managedObj);
   }
 
   internal static unsafe void WriteCustomFieldProperties(
@@ -469,12 +464,12 @@ internal partial class Module1
     ICustomFieldProperties** nativeObj,
     ManagedProxyToNativeParameter convParam)
   {
-    MarshalCustomFieldPropertiesToNative(managedObj, nativeObj, convParam);
+    ConvertCustomFieldPropertiesToNative(ref managedObj, nativeObj, convParam, default(_api_proxytype_tag_interface));
   }
 
   internal static unsafe void ReadForgeTypeIdProxy(ForgeTypeId* nativeObj, ref ForgeTypeIdProxy managedObj)
   {
-    CreateForgeTypeIdProxy(nativeObj, ref managedObj);
+    ConvertNativeToTypeId(nativeObj, ref managedObj, default(_api_proxytype_tag_refclass));
   }
 
   [return: MarshalAs(UnmanagedType.U1)]
@@ -527,7 +522,7 @@ internal partial class Module1
     ref CustomFieldValueComputaionResultProxy managedObj)
   {
     // This is a direct cast of the computation result. Numbering must match on both sides.
-    managedObj = (CustomFieldValueComputaionResultProxy) *nativeObj;
+    managedObj = (CustomFieldValueComputaionResultProxy) (*nativeObj);
   }
 
   internal static unsafe void WriteCustomFieldComputationResult(
@@ -563,7 +558,7 @@ internal partial class Module1
 
   internal static unsafe void WriteCustomInitialColorProxy(ref CustomInitialColorProxy managedObj, CustomInitialColor** nativeObj, ManagedProxyToNativeParameter convParam)
   {
-    MarshalCustomInitialColorToNative(managedObj, nativeObj, convParam);
+    ConvertCustomInitialColorToNative(ref managedObj, nativeObj, convParam, default(_api_proxytype_tag_refclass));
   }
 
   [return: MarshalAs(UnmanagedType.U1)]
@@ -571,7 +566,7 @@ internal partial class Module1
 
   internal static unsafe void ReadRenderingSettingsProxy(GRenderSettings* nativeObj, ref RenderingSettingsProxy managedObj)
   {
-    CreateRenderingSettingsProxy(nativeObj, ref managedObj);
+    ConvertNativeToRenderingSettings(nativeObj, ref managedObj, default(_api_proxytype_tag_refclass));
   }
 
   internal static unsafe void WriteRenderingSettingsProxy(ref RenderingSettingsProxy managedObj, GRenderSettings** nativeObj, ManagedProxyToNativeParameter convParam)
@@ -581,12 +576,12 @@ internal partial class Module1
 
   internal static unsafe void ReadView3DProxy(DBView3d* nativeObj, ref View3DProxy managedObj)
   {
-    CreateView3DProxy(nativeObj, ref managedObj);
+    ConvertNativeToView3D(nativeObj, ref managedObj, default(_api_proxytype_tag_refclass));
   }
 
   internal static unsafe void ReadViewOrientation3DProxy(ViewOrientation3D* nativeObj, ref ViewOrientation3DProxy managedObj)
   {
-    CreateViewOrientation3DProxy(nativeObj, ref managedObj);
+    ConvertNativeToViewOrientation3D(nativeObj, ref managedObj, default(_api_proxytype_tag_refclass));
   }
 
   internal static unsafe void WriteViewOrientation3DProxy(ref ViewOrientation3DProxy managedObj, ViewOrientation3D** nativeObj, ManagedProxyToNativeParameter convParam)
@@ -606,12 +601,12 @@ internal partial class Module1
     if (*(nint*) nativeObj == 0)
       managedObj = (BoundingBoxXYZProxy) null;
     else
-      CreateBoundingBoxXYZProxy(nativeObj, ref managedObj);
+      BoundingBoxXYZFromNative(nativeObj, ref managedObj, default(_api_proxytype_tag_owner));
   }
 
   internal static unsafe void ReadViewDraftingProxy(DBViewAnonDrafting* nativeObj, ref ViewDraftingProxy managedObj)
   {
-    CreateViewDraftingProxy(nativeObj, ref managedObj);
+    ViewDraftingFromNative(nativeObj, ref managedObj, default(_api_proxytype_tag_refclass));
   }
 
   internal static unsafe void ReadOwnerString(NativeOwnerString* nativeObj, ref string managedObj)
@@ -631,7 +626,7 @@ internal partial class Module1
 
   internal static unsafe void ReadViewSheetProxy(DBViewDrafting* nativeObj, ref ViewSheetProxy managedObj)
   {
-    CreateViewSheetProxy(nativeObj, ref managedObj);
+    ViewSheetFromNative(nativeObj, ref managedObj, default(_api_proxytype_tag_refclass));
   }
 
   internal static unsafe void WriteViewportProxy(ref ViewportProxy managedObj, Viewport** nativeObj, ManagedProxyToNativeParameter convParam)
@@ -649,12 +644,12 @@ internal partial class Module1
 
   internal static unsafe void ReadViewPlanProxy(DBViewPlan* nativeObj, ref ViewPlanProxy managedObj)
   {
-    CreateViewPlanProxy(nativeObj, ref managedObj);
+    ViewPlanFromNative(nativeObj, ref managedObj, default(_api_proxytype_tag_refclass));
   }
 
   internal static unsafe void ReadPlanViewRangeProxy(PlanViewRange* nativeObj, ref PlanViewRangeProxy managedObj)
   {
-    CreatePlanViewRangeProxy(nativeObj, ref managedObj);
+    PlanViewRangeFromNative(nativeObj, ref managedObj, default(_api_proxytype_tag_refclass));
   }
 
   internal static unsafe void WritePlanViewRangeProxy(ref PlanViewRangeProxy managedObj, PlanViewRange** nativeObj, ManagedProxyToNativeParameter convParam)
@@ -670,7 +665,7 @@ internal partial class Module1
 
   internal static unsafe void ReadUnderlayOrientation(UnderlayOrientation.Enum* nativeObj, ref UnderlayOrientationProxy managedObj)
   {
-    managedObj = (UnderlayOrientationProxy) *nativeObj;
+    managedObj = (UnderlayOrientationProxy) (*nativeObj);
   }
 
   internal static unsafe void WriteUnderlayOrientation(
@@ -688,7 +683,7 @@ internal partial class Module1
 
   internal static unsafe void ReadImageViewProxy(DBViewRendering* nativeObj, ref ImageViewProxy managedObj)
   {
-    CreateImageViewProxy(nativeObj, ref managedObj);
+    ImageViewFromNative(nativeObj, ref managedObj, default(_api_proxytype_tag_refclass));
   }
 
   [return: MarshalAs(UnmanagedType.U1)]
@@ -709,7 +704,7 @@ internal partial class Module1
     RowHeightOverrideOptions.Enum* nativeObj,
     ref RowHeightOverrideOptionsProxy managedObj)
   {
-    managedObj = (RowHeightOverrideOptionsProxy) *nativeObj;
+    managedObj = (RowHeightOverrideOptionsProxy) (*nativeObj);
   }
 
   internal static unsafe void WriteRowHeightOverrideOptions(
@@ -722,7 +717,7 @@ internal partial class Module1
 
   internal static unsafe void ReadViewScheduleProxy(DBViewSchedule* nativeObj, ref ViewScheduleProxy managedObj)
   {
-    CreateViewScheduleProxy(nativeObj, ref managedObj);
+    ViewScheduleFromNative(nativeObj, ref managedObj, default(_api_proxytype_tag_refclass));
   }
 
   internal static unsafe void ReadScheduleHeightsOnSheet(NativeHandle059* nativeObj, ref ScheduleHeightsOnSheetProxy managedObj)
@@ -740,5 +735,212 @@ internal partial class Module1
     ManagedProxyToNativeParameter convParam)
   {
     *nativeObj = (StripedRowPattern.Enum) managedObj;
+  }
+
+  /// <summary>
+  /// List converters. A native list is a vector whose first three words are the first element, one
+  /// past the last element and one past the reserved space. Each element goes through the element
+  /// converter of its type; a list written to native gets a new buffer and its earlier one is
+  /// freed, as CurveLoopListToNative does.
+  /// </summary>
+  internal static unsafe void ConvertReferenceListToNative(ref IList<ReferenceProxy> managedObj, NativeRecordJ* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_ownerarrref tag)
+  {
+    long* items = (long*) umk((ulong) managedObj.Count, 8);
+    for (int i = 0; i < managedObj.Count; i++)
+    {
+      ReferenceProxy managedItem = managedObj[i];
+      WritePickReference(ref managedItem, (Pick**) (items + i), convParam);
+    }
+    umj(*(void**) nativeObj);
+    ((long*) nativeObj)[0] = (long) items;
+    ((long*) nativeObj)[1] = ((long*) nativeObj)[2] = (long) (items + managedObj.Count);
+  }
+
+  internal static unsafe void ConvertNativeToElementIdList(NativeIdList* nativeObj, ref IList<ElementIdProxy> managedObj, _api_proxytype_tag_arr tag)
+  {
+    var list = new List<ElementIdProxy>();
+    ElementId* end = (ElementId*) ((long*) nativeObj)[1];
+    for (ElementId* item = (ElementId*) ((long*) nativeObj)[0]; item < end; item++)
+    {
+      ElementIdProxy managedItem = null;
+      ReadElementIdProxy(item, ref managedItem);
+      list.Add(managedItem);
+    }
+    managedObj = list;
+  }
+
+  internal static unsafe void ConvertElementIdListToNative(ref IList<ElementIdProxy> managedObj, NativeIdList* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_arr tag)
+  {
+    long* items = (long*) umk((ulong) managedObj.Count, 8);
+    for (int i = 0; i < managedObj.Count; i++)
+    {
+      ElementIdProxy managedItem = managedObj[i];
+      ManagedToNativeElementId(ref managedItem, (ElementId*) (items + i), convParam);
+    }
+    umj(*(void**) nativeObj);
+    ((long*) nativeObj)[0] = (long) items;
+    ((long*) nativeObj)[1] = ((long*) nativeObj)[2] = (long) (items + managedObj.Count);
+  }
+
+  internal static unsafe void ConvertNativeToAnnotationCleanupResultList(NativeCleanupResultList* nativeObj, ref IList<AnnotationCleanupResultProxy> managedObj, _api_proxytype_tag_arr tag)
+  {
+    var list = new List<AnnotationCleanupResultProxy>();
+    byte* end = (byte*) ((long*) nativeObj)[1];
+    for (byte* item = (byte*) ((long*) nativeObj)[0]; item < end; item += 32)
+    {
+      AnnotationCleanupResultProxy managedItem = null;
+      FromNativeAnnotationCleanupResult((AnnotationCleanupResult*) item, ref managedItem);
+      list.Add(managedItem);
+    }
+    managedObj = list;
+  }
+
+  internal static unsafe void ConvertNativeToXyzList(NativeXyzList* nativeObj, ref IList<XYZProxy> managedObj, _api_proxytype_tag_arr tag)
+  {
+    var list = new List<XYZProxy>();
+    XYZUtils.XYZ* end = (XYZUtils.XYZ*) ((long*) nativeObj)[1];
+    for (XYZUtils.XYZ* item = (XYZUtils.XYZ*) ((long*) nativeObj)[0]; item < end; item++)
+    {
+      XYZProxy managedItem = null;
+      managedItem = new XYZProxy(item->x, item->y, item->z);
+      list.Add(managedItem);
+    }
+    managedObj = list;
+  }
+
+  internal static unsafe void ConvertFolderItemInfoListToManaged(NativeFolderItemInfoList* nativeObj, ref IList<FolderItemInfoProxy> managedObj, _api_proxytype_tag_arr tag)
+  {
+    var list = new List<FolderItemInfoProxy>();
+    byte* end = (byte*) ((long*) nativeObj)[1];
+    for (byte* item = (byte*) ((long*) nativeObj)[0]; item < end; item += 24)
+    {
+      FolderItemInfoProxy managedItem = null;
+      ConvertFolderItemInfoToManaged((FolderItemInfo*) item, ref managedItem);
+      list.Add(managedItem);
+    }
+    managedObj = list;
+  }
+
+  internal static unsafe void ConvertReferenceListToManaged(NativeHandle138* nativeObj, ref IList<ReferenceProxy> managedObj, _api_proxytype_tag_ownerarr tag)
+  {
+    var list = new List<ReferenceProxy>();
+    byte* end = (byte*) ((long*) nativeObj)[1];
+    for (byte* item = (byte*) ((long*) nativeObj)[0]; item < end; item += 8)
+    {
+      ReferenceProxy managedItem = null;
+      ReadReferenceProxy((NativeHandle021*) item, ref managedItem);
+      list.Add(managedItem);
+    }
+    managedObj = list;
+  }
+
+  internal static unsafe void ConvertCurveListToNative(ref IList<CurveProxy> managedObj, NativeCell* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_arr tag)
+  {
+    long* items = (long*) umk((ulong) managedObj.Count, 8);
+    for (int i = 0; i < managedObj.Count; i++)
+    {
+      CurveProxy managedItem = managedObj[i];
+      WriteCurveProxy(ref managedItem, (GCurve**) (items + i), convParam);
+    }
+    umj(*(void**) nativeObj);
+    ((long*) nativeObj)[0] = (long) items;
+    ((long*) nativeObj)[1] = ((long*) nativeObj)[2] = (long) (items + managedObj.Count);
+  }
+
+  internal static unsafe void ConvertNativeToCurveElementList(NativeCurveElementList* nativeObj, ref IList<CurveElementProxy> managedObj, _api_proxytype_tag_arr tag)
+  {
+    var list = new List<CurveElementProxy>();
+    CurveElem** end = (CurveElem**) ((long*) nativeObj)[1];
+    for (CurveElem** item = (CurveElem**) ((long*) nativeObj)[0]; item < end; item++)
+    {
+      CurveElementProxy managedItem = null;
+      ReadCurveElementProxy(*item, ref managedItem);
+      list.Add(managedItem);
+    }
+    managedObj = list;
+  }
+
+  internal static unsafe void ConvertNativeToTypeIdList(NativeForgeTypeIdList* nativeObj, ref IList<ForgeTypeIdProxy> managedObj, _api_proxytype_tag_arr tag)
+  {
+    var list = new List<ForgeTypeIdProxy>();
+    byte* end = (byte*) ((long*) nativeObj)[1];
+    for (byte* item = (byte*) ((long*) nativeObj)[0]; item < end; item += 8)
+    {
+      ForgeTypeIdProxy managedItem = null;
+      ReadForgeTypeIdProxy((ForgeTypeId*) item, ref managedItem);
+      list.Add(managedItem);
+    }
+    managedObj = list;
+  }
+
+  internal static unsafe void ConvertGeometryObjectListToNative(ref IList<GeometryObjectProxy> managedObj, NativeGeometryObjectList* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_arr tag)
+  {
+    long* items = (long*) umk((ulong) managedObj.Count, 8);
+    for (int i = 0; i < managedObj.Count; i++)
+    {
+      GeometryObjectProxy managedItem = managedObj[i];
+      ConvertGeometryObjectToNative(managedItem, (GNode**) (items + i), convParam);
+    }
+    umj(*(void**) nativeObj);
+    ((long*) nativeObj)[0] = (long) items;
+    ((long*) nativeObj)[1] = ((long*) nativeObj)[2] = (long) (items + managedObj.Count);
+  }
+
+  internal static unsafe void ConvertGeometryObjectListToManaged(NativeHandle136* nativeObj, ref IList<GeometryObjectProxy> managedObj, _api_proxytype_tag_ownerarr tag)
+  {
+    var list = new List<GeometryObjectProxy>();
+    byte* end = (byte*) ((long*) nativeObj)[1];
+    for (byte* item = (byte*) ((long*) nativeObj)[0]; item < end; item += 8)
+    {
+      GeometryObjectProxy managedItem = null;
+      ReadGeometryObjectFromNative((NativeGeometryHandle*) item, ref managedItem);
+      list.Add(managedItem);
+    }
+    managedObj = list;
+  }
+
+  internal static unsafe void ConvertNativeToPlanViewRangeErrorList(NativePlanViewRangeErrorList* nativeObj, ref IList<PlanViewRangeErrorProxy> managedObj, _api_proxytype_tag_arr tag)
+  {
+    var list = new List<PlanViewRangeErrorProxy>();
+    PlanViewRangeError.Enum* end = (PlanViewRangeError.Enum*) ((long*) nativeObj)[1];
+    for (PlanViewRangeError.Enum* item = (PlanViewRangeError.Enum*) ((long*) nativeObj)[0]; item < end; item++)
+    {
+      PlanViewRangeErrorProxy managedItem = default;
+      ConvertPlanViewRangeErrorToManaged(item, ref managedItem, default(_api_proxytype_tag_enum));
+      list.Add(managedItem);
+    }
+    managedObj = list;
+  }
+
+  /// <summary>
+  /// The ids lie inline in the vector, eight bytes each: each one is copied from the id its proxy
+  /// gives, and a null proxy where the option allows it leaves a zero id.
+  /// </summary>
+  internal static unsafe void ConvertTypeIdListToNative(ref IList<ForgeTypeIdProxy> managedObj, NativeForgeTypeIdList* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_arr tag)
+  {
+    long* items = (long*) umk((ulong) managedObj.Count, 8);
+    for (int i = 0; i < managedObj.Count; i++)
+    {
+      ForgeTypeId* typeId = null;
+      ToNativeForgeTypeId(managedObj[i], &typeId, convParam);
+      if (typeId != null)
+        items[i] = *(long*) typeId;
+    }
+    umj(*(void**) nativeObj);
+    ((long*) nativeObj)[0] = (long) items;
+    ((long*) nativeObj)[1] = ((long*) nativeObj)[2] = (long) (items + managedObj.Count);
+  }
+
+  /// <summary>
+  /// The owning slot holds the native string: an empty slot gives null, otherwise the characters
+  /// are copied as ReadNativeString does and the slot keeps the string.
+  /// </summary>
+  internal static unsafe void ConvertNativeToOwnerString(NativeOwnerString* nativeObj, ref string managedObj, _api_proxytype_tag_owner tag)
+  {
+    AString* text = *(AString**) nativeObj;
+    if (text == null)
+      managedObj = null;
+    else
+      ReadNativeString(text, ref managedObj);
   }
 }

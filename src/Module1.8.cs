@@ -17,10 +17,7 @@ internal partial class Module1
     /// ReadStringFromNative builds a managed string from its result by reading up to the first zero
     /// character.
     /// </summary>
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe char* ConvertAStringToChars(AString* p0);
+    internal static unsafe partial char* ConvertAStringToChars(AString* p0);
     
     /// <summary>
     /// Colour read: the native value is one packed 32-bit integer and is passed straight to the
@@ -45,17 +42,17 @@ internal partial class Module1
     
     internal static unsafe void ReadTableDataFromNative(TableData* nativeObj, ref TableDataProxy managedObj)
     {
-        ConvertTableDataToManaged(nativeObj, ref managedObj);
+        TableDataFromNative(nativeObj, ref managedObj, default(_api_proxytype_tag_refclass));
     }
     
     internal static unsafe void ReadViewSectionFromNative(DBViewSection* nativeObj, ref ViewSectionProxy managedObj)
     {
-        ConvertViewSectionToManaged(nativeObj, ref managedObj);
+        ViewSectionFromNative(nativeObj, ref managedObj, default(_api_proxytype_tag_refclass));
     }
     
     internal static unsafe void ReadViewFromNative(DBView* nativeObj, ref ViewProxy managedObj)
     {
-        ConvertViewToManaged(nativeObj, ref managedObj);
+        ViewFromNative(nativeObj, ref managedObj, default(_api_proxytype_tag_refclass));
     }
     
     /// <summary>
@@ -127,7 +124,7 @@ internal partial class Module1
         }
         else
         {
-            ConvertLeaderToManaged(nativeObj, ref managedObj);
+            ConvertLeaderToManaged(nativeObj, ref managedObj, default(_api_proxytype_tag_refclass));
         }
     }
     
@@ -154,7 +151,7 @@ internal partial class Module1
     
     internal static unsafe void ReadFormatOptionsFromNative(FormatOptions* nativeObj, ref FormatOptionsProxy managedObj)
     {
-        ConvertFormatOptionsToManaged(nativeObj, ref managedObj);
+        FormatOptionsFromNative(nativeObj, ref managedObj, default(_api_proxytype_tag_refclass));
     }
     
     [return: MarshalAs(UnmanagedType.U1)]
@@ -190,7 +187,7 @@ internal partial class Module1
         }
         else
         {
-            ConvertLinearDimensionOptionsToManaged(nativeObj, ref managedObj);
+            ConvertLinearDimensionOptionsToManaged(nativeObj, ref managedObj, default(_api_proxytype_tag_refclass));
         }
     }
     
@@ -202,7 +199,7 @@ internal partial class Module1
         }
         else
         {
-            ConvertAngularDimensionOptionsToManaged(nativeObj, ref managedObj);
+            ConvertAngularDimensionOptionsToManaged(nativeObj, ref managedObj, default(_api_proxytype_tag_refclass));
         }
     }
     
@@ -218,7 +215,7 @@ internal partial class Module1
         }
         else
         {
-            ConvertRadialDimensionOptionsToManaged(nativeObj, ref managedObj);
+            ConvertRadialDimensionOptionsToManaged(nativeObj, ref managedObj, default(_api_proxytype_tag_refclass));
         }
     }
     
@@ -230,7 +227,7 @@ internal partial class Module1
         }
         else
         {
-            ConvertDiameterDimensionOptionsToManaged(nativeObj, ref managedObj);
+            ConvertDiameterDimensionOptionsToManaged(nativeObj, ref managedObj, default(_api_proxytype_tag_refclass));
         }
     }
     
@@ -242,7 +239,7 @@ internal partial class Module1
         }
         else
         {
-            ConvertArcLengthDimensionOptionsToManaged(nativeObj, ref managedObj);
+            ConvertArcLengthDimensionOptionsToManaged(nativeObj, ref managedObj, default(_api_proxytype_tag_refclass));
         }
     }
     
@@ -263,7 +260,7 @@ internal partial class Module1
         }
         else
         {
-            ConvertGeometryObjectToManaged(nativeObj, ref managedObj);
+            ConvertGeometryObjectToManaged(nativeObj, ref managedObj, default(_api_proxytype_tag_refclass));
         }
     }
     
@@ -298,7 +295,7 @@ internal partial class Module1
     
     internal static unsafe void ReadOrdinateDimensionSettingFromNative(OrdinateDimSetting* nativeObj, ref OrdinateDimensionSettingProxy managedObj)
     {
-        ConvertOrdinateDimSettingToManaged(nativeObj, ref managedObj);
+        OrdinateDimensionSettingFromNative(nativeObj, ref managedObj, default(_api_proxytype_tag_refclass));
     }
     
     internal static unsafe void WriteOrdinateDimensionSettingToNative(ref OrdinateDimensionSettingProxy managedObj, OrdinateDimSetting** nativeObj, ManagedProxyToNativeParameter convParam)
@@ -308,7 +305,7 @@ internal partial class Module1
     
     internal static unsafe void ReadElementFromNative(Element* nativeObj, ref ElementProxy managedObj)
     {
-        ConvertElementToManaged(nativeObj, ref managedObj);
+        ElementFromNative(nativeObj, ref managedObj, default(_api_proxytype_tag_refclass));
     }
     
     internal static unsafe void WriteSolidToNative(ref SolidProxy managedObj, GBRep** nativeObj, ManagedProxyToNativeParameter convParam)
@@ -318,7 +315,7 @@ internal partial class Module1
     
     internal static unsafe void ReadSolidFromNative(GBRep* nativeObj, ref SolidProxy managedObj)
     {
-        ConvertSolidToManaged(nativeObj, ref managedObj);
+        SolidFromNative(nativeObj, ref managedObj, default(_api_proxytype_tag_refclass));
     }
     
     [return: MarshalAs(UnmanagedType.U1)]
@@ -359,7 +356,7 @@ internal partial class Module1
         }
         else
         {
-            ConvertTransformToManaged(nativeObj, ref managedObj);
+            ConvertTransformToManaged(nativeObj, ref managedObj, default(_api_proxytype_tag_refclass));
         }
     }
     
@@ -370,12 +367,12 @@ internal partial class Module1
     
     internal static unsafe void ReadFilledRegionFromNative(FilledRegion* nativeObj, ref FilledRegionProxy managedObj)
     {
-        ConvertFilledRegionToManaged(nativeObj, ref managedObj);
+        FilledRegionFromNative(nativeObj, ref managedObj, default(_api_proxytype_tag_refclass));
     }
     
     internal static unsafe void ReadProjectPositionFromNative(ProjectPosition* nativeObj, ref ProjectPositionProxy managedObj)
     {
-        ConvertProjectPositionToManaged(nativeObj, ref managedObj);
+        ProjectPositionFromNative(nativeObj, ref managedObj, default(_api_proxytype_tag_refclass));
     }
     
     internal static unsafe void WriteProjectPositionToNative(ref ProjectPositionProxy managedObj, ProjectPosition** nativeObj, ManagedProxyToNativeParameter convParam)
@@ -385,12 +382,12 @@ internal partial class Module1
     
     internal static unsafe void ReadSiteLocationFromNative(GeoSite* nativeObj, ref SiteLocationProxy managedObj)
     {
-        ConvertSiteLocationToManaged(nativeObj, ref managedObj);
+        SiteLocationFromNative(nativeObj, ref managedObj, default(_api_proxytype_tag_refclass));
     }
     
     internal static unsafe void ReadProjectLocationFromNative(GeoLocation* nativeObj, ref ProjectLocationProxy managedObj)
     {
-        ConvertProjectLocationToManaged(nativeObj, ref managedObj);
+        ProjectLocationFromNative(nativeObj, ref managedObj, default(_api_proxytype_tag_refclass));
     }
     
     [return: MarshalAs(UnmanagedType.U1)]
@@ -427,7 +424,7 @@ internal partial class Module1
         }
         else
         {
-            ConvertGeolocationBaseToManaged(nativeObj, ref managedObj);
+            ConvertGeolocationBaseToManaged(nativeObj, ref managedObj, default(_api_proxytype_tag_refclass));
         }
     }
     
@@ -443,12 +440,12 @@ internal partial class Module1
     
     internal static unsafe void ReadGridFromNative(Grid* nativeObj, ref GridProxy managedObj)
     {
-        ConvertGridToManaged(nativeObj, ref managedObj);
+        GridFromNative(nativeObj, ref managedObj, default(_api_proxytype_tag_refclass));
     }
     
     internal static unsafe void ReadOutlineFromNative(Outline* nativeObj, ref OutlineProxy managedObj)
     {
-        ConvertOutlineToManaged(nativeObj, ref managedObj);
+        OutlineFromNative(nativeObj, ref managedObj, default(_api_proxytype_tag_refclass));
     }
     
     internal static unsafe void ReadOutdoorAirFlowStandardFromNative(OutdoorAirFlowStandard.Enum* nativeObj, ref OutdoorAirFlowStandardProxy managedObj)
@@ -468,17 +465,17 @@ internal partial class Module1
     
     internal static unsafe void ReadHvacLoadSpaceTypeFromNative(HVACLoadSpaceTypeElem* nativeObj, ref HVACLoadSpaceTypeProxy managedObj)
     {
-        ConvertHvacLoadSpaceTypeToManaged(nativeObj, ref managedObj);
+        HVACLoadSpaceTypeFromNative(nativeObj, ref managedObj, default(_api_proxytype_tag_refclass));
     }
     
     internal static unsafe void ReadHvacLoadBuildingTypeFromNative(HVACLoadBuildingTypeElem* nativeObj, ref HVACLoadBuildingTypeProxy managedObj)
     {
-        ConvertHvacLoadBuildingTypeToManaged(nativeObj, ref managedObj);
+        HVACLoadBuildingTypeFromNative(nativeObj, ref managedObj, default(_api_proxytype_tag_refclass));
     }
     
     internal static unsafe void WriteHemisphericalLightDistributionToNative(ref HemisphericalLightDistributionProxy managedObj, HemisphericalLightDistribution** nativeObj, ManagedProxyToNativeParameter convParam)
     {
-        ConvertHemisphericalLightDistributionToNative(managedObj, nativeObj, convParam);
+        HemisphericalLightDistributionToNative(ref managedObj, nativeObj, convParam, default(_api_proxytype_tag_refclass));
     }
     
     internal static unsafe void WriteToleranceTypeToNative(ref ToleranceTypeProxy managedObj, ToleranceType.Enum* nativeObj, ManagedProxyToNativeParameter convParam)
@@ -493,7 +490,7 @@ internal partial class Module1
     
     internal static unsafe void ReadDocumentFromNative(ADocument* nativeObj, ref DocumentProxy managedObj)
     {
-        ConvertDocumentToManaged(nativeObj, ref managedObj);
+        DocumentFromNative(nativeObj, ref managedObj, default(_api_proxytype_tag_refclass));
     }
     
     /// <summary>
@@ -545,7 +542,7 @@ internal partial class Module1
     
     internal static unsafe void ReadCustomFieldPropertiesFromNative(ICustomFieldProperties* nativeObj, ref ICustomFieldPropertiesBase managedObj)
     {
-        ConvertNativeToCustomFieldProperties(nativeObj, ref managedObj);
+        pve((ICustomFieldPropertyBase*)nativeObj, ref managedObj);
     }
     
     internal static unsafe void WriteCustomFieldInformationToNative(ref CustomFieldInformationProxy managedObj, CustomFieldInformation** nativeObj, ManagedProxyToNativeParameter convParam)
@@ -592,21 +589,22 @@ internal partial class Module1
     }
     
     /// <summary>
-    /// The owner tag selects the converter overload for a single properties object, not for a list.
+    /// The handle's first eight bytes are the pointer slot that the interface converter fills, for a
+    /// single properties object, not for a list.
     /// </summary>
     internal static unsafe void WriteCustomFieldPropertiesToNative(ref ICustomFieldPropertiesBase managedObj, NativeCustomFieldPropertiesHandle* nativeObj, ManagedProxyToNativeParameter convParam)
     {
-        ConvertCustomFieldPropertiesToNative(ref managedObj, nativeObj, convParam, default(_api_proxytype_tag_owner));
+        ConvertCustomFieldPropertiesToNative(ref managedObj, (ICustomFieldProperties**)nativeObj, convParam, default(_api_proxytype_tag_interface));
     }
     
     internal static unsafe void WriteExternalServiceIdToNative(ref ExternalServiceIdProxy managedObj, ExternalServiceId* nativeObj, ManagedProxyToNativeParameter convParam)
     {
-        ConvertExternalServiceIdToNative(managedObj, nativeObj, convParam);
+        ExternalServiceIdToNative(ref managedObj, nativeObj, convParam, default(_api_proxytype_tag_guid));
     }
     
     internal static unsafe void ReadCustomFieldInformationFromNative(CustomFieldInformation* nativeObj, ref CustomFieldInformationProxy managedObj)
     {
-        ConvertCustomFieldInformationToManaged(nativeObj, ref managedObj);
+        CustomFieldInformationFromNative(nativeObj, ref managedObj, default(_api_proxytype_tag_refclass));
     }
     
     internal static unsafe void WriteScheduleFieldToNative(ref ScheduleFieldProxy managedObj, ScheduleField** nativeObj, ManagedProxyToNativeParameter convParam)
@@ -616,7 +614,7 @@ internal partial class Module1
     
     internal static unsafe void ReadCustomFieldNecessaryDataFromNative(CustomFieldNecessaryData* nativeObj, ref CustomFieldNecessaryDataProxy managedObj)
     {
-        ConvertCustomFieldNecessaryDataToManaged(nativeObj, ref managedObj);
+        CustomFieldNecessaryDataFromNative(nativeObj, ref managedObj, default(_api_proxytype_tag_refclass));
     }
     
     internal static unsafe void WriteCustomFieldOneRowDataListToNative(ref IList<CustomFieldOneRowDataProxy> managedObj, NativeRecordG* nativeObj, ManagedProxyToNativeParameter convParam)
@@ -651,7 +649,7 @@ internal partial class Module1
     
     internal static unsafe void ReadImageInstanceFromNative(ImageInstance* nativeObj, ref ImageInstanceProxy managedObj)
     {
-        ConvertImageInstanceToManaged(nativeObj, ref managedObj);
+        ImageInstanceFromNative(nativeObj, ref managedObj, default(_api_proxytype_tag_refclass));
     }
     
     internal static unsafe void WriteBoxPlacementToNative(ref BoxPlacementProxy managedObj, BoxPlacement.Enum* nativeObj, ManagedProxyToNativeParameter convParam)
@@ -666,7 +664,7 @@ internal partial class Module1
 
     internal static unsafe void ReadExternalResourceTypeFromNative(ExternalResourceType* nativeObj, ref ExternalResourceTypeProxy managedObj)
     {
-        ConvertExternalResourceTypeToManaged(nativeObj, ref managedObj);
+        ExternalResourceTypeFromNative(nativeObj, ref managedObj, default(_api_proxytype_tag_guid));
     }
     
     internal static unsafe void ReadPathTypeFromNative(PathType.Enum* nativeObj, ref PathTypeProxy managedObj)
@@ -686,7 +684,7 @@ internal partial class Module1
     
     internal static unsafe void ReadImageTypeFromNative(ImageSymbol* nativeObj, ref ImageTypeProxy managedObj)
     {
-        ConvertImageTypeToManaged(nativeObj, ref managedObj);
+        ImageTypeFromNative(nativeObj, ref managedObj, default(_api_proxytype_tag_refclass));
     }
     
     internal static unsafe void WriteImageTypeSourceToNative(ref ImageTypeSourceProxy managedObj, ImageTypeSource.Enum* nativeObj, ManagedProxyToNativeParameter convParam)
@@ -737,13 +735,13 @@ internal partial class Module1
         }
         else
         {
-            ConvertLinkLoadResultToManaged(nativeObj, ref managedObj);
+            ConvertLinkLoadResultToManaged(nativeObj, ref managedObj, default(_api_proxytype_tag_refclass));
         }
     }
     
     internal static unsafe void ReadImportInstanceFromNative(ImportInstance* nativeObj, ref ImportInstanceProxy managedObj)
     {
-        ConvertImportInstanceToManaged(nativeObj, ref managedObj);
+        ImportInstanceToManaged(nativeObj, ref managedObj, default(_api_proxytype_tag_refclass));
     }
     
     internal static unsafe void WriteDgnImportOptionsToNative(ref DGNImportOptionsProxy managedObj, DGNImportOptions** nativeObj, ManagedProxyToNativeParameter convParam)
@@ -780,5 +778,232 @@ internal partial class Module1
     internal static unsafe void WriteStepImportOptionsToNative(ref STEPImportOptionsProxy managedObj, STEPImportOptions** nativeObj, ManagedProxyToNativeParameter convParam)
     {
         StepImportOptionsToNative(managedObj, nativeObj, convParam);
+    }
+
+    /// <summary>
+    /// List converters. A native list is a vector whose first three words are the first element, one
+    /// past the last element and one past the reserved space. Each element goes through the element
+    /// converter of its type; a list written to native gets a new buffer and its earlier one is
+    /// freed, as CurveLoopListToNative does.
+    /// </summary>
+    internal static unsafe void ConvertCurveListToManaged(NativeHandle133* nativeObj, ref IList<CurveProxy> managedObj, _api_proxytype_tag_ownerarr tag)
+    {
+        var list = new List<CurveProxy>();
+        byte* end = (byte*) ((long*) nativeObj)[1];
+        for (byte* item = (byte*) ((long*) nativeObj)[0]; item < end; item += 8)
+        {
+            CurveProxy managedItem = null;
+            ConvertCurveToManaged((OwnedPointer*) item, ref managedItem, default(_api_proxytype_tag_owner));
+            list.Add(managedItem);
+        }
+        managedObj = list;
+    }
+
+    internal static unsafe void ConvertLineListToNative(ref IList<LineProxy> managedObj, NativeRecordI* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_ownerarrref tag)
+    {
+        long* items = (long*) umk((ulong) managedObj.Count, 8);
+        for (int i = 0; i < managedObj.Count; i++)
+        {
+            LineProxy managedItem = managedObj[i];
+            WriteLineToNative(ref managedItem, (GLine**) (items + i), convParam);
+        }
+        umj(*(void**) nativeObj);
+        ((long*) nativeObj)[0] = (long) items;
+        ((long*) nativeObj)[1] = ((long*) nativeObj)[2] = (long) (items + managedObj.Count);
+    }
+
+    internal static unsafe void ConvertDimensionLabelFormattingListToManaged(NativeDimensionEqualityHandle* nativeObj, ref IList<DimensionEqualityLabelFormattingProxy> managedObj, _api_proxytype_tag_arr tag)
+    {
+        var list = new List<DimensionEqualityLabelFormattingProxy>();
+        byte* end = (byte*) ((long*) nativeObj)[1];
+        for (byte* item = (byte*) ((long*) nativeObj)[0]; item < end; item += 80)
+        {
+            DimensionEqualityLabelFormattingProxy managedItem = null;
+            ConvertDimensionLabelFormattingToManaged((DimensionEqualityLabelFormatting*) item, ref managedItem, default(_api_proxytype_tag_refclass));
+            list.Add(managedItem);
+        }
+        managedObj = list;
+    }
+
+    internal static unsafe void ConvertCurveLoopListToManaged(NativeHandle125* nativeObj, ref IList<CurveLoopProxy> managedObj, _api_proxytype_tag_ownerarr tag)
+    {
+        var list = new List<CurveLoopProxy>();
+        byte* end = (byte*) ((long*) nativeObj)[1];
+        for (byte* item = (byte*) ((long*) nativeObj)[0]; item < end; item += 8)
+        {
+            CurveLoopProxy managedItem = null;
+            ConvertCurveLoopToManaged((CurveLoopHandle*) item, ref managedItem, default(_api_proxytype_tag_owner));
+            list.Add(managedItem);
+        }
+        managedObj = list;
+    }
+
+    internal static unsafe void ConvertToleranceParamListToManaged(NativeRecordHandle* nativeObj, ref IList<ToleranceParamProxy> managedObj, _api_proxytype_tag_arr tag)
+    {
+        var list = new List<ToleranceParamProxy>();
+        byte* end = (byte*) ((long*) nativeObj)[1];
+        for (byte* item = (byte*) ((long*) nativeObj)[0]; item < end; item += 32)
+        {
+            ToleranceParamProxy managedItem = null;
+            ConvertToleranceParamToManaged((ToleranceParam*) item, ref managedItem, default(_api_proxytype_tag_refclass));
+            list.Add(managedItem);
+        }
+        managedObj = list;
+    }
+
+    internal static unsafe void ConvertToleranceParamBoundsToManaged(NativeBoundsHandle* nativeObj, ref IList<ToleranceParamProxy> managedObj, _api_proxytype_tag_arr tag)
+    {
+        var list = new List<ToleranceParamProxy>();
+        ToleranceParam** end = (ToleranceParam**) ((long*) nativeObj)[1];
+        for (ToleranceParam** item = (ToleranceParam**) ((long*) nativeObj)[0]; item < end; item++)
+        {
+            ToleranceParamProxy managedItem = null;
+            ConvertToleranceParamToManaged(*item, ref managedItem, default(_api_proxytype_tag_refclass));
+            list.Add(managedItem);
+        }
+        managedObj = list;
+    }
+
+    internal static unsafe void ConvertToleranceParamBoundsToNative(ref IList<ToleranceParamProxy> managedObj, NativeBoundsHandle* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_arr tag)
+    {
+        long* items = (long*) umk((ulong) managedObj.Count, 8);
+        for (int i = 0; i < managedObj.Count; i++)
+        {
+            ToleranceParamProxy managedItem = managedObj[i];
+            ConvertToleranceParamToNative(ref managedItem, (ToleranceParam**) (items + i), convParam, default(_api_proxytype_tag_refclass));
+        }
+        umj(*(void**) nativeObj);
+        ((long*) nativeObj)[0] = (long) items;
+        ((long*) nativeObj)[1] = ((long*) nativeObj)[2] = (long) (items + managedObj.Count);
+    }
+
+    internal static unsafe void ConvertCurveCollectionToManaged(NativeCell* nativeObj, ref IList<CurveProxy> managedObj, _api_proxytype_tag_arr tag)
+    {
+        var list = new List<CurveProxy>();
+        GCurve** end = (GCurve**) ((long*) nativeObj)[1];
+        for (GCurve** item = (GCurve**) ((long*) nativeObj)[0]; item < end; item++)
+        {
+            CurveProxy managedItem = null;
+            ConvertGCurveToManaged(*item, ref managedItem, default(_api_proxytype_tag_refclass));
+            list.Add(managedItem);
+        }
+        managedObj = list;
+    }
+
+    internal static unsafe void ConvertCustomFieldOneRowDataListToManaged(NativeHandle127* nativeObj, ref IList<CustomFieldOneRowDataProxy> managedObj, _api_proxytype_tag_ownerarr tag)
+    {
+        var list = new List<CustomFieldOneRowDataProxy>();
+        byte* end = (byte*) ((long*) nativeObj)[1];
+        for (byte* item = (byte*) ((long*) nativeObj)[0]; item < end; item += 8)
+        {
+            CustomFieldOneRowDataProxy managedItem = null;
+            ConvertCustomFieldOneRowDataToManaged((CustomFieldOneRowDataHandle*) item, ref managedItem, default(_api_proxytype_tag_owner));
+            list.Add(managedItem);
+        }
+        managedObj = list;
+    }
+
+    internal static unsafe void ConvertCustomFieldValueListToNative(ref IList<CustomFieldValueProxy> managedObj, CopyableSetHandle* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_arr tag)
+    {
+        long* items = (long*) umk((ulong) managedObj.Count, 8);
+        for (int i = 0; i < managedObj.Count; i++)
+        {
+            CustomFieldValueProxy managedItem = managedObj[i];
+            ConvertCustomFieldValueToNative(managedItem, (CustomFieldValue**) (items + i), convParam);
+        }
+        umj(*(void**) nativeObj);
+        ((long*) nativeObj)[0] = (long) items;
+        ((long*) nativeObj)[1] = ((long*) nativeObj)[2] = (long) (items + managedObj.Count);
+    }
+
+    internal static unsafe void ConvertCustomFieldGraphicsListToNative(ref IList<CustomFieldGraphicsProxy> managedObj, CopyableHandle* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_arr tag)
+    {
+        long* items = (long*) umk((ulong) managedObj.Count, 8);
+        for (int i = 0; i < managedObj.Count; i++)
+        {
+            CustomFieldGraphicsProxy managedItem = managedObj[i];
+            ConvertCustomFieldGraphicsToNative(managedItem, (CustomFieldGraphics**) (items + i), convParam);
+        }
+        umj(*(void**) nativeObj);
+        ((long*) nativeObj)[0] = (long) items;
+        ((long*) nativeObj)[1] = ((long*) nativeObj)[2] = (long) (items + managedObj.Count);
+    }
+
+    internal static unsafe void ConvertCustomFieldOneRowDataListToNative(ref IList<CustomFieldOneRowDataProxy> managedObj, NativeRecordG* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_ownerarrref tag)
+    {
+        long* items = (long*) umk((ulong) managedObj.Count, 8);
+        for (int i = 0; i < managedObj.Count; i++)
+        {
+            CustomFieldOneRowDataProxy managedItem = managedObj[i];
+            ConvertCustomFieldOneRowDataToNative(managedItem, (CustomFieldOneRowData**) (items + i), convParam);
+        }
+        umj(*(void**) nativeObj);
+        ((long*) nativeObj)[0] = (long) items;
+        ((long*) nativeObj)[1] = ((long*) nativeObj)[2] = (long) (items + managedObj.Count);
+    }
+
+    internal static unsafe void ConvertCustomFieldValueListToManaged(CopyableSetHandle* nativeObj, ref IList<CustomFieldValueProxy> managedObj, _api_proxytype_tag_arr tag)
+    {
+        var list = new List<CustomFieldValueProxy>();
+        CustomFieldValue** end = (CustomFieldValue**) ((long*) nativeObj)[1];
+        for (CustomFieldValue** item = (CustomFieldValue**) ((long*) nativeObj)[0]; item < end; item++)
+        {
+            CustomFieldValueProxy managedItem = null;
+            ConvertCustomFieldValueToManaged(*item, ref managedItem, default(_api_proxytype_tag_refclass));
+            list.Add(managedItem);
+        }
+        managedObj = list;
+    }
+
+    internal static unsafe void ConvertCustomFieldGraphicsListToManaged(CopyableHandle* nativeObj, ref IList<CustomFieldGraphicsProxy> managedObj, _api_proxytype_tag_arr tag)
+    {
+        var list = new List<CustomFieldGraphicsProxy>();
+        CustomFieldGraphics** end = (CustomFieldGraphics**) ((long*) nativeObj)[1];
+        for (CustomFieldGraphics** item = (CustomFieldGraphics**) ((long*) nativeObj)[0]; item < end; item++)
+        {
+            CustomFieldGraphicsProxy managedItem = null;
+            ConvertCustomFieldGraphicsToManaged(*item, ref managedItem, default(_api_proxytype_tag_refclass));
+            list.Add(managedItem);
+        }
+        managedObj = list;
+    }
+
+    internal static unsafe void ConvertGeometryObjectListToNative(ref IList<GeometryObjectProxy> managedObj, AuxHandle* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_arr tag)
+    {
+        long* items = (long*) umk((ulong) managedObj.Count, 8);
+        for (int i = 0; i < managedObj.Count; i++)
+        {
+            GeometryObjectProxy managedItem = managedObj[i];
+            ConvertGeometryObjectToNative(managedItem, (GNode**) (items + i), convParam);
+        }
+        umj(*(void**) nativeObj);
+        ((long*) nativeObj)[0] = (long) items;
+        ((long*) nativeObj)[1] = ((long*) nativeObj)[2] = (long) (items + managedObj.Count);
+    }
+
+    internal static unsafe void ConvertStringListToNative(ref IList<string> managedObj, NativeStringListHandle* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_arr tag)
+    {
+        long* items = (long*) umk((ulong) managedObj.Count, 8);
+        for (int i = 0; i < managedObj.Count; i++)
+        {
+            string managedItem = managedObj[i];
+            InitAString((AString*) (items + i), managedItem);
+        }
+        umj(*(void**) nativeObj);
+        ((long*) nativeObj)[0] = (long) items;
+        ((long*) nativeObj)[1] = ((long*) nativeObj)[2] = (long) (items + managedObj.Count);
+    }
+
+    internal static unsafe void ConvertTransformListToNative(ref IList<TransformProxy> managedObj, NativeTransformListHandle* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_arr tag)
+    {
+        long* items = (long*) umk((ulong) managedObj.Count, 8);
+        for (int i = 0; i < managedObj.Count; i++)
+        {
+            TransformProxy managedItem = managedObj[i];
+            WriteTransformToNative(ref managedItem, (NativeTransform**) (items + i), convParam);
+        }
+        umj(*(void**) nativeObj);
+        ((long*) nativeObj)[0] = (long) items;
+        ((long*) nativeObj)[1] = ((long*) nativeObj)[2] = (long) (items + managedObj.Count);
     }
 }

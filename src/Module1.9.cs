@@ -688,12 +688,44 @@ internal static unsafe void ReadScheduleFieldId(ScheduleFieldId* nativeObj, ref 
 }
 
 /// <summary>
+/// The vector holds its ids inline, 4 bytes apart; each one is read by the overload above.
+/// </summary>
+internal static unsafe void ReadScheduleFieldId(NativeSortHandle* nativeObj, ref System.Collections.Generic.IList<Autodesk.Revit.Proxy.DB.ScheduleFieldIdProxy> managedObj, _api_proxytype_tag_arr tag)
+{
+    var items = new System.Collections.Generic.List<Autodesk.Revit.Proxy.DB.ScheduleFieldIdProxy>();
+    for (int* item = *(int**)nativeObj; item < ((int**)nativeObj)[1]; item++)
+    {
+        Autodesk.Revit.Proxy.DB.ScheduleFieldIdProxy managedItem = null;
+        ReadScheduleFieldId((ScheduleFieldId*)item, ref managedItem);
+        items.Add(managedItem);
+    }
+    managedObj = items;
+}
+
+/// <summary>
 /// Writing goes through a converter, not a direct int store, even though reading takes only the
 /// first int.
 /// </summary>
 internal static unsafe void WriteScheduleFieldId(ref Autodesk.Revit.Proxy.DB.ScheduleFieldIdProxy managedObj, ScheduleFieldId* nativeObj, ManagedProxyToNativeParameter convParam)
 {
     qok(managedObj, nativeObj, convParam);
+}
+
+/// <summary>
+/// The vector gets a new buffer in which the overload above writes each id, 4 bytes apart; its earlier
+/// buffer is freed.
+/// </summary>
+internal static unsafe void WriteScheduleFieldId(ref System.Collections.Generic.IList<Autodesk.Revit.Proxy.DB.ScheduleFieldIdProxy> managedObj, NativeSortHandle* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_arr tag)
+{
+    int* items = (int*)umk((ulong)managedObj.Count, 4);
+    for (int i = 0; i < managedObj.Count; i++)
+    {
+        Autodesk.Revit.Proxy.DB.ScheduleFieldIdProxy managedItem = managedObj[i];
+        WriteScheduleFieldId(ref managedItem, (ScheduleFieldId*)(items + i), convParam);
+    }
+    umj(*(void**)nativeObj);
+    ((long*)nativeObj)[0] = (long)items;
+    ((long*)nativeObj)[1] = ((long*)nativeObj)[2] = (long)(items + managedObj.Count);
 }
 
 internal static unsafe void ReadScheduleFieldDisplayType(ScheduleFieldDisplayType.Enum* nativeObj, ref Autodesk.Revit.Proxy.DB.ScheduleFieldDisplayTypeProxy managedObj)

@@ -43,7 +43,7 @@ internal unsafe partial class Module1
 		}
 		else
 		{
-			ConvertNativeToBoundingBoxXYZ(nativeObj, ref managedObj);
+			pww(nativeObj, ref managedObj);
 		}
 	}
 
@@ -56,6 +56,11 @@ internal unsafe partial class Module1
 		ConvertNativeToViewDrafting(nativeObj, ref managedObj);
 	}
 
+	internal static unsafe void ConvertNativeToViewDrafting(DBViewAnonDrafting* nativeObj, ref ViewDraftingProxy managedObj)
+	{
+		managedObj = nativeObj == null ? null : new ViewDraftingProxy(nativeObj, false);
+	}
+
 	/// <summary>
 	/// The sheet proxy is built from a drafting view pointer type. Any narrowing to a sheet is done
 	/// by the converter.
@@ -63,6 +68,11 @@ internal unsafe partial class Module1
 	internal static unsafe void ViewSheetFromNative(DBViewDrafting* nativeObj, ref ViewSheetProxy managedObj, _api_proxytype_tag_refclass tag)
 	{
 		ConvertNativeToViewSheet(nativeObj, ref managedObj);
+	}
+
+	internal static unsafe void ConvertNativeToViewSheet(DBViewDrafting* nativeObj, ref ViewSheetProxy managedObj)
+	{
+		managedObj = nativeObj == null ? null : new ViewSheetProxy(nativeObj, false);
 	}
 
 	internal static unsafe void ViewportToNative(ref ViewportProxy managedObj, Viewport** nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass tag)
@@ -85,6 +95,11 @@ internal unsafe partial class Module1
 	internal static unsafe void ViewPlanFromNative(DBViewPlan* nativeObj, ref ViewPlanProxy managedObj, _api_proxytype_tag_refclass tag)
 	{
 		ConvertNativeToViewPlan(nativeObj, ref managedObj);
+	}
+
+	internal static unsafe void ConvertNativeToViewPlan(DBViewPlan* nativeObj, ref ViewPlanProxy managedObj)
+	{
+		managedObj = nativeObj == null ? null : new ViewPlanProxy(nativeObj, false);
 	}
 
 	internal static unsafe void PlanViewRangeFromNative(PlanViewRange* nativeObj, ref PlanViewRangeProxy managedObj, _api_proxytype_tag_refclass tag)
@@ -126,6 +141,11 @@ internal unsafe partial class Module1
 		ConvertNativeToImageView(nativeObj, ref managedObj);
 	}
 
+	internal static unsafe void ConvertNativeToImageView(DBViewRendering* nativeObj, ref ImageViewProxy managedObj)
+	{
+		managedObj = nativeObj == null ? null : new ImageViewProxy(nativeObj, false);
+	}
+
 	/// <summary>
 	/// Unlike the handle cases, a refclass pointer is compared to null directly. The proxy wraps
 	/// the native pointer itself and is not built by a conversion helper.
@@ -162,6 +182,11 @@ internal unsafe partial class Module1
 	internal static unsafe void ViewScheduleFromNative(DBViewSchedule* nativeObj, ref ViewScheduleProxy managedObj, _api_proxytype_tag_refclass tag)
 	{
 		ConvertNativeToViewSchedule(nativeObj, ref managedObj);
+	}
+
+	internal static unsafe void ConvertNativeToViewSchedule(DBViewSchedule* nativeObj, ref ViewScheduleProxy managedObj)
+	{
+		managedObj = nativeObj == null ? null : new ViewScheduleProxy(nativeObj, false);
 	}
 
 	/// <summary>
@@ -217,14 +242,29 @@ internal unsafe partial class Module1
 		ConvertNativeToTableData(nativeObj, ref managedObj);
 	}
 
+	internal static unsafe void ConvertNativeToTableData(TableData* nativeObj, ref TableDataProxy managedObj)
+	{
+		managedObj = nativeObj == null ? null : new TableDataProxy(nativeObj, false);
+	}
+
 	internal static unsafe void ViewSectionFromNative(DBViewSection* nativeObj, ref ViewSectionProxy managedObj, _api_proxytype_tag_refclass tag)
 	{
 		ConvertNativeToViewSection(nativeObj, ref managedObj);
 	}
 
+	internal static unsafe void ConvertNativeToViewSection(DBViewSection* nativeObj, ref ViewSectionProxy managedObj)
+	{
+		managedObj = nativeObj == null ? null : new ViewSectionProxy(nativeObj, false);
+	}
+
 	internal static unsafe void ViewFromNative(DBView* nativeObj, ref ViewProxy managedObj, _api_proxytype_tag_refclass tag)
 	{
 		ConvertNativeToView(nativeObj, ref managedObj);
+	}
+
+	internal static unsafe void ConvertNativeToView(DBView* nativeObj, ref ViewProxy managedObj)
+	{
+		managedObj = nativeObj == null ? null : new ViewProxy(nativeObj, false);
 	}
 
 	internal static unsafe void DatumEndsToNative(ref DatumEndsProxy managedObj, DatumEnds.Enum* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_enum tag)
@@ -267,7 +307,7 @@ internal unsafe partial class Module1
 		}
 		else
 		{
-			ConvertNativeToLeader(nativeObj, ref managedObj);
+			pyv(nativeObj, ref managedObj);
 		}
 	}
 
@@ -294,6 +334,11 @@ internal unsafe partial class Module1
 		ConvertNativeToFormatOptions(nativeObj, ref managedObj);
 	}
 
+	internal static unsafe void ConvertNativeToFormatOptions(FormatOptions* nativeObj, ref FormatOptionsProxy managedObj)
+	{
+		managedObj = nativeObj == null ? null : new FormatOptionsProxy(nativeObj, false);
+	}
+
 	/// <summary>
 	/// A linear dimension options handle whose first eight bytes are zero gives null. The early
 	/// return keeps the converter from seeing an empty handle.
@@ -305,7 +350,7 @@ internal unsafe partial class Module1
 			managedObj = null;
 			return;
 		}
-		ConvertNativeToLinearDimensionGeometryOptions(nativeObj, ref managedObj);
+		pzp(nativeObj, ref managedObj);
 	}
 
 	/// <summary>
@@ -318,7 +363,7 @@ internal unsafe partial class Module1
 			managedObj = null;
 			return;
 		}
-		ConvertNativeToAngularDimensionGeometryOptions(nativeObj, ref managedObj);
+		prd(nativeObj, ref managedObj);
 	}
 
 	/// <summary>
@@ -332,7 +377,7 @@ internal unsafe partial class Module1
 			managedObj = null;
 			return;
 		}
-		ConvertNativeToRadialDimensionGeometryOptions(nativeObj, ref managedObj);
+		pzq(nativeObj, ref managedObj);
 	}
 
 	/// <summary>
@@ -345,7 +390,7 @@ internal unsafe partial class Module1
 			managedObj = null;
 			return;
 		}
-		ConvertNativeToDiameterDimensionGeometryOptions(nativeObj, ref managedObj);
+		pzc(nativeObj, ref managedObj);
 	}
 
 	/// <summary>
@@ -360,7 +405,7 @@ internal unsafe partial class Module1
 		}
 		else
 		{
-			ConvertNativeToArcLengthDimensionGeometryOptions(nativeObj, ref managedObj);
+			psi(nativeObj, ref managedObj);
 		}
 	}
 
@@ -382,7 +427,7 @@ internal unsafe partial class Module1
 		}
 		else
 		{
-			ConvertNativeToGeometryObject(nativeObj, ref managedObj);
+			pvv(nativeObj, ref managedObj);
 		}
 	}
 
@@ -425,6 +470,11 @@ internal unsafe partial class Module1
 		ConvertNativeToElement(nativeObj, ref managedObj);
 	}
 
+	internal static unsafe void ConvertNativeToElement(Element* nativeObj, ref ElementProxy managedObj)
+	{
+		managedObj = nativeObj == null ? null : new ElementProxy(nativeObj, false);
+	}
+
 	/// <summary>
 	/// The Const converter is used, so the solid is passed toward native code through the
 	/// const-style path.
@@ -437,6 +487,11 @@ internal unsafe partial class Module1
 	internal static unsafe void SolidFromNative(GBRep* nativeObj, ref SolidProxy managedObj, _api_proxytype_tag_refclass tag)
 	{
 		ConvertNativeToSolid(nativeObj, ref managedObj);
+	}
+
+	internal static unsafe void ConvertNativeToSolid(GBRep* nativeObj, ref SolidProxy managedObj)
+	{
+		managedObj = nativeObj == null ? null : new SolidProxy(nativeObj, false);
 	}
 
 	internal static unsafe void PlaneToNative(ref PlaneProxy managedObj, Plane** nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass tag)
@@ -478,13 +533,18 @@ internal unsafe partial class Module1
 		}
 		else
 		{
-			ConvertNativeToTransform(nativeObj, ref managedObj);
+			pri(nativeObj, ref managedObj);
 		}
 	}
 
 	internal static unsafe void FilledRegionFromNative(FilledRegion* nativeObj, ref FilledRegionProxy managedObj, _api_proxytype_tag_refclass tag)
 	{
 		ConvertNativeToFilledRegion(nativeObj, ref managedObj);
+	}
+
+	internal static unsafe void ConvertNativeToFilledRegion(FilledRegion* nativeObj, ref FilledRegionProxy managedObj)
+	{
+		managedObj = nativeObj == null ? null : new FilledRegionProxy(nativeObj, false);
 	}
 
 
@@ -506,9 +566,19 @@ internal unsafe partial class Module1
 		ConvertNativeToSiteLocation(nativeObj, ref managedObj);
 	}
 
+	internal static unsafe void ConvertNativeToSiteLocation(GeoSite* nativeObj, ref SiteLocationProxy managedObj)
+	{
+		managedObj = nativeObj == null ? null : new SiteLocationProxy(nativeObj, false);
+	}
+
 	internal static unsafe void ProjectLocationFromNative(GeoLocation* nativeObj, ref ProjectLocationProxy managedObj, _api_proxytype_tag_refclass tag)
 	{
 		ConvertNativeToProjectLocation(nativeObj, ref managedObj);
+	}
+
+	internal static unsafe void ConvertNativeToProjectLocation(GeoLocation* nativeObj, ref ProjectLocationProxy managedObj)
+	{
+		managedObj = nativeObj == null ? null : new ProjectLocationProxy(nativeObj, false);
 	}
 
 	internal static unsafe void SiteLocationToNative(ref SiteLocationProxy managedObj, GeoSite** nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass tag)
@@ -550,13 +620,30 @@ internal unsafe partial class Module1
 		}
 		else
 		{
-			ConvertNativeToGeolocationBase(nativeObj, ref managedObj);
+			qcj(nativeObj, ref managedObj);
 		}
 	}
 
 	internal static unsafe void CurveLoopToNative(ref CurveLoopProxy managedObj, CurveLoop** nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass tag)
 	{
 		ToNativeCurveLoop(managedObj, nativeObj, convParam);
+	}
+
+	/// <summary>
+	/// The vector gets a new buffer that refers to the loop of each proxy, as CurveLoopToNative gives it; its
+	/// earlier buffer is freed.
+	/// </summary>
+	internal static unsafe void CurveLoopListToNative(ref System.Collections.Generic.IList<CurveLoopProxy> managedObj, NativeRecordF* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_ownerarrref tag)
+	{
+		long* items = (long*)umk((ulong)managedObj.Count, 8);
+		for (int i = 0; i < managedObj.Count; i++)
+		{
+			CurveLoopProxy managedItem = managedObj[i];
+			CurveLoopToNative(ref managedItem, (CurveLoop**)(items + i), convParam, default(_api_proxytype_tag_refclass));
+		}
+		umj(*(void**)nativeObj);
+		((long*)nativeObj)[0] = (long)items;
+		((long*)nativeObj)[1] = ((long*)nativeObj)[2] = (long)(items + managedObj.Count);
 	}
 
 
@@ -571,10 +658,20 @@ internal unsafe partial class Module1
 		ConvertNativeToGrid(nativeObj, ref managedObj);
 	}
 
+	internal static unsafe void ConvertNativeToGrid(Grid* nativeObj, ref GridProxy managedObj)
+	{
+		managedObj = nativeObj == null ? null : new GridProxy(nativeObj, false);
+	}
+
 
 	internal static unsafe void OutlineFromNative(Outline* nativeObj, ref OutlineProxy managedObj, _api_proxytype_tag_refclass tag)
 	{
 		ConvertNativeToOutline(nativeObj, ref managedObj);
+	}
+
+	internal static unsafe void ConvertNativeToOutline(Outline* nativeObj, ref OutlineProxy managedObj)
+	{
+		managedObj = nativeObj == null ? null : new OutlineProxy(nativeObj, false);
 	}
 
 
@@ -609,14 +706,24 @@ internal unsafe partial class Module1
 		ConvertNativeToHvacLoadSpaceType(nativeObj, ref managedObj);
 	}
 
+	internal static unsafe void ConvertNativeToHvacLoadSpaceType(HVACLoadSpaceTypeElem* nativeObj, ref HVACLoadSpaceTypeProxy managedObj)
+	{
+		managedObj = nativeObj == null ? null : new HVACLoadSpaceTypeProxy(nativeObj, false);
+	}
+
 	internal static unsafe void HVACLoadBuildingTypeFromNative(HVACLoadBuildingTypeElem* nativeObj, ref HVACLoadBuildingTypeProxy managedObj, _api_proxytype_tag_refclass tag)
 	{
 		ConvertNativeToHvacLoadBuildingType(nativeObj, ref managedObj);
 	}
 
+	internal static unsafe void ConvertNativeToHvacLoadBuildingType(HVACLoadBuildingTypeElem* nativeObj, ref HVACLoadBuildingTypeProxy managedObj)
+	{
+		managedObj = nativeObj == null ? null : new HVACLoadBuildingTypeProxy(nativeObj, false);
+	}
+
 	internal static unsafe void HemisphericalLightDistributionToNative(ref HemisphericalLightDistributionProxy managedObj, HemisphericalLightDistribution** nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass tag)
 	{
-		ConvertHemisphericalLightDistributionToNative(managedObj, nativeObj, convParam);
+		LightDistributionToNative(managedObj, (LightDistribution**)nativeObj, convParam);
 	}
 
 
@@ -637,6 +744,11 @@ internal unsafe partial class Module1
 		ConvertNativeToDocument(nativeObj, ref managedObj);
 	}
 
+	internal static unsafe void ConvertNativeToDocument(ADocument* nativeObj, ref DocumentProxy managedObj)
+	{
+		managedObj = nativeObj == null ? null : new DocumentProxy(nativeObj);
+	}
+
 	/// <summary>
 	/// The char pointers are reinterpreted as ushort pointers. This only works because a C# char is
 	/// a 16-bit UTF-16 unit, so the pointed-to memory is passed along unchanged.
@@ -653,7 +765,7 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static unsafe void CustomFieldPropertiesFromNative(ICustomFieldProperties* nativeObj, ref ICustomFieldPropertiesBase managedObj, _api_proxytype_tag_interface tag)
 	{
-		ConvertNativeToCustomFieldProperties(nativeObj, ref managedObj);
+		pve((ICustomFieldPropertyBase*)nativeObj, ref managedObj);
 	}
 
 	internal static unsafe void CustomFieldInformationToNative(ref CustomFieldInformationProxy managedObj, CustomFieldInformation** nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass tag)
@@ -690,6 +802,11 @@ internal unsafe partial class Module1
 	internal static unsafe void ExternalServiceIdToNative(ref ExternalServiceIdProxy managedObj, ExternalServiceId* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_guid tag)
 	{
 		ConvertExternalServiceIdToNative(managedObj, nativeObj, convParam);
+	}
+
+	internal static unsafe void ConvertExternalServiceIdToNative(ExternalServiceIdProxy managedObj, ExternalServiceId* nativeObj, ManagedProxyToNativeParameter convParam)
+	{
+		*(Guid*)nativeObj = managedObj.Guid;
 	}
 
 
@@ -745,6 +862,11 @@ internal unsafe partial class Module1
 		ConvertNativeToImageInstance(nativeObj, ref managedObj);
 	}
 
+	internal static unsafe void ConvertNativeToImageInstance(ImageInstance* nativeObj, ref ImageInstanceProxy managedObj)
+	{
+		managedObj = nativeObj == null ? null : new ImageInstanceProxy(nativeObj, false);
+	}
+
 	internal static unsafe void BoxPlacementToNative(ref BoxPlacementProxy managedObj, BoxPlacement.Enum* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_enum tag)
 	{
 		*((int*)nativeObj) = (int)managedObj;
@@ -768,6 +890,11 @@ internal unsafe partial class Module1
 	internal static unsafe void ExternalResourceTypeFromNative(ExternalResourceType* nativeObj, ref ExternalResourceTypeProxy managedObj, _api_proxytype_tag_guid tag)
 	{
 		ConvertNativeToExternalResourceType(nativeObj, ref managedObj);
+	}
+
+	internal static unsafe void ConvertNativeToExternalResourceType(ExternalResourceType* nativeObj, ref ExternalResourceTypeProxy managedObj)
+	{
+		managedObj = new ExternalResourceTypeProxy(*(Guid*)nativeObj);
 	}
 
 
@@ -804,6 +931,11 @@ internal unsafe partial class Module1
 		ConvertNativeToImageType(nativeObj, ref managedObj);
 	}
 
+	internal static unsafe void ConvertNativeToImageType(ImageSymbol* nativeObj, ref ImageTypeProxy managedObj)
+	{
+		managedObj = nativeObj == null ? null : new ImageTypeProxy(nativeObj, false);
+	}
+
 
 	internal static unsafe void ImageTypeSourceToNative(ref ImageTypeSourceProxy managedObj, ImageTypeSource.Enum* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_enum tag)
 	{
@@ -838,7 +970,7 @@ internal unsafe partial class Module1
 		}
 		else
 		{
-			ConvertNativeToLinkLoadResult(nativeObj, ref managedObj);
+			qgy(nativeObj, ref managedObj);
 		}
 	}
 }

@@ -2,11 +2,17 @@
 
 namespace Autodesk.Revit.Proxy.DB.Events
 {
-    internal class RevitAPISingleEventArgsProxy : APIObjectProxy
+    internal unsafe class RevitAPISingleEventArgsProxy : APIObjectProxy
     {
+        internal RevitAPISingleEventArgsProxy(void* pNativeObject, bool owned) : base(pNativeObject, owned)
+        {
+        }
     }
 
-    internal class RevitAPIPreEventArgsProxy : APIObjectProxy
+    internal unsafe class RevitAPIPreEventArgsProxy : APIObjectProxy
     {
+        internal RevitAPIPreEventArgsProxy(void* pNativeObject, bool owned) : base(pNativeObject, owned)
+        {
+        }
     }
 }

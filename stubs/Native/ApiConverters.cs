@@ -1,7 +1,9 @@
 // Stand-in for the host application: the converters of its managed API layer for points, element
-// ids and id sets, loss factors, the association manager and the analytical automation callback.
+// ids, id sets and id-to-flag maps, lists of numbers, times, loss factors, the association manager
+// and the analytical automation callback.
 // Values travel by copy; a null value proxy leaves the native value alone where no parameter is
 // given or the option allows it, and fails otherwise. Pointers follow WriteNullProxy.
+using System;
 using System.Collections.Generic;
 using Autodesk.Revit.Proxy.DB;
 using Autodesk.Revit.Proxy.DB.Lighting;
@@ -21,6 +23,12 @@ namespace UVUtils
 internal sealed partial class ElementIdSetState
 {
     internal readonly SortedSet<long> Ids = new SortedSet<long>();
+}
+
+/// <summary>A native map from element ids to flags (what an id-to-flag map handle refers to).</summary>
+internal sealed class ElementIdFlagMapState
+{
+    internal readonly SortedDictionary<long, bool> Entries = new SortedDictionary<long, bool>();
 }
 
 internal unsafe partial class Module1
@@ -67,6 +75,12 @@ internal unsafe partial class Module1
             throw new ArgumentNullExceptionProxy(new FunctionIdProxy(converter, 0, converter + "::ManagedToNative"), convParam.ArgName);
         }
         return true;
+    }
+
+    /// <summary>A time keeps its tick count (100-nanosecond units since the first day of year 1) in its 8 bytes.</summary>
+    internal static void ToNativeATime(DateTime managedObj, ATime* nativeObj, ManagedProxyToNativeParameter convParam)
+    {
+        *(long*)nativeObj = managedObj.Ticks;
     }
 
     // ---- objects ----
@@ -125,5 +139,89 @@ internal unsafe partial class Module1
         {
             ids.Add(id.m_id.m_id);
         }
+    }
+
+    internal static void ConvertElementIdCollectionToNative(ref ICollection<ElementIdProxy> managedObj, crs_impl.ImplState* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_set tag)
+    {
+        ISet<ElementIdProxy> ids = managedObj == null ? null : new HashSet<ElementIdProxy>(managedObj);
+        rvf(ref ids, nativeObj, convParam, tag);
+    }
+
+    /// <summary>The ids of the handle's set, in order; an empty handle gives an empty set.</summary>
+    internal static void ConvertNativeToElementIdSet(crs_impl.ImplState* nativeObj, ref ISet<ElementIdProxy> managedObj, _api_proxytype_tag_set tag)
+    {
+        managedObj = new HashSet<ElementIdProxy>(ElementIdsOfSet(nativeObj));
+    }
+
+    internal static void ConvertNativeToElementIdSet(crs_impl.ImplState* nativeObj, ref ICollection<ElementIdProxy> managedObj, _api_proxytype_tag_set tag)
+    {
+        managedObj = ElementIdsOfSet(nativeObj);
+    }
+
+    private static List<ElementIdProxy> ElementIdsOfSet(crs_impl.ImplState* nativeObj)
+    {
+        var ids = new List<ElementIdProxy>();
+        void* set = *(void**)nativeObj;
+        if (set != null)
+        {
+            foreach (long id in NativeObjects.State<ElementIdSetState>(set).Ids)
+            {
+                ids.Add(new ElementIdProxy(new ElementId { m_id = id }));
+            }
+        }
+        return ids;
+    }
+
+    // ---- id-to-flag maps: the handle keeps in its first word the address of the map (null while empty) ----
+
+    internal static void ConvertNativeToIdFlagMap(NativeTypes.NativeIdFlagMap* nativeObj, ref IDictionary<ElementIdProxy, bool> managedObj, _api_proxytype_tag_map tag)
+    {
+        var entries = new Dictionary<ElementIdProxy, bool>();
+        void* map = *(void**)nativeObj;
+        if (map != null)
+        {
+            foreach (KeyValuePair<long, bool> entry in NativeObjects.State<ElementIdFlagMapState>(map).Entries)
+            {
+                entries.Add(new ElementIdProxy(new ElementId { m_id = entry.Key }), entry.Value);
+            }
+        }
+        managedObj = entries;
+    }
+
+    internal static void ConvertIdFlagMapToNative(ref IDictionary<ElementIdProxy, bool> managedObj, NativeTypes.NativeIdFlagMap* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_map tag)
+    {
+        if (IsNullValueProxy(managedObj, convParam, "ElementIdFlagMap"))
+        {
+            return;
+        }
+        var state = new ElementIdFlagMapState();
+        foreach (KeyValuePair<ElementIdProxy, bool> entry in managedObj)
+        {
+            state.Entries[entry.Key.m_id.m_id] = entry.Value;
+        }
+        void* old = *(void**)nativeObj;
+        *(void**)nativeObj = NativeObjects.Create(16, state);
+        NativeObjects.Free(old);
+    }
+
+    // ---- lists of numbers: a value buffer keeps in its first word the address of its values (null while empty) ----
+
+    internal static void ConvertNativeToDoubleList(ValueBuffer* nativeObj, ref IList<double> managedObj, _api_proxytype_tag_arr tag)
+    {
+        void* values = *(void**)nativeObj;
+        managedObj = values == null ? new List<double>() : new List<double>(NativeObjects.State<ValueBufferState>(values).Values);
+    }
+
+    internal static void ConvertDoubleListToNative(ref IList<double> managedObj, ValueBuffer* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_arr tag)
+    {
+        if (IsNullValueProxy(managedObj, convParam, "DoubleArray"))
+        {
+            return;
+        }
+        var state = new ValueBufferState();
+        state.Values.AddRange(managedObj);
+        void* old = *(void**)nativeObj;
+        *(void**)nativeObj = NativeObjects.Create(8, state);
+        NativeObjects.Free(old);
     }
 }

@@ -1,6 +1,6 @@
 // Stand-in for the host application: dimensions in a stand-in document and the text fields of
 // their segments (prefix, suffix, text above and below, value override), the per-segment lookup,
-// the text-position check, and the delete of a native element id.
+// the write of one text field, the text-position check, and the delete of a native element id.
 // A native string keeps in its first 8 bytes the address of its NUL-terminated UTF-16 characters.
 using System;
 
@@ -88,6 +88,33 @@ internal unsafe partial class Module1
     internal static AString* GetAbove(DimSegValueTextFields* fields) => NativeObjects.State<DimSegValueTextFieldsState>(fields).Above;
     internal static AString* GetBelow(DimSegValueTextFields* fields) => NativeObjects.State<DimSegValueTextFieldsState>(fields).Below;
     internal static AString* GetValueOverride(DimSegValueTextFields* fields) => NativeObjects.State<DimSegValueTextFieldsState>(fields).ValueOverride;
+
+    /// <summary>
+    /// Writes one text field (0 prefix, 1 suffix, 2 above, 3 below, 4 value override) of the segment
+    /// with that index of a dimension in the document; a segment without text fields gets them first.
+    /// Null text clears the field.
+    /// </summary>
+    internal static void SetDimSegTextField(ADocument* doc, Dimension* dimension, int segmentIndex, int field, string text)
+    {
+        nint[] segments = DimensionOf(dimension).SegmentTextFields;
+        if (segments[segmentIndex] == 0)
+        {
+            segments[segmentIndex] = (nint)NewDimSegValueTextFields(null, null, null, null, null);
+        }
+        DimSegValueTextFieldsState state = NativeObjects.State<DimSegValueTextFieldsState>((void*)segments[segmentIndex]);
+        AString* s = field switch
+        {
+            0 => state.Prefix,
+            1 => state.Suffix,
+            2 => state.Above,
+            3 => state.Below,
+            4 => state.ValueOverride,
+            _ => throw new ArgumentOutOfRangeException(nameof(field)),
+        };
+        char* old = *(char**)s;
+        *(char**)s = text == null ? null : NewNativeChars(text);
+        NativeObjects.Free(old);
+    }
 
     /// <summary>False when the dimension's leaders are fixed, so its text can never be dragged.</summary>
     internal static bool IsDimensionTextPositionAdjustable(Dimension* dimension)

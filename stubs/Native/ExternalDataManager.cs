@@ -1,6 +1,14 @@
 // Stand-in for the host application: the external data manager's command, data item, tool and
-// utils objects (built from a command id or a data id, copied, destroyed, handed to the hospice).
+// utils objects (built from a command id or a data id, copied, destroyed, handed to the hospice),
+// the calls of a native external data manager server and the converters of its lists.
+// A native list is a vector: its first three words are the addresses of the first item, one past
+// the last item and one past the reserved space. Data ids lie inline (8 bytes), command ids too
+// (16 bytes); data items and tools are kept by address.
 using System;
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+using Autodesk.Revit.Proxy.DB;
+using Autodesk.Revit.Proxy.UI;
 
 internal sealed partial class ExternalDataManagerCommandState
 {
@@ -15,6 +23,36 @@ internal sealed partial class ExternalDataManagerDataItemState
 internal sealed partial class ExternalDataManagerToolState
 {
     internal Guid CommandId;
+}
+
+/// <summary>The native side of a managed external data manager server: each call goes to that object.</summary>
+internal sealed partial class IExternalDataManagerServerState
+{
+    internal IExternalDataManagerServerBase Managed;
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 24)]
+internal struct ExternalDataManagerDataIdList
+{
+    private long _placeholder;
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 24)]
+internal struct ExternalDataManagerDataItemList
+{
+    private long _placeholder;
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 24)]
+internal struct ExternalDataManagerCommandIdList
+{
+    private long _placeholder;
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 24)]
+internal struct ExternalDataManagerToolList
+{
+    private long _placeholder;
 }
 
 internal unsafe partial class Module1
@@ -76,4 +114,179 @@ internal unsafe partial class Module1
     internal static void pwq(DiscardedObjectsHospice* hospice, ExternalDataManagerDataItem* p) => Discard(hospice, p);
     internal static void pww(DiscardedObjectsHospice* hospice, ExternalDataManagerTool* p) => Discard(hospice, p);
     internal static void pxa(DiscardedObjectsHospice* hospice, ExternalDataManagerUtils* p) => Discard(hospice, p);
+
+    // ---- IExternalDataManagerServer: a native bridge passes each call to the managed server it holds ----
+
+    private static IExternalDataManagerServerBase ManagedServer(IExternalDataManagerServer* server)
+    {
+        return NativeObjects.State<IExternalDataManagerServerState>(server).Managed;
+    }
+
+    private static DocumentProxy ManagedDocument(ADocument* doc)
+    {
+        DocumentProxy document = null;
+        ReadDocumentFromNative(doc, ref document);
+        return document;
+    }
+
+    private static void WriteNativeText(string text, AString* result)
+    {
+        ConvertStringToNative(text, result, null, default(_api_proxytype_tag_astring));
+    }
+
+    internal static void IExternalDataManagerServer_GetTitle(IExternalDataManagerServer* server, AString* result)
+    {
+        WriteNativeText(ManagedServer(server).GetTitle(), result);
+    }
+
+    internal static void IExternalDataManagerServer_GetData(IExternalDataManagerServer* server, ExternalDataManagerDataItemList* result, ADocument* doc)
+    {
+        IList<ExternalDataManagerDataItemProxy> items = ManagedServer(server).GetData(ManagedDocument(doc));
+        var addresses = new long[items.Count];
+        for (int i = 0; i < addresses.Length; i++)
+        {
+            addresses[i] = (long)ofp(items[i]);
+        }
+        fixed (long* first = addresses)
+        {
+            AssignPointerVector(result, first, first + addresses.Length);
+        }
+    }
+
+    internal static void IExternalDataManagerServer_GetCommandsForAdd(IExternalDataManagerServer* server, ExternalDataManagerCommandIdList* result)
+    {
+        WriteExternalDataManagerCommandIds(ManagedServer(server).GetCommandsForAdd(), result);
+    }
+
+    internal static void IExternalDataManagerServer_OnCommand(IExternalDataManagerServer* server, ADocument* doc, ExternalDataManagerCommandId* commandId, ExternalDataManagerDataIdList* dataIds)
+    {
+        ManagedServer(server).OnCommand(ManagedDocument(doc), ManagedCommandId(commandId), ManagedDataIds(dataIds));
+    }
+
+    internal static void IExternalDataManagerServer_GetDisabledCommands(IExternalDataManagerServer* server, ExternalDataManagerCommandIdList* result, ADocument* doc, ExternalDataManagerDataIdList* dataIds)
+    {
+        WriteExternalDataManagerCommandIds(ManagedServer(server).GetDisabledCommands(ManagedDocument(doc), ManagedDataIds(dataIds)), result);
+    }
+
+    internal static void IExternalDataManagerServer_OnPathTypeChanged(IExternalDataManagerServer* server, ADocument* doc, long dataId, AString* newPathType)
+    {
+        string pathType = null;
+        ConvertNativeToString(newPathType, ref pathType, default(_api_proxytype_tag_astring));
+        ManagedServer(server).OnPathTypeChanged(ManagedDocument(doc), dataId, pathType);
+    }
+
+    internal static nint IExternalDataManagerServer_GetPreviewImage(IExternalDataManagerServer* server, ADocument* doc, long dataId)
+    {
+        return ManagedServer(server).GetPreviewImage(ManagedDocument(doc), dataId);
+    }
+
+    internal static void IExternalDataManagerServer_GetPreviewImageFile(IExternalDataManagerServer* server, AString* result, ADocument* doc, long dataId)
+    {
+        WriteNativeText(ManagedServer(server).GetPreviewImageFile(ManagedDocument(doc), dataId), result);
+    }
+
+    internal static bool IExternalDataManagerServer_IsDirty(IExternalDataManagerServer* server, ADocument* doc)
+    {
+        return ManagedServer(server).IsDirty(ManagedDocument(doc));
+    }
+
+    internal static void IExternalDataManagerServer_GetContentTools(IExternalDataManagerServer* server, ExternalDataManagerToolList* result, ADocument* doc)
+    {
+        IList<ExternalDataManagerToolProxy> tools = ManagedServer(server).GetContentTools(ManagedDocument(doc));
+        var addresses = new long[tools.Count];
+        for (int i = 0; i < addresses.Length; i++)
+        {
+            addresses[i] = (long)ofr(tools[i]);
+        }
+        fixed (long* first = addresses)
+        {
+            AssignPointerVector(result, first, first + addresses.Length);
+        }
+    }
+
+    internal static bool IExternalDataManagerServer_IsEnabledInFamilyDocuments(IExternalDataManagerServer* server)
+    {
+        return ManagedServer(server).IsEnabledInFamilyDocuments();
+    }
+
+    private static ExternalDataManagerCommandIdProxy ManagedCommandId(ExternalDataManagerCommandId* commandId)
+    {
+        Guid guid = Guid.Empty;
+        ConvertNativeToGuid((GUIDvalue*)commandId, ref guid, default(_api_proxytype_tag_guidvalue));
+        return new ExternalDataManagerCommandIdProxy(guid);
+    }
+
+    private static IList<long> ManagedDataIds(ExternalDataManagerDataIdList* dataIds)
+    {
+        var ids = new List<long>();
+        long* end = (long*)((long*)dataIds)[1];
+        for (long* id = (long*)((long*)dataIds)[0]; id < end; id++)
+        {
+            ids.Add(*id);
+        }
+        return ids;
+    }
+
+    private static void WriteExternalDataManagerCommandIds(IList<ExternalDataManagerCommandIdProxy> commandIds, ExternalDataManagerCommandIdList* result)
+    {
+        var words = new long[commandIds.Count * 2];
+        fixed (long* first = words)
+        {
+            for (int i = 0; i < commandIds.Count; i++)
+            {
+                Guid guid = commandIds[i].Guid;
+                ConvertGuidToNative(ref guid, (GUIDvalue*)(first + 2 * i), null, default(_api_proxytype_tag_guidvalue));
+            }
+            AssignPointerVector(result, first, first + words.Length);
+        }
+    }
+
+    // ---- converters of the server's lists ----
+
+    internal static void ReadExternalDataManagerDataItems(ExternalDataManagerDataItemList* nativeObj, ref IList<ExternalDataManagerDataItemProxy> managedObj)
+    {
+        var items = new List<ExternalDataManagerDataItemProxy>();
+        ExternalDataManagerDataItem** end = (ExternalDataManagerDataItem**)((long*)nativeObj)[1];
+        for (ExternalDataManagerDataItem** item = (ExternalDataManagerDataItem**)((long*)nativeObj)[0]; item < end; item++)
+        {
+            items.Add(new ExternalDataManagerDataItemProxy(NativeObjects.State<ExternalDataManagerDataItemState>(*item).Id));
+        }
+        managedObj = items;
+    }
+
+    internal static void ReadExternalDataManagerCommandIds(ExternalDataManagerCommandIdList* nativeObj, ref IList<ExternalDataManagerCommandIdProxy> managedObj)
+    {
+        var commandIds = new List<ExternalDataManagerCommandIdProxy>();
+        ExternalDataManagerCommandId* end = (ExternalDataManagerCommandId*)((long*)nativeObj)[1];
+        for (ExternalDataManagerCommandId* commandId = (ExternalDataManagerCommandId*)((long*)nativeObj)[0]; commandId < end; commandId++)
+        {
+            commandIds.Add(ManagedCommandId(commandId));
+        }
+        managedObj = commandIds;
+    }
+
+    internal static void ReadExternalDataManagerTools(ExternalDataManagerToolList* nativeObj, ref IList<ExternalDataManagerToolProxy> managedObj)
+    {
+        var tools = new List<ExternalDataManagerToolProxy>();
+        ExternalDataManagerTool** end = (ExternalDataManagerTool**)((long*)nativeObj)[1];
+        for (ExternalDataManagerTool** tool = (ExternalDataManagerTool**)((long*)nativeObj)[0]; tool < end; tool++)
+        {
+            tools.Add(new ExternalDataManagerToolProxy(new ExternalDataManagerCommandIdProxy(NativeObjects.State<ExternalDataManagerToolState>(*tool).CommandId)));
+        }
+        managedObj = tools;
+    }
+
+    internal static void WriteExternalDataManagerDataIds(ref IList<long> managedObj, ExternalDataManagerDataIdList* nativeObj, ManagedProxyToNativeParameter convParam)
+    {
+        if (IsNullValueProxy(managedObj, convParam, "DataIdList"))
+        {
+            return;
+        }
+        var ids = new long[managedObj.Count];
+        managedObj.CopyTo(ids, 0);
+        fixed (long* first = ids)
+        {
+            AssignPointerVector(nativeObj, first, first + ids.Length);
+        }
+    }
 }

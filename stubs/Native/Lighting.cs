@@ -1,6 +1,7 @@
 // Stand-in for the host application: the lighting value objects (emitting shapes, photometric
-// distributions, loss factors, initial colors and intensities), and the destructors and hospice
-// discards of the light family, type, group manager and group.
+// distributions, loss factors, initial colors and intensities) with their deletion and hospice
+// discards, and the destructors and hospice discards of the light family, type, group manager
+// and group.
 // Each object is built from the values it is given; a copy is built from the source object's values.
 
 internal sealed partial class CircleLightShapeState
@@ -321,6 +322,21 @@ internal unsafe partial class Module1
         InitialWattageIntensityState source = NativeObjects.State<InitialWattageIntensityState>(other.getNativeObjectAsInitialIntensity());
         return qil(source.Efficacy, source.Wattage);
     }
+
+    // ---- shapes, distributions, loss factors, colors and intensities: deletion through the
+    // virtual destructor (the object ends and its block is freed) and hospice discards ----
+
+    internal static void DeleteLightShape(LightShape* p) => NativeObjects.Free(p);
+    internal static void DeleteLightDistribution(LightDistribution* p) => NativeObjects.Free(p);
+    internal static void DeleteLossFactor(LossFactor* p) => NativeObjects.Free(p);
+    internal static void DeleteInitialColor(InitialColor* p) => NativeObjects.Free(p);
+    internal static void DeleteInitialIntensity(InitialIntensity* p) => NativeObjects.Free(p);
+
+    internal static void DiscardLightShape(DiscardedObjectsHospice* hospice, LightShape* p) => Discard(hospice, p);
+    internal static void DiscardLightDistribution(DiscardedObjectsHospice* hospice, LightDistribution* p) => Discard(hospice, p);
+    internal static void DiscardLossFactor(DiscardedObjectsHospice* hospice, LossFactor* p) => Discard(hospice, p);
+    internal static void DiscardInitialColor(DiscardedObjectsHospice* hospice, InitialColor* p) => Discard(hospice, p);
+    internal static void DiscardInitialIntensity(DiscardedObjectsHospice* hospice, InitialIntensity* p) => Discard(hospice, p);
 
     // ---- light family, type, group manager and group: destructors and hospice discards ----
 

@@ -74,6 +74,15 @@ internal static unsafe class NativeObjects
         }
     }
 
+    /// <summary>True while the block at the address is allocated, whether or not an object lives in it.</summary>
+    internal static bool IsAllocated(void* p)
+    {
+        lock (s_states)
+        {
+            return p != null && s_states.ContainsKey((nint)p);
+        }
+    }
+
     /// <summary>The state of a live object; a pointer to nothing live fails as the host would.</summary>
     internal static T State<T>(void* p) where T : class
     {

@@ -1,4 +1,5 @@
-// Stand-in for the host application: option and parameter objects (image placement, multi-reference annotation, tag-by-example, curve-loop validation, image type, annotation cleanup, tolerance) and the teardown of browser folder infos and analytical client managers.
+// Stand-in for the host application: option and parameter objects (image placement, multi-reference annotation, tag-by-example, curve-loop validation, image type, annotation cleanup, tolerance), the teardown of browser folder infos and analytical client managers, and the calls of a native analytical automation callback.
+using System.Collections.Generic;
 using Autodesk.Revit.Proxy.DB;
 using Autodesk.Revit.Proxy.DB.Structure;
 
@@ -78,6 +79,63 @@ internal unsafe partial class Module1
     }
 
     internal static void rbv(DiscardedObjectsHospice* hospice, ToleranceParam* tolerance) => Discard(hospice, tolerance);
+
+    // ---- IAnalyticalAutomationCallback: a native bridge passes each call to the managed callback it holds ----
+
+    private static IAnalyticalAutomationCallbackBase ManagedCallback(IAnalyticalAutomationCallback* callback)
+    {
+        return NativeObjects.State<IAnalyticalAutomationCallbackState>(callback).Managed;
+    }
+
+    internal static NativeCell* IAnalyticalAutomationCallback_GetComputedReferencesForInPlan(IAnalyticalAutomationCallback* callback, NativeCell* result, ADocument* doc, crs_impl.ImplState* selectedElements, double inPlanTolerance)
+    {
+        DocumentProxy document = null;
+        ReadDocumentFromNative(doc, ref document);
+        ISet<ElementIdProxy> selected = null;
+        ReadElementIdSet(selectedElements, ref selected);
+        IList<CurveProxy> curves = ManagedCallback(callback).GetComputedReferencesForInPlan(document, selected, inPlanTolerance);
+        WriteCurveList(ref curves, result, null);
+        return result;
+    }
+
+    internal static bool IAnalyticalAutomationCallback_RunPhysicalToAnalyticalScript(IAnalyticalAutomationCallback* callback, ADocument* doc, crs_impl.ImplState* selectedElements, NativeBoundsHandle* tolerances, bool panelThicknessFromStructuralLayer)
+    {
+        DocumentProxy document = null;
+        ReadDocumentFromNative(doc, ref document);
+        ISet<ElementIdProxy> selected = null;
+        ReadElementIdSet(selectedElements, ref selected);
+        IList<ToleranceParamProxy> managedTolerances = null;
+        ReadToleranceParamsFromNative(tolerances, ref managedTolerances);
+        return ManagedCallback(callback).RunPhysicalToAnalyticalScript(document, selected, managedTolerances, panelThicknessFromStructuralLayer);
+    }
+
+    internal static NativeRecordHandle* IAnalyticalAutomationCallback_GetToleranceParams(IAnalyticalAutomationCallback* callback, NativeRecordHandle* result, ADocument* doc, bool* panelThicknessFromStructuralLayer)
+    {
+        DocumentProxy document = null;
+        ReadDocumentFromNative(doc, ref document);
+        IList<ToleranceParamProxy> tolerances = ManagedCallback(callback).GetToleranceParams(document, out *panelThicknessFromStructuralLayer);
+        WriteToleranceParamsToNative(ref tolerances, result, null);
+        return result;
+    }
+
+    internal static bool IAnalyticalAutomationCallback_IsDynamoRunning(IAnalyticalAutomationCallback* callback)
+    {
+        return ManagedCallback(callback).IsDynamoRunning();
+    }
+
+    internal static void IAnalyticalAutomationCallback_UpdateStatusWindowMessage(IAnalyticalAutomationCallback* callback, AString* msg)
+    {
+        string message = null;
+        ConvertNativeToString(msg, ref message, default(_api_proxytype_tag_astring));
+        ManagedCallback(callback).UpdateStatusWindowMessage(message);
+    }
+
+    internal static bool IAnalyticalAutomationCallback_IsOperationAborted(IAnalyticalAutomationCallback* callback)
+    {
+        return ManagedCallback(callback).IsOperationAborted();
+    }
+
+    internal static void DestructAnalyticalAutomationCallback(IAnalyticalAutomationCallback* callback) => NativeObjects.Destruct(callback);
 
     // ---- teardown and hospice hand-over of other option objects ----
 

@@ -2,8 +2,9 @@
 // Native to managed: an owning slot hands its object over (the slot is emptied and the proxy owns
 // it; an empty slot gives null); a plain pointer is wrapped without being owned, or, for proxies
 // that can only own, as a copy. Managed to native: the proxy's object is written, and a null proxy
-// follows the conversion option (WriteNullProxy).
+// follows the conversion option (WriteNullProxy); a list whose objects lie inline gets copies of them.
 using System;
+using System.Collections.Generic;
 using System.Reflection;
 using Autodesk.Revit.Proxy.DB;
 using Autodesk.Revit.Proxy.DB.Geolocation;
@@ -239,6 +240,41 @@ internal unsafe partial class Module1
         managedObj = nativeObj == null ? null : new CustomFieldValueProxy((CustomFieldValue*)CopyNativeObject(nativeObj, 24));
     }
 
+    internal static void FromNativeAnnotationCleanupImageData(AnnotationCleanupImageData* nativeObj, ref AnnotationCleanupImageDataProxy managedObj)
+    {
+        managedObj = nativeObj == null ? null : new AnnotationCleanupImageDataProxy((AnnotationCleanupImageData*)CopyNativeObject(nativeObj, 104));
+    }
+
+    internal static void FromNativeViewOrientation3D(ViewOrientation3D* nativeObj, ref ViewOrientation3DProxy managedObj)
+    {
+        managedObj = nativeObj == null ? null : new ViewOrientation3DProxy((ViewOrientation3D*)CopyNativeObject(nativeObj, 72));
+    }
+
+    internal static void ConvertNativeToPlanViewRange(PlanViewRange* nativeObj, ref PlanViewRangeProxy managedObj)
+    {
+        managedObj = nativeObj == null ? null : new PlanViewRangeProxy((PlanViewRange*)CopyNativeObject(nativeObj, 8));
+    }
+
+    internal static void ConvertNativeToOrdinateDimensionSetting(OrdinateDimSetting* nativeObj, ref OrdinateDimensionSettingProxy managedObj)
+    {
+        managedObj = nativeObj == null ? null : new OrdinateDimensionSettingProxy((OrdinateDimSetting*)CopyNativeObject(nativeObj, 32));
+    }
+
+    internal static void ConvertNativeToProjectPosition(ProjectPosition* nativeObj, ref ProjectPositionProxy managedObj)
+    {
+        managedObj = nativeObj == null ? null : new ProjectPositionProxy((ProjectPosition*)CopyNativeObject(nativeObj, 32));
+    }
+
+    internal static void ConvertNativeToCustomFieldInformation(CustomFieldInformation* nativeObj, ref CustomFieldInformationProxy managedObj)
+    {
+        managedObj = nativeObj == null ? null : new CustomFieldInformationProxy((CustomFieldInformation*)CopyNativeObject(nativeObj, 64));
+    }
+
+    internal static void ConvertNativeToCustomFieldNecessaryData(CustomFieldNecessaryData* nativeObj, ref CustomFieldNecessaryDataProxy managedObj)
+    {
+        managedObj = nativeObj == null ? null : new CustomFieldNecessaryDataProxy((CustomFieldNecessaryData*)CopyNativeObject(nativeObj, 24));
+    }
+
     internal static void qog(SchedulableField* nativeObj, ref SchedulableFieldProxy managedObj)
     {
         managedObj = nativeObj == null ? null : new SchedulableFieldProxy((SchedulableField*)CopyNativeObject(nativeObj, 24));
@@ -285,6 +321,19 @@ internal unsafe partial class Module1
             : (IAnalyticalAutomationCallback*)NativeObjects.Create(8, new IAnalyticalAutomationCallbackState { Managed = managedObj });
     }
 
+    /// <summary>Properties that wrap a native object give that object; any other implementation gets a new
+    /// native bridge that calls it.</summary>
+    internal static void ToNativeCustomFieldProperties(ICustomFieldPropertiesBase managedObj, ICustomFieldProperties** nativeObj, ManagedProxyToNativeParameter convParam)
+    {
+        if (WriteNullProxy(managedObj, (void**)nativeObj, convParam, "ICustomFieldProperties"))
+        {
+            return;
+        }
+        *nativeObj = managedObj is ICustomFieldPropertiesNativeWrapper wrapper
+            ? wrapper.getNativeObjectAsICustomFieldProperties()
+            : (ICustomFieldProperties*)NativeObjects.Create(8, new ICustomFieldPropertiesState { Managed = managedObj });
+    }
+
     /// <summary>A schedule field id travels by value: its integer is written. A null proxy leaves the id
     /// alone where no parameter is given or the option allows it.</summary>
     internal static void qok(ScheduleFieldIdProxy managedObj, ScheduleFieldId* nativeObj, ManagedProxyToNativeParameter convParam)
@@ -298,5 +347,52 @@ internal unsafe partial class Module1
         {
             throw new ArgumentNullExceptionProxy(new FunctionIdProxy("ScheduleFieldIdProxyTypeConverter", 0, "ScheduleFieldIdProxyTypeConverter::ManagedToNative"), convParam.ArgName);
         }
+    }
+
+    // ---- lists whose objects lie inline in the vector ----
+
+    internal static void ConvertDimensionLabelFormattingListToNative(ref IList<DimensionEqualityLabelFormattingProxy> managedObj, NativeDimensionEqualityHandle* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_arr tag)
+    {
+        var objects = new void*[managedObj.Count];
+        for (int i = 0; i < objects.Length; i++)
+        {
+            DimensionEqualityLabelFormatting* item = null;
+            ConvertDimensionEqualityLabelFormattingToNative(managedObj[i], &item, convParam);
+            objects[i] = item;
+        }
+        AssignObjectVector(nativeObj, objects, 80);
+    }
+
+    internal static void ConvertToleranceParamListToNative(ref IList<ToleranceParamProxy> managedObj, NativeRecordHandle* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_arr tag)
+    {
+        var objects = new void*[managedObj.Count];
+        for (int i = 0; i < objects.Length; i++)
+        {
+            ToleranceParam* item = null;
+            ConvertToleranceParamToNative(managedObj[i], &item, convParam);
+            objects[i] = item;
+        }
+        AssignObjectVector(nativeObj, objects, 32);
+    }
+
+    /// <summary>
+    /// Fills a vector whose items lie inline, size bytes each, with copy-constructed copies of the objects
+    /// (a null object leaves its item unconstructed), and releases the vector's earlier buffer.
+    /// </summary>
+    private static void AssignObjectVector(void* vector, void*[] objects, ulong size)
+    {
+        byte* buffer = objects.Length == 0 ? null : (byte*)NativeObjects.Alloc((ulong)objects.Length * size);
+        for (int i = 0; i < objects.Length; i++)
+        {
+            if (objects[i] != null)
+            {
+                NativeObjects.Construct(buffer + (ulong)i * size, s_copyNativeState(NativeObjects.State<object>(objects[i])));
+            }
+        }
+        long* words = (long*)vector;
+        void* old = (void*)words[0];
+        words[0] = (long)buffer;
+        words[1] = words[2] = (long)(buffer + (ulong)objects.Length * size);
+        NativeObjects.Free(old);
     }
 }

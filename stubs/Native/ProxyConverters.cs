@@ -81,12 +81,23 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// A native custom-field-properties object reaches managed code through the native wrapper, which
-    /// refers to it without owning it.
+    /// A native bridge gives back the managed properties it calls; any other native custom-field-properties
+    /// object reaches managed code through the native wrapper, which refers to it without owning it.
     /// </summary>
     internal static void pve(ICustomFieldPropertyBase* nativeObj, ref ICustomFieldPropertiesBase managedObj)
     {
-        managedObj = nativeObj == null ? null : new ICustomFieldPropertiesNativeWrapper((ICustomFieldProperties*)nativeObj, false);
+        if (nativeObj == null)
+        {
+            managedObj = null;
+        }
+        else if (NativeObjects.IsLive(nativeObj) && NativeObjects.State<object>(nativeObj) is ICustomFieldPropertiesState bridge)
+        {
+            managedObj = bridge.Managed;
+        }
+        else
+        {
+            managedObj = new ICustomFieldPropertiesNativeWrapper((ICustomFieldProperties*)nativeObj, false);
+        }
     }
 
     // ---- managed to native ----

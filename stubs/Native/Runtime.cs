@@ -37,7 +37,7 @@ internal unsafe partial class Module1
     /// <summary>The link's target while it lives; null once it is destroyed or the link is empty.</summary>
     internal static ReferenceableClass* uki(ProxyLink* link)
     {
-        void* target = *(void**)link;
+        void* target = link == null ? null : *(void**)link;
         return NativeObjects.IsLive(target) ? (ReferenceableClass*)target : null;
     }
 
@@ -81,19 +81,23 @@ internal unsafe partial class Module1
         *(void**)link = *(void**)other;
     }
 
+    /// <summary>
+    /// A link or object pointer handed to a proxy is either null (nothing to resolve: the proxy
+    /// reports the object as gone) or a live native block.
+    /// </summary>
     internal static void validateManagedInstance(void* link)
     {
-        if (link == null)
+        if (link != null && !NativeObjects.IsAllocated(link))
         {
-            throw new InvalidOperationException("The proxy has no link to a native object.");
+            throw new AccessViolationException("The proxy's link is not an allocated native block.");
         }
     }
 
     internal static void validateNativeInstance(void* obj)
     {
-        if (!NativeObjects.IsLive(obj))
+        if (obj != null && !NativeObjects.IsLive(obj))
         {
-            throw new InvalidOperationException("The native object behind the proxy no longer exists.");
+            throw new AccessViolationException("The native object behind the proxy no longer exists.");
         }
     }
 

@@ -34,6 +34,50 @@ namespace Autodesk.Revit
     }
 
     /// <summary>
+    /// Replaces any current link: the old link is destroyed first, then a new 8-byte link is
+    /// pointed at pObject (a null pObject leaves the new link empty).
+    /// </summary>
+    internal unsafe void assign(global::BoundaryValidation* pObject)
+    {
+      deleteWeakPointer();
+      global::BoundaryValidationHandle* weakPointer = (global::BoundaryValidationHandle*)global::Module1.@new(8uL);
+      bool flag = false;
+      global::BoundaryValidationHandle* weakPtr;
+      try
+      {
+        if (weakPointer != null)
+        {
+          global::Module1.SetBoundaryValidationOnLink(weakPointer, pObject);
+          weakPtr = weakPointer;
+        }
+        else
+        {
+          weakPtr = null;
+        }
+        flag = true;
+      }
+      finally
+      {
+        if (!flag)
+        {
+          global::Module1.delete((void*)weakPointer, 8uL);
+        }
+      }
+      m_weakPtr = weakPtr;
+    }
+
+    /// <summary>
+    /// True while the link resolves to a live object.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal unsafe bool isValid()
+    {
+      bool result = m_weakPtr != null && global::Module1.uki((global::ProxyLink*)m_weakPtr) != null;
+      GC.KeepAlive(this);
+      return result;
+    }
+
+    /// <summary>
     /// The handle is nulled in finally, so a failed free is never retried on the same handle and a
     /// second dispose does nothing.
     /// </summary>

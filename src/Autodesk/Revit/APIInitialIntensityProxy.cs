@@ -38,6 +38,40 @@ namespace Autodesk.Revit
       }
 
 
+      ~InitialIntensityWeakPointer()
+      {
+         finalizer();
+      }
+
+      /// <summary>
+      /// Replaces the current link by a new 8-byte link to p; a null p gives an empty link.
+      /// </summary>
+      internal unsafe void    assign(global::InitialIntensity* p)
+      {
+         deleteWeakPointer();
+         global::NativeAuxHandleQ* pPtr = (global::NativeAuxHandleQ*)global::Module1.@new(8);
+         global::Module1.ukk((global::ProxyLink*)pPtr, p != null ? global::Module1.ukj((global::ReferenceableClass*)p) : null);
+         m_weakPtr = pPtr;
+      }
+
+      [return: MarshalAs(UnmanagedType.U1)]
+      internal unsafe bool    isValid()
+      {
+         bool isValid = m_weakPtr != null && global::Module1.uki((global::ProxyLink*)m_weakPtr) != null;
+         System.GC.KeepAlive(this);
+         return isValid;
+      }
+
+      internal unsafe global::InitialIntensity* getValidPtr()
+      {
+         global::Module1.validateManagedInstance(m_weakPtr);
+         global::InitialIntensity* pObj = (global::InitialIntensity*)global::Module1.uki((global::ProxyLink*)m_weakPtr);
+         global::Module1.validateNativeInstance(pObj);
+         System.GC.KeepAlive(this);
+         return pObj;
+      }
+
+
       protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
       {
          if (disposing)
@@ -67,6 +101,28 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
       /// </summary>
       protected unsafe global::InitialIntensity* m_pOwnedObject;
 
+      internal unsafe InitialIntensityProxy(global::InitialIntensity* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+      {
+         m_wpRefObject = new global::Autodesk.Revit.InitialIntensityWeakPointer();
+         if (owned)
+         {
+            m_pOwnedObject = @object;
+         }
+         else
+         {
+            m_wpRefObject.assign(@object);
+         }
+      }
+
+      internal unsafe InitialIntensityProxy(global::InitialIntensity* @object) : this(@object, false)
+      {
+      }
+
+      ~InitialIntensityProxy()
+      {
+         finalizer();
+      }
+
       private void 
          dispose()
       {
@@ -79,6 +135,27 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
          finalizer()
       {
          ReleaseUnmanagedResources(false);
+      }
+
+
+      /// <summary>
+      /// Explicit disposal deletes the owned intensity; finalization hands it to the hospice when
+      /// there is one, else deletes it only if Module1.wze() allows. The pointer is cleared on
+      /// every path.
+      /// </summary>
+      internal virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
+      {
+         global::InitialIntensity* pObj = m_pOwnedObject;
+         if (pObj != null)
+         {
+            if (disposing)
+               global::Module1.DeleteInitialIntensity(pObj);
+            else if (global::Module1.wzf() != null)
+               global::Module1.DiscardInitialIntensity(global::Module1.usy(global::Module1.wzf()), pObj);
+            else if (global::Module1.wze())
+               global::Module1.DeleteInitialIntensity(pObj);
+            m_pOwnedObject = null;
+         }
       }
 
 

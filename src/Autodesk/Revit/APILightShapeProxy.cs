@@ -40,6 +40,34 @@ namespace Autodesk.Revit
     /// <summary>
     /// Both paths release the handle; there are no managed resources to distinguish between them.
     /// </summary>
+    /// <summary>
+    /// Replaces the current link by a new 8-byte link to p; a null p gives an empty link.
+    /// </summary>
+    internal unsafe void assign(global::LightShape* p)
+    {
+      deleteWeakPointer();
+      global::LightShapeHandle* pWeak = (global::LightShapeHandle*)global::Module1.@new(8);
+      global::Module1.ukk((global::ProxyLink*)pWeak, p != null ? global::Module1.ukj((global::ReferenceableClass*)p) : null);
+      m_weakPtr = pWeak;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal unsafe bool isValid()
+    {
+      bool result = m_weakPtr != null && global::Module1.uki((global::ProxyLink*)m_weakPtr) != null;
+      GC.KeepAlive(this);
+      return result;
+    }
+
+    internal unsafe global::LightShape* getValidPtr()
+    {
+      global::Module1.validateManagedInstance(m_weakPtr);
+      global::LightShape* pResult = (global::LightShape*)global::Module1.uki((global::ProxyLink*)m_weakPtr);
+      global::Module1.validateNativeInstance(pResult);
+      GC.KeepAlive(this);
+      return pResult;
+    }
+
     protected virtual void Dispose ( [MarshalAs(UnmanagedType.U1)] bool disposing )
     {
       deleteWeakPointer();
@@ -65,6 +93,24 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
     protected readonly Autodesk.Revit.LightShapeWeakPointer m_wpRefObject;
     protected unsafe global::LightShape* m_pOwnedObject;
 
+    internal unsafe LightShapeProxy(global::LightShape* pObject, [MarshalAs(UnmanagedType.U1)] bool owned)
+    {
+      m_wpRefObject = new Autodesk.Revit.LightShapeWeakPointer();
+      if (owned)
+      {
+        m_pOwnedObject = pObject;
+      }
+      else
+      {
+        m_wpRefObject.assign(pObject);
+      }
+    }
+
+    internal unsafe LightShapeProxy(global::LightShape* pObject)
+      : this(pObject, false)
+    {
+    }
+
     // Finalizer, releases the unmanaged resources only.
     ~LightShapeProxy()
     {
@@ -76,6 +122,26 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
     {
       ReleaseUnmanagedResources(true);
       GC.SuppressFinalize( this );
+    }
+
+    /// <summary>
+    /// Explicit disposal deletes the owned shape; finalization hands it to the hospice
+    /// when there is one, else deletes it only if Module1.wze() allows. The pointer is cleared on
+    /// every path.
+    /// </summary>
+    internal virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing )
+    {
+      global::LightShape* pObj = m_pOwnedObject;
+      if (pObj != null)
+      {
+        if (disposing)
+          global::Module1.DeleteLightShape(pObj);
+        else if (global::Module1.wzf() != null)
+          global::Module1.DiscardLightShape(global::Module1.usy(global::Module1.wzf()), pObj);
+        else if (global::Module1.wze())
+          global::Module1.DeleteLightShape(pObj);
+        m_pOwnedObject = null;
+      }
     }
 
     /// <summary>

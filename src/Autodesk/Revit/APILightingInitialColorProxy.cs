@@ -40,6 +40,34 @@ namespace Autodesk.Revit
     /// <summary>
     /// Same release on both paths, since only a native handle is held.
     /// </summary>
+    /// <summary>
+    /// Replaces the current link by a new 8-byte link to p; a null p gives an empty link.
+    /// </summary>
+    internal unsafe void assign(global::InitialColor* p)
+    {
+      deleteWeakPointer();
+      global::InitialColorHandle* pWeak = (global::InitialColorHandle*)global::Module1.@new(8);
+      global::Module1.ukk((global::ProxyLink*)pWeak, p != null ? global::Module1.ukj((global::ReferenceableClass*)p) : null);
+      m_weakPtr = pWeak;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal unsafe bool isValid()
+    {
+      bool result = m_weakPtr != null && global::Module1.uki((global::ProxyLink*)m_weakPtr) != null;
+      GC.KeepAlive(this);
+      return result;
+    }
+
+    internal unsafe global::InitialColor* getValidPtr()
+    {
+      global::Module1.validateManagedInstance(m_weakPtr);
+      global::InitialColor* pResult = (global::InitialColor*)global::Module1.uki((global::ProxyLink*)m_weakPtr);
+      global::Module1.validateNativeInstance(pResult);
+      GC.KeepAlive(this);
+      return pResult;
+    }
+
     protected virtual void Dispose ( [MarshalAs(UnmanagedType.U1)] bool disposing )
     {
       deleteWeakPointer();
@@ -65,6 +93,24 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
     protected readonly Autodesk.Revit.InitialColorWeakPointer m_wpRefObject;
     protected unsafe global::InitialColor* m_pOwnedObject;
 
+    internal unsafe InitialColorProxy(global::InitialColor* pObject, [MarshalAs(UnmanagedType.U1)] bool owned)
+    {
+      m_wpRefObject = new Autodesk.Revit.InitialColorWeakPointer();
+      if (owned)
+      {
+        m_pOwnedObject = pObject;
+      }
+      else
+      {
+        m_wpRefObject.assign(pObject);
+      }
+    }
+
+    internal unsafe InitialColorProxy(global::InitialColor* pObject)
+      : this(pObject, false)
+    {
+    }
+
     // Finalizer, releases the unmanaged resources only.
     ~InitialColorProxy()
     {
@@ -76,6 +122,26 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
     {
       ReleaseUnmanagedResources(true);
       GC.SuppressFinalize( this );
+    }
+
+    /// <summary>
+    /// Explicit disposal deletes the owned color; finalization hands it to the hospice
+    /// when there is one, else deletes it only if Module1.wze() allows. The pointer is cleared on
+    /// every path.
+    /// </summary>
+    internal virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing )
+    {
+      global::InitialColor* pObj = m_pOwnedObject;
+      if (pObj != null)
+      {
+        if (disposing)
+          global::Module1.DeleteInitialColor(pObj);
+        else if (global::Module1.wzf() != null)
+          global::Module1.DiscardInitialColor(global::Module1.usy(global::Module1.wzf()), pObj);
+        else if (global::Module1.wze())
+          global::Module1.DeleteInitialColor(pObj);
+        m_pOwnedObject = null;
+      }
     }
 
     /// <summary>

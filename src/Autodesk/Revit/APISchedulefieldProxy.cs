@@ -20,6 +20,37 @@ namespace Autodesk.Revit
       }
 
       /// <summary>
+      /// Replaces any current link with a new 8-byte link pointing at the field; the raw storage is
+      /// freed if building the link throws.
+      /// </summary>
+      internal unsafe void assign(global::ScheduleField* pObject)
+      {
+         deleteWeakPointer();
+         global::NativeScheduleFieldLink* weakPointer = (global::NativeScheduleFieldLink*) global::Module1.@new(8uL);
+         bool flag = false;
+         try
+         {
+            if (weakPointer != null)
+               global::Module1.SetScheduleFieldOnLink(weakPointer, pObject);
+            flag = true;
+         }
+         finally
+         {
+            if (!flag)
+               global::Module1.delete((void*) weakPointer, 8uL);
+         }
+         m_weakPtr = weakPointer;
+      }
+
+      [return: MarshalAs(UnmanagedType.U1)]
+      internal unsafe bool isValid()
+      {
+         bool valid = m_weakPtr != null && global::Module1.uki((global::ProxyLink*) m_weakPtr) != null;
+         System.GC.KeepAlive(this);
+         return valid;
+      }
+
+      /// <summary>
       /// Checks the managed handle before resolving it and checks the resolved native pointer
       /// afterwards, so a stale link is caught before the caller uses it.
       /// </summary>
@@ -71,7 +102,7 @@ namespace Autodesk.Revit
 
 namespace Autodesk.Revit.Proxy.DB
 {
-   internal class ScheduleFieldProxy: System.IDisposable
+   internal partial class ScheduleFieldProxy: System.IDisposable
    {
       protected readonly global::Autodesk.Revit.ScheduleFieldWeakPointer m_wpRefObject;
 
@@ -79,6 +110,15 @@ namespace Autodesk.Revit.Proxy.DB
       /// The following pointer only pointers to a valid object if the wrapper owns the object.
       /// </summary>
       protected unsafe global::ScheduleField* m_pOwnedObject;
+
+      internal unsafe ScheduleFieldProxy(global::ScheduleField* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+      {
+         m_wpRefObject = new global::Autodesk.Revit.ScheduleFieldWeakPointer();
+         if (owned)
+            m_pOwnedObject = @object;
+         else
+            m_wpRefObject.assign(@object);
+      }
 
       private void 
          dispose()

@@ -25,6 +25,50 @@ internal class AnalyticalClientManagerWeakRef : IDisposable
   }
 
   /// <summary>
+  /// Replaces any current link: the old link is destroyed first, then a new 8-byte link is
+  /// pointed at pObject (a null pObject leaves the new link empty).
+  /// </summary>
+  internal unsafe void assign(AnalyticalAutomationClientManager* pObject)
+  {
+    deleteWeakPointer();
+    ClientManagerWeakHandle* weakPointer = (ClientManagerWeakHandle*)Module1.@new(8uL);
+    bool flag = false;
+    ClientManagerWeakHandle* weakPtr;
+    try
+    {
+      if (weakPointer != null)
+      {
+        Module1.SetAnalyticalClientManagerOnLink(weakPointer, pObject);
+        weakPtr = weakPointer;
+      }
+      else
+      {
+        weakPtr = null;
+      }
+      flag = true;
+    }
+    finally
+    {
+      if (!flag)
+      {
+        Module1.delete((void*)weakPointer, 8uL);
+      }
+    }
+    m_weakPtr = weakPtr;
+  }
+
+  /// <summary>
+  /// True while the link resolves to a live object.
+  /// </summary>
+  [return: MarshalAs(UnmanagedType.U1)]
+  internal unsafe bool isValid()
+  {
+    bool result = m_weakPtr != null && Module1.uki((ProxyLink*)m_weakPtr) != null;
+    GC.KeepAlive(this);
+    return result;
+  }
+
+  /// <summary>
   /// The field is cleared in finally, so a failed free is never retried and repeat calls do
   /// nothing.
   /// </summary>

@@ -37,6 +37,50 @@ namespace Autodesk.Revit
         }
         
         /// <summary>
+        /// Replaces any current link: the old link is destroyed first, then a new 8-byte link is
+        /// pointed at pObject (a null pObject leaves the new link empty).
+        /// </summary>
+        internal unsafe void assign(AnnotationCleanupResultsStore* pObject)
+        {
+            this.deleteWeakPointer();
+            NativeCleanupResultsLink* weakPointer = (NativeCleanupResultsLink*)Module1.@new(8uL);
+            bool flag = false;
+            NativeCleanupResultsLink* weakPtr;
+            try
+            {
+                if (weakPointer != null)
+                {
+                    Module1.SetCleanupResultsStoreOnLink(weakPointer, pObject);
+                    weakPtr = weakPointer;
+                }
+                else
+                {
+                    weakPtr = null;
+                }
+                flag = true;
+            }
+            finally
+            {
+                if (!flag)
+                {
+                    Module1.delete((void*)weakPointer, 8uL);
+                }
+            }
+            this.m_weakPtr = weakPtr;
+        }
+
+        /// <summary>
+        /// True while the link resolves to a live object.
+        /// </summary>
+        [return: MarshalAsAttribute(UnmanagedType.U1)]
+        internal unsafe bool isValid()
+        {
+            bool result = this.m_weakPtr != null && Module1.ManagedObjectLinkstd_map__Node_base_((ProxyLink*)this.m_weakPtr) != null;
+            System.GC.KeepAlive(this);
+            return result;
+        }
+
+        /// <summary>
         /// Clearing the field in finally keeps the handle from being freed twice, even when freeing
         /// it throws.
         /// </summary>

@@ -24,6 +24,50 @@ internal class CallbackWeakRef : IDisposable
   }
 
   /// <summary>
+  /// Replaces any current link: the old link is destroyed first, then a new 8-byte link is
+  /// pointed at pObject (a null pObject leaves the new link empty).
+  /// </summary>
+  internal unsafe void assign(IAnalyticalAutomationCallback* pObject)
+  {
+    deleteWeakPointer();
+    CallbackWeakHandle* weakPointer = (CallbackWeakHandle*)Module1.@new(8uL);
+    bool flag = false;
+    CallbackWeakHandle* weakPtr;
+    try
+    {
+      if (weakPointer != null)
+      {
+        Module1.SetAnalyticalAutomationCallbackOnLink(weakPointer, pObject);
+        weakPtr = weakPointer;
+      }
+      else
+      {
+        weakPtr = null;
+      }
+      flag = true;
+    }
+    finally
+    {
+      if (!flag)
+      {
+        Module1.delete((void*)weakPointer, 8uL);
+      }
+    }
+    m_weakPtr = weakPtr;
+  }
+
+  /// <summary>
+  /// True while the link resolves to a live object.
+  /// </summary>
+  [return: MarshalAs(UnmanagedType.U1)]
+  internal unsafe bool isValid()
+  {
+    bool result = m_weakPtr != null && Module1.uki((ProxyLink*)m_weakPtr) != null;
+    GC.KeepAlive(this);
+    return result;
+  }
+
+  /// <summary>
   /// The field is cleared in finally, so later calls are no-ops even when freeing fails.
   /// </summary>
   private unsafe void deleteWeakPointer()

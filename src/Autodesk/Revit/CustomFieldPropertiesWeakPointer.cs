@@ -29,6 +29,50 @@ namespace Autodesk.Revit
         }
 
         /// <summary>
+        /// Replaces any current link: the old link is destroyed first, then a new 8-byte link is
+        /// pointed at pObject (a null pObject leaves the new link empty).
+        /// </summary>
+        internal unsafe void assign(ICustomFieldProperties* pObject)
+        {
+            deleteWeakPointer();
+            NativeCustomFieldPropertiesLink* weakPointer = (NativeCustomFieldPropertiesLink*)Module1.@new(8uL);
+            bool flag = false;
+            NativeCustomFieldPropertiesLink* weakPtr;
+            try
+            {
+                if (weakPointer != null)
+                {
+                    Module1.SetCustomFieldPropertiesOnLink(weakPointer, pObject);
+                    weakPtr = weakPointer;
+                }
+                else
+                {
+                    weakPtr = null;
+                }
+                flag = true;
+            }
+            finally
+            {
+                if (!flag)
+                {
+                    Module1.delete((void*)weakPointer, 8uL);
+                }
+            }
+            m_weakPtr = weakPtr;
+        }
+
+        /// <summary>
+        /// True while the link resolves to a live object.
+        /// </summary>
+        [return: MarshalAs(UnmanagedType.U1)]
+        internal unsafe bool isValid()
+        {
+            bool result = m_weakPtr != null && Module1.LinkDestroyCheck((ProxyLink*)m_weakPtr) != null;
+            GC.KeepAlive(this);
+            return result;
+        }
+
+        /// <summary>
         /// The field is always nulled, even if freeing the handle throws, so the handle is never
         /// freed twice.
         /// </summary>

@@ -88,6 +88,17 @@ namespace Autodesk.Revit
         }
 
         /// <summary>
+        /// True while the link resolves to a live object.
+        /// </summary>
+        [return: MarshalAs(UnmanagedType.U1)]
+        internal unsafe bool isValid()
+        {
+            bool result = m_weakPtr != null && Module1.getProxyLinkObject((ProxyLink*)m_weakPtr) != null;
+            GC.KeepAlive(this);
+            return result;
+        }
+
+        /// <summary>
         /// Clears the field even if destroying the link throws, so a link is never destroyed twice.
         /// </summary>
         private unsafe void deleteWeakPointer()

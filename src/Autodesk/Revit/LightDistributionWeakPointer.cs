@@ -20,6 +20,71 @@ namespace Autodesk.Revit
       }
 
       /// <summary>
+      /// Replaces any current link: the old link is destroyed first, then a new 8-byte link is
+      /// pointed at pObject (a null pObject leaves the new link empty).
+      /// </summary>
+      internal unsafe void assign(global::LightDistribution* pObject)
+      {
+         deleteWeakPointer();
+         global::NativeHandleW* weakPointer = (global::NativeHandleW*)global::Module1.@new(8uL);
+         bool flag = false;
+         global::NativeHandleW* weakPtr;
+         try
+         {
+            if (weakPointer != null)
+            {
+               global::ReferenceableClass* pRefc;
+               if (pObject != null)
+               {
+                  pRefc = global::Module1.ukj((global::ReferenceableClass*)pObject);
+               }
+               else
+               {
+                  pRefc = null;
+               }
+               global::Module1.ukk((global::ProxyLink*)weakPointer, pRefc);
+               weakPtr = weakPointer;
+            }
+            else
+            {
+               weakPtr = null;
+            }
+            flag = true;
+         }
+         finally
+         {
+            if (!flag)
+            {
+               global::Module1.delete((void*)weakPointer, 8uL);
+            }
+         }
+         m_weakPtr = weakPtr;
+      }
+
+      /// <summary>
+      /// Validates the link and then the object it resolves to before returning it.
+      /// </summary>
+      internal unsafe global::LightDistribution* getValidPtr()
+      {
+         global::Module1.validateManagedInstance(m_weakPtr);
+         global::LightDistribution* ptr = (global::LightDistribution*)global::Module1.uki((global::ProxyLink*)m_weakPtr);
+         global::Module1.validateNativeInstance(ptr);
+         System.GC.KeepAlive(this);
+         return ptr;
+      }
+
+      /// <summary>
+      /// True while the link resolves to a live object.
+      /// </summary>
+      [return: MarshalAs(UnmanagedType.U1)]
+      internal unsafe bool isValid()
+      {
+         bool result = m_weakPtr != null && global::Module1.uki((global::ProxyLink*)m_weakPtr) != null;
+         System.GC.KeepAlive(this);
+         return result;
+      }
+
+      /// <summary>
       /// Destroys the native handle at most once: the pointer is cleared in finally, so repeated
       /// dispose or finalize calls, or a throwing destroy, never free it twice.
       /// </summary>

@@ -76,6 +76,17 @@ internal class ProjectBrowserTabInfoWeakRef : IDisposable
     }
 
     /// <summary>
+    /// True while the link resolves to a live object.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal unsafe bool isValid()
+    {
+        bool result = this.m_weakPtr != null && Module1.CPPProxyLink_getBackingObject((ProxyLink*)this.m_weakPtr) != null;
+        GC.KeepAlive(this);
+        return result;
+    }
+
+    /// <summary>
     /// The field is cleared in the finally block, so it is null even if destroying the link throws.
     /// This makes repeat calls safe.
     /// </summary>

@@ -11,6 +11,50 @@ internal class ReferenceUtilsWeakRef : IDisposable
     private unsafe NativeReferenceUtilsLink* m_weakPtr;
 
     /// <summary>
+    /// Replaces any current link: the old link is destroyed first, then a new 8-byte link is
+    /// pointed at pObject (a null pObject leaves the new link empty).
+    /// </summary>
+    internal unsafe void assign(ReferenceUtils* pObject)
+    {
+        this.deleteWeakPointer();
+        NativeReferenceUtilsLink* weakPointer = (NativeReferenceUtilsLink*)Module1.@new(8uL);
+        bool flag = false;
+        NativeReferenceUtilsLink* weakPtr;
+        try
+        {
+            if (weakPointer != null)
+            {
+                Module1.SetReferenceUtilsOnLink(weakPointer, pObject);
+                weakPtr = weakPointer;
+            }
+            else
+            {
+                weakPtr = null;
+            }
+            flag = true;
+        }
+        finally
+        {
+            if (!flag)
+            {
+                Module1.delete((void*)weakPointer, 8uL);
+            }
+        }
+        this.m_weakPtr = weakPtr;
+    }
+
+    /// <summary>
+    /// True while the link resolves to a live object.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal unsafe bool isValid()
+    {
+        bool result = this.m_weakPtr != null && Module1.CPPProxyLink_getBackingObject((ProxyLink*)this.m_weakPtr) != null;
+        GC.KeepAlive(this);
+        return result;
+    }
+
+    /// <summary>
     /// The field is cleared in the finally block, so a failed destroy still leaves it null and a
     /// repeat call does nothing.
     /// </summary>

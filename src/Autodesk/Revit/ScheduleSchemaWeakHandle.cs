@@ -38,6 +38,50 @@ namespace Autodesk.Revit
         }
 
         /// <summary>
+        /// Replaces any current link: the old link is destroyed first, then a new 8-byte link is
+        /// pointed at pObject (a null pObject leaves the new link empty).
+        /// </summary>
+        internal unsafe void assign(ScheduleSchema* pObject)
+        {
+            deleteWeakPointer();
+            NativeScheduleSchemaLink* weakPointer = (NativeScheduleSchemaLink*)Module1.@new(8uL);
+            bool flag = false;
+            NativeScheduleSchemaLink* weakPtr;
+            try
+            {
+                if (weakPointer != null)
+                {
+                    Module1.SetScheduleSchemaOnLink(weakPointer, pObject);
+                    weakPtr = weakPointer;
+                }
+                else
+                {
+                    weakPtr = null;
+                }
+                flag = true;
+            }
+            finally
+            {
+                if (!flag)
+                {
+                    Module1.delete((void*)weakPointer, 8uL);
+                }
+            }
+            m_weakPtr = weakPtr;
+        }
+
+        /// <summary>
+        /// True while the link resolves to a live object.
+        /// </summary>
+        [return: MarshalAs(UnmanagedType.U1)]
+        internal unsafe bool isValid()
+        {
+            bool result = m_weakPtr != null && Module1.getProxyLinkObject((ProxyLink*)m_weakPtr) != null;
+            GC.KeepAlive(this);
+            return result;
+        }
+
+        /// <summary>
         /// The field is nulled in finally so a second call does nothing.
         /// </summary>
         private unsafe void deleteWeakPointer()

@@ -51,6 +51,71 @@ namespace Autodesk.Revit
       }
     }
     
+    /// <summary>
+    /// Replaces any current link: the old link is destroyed first, then a new 8-byte link is
+    /// pointed at pObject (a null pObject leaves the new link empty).
+    /// </summary>
+    internal unsafe void assign(PointLocationOnCurve* pObject)
+    {
+      DeleteWeakPointer();
+      NativeWeakHandle* weakPointer = (NativeWeakHandle*)Module1.@new(8uL);
+      bool flag = false;
+      NativeWeakHandle* weakPtr;
+      try
+      {
+        if (weakPointer != null)
+        {
+          ReferenceableClass* pRefc;
+          if (pObject != null)
+          {
+            pRefc = Module1.ukj((ReferenceableClass*)pObject);
+          }
+          else
+          {
+            pRefc = null;
+          }
+          Module1.ukk((ProxyLink*)weakPointer, pRefc);
+          weakPtr = weakPointer;
+        }
+        else
+        {
+          weakPtr = null;
+        }
+        flag = true;
+      }
+      finally
+      {
+        if (!flag)
+        {
+          Module1.delete((void*)weakPointer, 8uL);
+        }
+      }
+      m_weakPtr = weakPtr;
+    }
+
+    /// <summary>
+    /// Validates the link and then the object it resolves to before returning it.
+    /// </summary>
+    internal unsafe PointLocationOnCurve* getValidPtr()
+    {
+      Module1.validateManagedInstance(m_weakPtr);
+      PointLocationOnCurve* ptr = (PointLocationOnCurve*)Module1.uki((ProxyLink*)m_weakPtr);
+      Module1.validateNativeInstance(ptr);
+      GC.KeepAlive(this);
+      return ptr;
+    }
+
+    /// <summary>
+    /// True while the link resolves to a live object.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal unsafe bool isValid()
+    {
+      bool result = m_weakPtr != null && Module1.uki((ProxyLink*)m_weakPtr) != null;
+      GC.KeepAlive(this);
+      return result;
+    }
+
     #region Private Methods
 
     /// <summary>
@@ -63,7 +128,7 @@ namespace Autodesk.Revit
         if (null != m_weakPtr)
         {
           // Call our API to destroy the weak ptr
-          void* exception = Module1.ovl(m_weakPtr, 1u);
+          void* exception = Module1.DestroyWeakHandle(m_weakPtr, 1u);
         }
       }
       finally

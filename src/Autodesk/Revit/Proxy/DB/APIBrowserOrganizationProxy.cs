@@ -114,6 +114,11 @@ namespace Autodesk.Revit.Proxy.DB
   /// </summary>
   internal class BrowserOrganizationProxy : Autodesk.Revit.Proxy.DB.ElementTypeProxy
   {
+    internal unsafe BrowserOrganizationProxy( global::BrowserOrganization* pObject, [MarshalAs(UnmanagedType.U1)] bool owned )
+      : base((global::ElementType*)pObject, owned)
+    {
+    }
+
     // Releases all the resources and suppresses finalization.
     private void ReleaseAndSuppressFinalize()
     {

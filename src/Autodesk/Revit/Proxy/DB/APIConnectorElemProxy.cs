@@ -4,12 +4,49 @@ namespace Autodesk.Revit.Proxy.DB
 {
 	internal partial class ConnectorElementProxy : ElementProxy
 	{
+		internal unsafe ConnectorElementProxy(ConnectorElem* @object, bool owned) : base((Element*)@object, owned)
+		{
+		}
+
+		internal unsafe ConnectorElem* getNativeObjectAsConnectorElem()
+		{
+			return (ConnectorElem*)getNativeObjectAsElement();
+		}
+
 		/// <summary>
 		/// Empty hook that Dispose calls before the base class disposes. Overrides release their
 		/// own native state here.
 		/// </summary>
 		internal virtual void ReleaseUnmanagedResources(bool disposing)
 		{
+		}
+
+		/// <summary>
+		/// The connector's coordinate system; its origin is the connector's location.
+		/// </summary>
+		public virtual unsafe TransformProxy CoordinateSystem
+		{
+			get
+			{
+				NativeTransform* coordinateSystem = global::Module1.GetConnectorElemCoordinateSystem(getNativeObjectAsConnectorElem());
+				TransformProxy ret = null;
+				global::Module1.ReadTransformFromNative((NativeHandle098*)&coordinateSystem, ref ret);
+				GC.KeepAlive(this);
+				return ret;
+			}
+		}
+
+		/// <summary>
+		/// The connector's profile: rectangular, oval or round.
+		/// </summary>
+		public virtual unsafe ConnectorProfileTypeProxy Shape
+		{
+			get
+			{
+				ConnectorProfileTypeProxy ret = (ConnectorProfileTypeProxy)global::Module1.GetConnectorElemProfileType(getNativeObjectAsConnectorElem());
+				GC.KeepAlive(this);
+				return ret;
+			}
 		}
 
 		public virtual XYZProxy Origin

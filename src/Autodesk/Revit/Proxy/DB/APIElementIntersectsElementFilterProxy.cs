@@ -9,8 +9,16 @@ namespace Autodesk.Revit.Proxy.DB
 // ---------------------------------------------------------------------------
 // Wrapper for native class ElementIntersectsFilter
 // ---------------------------------------------------------------------------
-internal class ElementIntersectsFilterProxy : ElementSlowFilterProxy
+internal partial class ElementIntersectsFilterProxy : ElementSlowFilterProxy
 {
+
+    unsafe internal ElementIntersectsFilterProxy(ElementIntersectsFilter* @object, [MarshalAs(UnmanagedType.U1)]bool owned) : base((ElementSlowFilter*)(@object), owned)
+    {
+    }
+
+    unsafe internal ElementIntersectsFilterProxy(ElementIntersectsFilter* @object) : base((ElementSlowFilter*)(@object), false)
+    {
+    }
 
     /// <summary>
     /// Releases this level's resources and stops finalization.
@@ -74,7 +82,7 @@ internal class ElementIntersectsFilterProxy : ElementSlowFilterProxy
 // ---------------------------------------------------------------------------
 // Wrapper for native class ElementIntersectsElementFilter
 // ---------------------------------------------------------------------------
-internal class ElementIntersectsElementFilterProxy : ElementIntersectsFilterProxy
+internal partial class ElementIntersectsElementFilterProxy : ElementIntersectsFilterProxy
 {
 
     /// <summary>
@@ -165,7 +173,7 @@ internal class ElementIntersectsElementFilterProxy : ElementIntersectsFilterProx
 // ---------------------------------------------------------------------------
 // Wrapper for native class ElementIntersectsSolidFilter
 // ---------------------------------------------------------------------------
-internal class ElementIntersectsSolidFilterProxy : ElementIntersectsFilterProxy
+internal partial class ElementIntersectsSolidFilterProxy : ElementIntersectsFilterProxy
 {
 
     /// <summary>

@@ -9,7 +9,7 @@ namespace Autodesk.Revit.Proxy.DB
 // ---------------------------------------------------------------------------
 // Wrapper for native class FilledRegionAttributes
 // ---------------------------------------------------------------------------
-internal class FilledRegionTypeProxy : LineAndTextAttrSymbolProxy
+internal partial class FilledRegionTypeProxy : LineAndTextAttrSymbolProxy
 {
 
     /// <summary>
@@ -85,8 +85,12 @@ internal class FilledRegionTypeProxy : LineAndTextAttrSymbolProxy
 // ---------------------------------------------------------------------------
 // Wrapper for native class FilledRegion
 // ---------------------------------------------------------------------------
-internal class FilledRegionProxy : ElementProxy
+internal partial class FilledRegionProxy : ElementProxy
 {
+
+    unsafe internal FilledRegionProxy(FilledRegion* @object, [MarshalAs(UnmanagedType.U1)]bool owned) : base((Element*)(@object), owned)
+    {
+    }
 
     /// <summary>
     /// Releases this level's resources and stops finalization.

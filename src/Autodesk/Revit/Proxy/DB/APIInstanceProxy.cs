@@ -12,6 +12,14 @@ namespace Autodesk.Revit.Proxy.DB
 internal class InstanceProxy : ElementProxy
 {
 
+    unsafe internal InstanceProxy(Instance* @object, [MarshalAs(UnmanagedType.U1)]bool owned) : base((Element*)(@object), owned)
+    {
+    }
+
+    unsafe internal InstanceProxy(Instance* @object) : base((Element*)(@object))
+    {
+    }
+
     /// <summary>
     /// Releases this level's resources and stops finalization.
     /// </summary>
@@ -74,7 +82,7 @@ internal class InstanceProxy : ElementProxy
 // ---------------------------------------------------------------------------
 // Wrapper for native class GeoLocation
 // ---------------------------------------------------------------------------
-internal class ProjectLocationProxy : InstanceProxy
+internal partial class ProjectLocationProxy : InstanceProxy
 {
 
     /// <summary>

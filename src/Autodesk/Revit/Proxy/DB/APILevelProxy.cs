@@ -106,6 +106,27 @@ namespace Autodesk.Revit
             return valPtr;
         }
         /// <summary>
+        /// Replaces the current link by a new 8-byte link to p; a null p gives an empty link.
+        /// </summary>
+        internal unsafe void assign(LightFamily *p)
+        {
+            deleteWeakPointer();
+            NativeLightFamilyLink *tmpPtr = (NativeLightFamilyLink *)Module1.@new(8);
+            Module1.SetLightFamilyOnLink(tmpPtr, p);
+            m_weakPtr = tmpPtr;
+        }
+        [return: MarshalAs(UnmanagedType.U1)]
+        internal unsafe bool isValid()
+        {
+            bool retVal = m_weakPtr != null && Module1.uki((ProxyLink *)m_weakPtr) != null;
+            GC.KeepAlive(this);
+            return retVal;
+        }
+        ~LightFamilyHandle()
+        {
+            _deleteWeakPointer2();
+        }
+        /// <summary>
         /// The field is cleared in finally so a second call, or one after a failed destroy, does
         /// not destroy the link again.
         /// </summary>
@@ -161,6 +182,22 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
     {
         protected readonly Autodesk.Revit.LightFamilyHandle m_wpRefObject;
         protected unsafe LightFamily *m_pOwnedObject;
+        internal unsafe LightFamilyProxy(LightFamily *@object, [MarshalAs(UnmanagedType.U1)] bool owned)
+        {
+            m_wpRefObject = new Autodesk.Revit.LightFamilyHandle();
+            if (owned)
+            {
+                m_pOwnedObject = @object;
+            }
+            else
+            {
+                m_wpRefObject.assign(@object);
+            }
+        }
+        ~LightFamilyProxy()
+        {
+            _ReleaseUnmanagedResources2();
+        }
         private void _ReleaseUnmanagedResources()
         {
             ReleaseUnmanagedResources(true);
@@ -328,6 +365,27 @@ namespace Autodesk.Revit
             return valPtr;
         }
         /// <summary>
+        /// Replaces the current link by a new 8-byte link to p; a null p gives an empty link.
+        /// </summary>
+        internal unsafe void assign(LightType *p)
+        {
+            deleteWeakPointer();
+            NativeLightTypeLink *tmpPtr = (NativeLightTypeLink *)Module1.@new(8);
+            Module1.SetLightTypeOnLink(tmpPtr, p);
+            m_weakPtr = tmpPtr;
+        }
+        [return: MarshalAs(UnmanagedType.U1)]
+        internal unsafe bool isValid()
+        {
+            bool retVal = m_weakPtr != null && Module1.uki((ProxyLink *)m_weakPtr) != null;
+            GC.KeepAlive(this);
+            return retVal;
+        }
+        ~LightTypeHandle()
+        {
+            _deleteWeakPointer2();
+        }
+        /// <summary>
         /// The field is reset in finally so a repeated call finds null and does nothing.
         /// </summary>
         private unsafe void deleteWeakPointer()
@@ -377,6 +435,22 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
     {
         protected readonly Autodesk.Revit.LightTypeHandle m_wpRefObject;
         protected unsafe LightType *m_pOwnedObject;
+        internal unsafe LightTypeProxy(LightType *@object, [MarshalAs(UnmanagedType.U1)] bool owned)
+        {
+            m_wpRefObject = new Autodesk.Revit.LightTypeHandle();
+            if (owned)
+            {
+                m_pOwnedObject = @object;
+            }
+            else
+            {
+                m_wpRefObject.assign(@object);
+            }
+        }
+        ~LightTypeProxy()
+        {
+            _ReleaseUnmanagedResources2();
+        }
         private void _ReleaseUnmanagedResources()
         {
             ReleaseUnmanagedResources(true);
@@ -530,6 +604,27 @@ namespace Autodesk.Revit
             return valPtr;
         }
         /// <summary>
+        /// Replaces the current link by a new 8-byte link to p; a null p gives an empty link.
+        /// </summary>
+        internal unsafe void assign(LightGroupManager *p)
+        {
+            deleteWeakPointer();
+            NativeLightGroupManagerLink *tmpPtr = (NativeLightGroupManagerLink *)Module1.@new(8);
+            Module1.SetLightGroupManagerOnLink(tmpPtr, p);
+            m_weakPtr = tmpPtr;
+        }
+        [return: MarshalAs(UnmanagedType.U1)]
+        internal unsafe bool isValid()
+        {
+            bool retVal = m_weakPtr != null && Module1.uki((ProxyLink *)m_weakPtr) != null;
+            GC.KeepAlive(this);
+            return retVal;
+        }
+        ~LightGroupManagerHandle()
+        {
+            _deleteWeakPointer2();
+        }
+        /// <summary>
         /// Clearing in finally makes repeated calls harmless.
         /// </summary>
         private unsafe void deleteWeakPointer()
@@ -579,6 +674,22 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
     {
         protected readonly Autodesk.Revit.LightGroupManagerHandle m_wpRefObject;
         protected unsafe LightGroupManager *m_pOwnedObject;
+        internal unsafe LightGroupManagerProxy(LightGroupManager *@object, [MarshalAs(UnmanagedType.U1)] bool owned)
+        {
+            m_wpRefObject = new Autodesk.Revit.LightGroupManagerHandle();
+            if (owned)
+            {
+                m_pOwnedObject = @object;
+            }
+            else
+            {
+                m_wpRefObject.assign(@object);
+            }
+        }
+        ~LightGroupManagerProxy()
+        {
+            _ReleaseUnmanagedResources2();
+        }
         private void _ReleaseUnmanagedResources()
         {
             ReleaseUnmanagedResources(true);
@@ -732,6 +843,27 @@ namespace Autodesk.Revit
             return valPtr;
         }
         /// <summary>
+        /// Replaces the current link by a new 8-byte link to p; a null p gives an empty link.
+        /// </summary>
+        internal unsafe void assign(global::LightGroupProxy *p)
+        {
+            deleteWeakPointer();
+            NativeLightGroupLink *tmpPtr = (NativeLightGroupLink *)Module1.@new(8);
+            Module1.SetLightGroupOnLink(tmpPtr, p);
+            m_weakPtr = tmpPtr;
+        }
+        [return: MarshalAs(UnmanagedType.U1)]
+        internal unsafe bool isValid()
+        {
+            bool retVal = m_weakPtr != null && Module1.uki((ProxyLink *)m_weakPtr) != null;
+            GC.KeepAlive(this);
+            return retVal;
+        }
+        ~LightGroupHandle()
+        {
+            _deleteWeakPointer2();
+        }
+        /// <summary>
         /// Clearing in finally makes repeated calls harmless.
         /// </summary>
         private unsafe void deleteWeakPointer()
@@ -781,6 +913,22 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
     {
         protected readonly Autodesk.Revit.LightGroupHandle m_wpRefObject;
         protected unsafe global::LightGroupProxy *m_pOwnedObject;
+        internal unsafe LightGroupProxy(global::LightGroupProxy *@object, [MarshalAs(UnmanagedType.U1)] bool owned)
+        {
+            m_wpRefObject = new Autodesk.Revit.LightGroupHandle();
+            if (owned)
+            {
+                m_pOwnedObject = @object;
+            }
+            else
+            {
+                m_wpRefObject.assign(@object);
+            }
+        }
+        ~LightGroupProxy()
+        {
+            _ReleaseUnmanagedResources2();
+        }
         private void _ReleaseUnmanagedResources()
         {
             ReleaseUnmanagedResources(true);

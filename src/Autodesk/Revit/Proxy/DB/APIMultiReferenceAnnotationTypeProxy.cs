@@ -17,6 +17,14 @@ namespace Autodesk.Revit.Proxy.DB
     /// </summary>
     class MultiReferenceAnnotationTypeProxy : ElementTypeProxy
     {
+        internal unsafe MultiReferenceAnnotationTypeProxy(MultiReferenceAnnotationType * @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+            : base((ElementType * )@object, owned)
+        {
+        }
+        internal unsafe MultiReferenceAnnotationType * getNativeObjectAsMultiReferenceAnnotationType()
+        {
+            return (MultiReferenceAnnotationType * )getNativeObjectAsElement();
+        }
 		
         private void _ReleaseUnmanagedResources()
         {
@@ -65,6 +73,10 @@ namespace Autodesk.Revit.Proxy.DB
     /// </summary>
     class MultiReferenceAnnotationProxy : ElementProxy
     {
+        internal unsafe MultiReferenceAnnotationProxy(MultiReferenceAnnotation * @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+            : base((Element * )@object, owned)
+        {
+        }
 		
         private void _ReleaseUnmanagedResources()
         {

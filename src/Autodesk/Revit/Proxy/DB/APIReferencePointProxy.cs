@@ -12,11 +12,20 @@ namespace Autodesk.Revit.Proxy.DB
   /// </summary>
   internal partial class ReferencePointProxy : Autodesk.Revit.Proxy.DB.ElementProxy
   {
+    internal unsafe ReferencePointProxy(ReferencePoint* @object, [MarshalAs(UnmanagedType.U1)] bool owned) : base((Element*)@object, owned)
+    {
+    }
+
     #region Internal Methods
     internal unsafe ReferencePoint* getNativeObjectAsReferencePoint()
     {
      // Returns the native point element this proxy wraps.
      return this.getPointElem();
+    }
+
+    internal unsafe ReferencePoint* getPointElem()
+    {
+      return (ReferencePoint*)getNativeObjectAsElement();
     }
 
     #endregion
@@ -128,6 +137,21 @@ namespace Autodesk.Revit.Proxy.DB
   
     #endregion
     #endregion
+
+    /// <summary>
+    /// Places the point on the plane reference at the position, with the x direction and offset.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal override unsafe bool apply(ADocument* document, ReferencePoint* point)
+    {
+      Pick* planeRef = null;
+      global::Module1.ToNativeConstPick(m_planeRef, &planeRef, null);
+      UVUtils.UV position = default(UVUtils.UV);
+      global::Module1.ConvertUV(ref m_position, &position, null);
+      UVUtils.UV xvec = default(UVUtils.UV);
+      global::Module1.ConvertUV(ref m_xvec, &xvec, null);
+      return global::Module1.applyPointOnPlane(document, point, planeRef, &position, &xvec, m_offset);
+    }
   }
 
   #endregion
@@ -191,6 +215,19 @@ namespace Autodesk.Revit.Proxy.DB
     }
     #endregion
     #endregion
+
+    /// <summary>
+    /// Places the point on the edge reference at the location on the curve.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal override unsafe bool apply(ADocument* document, ReferencePoint* point)
+    {
+      Pick* edgeRef = null;
+      global::Module1.ToNativeConstPick(m_reference, &edgeRef, null);
+      PointLocationOnCurve* locationOnCurve = null;
+      global::Module1.ConvertPointLocationOnCurve(m_locationOnCurve, &locationOnCurve, null);
+      return global::Module1.applyPointOnEdge(document, point, edgeRef, locationOnCurve);
+    }
   }
 
   #endregion
@@ -257,6 +294,19 @@ namespace Autodesk.Revit.Proxy.DB
 
     #endregion
     #endregion
+
+    /// <summary>
+    /// Places the point on the face reference at the UV value.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal override unsafe bool apply(ADocument* document, ReferencePoint* point)
+    {
+      Pick* faceRef = null;
+      global::Module1.ToNativeConstPick(m_reference, &faceRef, null);
+      UVUtils.UV uv = default(UVUtils.UV);
+      global::Module1.ConvertUV(ref m_uv, &uv, null);
+      return global::Module1.applyPointOnFace(document, point, faceRef, &uv);
+    }
   }
 
   #endregion
@@ -359,6 +409,18 @@ namespace Autodesk.Revit.Proxy.DB
     #endregion
     #endregion
 
+    /// <summary>
+    /// Places the point on the intersection of the edge and face references.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal override unsafe bool apply(ADocument* document, ReferencePoint* point)
+    {
+      Pick* edgeRef = null;
+      global::Module1.ToNativeConstPick(m_edge, &edgeRef, null);
+      Pick* faceRef = null;
+      global::Module1.ToNativeConstPick(m_face, &faceRef, null);
+      return global::Module1.applyPointOnEdgeFaceIntersection(document, point, edgeRef, faceRef, m_orientWithEdge);
+    }
   }
 
   /// <summary>
@@ -414,6 +476,19 @@ namespace Autodesk.Revit.Proxy.DB
     }
 
     #endregion
+
+    /// <summary>
+    /// Places the point on the intersection of the two edge references.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal override unsafe bool apply(ADocument* document, ReferencePoint* point)
+    {
+      Pick* edgeRef1 = null;
+      global::Module1.ToNativeConstPick(m_edge1, &edgeRef1, null);
+      Pick* edgeRef2 = null;
+      global::Module1.ToNativeConstPick(m_edge2, &edgeRef2, null);
+      return global::Module1.applyPointOnEdgeEdgeIntersection(document, point, edgeRef1, edgeRef2);
+    }
   }
 
   #endregion
@@ -449,6 +524,17 @@ namespace Autodesk.Revit.Proxy.DB
     }
 
     #endregion
+
+    /// <summary>
+    /// Places the point relative to the host reference point.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal override unsafe bool apply(ADocument* document, ReferencePoint* point)
+    {
+      Pick* hostPointRef = null;
+      global::Module1.ToNativeConstPick(m_hostPointReference, &hostPointRef, null);
+      return global::Module1.applyPointRelativeToPoint(document, point, hostPointRef);
+    }
   }
 
   #endregion

@@ -37,6 +37,37 @@ namespace Autodesk.Revit.Proxy.DB
             this.ReleaseUnmanagedResources(false);
         }
         /// <summary>
+        /// Every branch clears the owned pointer, so a repeated call is a no-op.
+        /// </summary>
+        internal virtual unsafe void ReleaseUnmanagedResources([MarshalAsAttribute(UnmanagedType.U1)] bool disposing)
+        {
+            if (this.m_pOwnedObject != null)
+            {
+                if (disposing)
+                {
+                    AnnotationMultipleAlignmentHelper* pObject = this.m_pOwnedObject;
+                    Module1.destroy(pObject);
+                    Module1.delete((void*)pObject);
+                }
+                else if (Module1.theDiscardedObjectsHospice() != null)
+                {
+                    DiscardedObjectsHospice* pDiscard = Module1.getRawPointer(Module1.theDiscardedObjectsHospice());
+                    AnnotationMultipleAlignmentHelper* pObject = this.m_pOwnedObject;
+                    Module1.discardUnmanagedObjectPointer(pDiscard, pObject);
+                }
+                else if (Module1.isAppDomainClearing())
+                {
+                    AnnotationMultipleAlignmentHelper* pObject = this.m_pOwnedObject;
+                    if (pObject != null)
+                    {
+                        Module1.destroy(pObject);
+                        Module1.delete((void*)pObject);
+                    }
+                }
+                this.m_pOwnedObject = null;
+            }
+        }
+        /// <summary>
         /// Throws once the owned pointer has been cleared instead of returning null.
         /// </summary>
         protected unsafe AnnotationMultipleAlignmentHelper* getValidObject()

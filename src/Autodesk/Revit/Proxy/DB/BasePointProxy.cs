@@ -14,6 +14,10 @@ namespace Autodesk.Revit.Proxy.DB
     /// </summary>
     internal class BasePointProxy : ElementProxy
     {
+        internal unsafe BasePointProxy(BasePoint* @object, [MarshalAsAttribute(UnmanagedType.U1)] bool owned) : base((Element*)@object, owned)
+        {
+        }
+
         #region Fail-safe dispose patterns
         ~BasePointProxy()
         {

@@ -17,5 +17,10 @@ namespace Autodesk.Revit.Proxy.DB
         {
             return getBlendElem();
         }
+
+        internal unsafe BlendElem* getBlendElem()
+        {
+            return (BlendElem*)getNativeObjectAsElement();
+        }
     }
 }

@@ -12,6 +12,10 @@ namespace Autodesk.Revit.Proxy.DB
   /// </summary>
   internal class ColorFillLegendProxy : ElementProxy
   {
+    internal unsafe ColorFillLegendProxy( global::ColorFillLegend* @object, [MarshalAs(UnmanagedType.U1)] bool owned ) : base( (global::Element*)@object, owned )
+    {
+    }
+
     // Releases all the resources and suppresses finalization.
     private void ReleaseAndSuppressFinalize()
     {

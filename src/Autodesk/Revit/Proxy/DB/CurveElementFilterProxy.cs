@@ -12,6 +12,10 @@ namespace Autodesk.Revit.Proxy.DB
   /// </summary>
   internal class CurveElementFilterProxy : ElementSlowFilterProxy
   {
+    internal unsafe CurveElementFilterProxy(global::CurveElementFilter* @object, [MarshalAs(UnmanagedType.U1)] bool owned) : base((global::ElementSlowFilter*)@object, owned)
+    {
+    }
+
     // Releases all the resources and suppresses finalization.
     private void ReleaseAndSuppressFinalize()
     {

@@ -3,6 +3,19 @@ namespace Autodesk.Revit.Proxy.DB
 {
     internal partial class CurveElementProxy : ElementProxy
     {
+        internal unsafe CurveElementProxy(CurveElem* @object, bool owned) : base((Element*)@object, owned)
+        {
+        }
+
+        internal unsafe CurveElementProxy(CurveElem* @object) : base((Element*)@object)
+        {
+        }
+
+        internal unsafe CurveElem* getNativeObjectAsCurveElem()
+        {
+            return (CurveElem*)getNativeObjectAsElement();
+        }
+
         internal virtual void ReleaseUnmanagedResources(bool disposing)
         {
         }

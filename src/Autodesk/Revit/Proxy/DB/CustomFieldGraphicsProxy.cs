@@ -19,6 +19,12 @@ namespace Autodesk.Revit.Proxy.DB
             GC.KeepAlive(this);
         }
 
+        internal unsafe CustomFieldGraphicsProxy(CustomFieldGraphics* @object)
+        {
+            m_pOwnedObject = @object;
+            GC.KeepAlive(this);
+        }
+
         ~CustomFieldGraphicsProxy()
         {
             ReleaseUnmanagedResources(false);
@@ -35,7 +41,7 @@ namespace Autodesk.Revit.Proxy.DB
                 if (disposing)
                 {
                     CustomFieldGraphics* @object = m_pOwnedObject;
-                    Module1.DestroyCustomFieldGraphics(@object);
+                    Module1.DestructCustomFieldGraphics(@object);
                     Module1.delete(@object, 16UL);
                 }
                 else
@@ -51,7 +57,7 @@ namespace Autodesk.Revit.Proxy.DB
                         CustomFieldGraphics* __tmp2 = m_pOwnedObject;
                         if (__tmp2 != null)
                         {
-                            Module1.DestroyCustomFieldGraphics(__tmp2);
+                            Module1.DestructCustomFieldGraphics(__tmp2);
                             Module1.delete(__tmp2, 16UL);
                         }
                     }

@@ -14,6 +14,19 @@ namespace Autodesk.Revit.Proxy.DB
         protected readonly CustomFieldOneRowDataWeakPointer m_wpRefObject;
         protected unsafe CustomFieldOneRowData* m_pOwnedObject;
 
+        internal unsafe CustomFieldOneRowDataProxy(CustomFieldOneRowData* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+        {
+            m_wpRefObject = new CustomFieldOneRowDataWeakPointer();
+            if (owned)
+            {
+                m_pOwnedObject = @object;
+            }
+            else
+            {
+                m_wpRefObject.assign(@object);
+            }
+        }
+
         ~CustomFieldOneRowDataProxy()
         {
             ReleaseUnmanagedResources(false);

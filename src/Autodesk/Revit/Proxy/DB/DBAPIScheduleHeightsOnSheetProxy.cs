@@ -19,6 +19,19 @@ namespace Autodesk.Revit.Proxy.DB
         protected readonly ScheduleHeightsWeakHandle m_wpRefObject;
         protected unsafe ScheduleHeightsOnSheet* m_pOwnedObject;
 
+        internal unsafe ScheduleHeightsOnSheetProxy(ScheduleHeightsOnSheet* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+        {
+            m_wpRefObject = new ScheduleHeightsWeakHandle();
+            if (owned)
+            {
+                m_pOwnedObject = @object;
+            }
+            else
+            {
+                m_wpRefObject.assign(@object);
+            }
+        }
+
         private void ScheduleHeightsOnSheetProxy_Dispose()
         {
             ReleaseUnmanagedResources(disposing: true);
@@ -126,8 +139,12 @@ namespace Autodesk.Revit.Proxy.DB
     /// <summary>
     /// Adds no native state; cleanup is chained to TableViewProxy in both disposal paths.
     /// </summary>
-    internal class ViewScheduleProxy : TableViewProxy
+    internal partial class ViewScheduleProxy : TableViewProxy
     {
+        internal unsafe ViewScheduleProxy(DBViewSchedule* @object, [MarshalAs(UnmanagedType.U1)] bool owned) : base((DBView*)@object, owned)
+        {
+        }
+
         private void ViewScheduleProxy_Dispose()
         {
             ReleaseUnmanagedResources(disposing: true);

@@ -18,6 +18,11 @@ namespace Autodesk.Revit.Proxy.DB
     {
         protected unsafe ViewOrientation3D* m_pOwnedObject;
 
+        internal unsafe ViewOrientation3DProxy(ViewOrientation3D* @object)
+        {
+            m_pOwnedObject = @object;
+        }
+
         internal unsafe ViewOrientation3DProxy(XYZProxy eyePosition, XYZProxy upDirection, XYZProxy forwardDirection)
         {
             m_pOwnedObject
@@ -121,6 +126,11 @@ namespace Autodesk.Revit.Proxy.DB
     /// </summary>
     internal class View3DProxy : ViewProxy
     {
+        internal unsafe View3DProxy(DBView3d* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+            : base((DBView*)@object, owned)
+        {
+        }
+
         private void View3DProxy_Dispose()
         {
             ReleaseUnmanagedResources(disposing: true);
@@ -171,6 +181,16 @@ namespace Autodesk.Revit.Proxy.DB
     /// </summary>
     internal class ViewDraftingProxy : ViewProxy
     {
+        internal unsafe ViewDraftingProxy(DBViewAnonDrafting* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+            : base((DBView*)@object, owned)
+        {
+        }
+
+        internal unsafe ViewDraftingProxy(DBViewAnonDrafting* @object)
+            : base((DBView*)@object, false)
+        {
+        }
+
         private void ViewDraftingProxy_Dispose()
         {
             ReleaseUnmanagedResources(disposing: true);
@@ -215,6 +235,11 @@ namespace Autodesk.Revit.Proxy.DB
     /// </summary>
     internal class ViewSheetProxy : ViewProxy
     {
+        internal unsafe ViewSheetProxy(DBViewDrafting* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+            : base((DBView*)@object, owned)
+        {
+        }
+
         private void ViewSheetProxy_Dispose()
         {
             ReleaseUnmanagedResources(disposing: true);
@@ -259,6 +284,11 @@ namespace Autodesk.Revit.Proxy.DB
     /// </summary>
     internal class ViewPlanProxy : ViewProxy
     {
+        internal unsafe ViewPlanProxy(DBViewPlan* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+            : base((DBView*)@object, owned)
+        {
+        }
+
         private void ViewPlanProxy_Dispose()
         {
             ReleaseUnmanagedResources(disposing: true);
@@ -304,6 +334,11 @@ namespace Autodesk.Revit.Proxy.DB
     internal class PlanViewRangeProxy : IDisposable
     {
         protected unsafe PlanViewRange* m_pOwnedObject;
+
+        internal unsafe PlanViewRangeProxy(PlanViewRange* @object)
+        {
+            m_pOwnedObject = @object;
+        }
 
         private void PlanViewRangeProxy_Dispose()
         {
@@ -437,6 +472,11 @@ namespace Autodesk.Revit.Proxy.DB
     /// </summary>
     internal class ImageTypeProxy : ElementTypeProxy
     {
+        internal unsafe ImageTypeProxy(ImageSymbol* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+            : base((ElementType*)@object, owned)
+        {
+        }
+
         private void ImageTypeProxy_Dispose()
         {
             ReleaseUnmanagedResources(disposing: true);

@@ -13,7 +13,7 @@ namespace Autodesk.Revit.Proxy.DB
     /// <summary>
     /// Always owns its native export options, created by the constructors; there is no weak handle.
     /// </summary>
-    internal class ViewScheduleExportOptionsProxy : IDisposable
+    internal partial class ViewScheduleExportOptionsProxy : IDisposable
     {
         protected unsafe ViewScheduleExportOptions* m_pOwnedObject;
 
@@ -122,8 +122,12 @@ namespace Autodesk.Revit.Proxy.DB
     /// <summary>
     /// Adds no native state; cleanup is chained to ViewProxy.
     /// </summary>
-    internal class ViewSectionProxy : ViewProxy
+    internal partial class ViewSectionProxy : ViewProxy
     {
+        internal unsafe ViewSectionProxy(DBViewSection* @object, [MarshalAs(UnmanagedType.U1)] bool owned) : base((DBView*)@object, owned)
+        {
+        }
+
         private void ViewSectionProxy_Dispose()
         {
             ReleaseUnmanagedResources(disposing: true);

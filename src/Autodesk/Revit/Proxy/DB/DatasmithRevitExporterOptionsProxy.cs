@@ -9,7 +9,7 @@ namespace Autodesk.Revit.Proxy.DB
 // ---------------------------------------------------------------------------
 // Wrapper for native class DatasmithRevitExporterOptions
 // ---------------------------------------------------------------------------
-internal class DatasmithRevitExporterOptionsProxy : IDisposable
+internal partial class DatasmithRevitExporterOptionsProxy : IDisposable
 {
 
     /// <summary>
@@ -22,6 +22,19 @@ internal class DatasmithRevitExporterOptionsProxy : IDisposable
     /// m_wpRefObject.
     /// </summary>
     protected unsafe DatasmithRevitExporterOptions* m_pOwnedObject;
+
+    unsafe internal DatasmithRevitExporterOptionsProxy(DatasmithRevitExporterOptions* @object, [MarshalAs(UnmanagedType.U1)]bool owned)
+    {
+        m_wpRefObject = new Autodesk.Revit.NativeWeakPointerHandle();
+        if (owned)
+        {
+            m_pOwnedObject = @object;
+        }
+        else
+        {
+            m_wpRefObject.assign(@object);
+        }
+    }
 
     /// <summary>
     /// Orderly release path; suppressing finalization afterwards keeps the finalizer from touching

@@ -9,8 +9,16 @@ namespace Autodesk.Revit.Proxy.DB
 // ---------------------------------------------------------------------------
 // Wrapper for native class DatumPlane
 // ---------------------------------------------------------------------------
-internal class DatumPlaneProxy : ElementProxy
+internal partial class DatumPlaneProxy : ElementProxy
 {
+
+    unsafe internal DatumPlaneProxy(DatumPlane* @object, [MarshalAs(UnmanagedType.U1)]bool owned) : base((Element*)(@object), owned)
+    {
+    }
+
+    unsafe internal DatumPlaneProxy(DatumPlane* @object) : base((Element*)(@object))
+    {
+    }
 
     /// <summary>
     /// Releases this level's resources before the base class releases its own.

@@ -7,8 +7,13 @@ namespace Autodesk.Revit.Proxy.DB;
 /// <summary>
 /// Defines no constructors or state; cleanup passes through the radial proxy.
 /// </summary>
-internal class DiameterDimensionGeometryOptionsProxy : RadialDimensionGeometryOptionsProxy
+internal partial class DiameterDimensionGeometryOptionsProxy : RadialDimensionGeometryOptionsProxy
 {
+  internal unsafe DiameterDimensionGeometryOptionsProxy(global::DiameterDimensionGeometryOptions* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+    : base((global::RadialDimensionGeometryOptions*)@object, owned)
+  {
+  }
+
   private void OnDispose()
   {
     ReleaseUnmanagedResources(true);

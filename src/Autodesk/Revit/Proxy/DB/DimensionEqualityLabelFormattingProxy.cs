@@ -9,7 +9,7 @@ namespace Autodesk.Revit.Proxy.DB
 // ---------------------------------------------------------------------------
 // Wrapper for native class DimensionEqualityLabelFormatting
 // ---------------------------------------------------------------------------
-internal class DimensionEqualityLabelFormattingProxy : IDisposable
+internal partial class DimensionEqualityLabelFormattingProxy : IDisposable
 {
 
     protected unsafe DimensionEqualityLabelFormatting* m_pOwnedObject;

@@ -15,6 +15,23 @@ internal partial class DimensionGeometryOptionsProxy : IDisposable
 
   protected unsafe global::DimensionGeometryOptions* m_pOwnedObject;
 
+  internal unsafe DimensionGeometryOptionsProxy(global::DimensionGeometryOptions* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+  {
+    m_wpRefObject = new GeometryOptionsWeakRef();
+    if (owned)
+    {
+      m_pOwnedObject = @object;
+    }
+    else
+    {
+      m_wpRefObject.assign(@object);
+    }
+  }
+
+  internal unsafe DimensionGeometryOptionsProxy(global::DimensionGeometryOptions* @object) : this(@object, false)
+  {
+  }
+
   /// <summary>
   /// Owned options count as valid without consulting the weak reference.
   /// </summary>
@@ -46,6 +63,38 @@ internal partial class DimensionGeometryOptionsProxy : IDisposable
   private void OnFinalize()
   {
     ReleaseUnmanagedResources(false);
+  }
+
+  /// <summary>
+  /// Every branch clears m_pOwnedObject, so a repeated call is a no-op.
+  /// </summary>
+  internal virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
+  {
+    if (m_pOwnedObject != null)
+    {
+      if (disposing)
+      {
+        global::DimensionGeometryOptions* pObj = m_pOwnedObject;
+        Module1.destroy(pObj);
+        Module1.delete((void*)pObj);
+      }
+      else if (Module1.theDiscardedObjectsHospice() != null)
+      {
+        global::DiscardedObjectsHospice* pDiscard = Module1.getRawPointer(Module1.theDiscardedObjectsHospice());
+        global::DimensionGeometryOptions* pObj = m_pOwnedObject;
+        Module1.discardUnmanagedObjectPointer(pDiscard, pObj);
+      }
+      else if (Module1.isAppDomainClearing())
+      {
+        global::DimensionGeometryOptions* pObj = m_pOwnedObject;
+        if (pObj != null)
+        {
+          Module1.destroy(pObj);
+          Module1.delete((void*)pObj);
+        }
+      }
+      m_pOwnedObject = null;
+    }
   }
 
   /// <summary>

@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.InteropServices;
 using Autodesk.Revit.Proxy.Exceptions;
 namespace Autodesk.Revit.Proxy.DB
 {
@@ -6,8 +7,16 @@ namespace Autodesk.Revit.Proxy.DB
     /// Same dispose order as the other element proxies: own release first, base always disposed,
     /// finalization suppressed only when disposing.
     /// </summary>
-    internal class DimensionProxy : ElementProxy
+    internal partial class DimensionProxy : ElementProxy
     {
+        internal unsafe DimensionProxy(Dimension* @object, [MarshalAs(UnmanagedType.U1)] bool owned) : base((Element*)@object, owned)
+        {
+        }
+
+        internal unsafe DimensionProxy(Dimension* @object) : base((Element*)@object)
+        {
+        }
+
         internal virtual void ReleaseUnmanagedResources(bool disposing)
         {
         }

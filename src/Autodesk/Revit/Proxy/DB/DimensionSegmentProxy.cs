@@ -5,6 +5,18 @@ namespace Autodesk.Revit.Proxy.DB
     internal partial class DimensionSegmentProxy : APIObjectProxy
     {
 		/// <summary>
+		/// A segment of the dimension with that id in the document. The proxy keeps its own copy of
+		/// the id and finds the dimension again on every use.
+		/// </summary>
+		internal unsafe DimensionSegmentProxy(ADocument* pADocument, ElementId dimensionId, int segmentIndex)
+		{
+			m_pADocument = pADocument;
+			m_pDimensionId = (ElementId*)Module1.@new(8uL);
+			*m_pDimensionId = dimensionId;
+			m_SegmentIndex = segmentIndex;
+		}
+		
+		/// <summary>
 		/// Deletes the native element id and clears the field before the base class releases its
 		/// own resources.
 		/// </summary>
@@ -167,6 +179,16 @@ namespace Autodesk.Revit.Proxy.DB
 		}
 		
 		/// <summary>
+		/// The text fields of this segment of the dimension, or null when the segment has none.
+		/// </summary>
+		internal unsafe DimSegValueTextFields*	getTextFieldsForSegIndex()
+		{
+			DimSegValueTextFields* pFields = Module1.getTextFieldsForSegIndex(getDimension(), m_SegmentIndex);
+			GC.KeepAlive(this);
+			return pFields;
+		}
+		
+		/// <summary>
 		/// Takes the document and segment index from this proxy and forwards them to the overload
 		/// that writes the text.
 		/// </summary>
@@ -176,6 +198,15 @@ namespace Autodesk.Revit.Proxy.DB
 			int segmentIndex = m_SegmentIndex;
 			setTextOverrideField( getADocument(), pDimension, segmentIndex, field, text);
 			GC.KeepAlive(this);
+		}
+		
+		/// <summary>
+		/// Writes the text into one text field of the segment with that index of the dimension in the
+		/// document.
+		/// </summary>
+		internal static unsafe void	setTextOverrideField( ADocument* pADocument, Dimension* pDimension, int segmentIndex, DimensionSegmentTextFieldProxy field, string text)
+		{
+			Module1.SetDimSegTextField(pADocument, pDimension, segmentIndex, (int)field, text);
 		}
 		
 		

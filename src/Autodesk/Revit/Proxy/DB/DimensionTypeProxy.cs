@@ -8,8 +8,23 @@ namespace Autodesk.Revit.Proxy.DB;
 /// <summary>
 /// Holds no native state itself; ElementTypeProxy does the releasing.
 /// </summary>
-internal class DimensionTypeProxy : ElementTypeProxy
+internal partial class DimensionTypeProxy : ElementTypeProxy
 {
+  internal unsafe DimensionTypeProxy(global::DimensionStyle* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+    : base((global::ElementType*)@object, owned)
+  {
+  }
+
+  internal unsafe DimensionTypeProxy(global::DimensionStyle* @object)
+    : base((global::ElementType*)@object, false)
+  {
+  }
+
+  internal unsafe global::DimensionStyle* getNativeObjectAsDimensionStyle()
+  {
+    return (global::DimensionStyle*)getNativeObjectAsElement();
+  }
+
   private void OnDispose()
   {
     ReleaseUnmanagedResources(true);

@@ -400,6 +400,14 @@ namespace Autodesk.Revit.Proxy.DB {
         Custom = 2,
     }
 
+    internal enum ScheduleFieldTypeProxy
+    {
+    }
+
+    internal enum ScheduleFilterTypeProxy
+    {
+    }
+
     internal enum ScheduleHeadingOrientationProxy
     {
         Horizontal = 0,

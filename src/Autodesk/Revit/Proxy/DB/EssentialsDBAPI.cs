@@ -11,7 +11,7 @@ public struct ViewScheduleExportOptions
 }
 namespace Autodesk.Revit.Proxy.DB
 {
-    public partial class ViewScheduleExportOptionsProxy
+    internal partial class ViewScheduleExportOptionsProxy
     {
     }
 }
@@ -23,7 +23,7 @@ public struct DBViewSchedule
 }
 namespace Autodesk.Revit.Proxy.DB
 {
-    public partial class ViewScheduleProxy
+    internal partial class ViewScheduleProxy
     {
     }
 }
@@ -32,7 +32,7 @@ public struct DBViewSection
 }
 namespace Autodesk.Revit.Proxy.DB
 {
-    public partial class ViewSectionProxy
+    internal partial class ViewSectionProxy
     {
     }
 }
@@ -41,7 +41,7 @@ public struct DatasmithRevitExporterOptions
 }
 namespace Autodesk.Revit.Proxy.DB
 {
-    public partial class DatasmithRevitExporterOptionsProxy
+    internal partial class DatasmithRevitExporterOptionsProxy
     {
     }
 }
@@ -50,7 +50,7 @@ public struct Leader
 }
 namespace Autodesk.Revit.Proxy.DB
 {
-    public partial class LeaderProxy
+    internal partial class LeaderProxy
     {
     }
 }
@@ -59,7 +59,7 @@ public struct DatumPlane
 }
 namespace Autodesk.Revit.Proxy.DB
 {
-    public partial class DatumPlaneProxy
+    internal partial class DatumPlaneProxy
     {
     }
 }
@@ -68,7 +68,7 @@ public struct DiameterDimensionGeometryOptions
 }
 namespace Autodesk.Revit.Proxy.DB
 {
-    public partial class DiameterDimensionGeometryOptionsProxy
+    internal partial class DiameterDimensionGeometryOptionsProxy
     {
     }
 }
@@ -77,7 +77,7 @@ public struct FormatOptions
 }
 namespace Autodesk.Revit.Proxy.DB
 {
-    public partial class FormatOptionsProxy
+    internal partial class FormatOptionsProxy
     {
     }
 }
@@ -86,7 +86,7 @@ public struct DimensionEqualityLabelFormatting
 }
 namespace Autodesk.Revit.Proxy.DB
 {
-    public partial class DimensionEqualityLabelFormattingProxy
+    internal partial class DimensionEqualityLabelFormattingProxy
     {
     }
 }
@@ -95,7 +95,7 @@ public struct GLine
 }
 namespace Autodesk.Revit.Proxy.DB
 {
-    public partial class LineProxy
+    internal partial class LineProxy
     {
     }
 }
@@ -125,7 +125,7 @@ public struct DimensionGeometryOptions
 }
 namespace Autodesk.Revit.Proxy.DB
 {
-    public partial class DimensionGeometryOptionsProxy
+    internal partial class DimensionGeometryOptionsProxy
     {
     }
 }
@@ -134,7 +134,7 @@ public struct Dimension
 }
 namespace Autodesk.Revit.Proxy.DB
 {
-    public partial class DimensionProxy
+    internal partial class DimensionProxy
     {
     }
 }
@@ -143,7 +143,7 @@ public struct OrdinateDimSetting
 }
 namespace Autodesk.Revit.Proxy.DB
 {
-    public partial class OrdinateDimensionSettingProxy
+    internal partial class OrdinateDimensionSettingProxy
     {
     }
 }
@@ -155,7 +155,7 @@ public struct DimensionStyle
 }
 namespace Autodesk.Revit.Proxy.DB
 {
-    public partial class DimensionTypeProxy
+    internal partial class DimensionTypeProxy
     {
     }
 }
@@ -164,7 +164,7 @@ public struct ElementIntersectsElementFilter
 }
 namespace Autodesk.Revit.Proxy.DB
 {
-    public partial class ElementIntersectsElementFilterProxy
+    internal partial class ElementIntersectsElementFilterProxy
     {
     }
 }
@@ -173,7 +173,7 @@ public struct GBRep
 }
 namespace Autodesk.Revit.Proxy.DB
 {
-    public partial class SolidProxy
+    internal partial class SolidProxy
     {
     }
 }
@@ -182,7 +182,7 @@ public struct ElementIntersectsFilter
 }
 namespace Autodesk.Revit.Proxy.DB
 {
-    public partial class ElementIntersectsFilterProxy
+    internal partial class ElementIntersectsFilterProxy
     {
     }
 }
@@ -191,7 +191,7 @@ public struct ElementIntersectsSolidFilter
 }
 namespace Autodesk.Revit.Proxy.DB
 {
-    public partial class ElementIntersectsSolidFilterProxy
+    internal partial class ElementIntersectsSolidFilterProxy
     {
     }
 }
@@ -200,7 +200,7 @@ public struct CopyPasteOptions
 }
 namespace Autodesk.Revit.Proxy.DB
 {
-    public partial class CopyPasteOptionsProxy
+    internal partial class CopyPasteOptionsProxy
     {
     }
 }
@@ -209,7 +209,7 @@ public struct Plane
 }
 namespace Autodesk.Revit.Proxy.DB
 {
-    public partial class PlaneProxy
+    internal partial class PlaneProxy
     {
     }
 }
@@ -218,7 +218,7 @@ public struct ExtrusionElem
 }
 namespace Autodesk.Revit.Proxy.DB
 {
-    public partial class ExtrusionProxy
+    internal partial class ExtrusionProxy
     {
     }
 }
@@ -227,7 +227,7 @@ public struct FaceSplitter
 }
 namespace Autodesk.Revit.Proxy.DB
 {
-    public partial class FaceSplitterProxy
+    internal partial class FaceSplitterProxy
     {
     }
 }
@@ -236,7 +236,7 @@ public struct FamilyGeomCombination
 }
 namespace Autodesk.Revit.Proxy.DB
 {
-    public partial class GeomCombinationProxy
+    internal partial class GeomCombinationProxy
     {
     }
 }
@@ -245,7 +245,7 @@ public struct FilledRegionAttributes
 }
 namespace Autodesk.Revit.Proxy.DB
 {
-    public partial class FilledRegionTypeProxy
+    internal partial class FilledRegionTypeProxy
     {
     }
 }
@@ -254,7 +254,7 @@ public struct FilledRegion
 }
 namespace Autodesk.Revit.Proxy.DB
 {
-    public partial class FilledRegionProxy
+    internal partial class FilledRegionProxy
     {
     }
 }
@@ -263,7 +263,7 @@ public struct FormaConnectedClientOptions
 }
 namespace Autodesk.Revit.Proxy.DB
 {
-    public partial class FormaConnectedClientOptionsProxy
+    internal partial class FormaConnectedClientOptionsProxy
     {
     }
 }
@@ -272,7 +272,7 @@ public struct GenSweep
 }
 namespace Autodesk.Revit.Proxy.DB
 {
-    public partial class GenericFormProxy
+    internal partial class GenericFormProxy
     {
     }
 }
@@ -281,7 +281,7 @@ public struct GeoSite
 }
 namespace Autodesk.Revit.Proxy.DB
 {
-    public partial class SiteLocationProxy
+    internal partial class SiteLocationProxy
     {
     }
 }
@@ -290,7 +290,7 @@ public struct ProjectPosition
 }
 namespace Autodesk.Revit.Proxy.DB
 {
-    public partial class ProjectPositionProxy
+    internal partial class ProjectPositionProxy
     {
     }
 }
@@ -299,7 +299,7 @@ public struct GeoLocation
 }
 namespace Autodesk.Revit.Proxy.DB
 {
-    public partial class ProjectLocationProxy
+    internal partial class ProjectLocationProxy
     {
     }
 }
@@ -308,7 +308,7 @@ public struct GeographicalCoordinate
 }
 namespace Autodesk.Revit.Proxy.DB.Geolocation
 {
-    public partial class GeographicalCoordinateProxy
+    internal partial class GeographicalCoordinateProxy
     {
     }
 }
@@ -317,7 +317,7 @@ public struct GridAttributes
 }
 namespace Autodesk.Revit.Proxy.DB
 {
-    public partial class GridTypeProxy
+    internal partial class GridTypeProxy
     {
     }
 }
@@ -326,7 +326,7 @@ public struct Grid
 }
 namespace Autodesk.Revit.Proxy.DB
 {
-    public partial class GridProxy
+    internal partial class GridProxy
     {
     }
 }
@@ -335,7 +335,7 @@ public struct GridChain
 }
 namespace Autodesk.Revit.Proxy.DB
 {
-    public partial class MultiSegmentGridProxy
+    internal partial class MultiSegmentGridProxy
     {
     }
 }
@@ -344,7 +344,7 @@ public struct HVACLoadBuildingTypeElem
 }
 namespace Autodesk.Revit.Proxy.DB.Analysis
 {
-    public partial class HVACLoadBuildingTypeProxy
+    internal partial class HVACLoadBuildingTypeProxy
     {
     }
 }
@@ -353,7 +353,7 @@ public struct HVACLoadScheduleElem
 }
 namespace Autodesk.Revit.Proxy.DB.Analysis
 {
-    public partial class BuildingOperatingDayScheduleProxy
+    internal partial class BuildingOperatingDayScheduleProxy
     {
     }
 }
@@ -362,7 +362,7 @@ public struct HVACLoadSpaceTypeElem
 }
 namespace Autodesk.Revit.Proxy.DB.Analysis
 {
-    public partial class HVACLoadSpaceTypeProxy
+    internal partial class HVACLoadSpaceTypeProxy
     {
     }
 }
@@ -371,7 +371,7 @@ public struct HVACLoadTypeElem
 }
 namespace Autodesk.Revit.Proxy.DB.Analysis
 {
-    public partial class HVACLoadTypeProxy
+    internal partial class HVACLoadTypeProxy
     {
     }
 }
@@ -380,7 +380,7 @@ public struct HemisphericalLightDistribution
 }
 namespace Autodesk.Revit.Proxy.DB.Lighting
 {
-    public partial class HemisphericalLightDistributionProxy
+    internal partial class HemisphericalLightDistributionProxy
     {
     }
 }
@@ -389,7 +389,7 @@ public struct ToleranceParam
 }
 namespace Autodesk.Revit.Proxy.DB.Structure
 {
-    public partial class ToleranceParamProxy
+    internal partial class ToleranceParamProxy
     {
     }
 }
@@ -413,7 +413,7 @@ public struct NativeBoundsHandle
 }
 namespace Autodesk.Revit.Proxy.DB.Structure
 {
-    public partial class IAnalyticalAutomationCallbackBridgeCreator
+    internal partial class IAnalyticalAutomationCallbackBridgeCreator
     {
     }
 }
@@ -428,7 +428,7 @@ public struct NativeRecordHandle
 }
 namespace Autodesk.Revit.Proxy.DB
 {
-    public partial class ICustomFieldPropertiesBridgeCreator
+    internal partial class ICustomFieldPropertiesBridgeCreator
     {
     }
 }
@@ -443,7 +443,7 @@ public struct ScheduleField
 }
 namespace Autodesk.Revit.Proxy.DB
 {
-    public partial class ScheduleFieldProxy
+    internal partial class ScheduleFieldProxy
     {
     }
 }
@@ -465,7 +465,7 @@ internal unsafe partial class Module1
             {
                 return;
             }
-            if (convParam.Option == ManagedProxyToNativeOption.AllowNull)
+            if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
             {
                 *nativeObj = null;
                 return;
@@ -545,7 +545,7 @@ internal unsafe partial class Module1
             {
                 return;
             }
-            if (convParam.Option == ManagedProxyToNativeOption.AllowNull)
+            if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
             {
                 *nativeObj = null;
                 return;
@@ -581,7 +581,7 @@ internal unsafe partial class Module1
             {
                 return;
             }
-            if (convParam.Option == ManagedProxyToNativeOption.AllowNull)
+            if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
             {
                 *nativeObj = null;
                 return;
@@ -634,7 +634,7 @@ internal unsafe partial class Module1
             {
                 return;
             }
-            if (convParam.Option == ManagedProxyToNativeOption.AllowNull)
+            if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
             {
                 *nativeObj = null;
                 return;
@@ -656,7 +656,7 @@ internal unsafe partial class Module1
             {
                 return;
             }
-            if (convParam.Option == ManagedProxyToNativeOption.AllowNull)
+            if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
             {
                 *nativeObj = null;
                 return;
@@ -678,7 +678,7 @@ internal unsafe partial class Module1
             {
                 return;
             }
-            if (convParam.Option == ManagedProxyToNativeOption.AllowNull)
+            if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
             {
                 *nativeObj = null;
                 return;
@@ -766,7 +766,7 @@ internal unsafe partial class Module1
             {
                 return;
             }
-            if (convParam.Option == ManagedProxyToNativeOption.AllowNull)
+            if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
             {
                 *nativeObj = null;
                 return;
@@ -798,7 +798,7 @@ internal unsafe partial class Module1
             {
                 return;
             }
-            if (convParam.Option == ManagedProxyToNativeOption.AllowNull)
+            if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
             {
                 *nativeObj = null;
                 return;
@@ -843,7 +843,7 @@ internal unsafe partial class Module1
             {
                 return;
             }
-            if (convParam.Option == ManagedProxyToNativeOption.AllowNull)
+            if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
             {
                 *nativeObj = null;
                 return;
@@ -874,7 +874,7 @@ internal unsafe partial class Module1
             {
                 return;
             }
-            if (convParam.Option == ManagedProxyToNativeOption.AllowNull)
+            if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
             {
                 *nativeObj = null;
                 return;
@@ -918,7 +918,7 @@ internal unsafe partial class Module1
             {
                 return;
             }
-            if (convParam.Option == ManagedProxyToNativeOption.AllowNull)
+            if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
             {
                 *nativeObj = null;
                 return;
@@ -995,7 +995,7 @@ internal unsafe partial class Module1
             {
                 return;
             }
-            if (convParam.Option == ManagedProxyToNativeOption.AllowNull)
+            if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
             {
                 *nativeObj = null;
                 return;
@@ -1016,7 +1016,7 @@ internal unsafe partial class Module1
             {
                 return;
             }
-            if (convParam.Option == ManagedProxyToNativeOption.AllowNull)
+            if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
             {
                 *nativeObj = null;
                 return;
@@ -1047,7 +1047,7 @@ internal unsafe partial class Module1
             {
                 return;
             }
-            if (convParam.Option == ManagedProxyToNativeOption.AllowNull)
+            if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
             {
                 *nativeObj = null;
                 return;
@@ -1078,7 +1078,7 @@ internal unsafe partial class Module1
             {
                 return;
             }
-            if (convParam.Option == ManagedProxyToNativeOption.AllowNull)
+            if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
             {
                 *nativeObj = null;
                 return;
@@ -1149,7 +1149,7 @@ internal unsafe partial class Module1
             {
                 return;
             }
-            if (convParam.Option == ManagedProxyToNativeOption.AllowNull)
+            if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
             {
                 *nativeObj = null;
                 return;

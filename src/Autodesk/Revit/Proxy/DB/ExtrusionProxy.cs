@@ -20,5 +20,10 @@ namespace Autodesk.Revit.Proxy.DB
         {
 			return getExtrusionElem();
         }
+
+        internal unsafe ExtrusionElem* getExtrusionElem()
+        {
+            return (ExtrusionElem*)getNativeObjectAsElement();
+        }
     }
 }

@@ -9,8 +9,12 @@ namespace Autodesk.Revit.Proxy.DB
 // ---------------------------------------------------------------------------
 // Wrapper for native class FaceSplitter
 // ---------------------------------------------------------------------------
-internal class FaceSplitterProxy : ElementProxy
+internal partial class FaceSplitterProxy : ElementProxy
 {
+
+    unsafe internal FaceSplitterProxy(FaceSplitter* @object, [MarshalAs(UnmanagedType.U1)]bool owned) : base((Element*)(@object), owned)
+    {
+    }
 
     /// <summary>
     /// Releases this level's resources and stops finalization.

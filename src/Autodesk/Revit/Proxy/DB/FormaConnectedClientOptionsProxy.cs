@@ -9,7 +9,7 @@ namespace Autodesk.Revit.Proxy.DB
 // ---------------------------------------------------------------------------
 // Wrapper for native class FormaConnectedClientOptions
 // ---------------------------------------------------------------------------
-internal class FormaConnectedClientOptionsProxy : IDisposable
+internal partial class FormaConnectedClientOptionsProxy : IDisposable
 {
 
     /// <summary>
@@ -17,6 +17,19 @@ internal class FormaConnectedClientOptionsProxy : IDisposable
     /// </summary>
     protected readonly Autodesk.Revit.WeakPointerHolder m_wpRefObject;
     protected unsafe FormaConnectedClientOptions* m_pOwnedObject;
+
+    unsafe internal FormaConnectedClientOptionsProxy(FormaConnectedClientOptions* @object, [MarshalAs(UnmanagedType.U1)]bool owned)
+    {
+        m_wpRefObject = new Autodesk.Revit.WeakPointerHolder();
+        if (owned)
+        {
+            m_pOwnedObject = @object;
+        }
+        else
+        {
+            m_wpRefObject.assign(@object);
+        }
+    }
 
     private void Destroy()
     {

@@ -4,7 +4,7 @@ using Autodesk.Revit;
 using ADSK = Autodesk.Revit.Proxy;
 namespace Autodesk.Revit.Proxy.DB
 {
-   internal class GridProxy: DatumPlaneProxy
+   internal partial class GridProxy: DatumPlaneProxy
    {
       /// <summary>
       /// owned decides whether the base wrapper frees the grid when disposed or only refers to it.
@@ -13,6 +13,10 @@ namespace Autodesk.Revit.Proxy.DB
       }
 
       internal unsafe GridProxy(global::Grid* @object) : base((global::DatumPlane*) @object) {
+      }
+
+      internal unsafe global::Grid* getNativeObjectAsGrid() {
+         return (global::Grid*) getNativeObjectAsElement();
       }
 
       private void dispose()

@@ -2,7 +2,7 @@ using Autodesk.Revit.Proxy.DB;
 using Autodesk.Revit.Proxy.Exceptions;
 namespace Autodesk.Revit.Proxy.DB
 {
-	internal class GridTypeProxy : LineAndTextAttrSymbolProxy
+	internal partial class GridTypeProxy : LineAndTextAttrSymbolProxy
 	{
 		/// <summary>
 		/// Grid attributes are held through the LineAndTextAttrSymbol base, with owned forwarded.

@@ -12,6 +12,10 @@ namespace Autodesk.Revit.Proxy.DB
 internal class ImageInstanceProxy : ElementProxy
 {
 
+    unsafe internal ImageInstanceProxy(ImageInstance* @object, [MarshalAs(UnmanagedType.U1)]bool owned) : base((Element*)(@object), owned)
+    {
+    }
+
     /// <summary>
     /// Releases this level's resources, then suppresses the finalizer.
     /// </summary>

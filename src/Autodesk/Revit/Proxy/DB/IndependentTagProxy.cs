@@ -5,6 +5,9 @@ namespace Autodesk.Revit.Proxy.DB
 {
    internal class IndependentTagProxy: ElementProxy
    {
+      internal unsafe IndependentTagProxy(global::IndependentTag* @object,[MarshalAs(UnmanagedType.U1)] bool owned) : base((global::Element*) @object, owned) {
+      }
+
       private void dispose()
       {
          ReleaseUnmanagedResources(true);

@@ -12,6 +12,10 @@ namespace Autodesk.Revit.Proxy.DB
   /// </summary>
   internal class InternalOriginProxy : ElementProxy
   {
+    internal unsafe InternalOriginProxy(CoordinateSystemDisplayElem* @object, [MarshalAs(UnmanagedType.U1)] bool owned) : base((Element*)@object, owned)
+    {
+    }
+
     // Releases all the resources and suppresses finalization.
     private void ReleaseAndSuppressFinalize()
     {

@@ -9,7 +9,7 @@ namespace Autodesk.Revit.Proxy.DB
 // ---------------------------------------------------------------------------
 // Wrapper for native class Leader
 // ---------------------------------------------------------------------------
-internal class LeaderProxy : APIObjectProxy
+internal partial class LeaderProxy : APIObjectProxy
 {
 
     /// <summary>
@@ -17,6 +17,19 @@ internal class LeaderProxy : APIObjectProxy
     /// </summary>
     protected readonly Autodesk.Revit.WeakPointerHandle m_wpRefObject;
     protected unsafe Leader* m_pOwnedObject;
+
+    unsafe internal LeaderProxy(Leader* @object, [MarshalAs(UnmanagedType.U1)]bool owned)
+    {
+        m_wpRefObject = new Autodesk.Revit.WeakPointerHandle();
+        if (owned)
+        {
+            m_pOwnedObject = @object;
+        }
+        else
+        {
+            m_wpRefObject.assign(@object);
+        }
+    }
 
     private void Destroy()
     {

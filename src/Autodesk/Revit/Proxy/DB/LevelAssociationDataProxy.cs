@@ -23,6 +23,44 @@ namespace Autodesk.Revit.Proxy.DB
         /// the weak link.
         /// </summary>
         protected unsafe LevelAssociationCell *m_pOwnedObject;
+
+        internal unsafe LevelAssociationDataProxy(LevelAssociationCell* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+        {
+            m_wpRefObject = new Autodesk.Revit.NativeWeakPointer();
+            if (owned)
+            {
+                m_pOwnedObject = @object;
+            }
+            else
+            {
+                m_wpRefObject.assign(@object);
+            }
+        }
+
+        /// <summary>
+        /// Disposing deletes the owned cell; the finalizer hands it to the hospice when there is
+        /// one, or deletes it while the app domain is clearing.
+        /// </summary>
+        internal virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            LevelAssociationCell* pOwnedObject = m_pOwnedObject;
+            if (pOwnedObject != null)
+            {
+                if (disposing)
+                {
+                    Module1.deleteLevelAssociationCell(pOwnedObject);
+                }
+                else if (Module1.wzf() != null)
+                {
+                    Module1.discardLevelAssociationCell(Module1.usy(Module1.wzf()), pOwnedObject);
+                }
+                else if (Module1.wze())
+                {
+                    Module1.deleteLevelAssociationCell(pOwnedObject);
+                }
+                m_pOwnedObject = null;
+            }
+        }
         
 		private void _ReleaseUnmanagedResources()
         {

@@ -3,8 +3,11 @@ using System.Runtime.InteropServices;
 using Autodesk.Revit;
 namespace Autodesk.Revit.Proxy.DB
 {
-   internal class MultiSegmentGridProxy: ElementProxy
+   internal partial class MultiSegmentGridProxy: ElementProxy
    {
+      internal unsafe MultiSegmentGridProxy(global::GridChain* @object,[MarshalAs(UnmanagedType.U1)] bool owned) : base((global::Element*) @object, owned) {
+      }
+
       private void dispose()
       {
          ReleaseUnmanagedResources(true);

@@ -9,7 +9,7 @@ namespace Autodesk.Revit.Proxy.DB
 // ---------------------------------------------------------------------------
 // Wrapper for native class OrdinateDimSetting
 // ---------------------------------------------------------------------------
-internal class OrdinateDimensionSettingProxy : IDisposable
+internal partial class OrdinateDimensionSettingProxy : IDisposable
 {
 
     protected unsafe OrdinateDimSetting* m_pOwnedObject;

@@ -8,6 +8,11 @@ namespace Autodesk.Revit.Proxy.DB;
 /// </summary>
 internal class PointCloudTypeProxy : ElementTypeProxy
 {
+    internal unsafe PointCloudTypeProxy(PointCloudType* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+        : base((ElementType*)@object, owned)
+    {
+    }
+
     internal virtual void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
     }

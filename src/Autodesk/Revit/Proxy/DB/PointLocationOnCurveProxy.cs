@@ -23,6 +23,19 @@ namespace Autodesk.Revit.Proxy.DB
 
     #endregion
 
+    internal unsafe PointLocationOnCurveProxy(global::PointLocationOnCurve* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+    {
+      m_wpRefObject = new Autodesk.Revit.WeakObjectHandle();
+      if (owned)
+      {
+        m_pOwnedObject = @object;
+      }
+      else
+      {
+        m_wpRefObject.assign(@object);
+      }
+    }
+
   
 
     #region IDisposable Methods

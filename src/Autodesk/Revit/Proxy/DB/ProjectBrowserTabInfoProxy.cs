@@ -14,6 +14,19 @@ internal class ProjectBrowserTabInfoProxy : IDisposable
 
     protected unsafe ProjectBrowserTabInfo* m_pOwnedObject;
 
+    internal unsafe ProjectBrowserTabInfoProxy(ProjectBrowserTabInfo* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+    {
+        m_wpRefObject = new ProjectBrowserTabInfoWeakRef();
+        if (owned)
+        {
+            m_pOwnedObject = @object;
+        }
+        else
+        {
+            m_wpRefObject.assign(@object);
+        }
+    }
+
     /// <summary>
     /// An explicit dispose clears and deletes the 32-byte object immediately. A finalizer defers it
     /// to the context's discard queue, or deletes it only when the adoption policy allows.

@@ -7,6 +7,10 @@ namespace Autodesk.Revit.Proxy.DB
   /// </summary>
   internal partial class ProjectInfoProxy : Autodesk.Revit.Proxy.DB.ElementProxy
   {
+    internal unsafe ProjectInfoProxy(ProjectInfo* @object, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool owned) : base((Element*)@object, owned)
+    {
+    }
+
     #region Internal Methods
 
     /// <summary>
@@ -15,6 +19,11 @@ namespace Autodesk.Revit.Proxy.DB
     internal unsafe ProjectInfo* getNativeObjectAsProjectInfo()
     {
       return this.getProjectInfo();
+    }
+
+    internal unsafe ProjectInfo* getProjectInfo()
+    {
+      return (ProjectInfo*)getNativeObjectAsElement();
     }
     #endregion
   }

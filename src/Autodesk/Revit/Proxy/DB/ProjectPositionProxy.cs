@@ -4,12 +4,16 @@ using Autodesk.Revit;
 using ADSK = Autodesk.Revit.Proxy;
 namespace Autodesk.Revit.Proxy.DB
 {
-   internal class ProjectPositionProxy: System.IDisposable
+   internal partial class ProjectPositionProxy: System.IDisposable
    {
       /// <summary>
       /// The following pointer only pointers to a valid object if the wrapper owns the object.
       /// </summary>
       protected unsafe global::ProjectPosition* m_pOwnedObject;   
+
+      internal unsafe ProjectPositionProxy(global::ProjectPosition* @object) {
+         m_pOwnedObject = @object;
+      }
 
       internal unsafe ProjectPositionProxy(double ew, double ns, double elevation, double angle) {   
          m_pOwnedObject = global::Module1.qmy(ew, ns, elevation, angle);

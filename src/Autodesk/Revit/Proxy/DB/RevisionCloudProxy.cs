@@ -8,6 +8,11 @@ namespace Autodesk.Revit.Proxy.DB;
 /// </summary>
 internal class RevisionCloudProxy : ElementProxy
 {
+    internal unsafe RevisionCloudProxy(RevisionCloud* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+        : base((Element*)@object, owned)
+    {
+    }
+
     internal virtual void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
     }

@@ -33,6 +33,11 @@ namespace Autodesk.Revit.Proxy.DB
     {
       return this.getRevolutionElem();
     }
+
+    internal unsafe RevolutionElem* getRevolutionElem()
+    {
+      return (RevolutionElem*)getNativeObjectAsElement();
+    }
   
   }
 }

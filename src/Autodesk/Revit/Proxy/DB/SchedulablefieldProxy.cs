@@ -48,6 +48,12 @@ namespace Autodesk.Revit.Proxy.DB
       GC.KeepAlive(this);
     }
 
+    internal unsafe SchedulableFieldProxy(SchedulableField* @object)
+    {
+      m_pOwnedObject = @object;
+      GC.KeepAlive(this);
+    }
+
     #endregion
 
     #region IDisposable Methods

@@ -18,6 +18,19 @@ namespace Autodesk.Revit.Proxy.DB
         protected readonly ScheduleSchemaWeakHandle m_wpRefObject;
         protected unsafe ScheduleSchema* m_pOwnedObject;
 
+        internal unsafe ScheduleDefinitionProxy(ScheduleSchema* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+        {
+            m_wpRefObject = new ScheduleSchemaWeakHandle();
+            if (owned)
+            {
+                m_pOwnedObject = @object;
+            }
+            else
+            {
+                m_wpRefObject.assign(@object);
+            }
+        }
+
         private void ScheduleDefinitionProxy_Dispose()
         {
             ReleaseUnmanagedResources(disposing: true);

@@ -42,6 +42,11 @@ namespace Autodesk.Revit.Proxy.DB
             m_pOwnedObject = Module1.qov();
             System.GC.KeepAlive(this);
         }
+        internal unsafe ScheduleFilterProxy(global::ScheduleFilter* @object)
+        {
+            m_pOwnedObject = @object;
+            System.GC.KeepAlive(this);
+        }
         ~ScheduleFilterProxy()
         {
             ReleaseUnmanagedResources(false);

@@ -5,6 +5,10 @@ namespace Autodesk.Revit.Proxy.DB
 {
     internal class ScheduleSheetInstanceProxy : ElementProxy
     {
+        internal unsafe ScheduleSheetInstanceProxy(global::ScheduleInstance* @object, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool owned) : base((global::Element*)@object, owned)
+        {
+        }
+
         /// <summary>
         /// This level is released first. base.Dispose runs in finally, so the ElementProxy part is
         /// still released if that step throws.

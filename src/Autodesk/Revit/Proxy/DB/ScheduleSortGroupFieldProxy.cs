@@ -27,6 +27,11 @@ namespace Autodesk.Revit.Proxy.DB
             m_pOwnedObject = Module1.qpo();
             System.GC.KeepAlive(this);
         }
+        internal unsafe ScheduleSortGroupFieldProxy(global::ScheduleSortGroupField* @object)
+        {
+            m_pOwnedObject = @object;
+            System.GC.KeepAlive(this);
+        }
         ~ScheduleSortGroupFieldProxy()
         {
             ReleaseUnmanagedResources(false);

@@ -5,6 +5,10 @@ namespace Autodesk.Revit.Proxy.DB
 {
     internal class SheetCollectionProxy : ElementProxy
     {
+        internal unsafe SheetCollectionProxy(global::SheetCollection* @object, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool owned) : base((global::Element*)@object, owned)
+        {
+        }
+
         /// <summary>
         /// Releases this level first. The ElementProxy base is released in finally, even if that
         /// step throws.

@@ -9,8 +9,17 @@ namespace Autodesk.Revit.Proxy.DB
 // ---------------------------------------------------------------------------
 // Wrapper for native class SiteLocation
 // ---------------------------------------------------------------------------
-internal class SiteLocationProxy : ElementTypeProxy
+internal partial class SiteLocationProxy : ElementTypeProxy
 {
+
+    unsafe internal SiteLocationProxy(GeoSite* @object, [MarshalAs(UnmanagedType.U1)]bool owned) : base((ElementType*)(@object), owned)
+    {
+    }
+
+    unsafe internal GeoSite* getNativeObjectAsGeoSite()
+    {
+        return (GeoSite*)getNativeObjectAsElement();
+    }
 
     /// <summary>
     /// Releases this level's resources and stops finalization.

@@ -5,6 +5,10 @@ namespace Autodesk.Revit.Proxy.DB
 {
     internal class SketchEditScopeProxy : EditScopeProxy
     {
+        internal unsafe SketchEditScopeProxy(SketchEditScope* @object, bool owned) : base((EditScope*)@object, owned)
+        {
+        }
+
         /// <summary>
         /// Releases this level first. The EditScopeProxy base is released in finally, even if that
         /// step throws.

@@ -12,6 +12,15 @@ namespace Autodesk.Revit.Proxy.DB
   /// </summary>
   internal class SketchPlaneProxy : Autodesk.Revit.Proxy.DB.ElementProxy
   {
+    internal unsafe SketchPlaneProxy(SketchPlane* @object, [MarshalAs(UnmanagedType.U1)] bool owned) : base((Element*)@object, owned)
+    {
+    }
+
+    internal unsafe SketchPlane* getNativeObjectAsSketchPlane()
+    {
+      return (SketchPlane*)getNativeObjectAsElement();
+    }
+
     // Releases all the resources and suppresses finalization.
     private void ReleaseAndSuppressFinalize()
     {

@@ -12,6 +12,10 @@ namespace Autodesk.Revit.Proxy.DB
   /// </summary>
   internal class SketchProxy : Autodesk.Revit.Proxy.DB.SketchBaseProxy
   {
+    internal unsafe SketchProxy(Sketch* @object, [MarshalAs(UnmanagedType.U1)] bool owned) : base((Element*)@object, owned)
+    {
+    }
+
     #region IDisposable Methods
     ~SketchProxy()
     {

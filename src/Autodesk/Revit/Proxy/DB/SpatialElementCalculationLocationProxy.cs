@@ -8,6 +8,16 @@ namespace Autodesk.Revit.Proxy.DB;
 /// </summary>
 internal class SpatialElementCalculationLocationProxy : ElementProxy
 {
+    internal unsafe SpatialElementCalculationLocationProxy(SpatialElementCalculationLocation* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+        : base((Element*)@object, owned)
+    {
+    }
+
+    internal unsafe SpatialElementCalculationLocationProxy(SpatialElementCalculationLocation* @object)
+        : base((Element*)@object)
+    {
+    }
+
     internal virtual void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
     }

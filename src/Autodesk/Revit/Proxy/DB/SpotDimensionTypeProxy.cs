@@ -15,6 +15,11 @@ namespace Autodesk.Revit.Proxy.DB
         internal unsafe SpotDimensionTypeProxy(global::SpotElevationStyle* pObj) : base((global::DimensionStyle*)pObj)
         {
         }
+
+        internal unsafe global::SpotElevationStyle* getNativeObjectAsSpotElevationStyle()
+        {
+            return (global::SpotElevationStyle*)getNativeObjectAsElement();
+        }
         /// <summary>
         /// Releases this level first. The DimensionTypeProxy base is released in finally, so it
         /// still runs if that step throws.

@@ -30,5 +30,10 @@ namespace Autodesk.Revit.Proxy.DB
     {
       return this.getSweepElem();
     }
+
+    internal unsafe SweepElem* getSweepElem()
+    {
+      return (SweepElem*)getNativeObjectAsElement();
+    }
   }
 }

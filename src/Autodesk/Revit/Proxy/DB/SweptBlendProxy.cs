@@ -30,5 +30,10 @@ namespace Autodesk.Revit.Proxy.DB
     {
       return this.getSweptBlendElem();
     }
+
+    internal unsafe SweptBlendElem* getSweptBlendElem()
+    {
+      return (SweptBlendElem*)getNativeObjectAsElement();
+    }
   }
 }

@@ -14,6 +14,19 @@ namespace Autodesk.Revit.Proxy.DB
         protected readonly CustomFieldDataWeakPointer m_wpRefObject;
         protected unsafe CustomFieldData* m_pOwnedObject;
 
+        internal unsafe CustomFieldDataProxy(CustomFieldData* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+        {
+            m_wpRefObject = new CustomFieldDataWeakPointer();
+            if (owned)
+            {
+                m_pOwnedObject = @object;
+            }
+            else
+            {
+                m_wpRefObject.assign(@object);
+            }
+        }
+
         ~CustomFieldDataProxy()
         {
             ReleaseUnmanagedResources(false);
@@ -28,7 +41,7 @@ namespace Autodesk.Revit.Proxy.DB
                     // This type is freed through DeleteUnsized, whereas the other proxies here
                     // pass an explicit size to delete.
                     CustomFieldData* @object = m_pOwnedObject;
-                    Module1.DestroyCustomFieldData(@object);
+                    Module1.DestructCustomFieldData(@object);
                     Module1.DeleteUnsized(@object);
                 }
                 else
@@ -44,7 +57,7 @@ namespace Autodesk.Revit.Proxy.DB
                         CustomFieldData* __tmp2 = m_pOwnedObject;
                         if (__tmp2 != null)
                         {
-                            Module1.DestroyCustomFieldData(__tmp2);
+                            Module1.DestructCustomFieldData(__tmp2);
                             Module1.DeleteUnsized(__tmp2);
                         }
                     }
@@ -136,7 +149,7 @@ namespace Autodesk.Revit.Proxy.DB
     /// Registers itself under ICustomFieldPropertiesBase in MapOfBridgeCreators when create() is
     /// called.
     /// </summary>
-    internal class ICustomFieldPropertiesBridgeCreator : InterfaceBridgeCreator
+    internal partial class ICustomFieldPropertiesBridgeCreator : InterfaceBridgeCreator
     {
         private static ICustomFieldPropertiesBridgeCreator s_bridgeCreator;
 

@@ -13,6 +13,19 @@ namespace Autodesk.Revit.Proxy.DB
         private readonly CustomFieldPropertiesWeakPointer m_wpRefObject;
         private unsafe ICustomFieldProperties* m_pOwnedObject;
 
+        internal unsafe ICustomFieldPropertiesNativeWrapper(ICustomFieldProperties* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+        {
+            m_wpRefObject = new CustomFieldPropertiesWeakPointer();
+            if (owned)
+            {
+                m_pOwnedObject = @object;
+            }
+            else
+            {
+                m_wpRefObject.assign(@object);
+            }
+        }
+
         /// <summary>
         /// The finalizer passes false so that native deletion goes through the hospice or
         /// late-finalizer path instead of direct destruction.
@@ -20,6 +33,36 @@ namespace Autodesk.Revit.Proxy.DB
         ~ICustomFieldPropertiesNativeWrapper()
         {
             ReleaseUnmanagedResources(false);
+        }
+
+        internal virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            if (m_pOwnedObject != null)
+            {
+                if (disposing)
+                {
+                    ICustomFieldProperties* @object = m_pOwnedObject;
+                    Module1.DestructCustomFieldProperties(@object);
+                    Module1.DeleteUnsized(@object);
+                }
+                else
+                {
+                    if (Module1.GetDiscardedObjectsHospice() != null)
+                    {
+                        Module1.AddForDeletion(Module1.ResolveHospice(Module1.GetDiscardedObjectsHospice()), m_pOwnedObject);
+                    }
+                    else if (Module1.GetdeleteChainingToLateFinalizer())
+                    {
+                        ICustomFieldProperties* __tmp2 = m_pOwnedObject;
+                        if (__tmp2 != null)
+                        {
+                            Module1.DestructCustomFieldProperties(__tmp2);
+                            Module1.DeleteUnsized(__tmp2);
+                        }
+                    }
+                }
+                m_pOwnedObject = null;
+            }
         }
 
         /// <summary>
@@ -48,6 +91,19 @@ namespace Autodesk.Revit.Proxy.DB
         internal unsafe ICustomFieldProperties* getNativeObjectAsICustomFieldProperties()
         {
             return getValidObject();
+        }
+
+        /// <summary>
+        /// The other properties reach the native comparison as a native object; a null one stays null.
+        /// </summary>
+        [return: MarshalAs(UnmanagedType.U1)]
+        public unsafe bool AreEqualTo(ICustomFieldPropertiesBase otherProperties)
+        {
+            ICustomFieldProperties* pOther = null;
+            Module1.ConvertCustomFieldPropertiesToNative(ref otherProperties, &pOther, null, default(_api_proxytype_tag_interface));
+            bool result = Module1.ICustomFieldProperties_areEqualTo(getValidObject(), pOther);
+            GC.KeepAlive(this);
+            return result;
         }
 
         /// <summary>
@@ -91,6 +147,11 @@ namespace Autodesk.Revit.Proxy.DB
     {
         protected unsafe CustomFieldInformation* m_pOwnedObject;
 
+        internal unsafe CustomFieldInformationProxy(CustomFieldInformation* @object)
+        {
+            m_pOwnedObject = @object;
+        }
+
         internal unsafe CustomFieldInformationProxy()
         {
             m_pOwnedObject = Module1.NewCustomFieldInformation();
@@ -113,7 +174,7 @@ namespace Autodesk.Revit.Proxy.DB
                 if (disposing)
                 {
                     CustomFieldInformation* @object = m_pOwnedObject;
-                    Module1.DestroyCustomFieldInformation(@object);
+                    Module1.DestructCustomFieldInformation(@object);
                     Module1.delete(@object, 64UL);
                 }
                 else
@@ -129,7 +190,7 @@ namespace Autodesk.Revit.Proxy.DB
                         CustomFieldInformation* __tmp2 = m_pOwnedObject;
                         if (__tmp2 != null)
                         {
-                            Module1.DestroyCustomFieldInformation(__tmp2);
+                            Module1.DestructCustomFieldInformation(__tmp2);
                             Module1.delete(__tmp2, 64UL);
                         }
                     }
@@ -189,6 +250,11 @@ namespace Autodesk.Revit.Proxy.DB
     {
         protected unsafe CustomFieldNecessaryData* m_pOwnedObject;
 
+        internal unsafe CustomFieldNecessaryDataProxy(CustomFieldNecessaryData* @object)
+        {
+            m_pOwnedObject = @object;
+        }
+
         internal unsafe CustomFieldNecessaryDataProxy()
         {
             m_pOwnedObject = Module1.NewCustomFieldNecessaryData();
@@ -207,7 +273,7 @@ namespace Autodesk.Revit.Proxy.DB
                 if (disposing)
                 {
                     CustomFieldNecessaryData* @object = m_pOwnedObject;
-                    Module1.DestroyCustomFieldNecessaryData(@object);
+                    Module1.DestructCustomFieldNecessaryData(@object);
                     Module1.delete(@object, 24UL);
                 }
                 else
@@ -223,7 +289,7 @@ namespace Autodesk.Revit.Proxy.DB
                         CustomFieldNecessaryData* __tmp2 = m_pOwnedObject;
                         if (__tmp2 != null)
                         {
-                            Module1.DestroyCustomFieldNecessaryData(__tmp2);
+                            Module1.DestructCustomFieldNecessaryData(__tmp2);
                             Module1.delete(__tmp2, 24UL);
                         }
                     }
@@ -283,6 +349,12 @@ namespace Autodesk.Revit.Proxy.DB
             GC.KeepAlive(this);
         }
 
+        internal unsafe CustomFieldValueProxy(CustomFieldValue* @object)
+        {
+            m_pOwnedObject = @object;
+            GC.KeepAlive(this);
+        }
+
         ~CustomFieldValueProxy()
         {
             ReleaseUnmanagedResources(false);
@@ -295,7 +367,7 @@ namespace Autodesk.Revit.Proxy.DB
                 if (disposing)
                 {
                     CustomFieldValue* @object = m_pOwnedObject;
-                    Module1.DestroyCustomFieldValue(@object);
+                    Module1.DestructCustomFieldValue(@object);
                     Module1.delete(@object, 24UL);
                 }
                 else
@@ -311,7 +383,7 @@ namespace Autodesk.Revit.Proxy.DB
                         CustomFieldValue* __tmp2 = m_pOwnedObject;
                         if (__tmp2 != null)
                         {
-                            Module1.DestroyCustomFieldValue(__tmp2);
+                            Module1.DestructCustomFieldValue(__tmp2);
                             Module1.delete(__tmp2, 24UL);
                         }
                     }

@@ -12,6 +12,11 @@ namespace Autodesk.Revit.Proxy.DB.Analysis
   /// </summary>
   internal class BuildingOperatingYearScheduleProxy : Autodesk.Revit.Proxy.DB.ElementProxy
   {
+    internal unsafe BuildingOperatingYearScheduleProxy( global::BuildingOperatingYearSchedule* pObject, [MarshalAs(UnmanagedType.U1)] bool owned )
+      : base((global::Element*)pObject, owned)
+    {
+    }
+
     // Releases all the resources and suppresses finalization.
     private void ReleaseAndSuppressFinalize()
     {
@@ -58,8 +63,18 @@ namespace Autodesk.Revit.Proxy.DB.Analysis
   /// <summary>
   /// A building operating day schedule.
   /// </summary>
-  internal class BuildingOperatingDayScheduleProxy : Autodesk.Revit.Proxy.DB.ElementProxy
+  internal partial class BuildingOperatingDayScheduleProxy : Autodesk.Revit.Proxy.DB.ElementProxy
   {
+    internal unsafe BuildingOperatingDayScheduleProxy( global::HVACLoadScheduleElem* pObject, [MarshalAs(UnmanagedType.U1)] bool owned )
+      : base((global::Element*)pObject, owned)
+    {
+    }
+
+    internal unsafe global::HVACLoadScheduleElem* getNativeObjectAsHVACLoadScheduleElem()
+    {
+      return (global::HVACLoadScheduleElem*)getNativeObjectAsElement();
+    }
+
     // Releases all the resources and suppresses finalization.
     private void ReleaseAndSuppressFinalize()
     {

@@ -9,6 +9,16 @@ namespace Autodesk.Revit.Proxy.DB.Analysis
 {
   internal partial class HVACLoadTypeProxy : Autodesk.Revit.Proxy.DB.ElementProxy
   {
+    internal unsafe HVACLoadTypeProxy( global::HVACLoadTypeElem* pObject, [MarshalAs(UnmanagedType.U1)] bool owned )
+      : base((global::Element*)pObject, owned)
+    {
+    }
+
+    internal unsafe HVACLoadTypeProxy( global::HVACLoadTypeElem* pObject )
+      : base((global::Element*)pObject, false)
+    {
+    }
+
     // Releases all the resources and suppresses finalization.
     private void ReleaseAndSuppressFinalize()
     {
@@ -55,7 +65,7 @@ namespace Autodesk.Revit.Proxy.DB.Analysis
   /// <summary>
   /// The Load Type that represent the space element.
   /// </summary>
-  internal class HVACLoadSpaceTypeProxy : HVACLoadTypeProxy
+  internal partial class HVACLoadSpaceTypeProxy : HVACLoadTypeProxy
   {
     /// <summary>
     /// Upcasts to the shared load-type pointer; the owned flag decides whether the base proxy frees
@@ -120,7 +130,7 @@ namespace Autodesk.Revit.Proxy.DB.Analysis
   /// <summary>
   /// The Load Type that represent the Building element.
   /// </summary>
-  internal class HVACLoadBuildingTypeProxy : HVACLoadTypeProxy
+  internal partial class HVACLoadBuildingTypeProxy : HVACLoadTypeProxy
   {
     /// <summary>
     /// The owned flag is passed straight through; the base proxy decides whether to free or only

@@ -17,6 +17,19 @@ namespace Autodesk.Revit.Proxy.DB.Electrical
         protected readonly global::Autodesk.Revit.AreaBasedLoadBoundaryLineDataWeakRef m_wpRefObject;
         protected unsafe AreaBasedLoadBoundaryLineDataAccessor* m_pOwnedObject;
 
+        internal unsafe AreaBasedLoadBoundaryLineDataProxy(AreaBasedLoadBoundaryLineDataAccessor* @object, [MarshalAsAttribute(UnmanagedType.U1)] bool owned)
+        {
+            this.m_wpRefObject = new global::Autodesk.Revit.AreaBasedLoadBoundaryLineDataWeakRef();
+            if (owned)
+            {
+                this.m_pOwnedObject = @object;
+            }
+            else
+            {
+                this.m_wpRefObject.assign(@object);
+            }
+        }
+
         #region Fail-safe dispose patterns
         ~AreaBasedLoadBoundaryLineDataProxy()
         {

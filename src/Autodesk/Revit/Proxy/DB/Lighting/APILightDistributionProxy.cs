@@ -12,6 +12,28 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
       /// </summary>
       protected unsafe global::LightDistribution* m_pOwnedObject;
 
+      internal unsafe LightDistributionProxy(global::LightDistribution* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+      {
+         m_wpRefObject = new global::Autodesk.Revit.LightDistributionWeakPointer();
+         if (owned)
+         {
+            m_pOwnedObject = @object;
+         }
+         else
+         {
+            m_wpRefObject.assign(@object);
+         }
+      }
+
+      internal unsafe LightDistributionProxy(global::LightDistribution* @object) : this(@object, false)
+      {
+      }
+
+      ~LightDistributionProxy()
+      {
+         finalizer();
+      }
+
       private void 
          dispose()
       {
@@ -24,6 +46,27 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
          finalizer()
       {
          ReleaseUnmanagedResources(false);
+      }
+
+
+      /// <summary>
+      /// Explicit disposal deletes the owned distribution; finalization hands it to the hospice
+      /// when there is one, else deletes it only if Module1.wze() allows. The pointer is cleared
+      /// on every path.
+      /// </summary>
+      internal virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
+      {
+         global::LightDistribution* pObj = m_pOwnedObject;
+         if (pObj != null)
+         {
+            if (disposing)
+               global::Module1.DeleteLightDistribution(pObj);
+            else if (global::Module1.wzf() != null)
+               global::Module1.DiscardLightDistribution(global::Module1.usy(global::Module1.wzf()), pObj);
+            else if (global::Module1.wze())
+               global::Module1.DeleteLightDistribution(pObj);
+            m_pOwnedObject = null;
+         }
       }
 
 
@@ -110,7 +153,7 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
       }
    }
 
-   internal class HemisphericalLightDistributionProxy: LightDistributionProxy
+   internal partial class HemisphericalLightDistributionProxy: LightDistributionProxy
    {
       internal unsafe HemisphericalLightDistributionProxy(global::HemisphericalLightDistribution* @object,[MarshalAs(UnmanagedType.U1)] bool owned) : base((global::LightDistribution*) @object, owned) {
       }

@@ -20,6 +20,28 @@ internal partial class LossFactorProxy : IDisposable
   /// </summary>
   protected unsafe global::LossFactor* m_pOwnedObject;
 
+  internal unsafe LossFactorProxy(global::LossFactor* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+  {
+    m_wpRefObject = new WeakTrackedHandle();
+    if (owned)
+    {
+      m_pOwnedObject = @object;
+    }
+    else
+    {
+      m_wpRefObject.assign(@object);
+    }
+  }
+
+  internal unsafe LossFactorProxy(global::LossFactor* @object) : this(@object, false)
+  {
+  }
+
+  ~LossFactorProxy()
+  {
+    OnFinalize();
+  }
+
   /// <summary>
   /// True while the proxy owns the object, or while the weak link still reaches a live native
   /// object.
@@ -53,6 +75,32 @@ internal partial class LossFactorProxy : IDisposable
   private void OnFinalize()
   {
     ReleaseUnmanagedResources(false);
+  }
+
+  /// <summary>
+  /// Explicit disposal deletes the owned loss factor; finalization hands it to the hospice when
+  /// there is one, else deletes it only if Module1.wze() allows. The pointer is cleared on every
+  /// path.
+  /// </summary>
+  internal virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
+  {
+    global::LossFactor* pObj = m_pOwnedObject;
+    if (pObj != null)
+    {
+      if (disposing)
+      {
+        Module1.DeleteLossFactor(pObj);
+      }
+      else if (Module1.wzf() != null)
+      {
+        Module1.DiscardLossFactor(Module1.usy(Module1.wzf()), pObj);
+      }
+      else if (Module1.wze())
+      {
+        Module1.DeleteLossFactor(pObj);
+      }
+      m_pOwnedObject = null;
+    }
   }
 
   /// <summary>

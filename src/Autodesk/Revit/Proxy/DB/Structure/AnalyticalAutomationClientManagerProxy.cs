@@ -16,6 +16,19 @@ internal class AnalyticalAutomationClientManagerProxy : IDisposable
 
   protected unsafe global::AnalyticalAutomationClientManager* m_pOwnedObject;
 
+  internal unsafe AnalyticalAutomationClientManagerProxy(global::AnalyticalAutomationClientManager* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+  {
+    m_wpRefObject = new AnalyticalClientManagerWeakRef();
+    if (owned)
+    {
+      m_pOwnedObject = @object;
+    }
+    else
+    {
+      m_wpRefObject.assign(@object);
+    }
+  }
+
   private void OnDispose()
   {
     ReleaseUnmanagedResources(true);

@@ -10,6 +10,10 @@ namespace Autodesk.Revit.Proxy.DB.Structure;
 /// </summary>
 internal class AnalyticalToPhysicalAssociationManagerProxy : ElementProxy
 {
+  internal unsafe AnalyticalToPhysicalAssociationManagerProxy(global::AnalyticalToPhysicalAssociationManager* @object, [MarshalAs(UnmanagedType.U1)] bool owned) : base((global::Element*)@object, owned)
+  {
+  }
+
   private void OnDispose()
   {
     ReleaseUnmanagedResources(true);

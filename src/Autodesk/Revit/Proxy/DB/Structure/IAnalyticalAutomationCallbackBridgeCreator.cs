@@ -3,7 +3,7 @@ namespace Autodesk.Revit.Proxy.DB.Structure;
 /// <summary>
 /// Registers itself for IAnalyticalAutomationCallbackBase in MapOfBridgeCreators when constructed.
 /// </summary>
-internal class IAnalyticalAutomationCallbackBridgeCreator : InterfaceBridgeCreator
+internal partial class IAnalyticalAutomationCallbackBridgeCreator : InterfaceBridgeCreator
 {
   private static IAnalyticalAutomationCallbackBridgeCreator s_bridgeCreator;
 

@@ -9,7 +9,7 @@ namespace Autodesk.Revit.Proxy.DB.Structure;
 /// <summary>
 /// Always owns its native ToleranceParam; there is no weak-reference mode.
 /// </summary>
-internal class ToleranceParamProxy : IDisposable
+internal partial class ToleranceParamProxy : IDisposable
 {
   protected unsafe global::ToleranceParam* m_pOwnedObject;
 

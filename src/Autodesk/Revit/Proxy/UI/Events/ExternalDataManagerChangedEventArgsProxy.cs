@@ -13,6 +13,10 @@ namespace Autodesk.Revit.Proxy.UI.Events
   /// </summary>
   internal class ExternalDataManagerChangedEventArgsProxy : RevitAPISingleEventArgsProxy
   {
+    internal unsafe ExternalDataManagerChangedEventArgsProxy(global::ExternalDataManagerChangedEventArgs* @object, [MarshalAs(UnmanagedType.U1)] bool owned) : base(@object, owned)
+    {
+    }
+
     #region Release
 
     private void DestroyOwned()

@@ -16,6 +16,9 @@ namespace Autodesk.Revit.Proxy.UI.Events
     /// </summary>
     class OptimizeAnnotationsEditModeEnteredEventArgsProxy : Autodesk.Revit.Proxy.DB.Events.RevitAPIPreEventArgsProxy
     {
+        internal unsafe OptimizeAnnotationsEditModeEnteredEventArgsProxy(global::OptimizeAnnotationsEditModeEnteredEventArgs* @object, [MarshalAs(UnmanagedType.U1)] bool owned) : base(@object, owned)
+        {
+        }
 		
         private void _ReleaseUnmanagedResources()
         {

@@ -10,6 +10,10 @@ namespace Autodesk.Revit.Proxy.UI.Events;
 /// </summary>
 internal class OptimizeAnnotationsEditModeExitedEventArgsProxy : RevitAPIPreEventArgsProxy
 {
+    internal unsafe OptimizeAnnotationsEditModeExitedEventArgsProxy(global::OptimizeAnnotationsEditModeExitedEventArgs* @object, [MarshalAs(UnmanagedType.U1)] bool owned) : base(@object, owned)
+    {
+    }
+
     internal virtual void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
     }

@@ -5,6 +5,10 @@ namespace Autodesk.Revit.Proxy.UI.Events
 {
     internal class TagByExampleEventArgsProxy : Autodesk.Revit.Proxy.DB.Events.RevitAPIPreEventArgsProxy
     {
+        internal unsafe TagByExampleEventArgsProxy(global::TagByExampleEventArgs* @object, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool owned) : base(@object, owned)
+        {
+        }
+
         /// <summary>
         /// This level is released first. The RevitAPIPreEventArgsProxy base is released in finally,
         /// so it still runs if that step throws.
