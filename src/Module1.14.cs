@@ -174,14 +174,8 @@ internal partial class Module1
         ref System.Collections.Generic.IList<Autodesk.Revit.Proxy.DB.SchedulableFieldProxy> managedObj,
         _api_proxytype_tag_arr tag)
     {
-        var items = new System.Collections.Generic.List<Autodesk.Revit.Proxy.DB.SchedulableFieldProxy>();
-        for (byte* item = *(byte**)nativeObj; item < ((byte**)nativeObj)[1]; item += 24)
-        {
-            Autodesk.Revit.Proxy.DB.SchedulableFieldProxy managedItem = null;
-            ToManagedSchedulableField((SchedulableField*)item, ref managedItem, default(_api_proxytype_tag_refclass));
-            items.Add(managedItem);
-        }
-        managedObj = items;
+        managedObj = ReadNativeList(nativeObj, 24, (byte* item, ref Autodesk.Revit.Proxy.DB.SchedulableFieldProxy managedItem) =>
+            ToManagedSchedulableField((SchedulableField*)item, ref managedItem, default(_api_proxytype_tag_refclass)));
     }
 
     internal unsafe static void ToNativeScheduleFilterType(ref Autodesk.Revit.Proxy.DB.ScheduleFilterTypeProxy managedObj,
@@ -263,17 +257,12 @@ internal partial class Module1
         ManagedProxyToNativeParameter convParam,
         _api_proxytype_tag_arr tag)
     {
-        byte* items = (byte*)umk((ulong)managedObj.Count, 12);
-        for (int i = 0; i < managedObj.Count; i++)
+        WriteNativeList(managedObj, nativeObj, 12, (byte* item, ref Autodesk.Revit.Proxy.DB.ScheduleSortGroupFieldProxy managedItem) =>
         {
-            Autodesk.Revit.Proxy.DB.ScheduleSortGroupFieldProxy managedItem = managedObj[i];
-            ScheduleSortGroupField* item = null;
-            ToNativeScheduleSortGroupField(ref managedItem, &item, convParam, default(_api_proxytype_tag_refclass));
-            System.Buffer.MemoryCopy(item, items + 12 * i, 12, 12);
-        }
-        umj(*(void**)nativeObj);
-        ((long*)nativeObj)[0] = (long)items;
-        ((long*)nativeObj)[1] = ((long*)nativeObj)[2] = (long)(items + 12 * managedObj.Count);
+            ScheduleSortGroupField* field = null;
+            ToNativeScheduleSortGroupField(ref managedItem, &field, convParam, default(_api_proxytype_tag_refclass));
+            System.Buffer.MemoryCopy(field, item, 12, 12);
+        });
     }
 
     internal unsafe static void ToManagedScheduleSortGroupField(ScheduleSortGroupField* nativeObj,
@@ -290,14 +279,8 @@ internal partial class Module1
         ref System.Collections.Generic.IList<Autodesk.Revit.Proxy.DB.ScheduleSortGroupFieldProxy> managedObj,
         _api_proxytype_tag_arr tag)
     {
-        var items = new System.Collections.Generic.List<Autodesk.Revit.Proxy.DB.ScheduleSortGroupFieldProxy>();
-        for (byte* item = *(byte**)nativeObj; item < ((byte**)nativeObj)[1]; item += 12)
-        {
-            Autodesk.Revit.Proxy.DB.ScheduleSortGroupFieldProxy managedItem = null;
-            ToManagedScheduleSortGroupField((ScheduleSortGroupField*)item, ref managedItem, default(_api_proxytype_tag_refclass));
-            items.Add(managedItem);
-        }
-        managedObj = items;
+        managedObj = ReadNativeList(nativeObj, 12, (byte* item, ref Autodesk.Revit.Proxy.DB.ScheduleSortGroupFieldProxy managedItem) =>
+            ToManagedScheduleSortGroupField((ScheduleSortGroupField*)item, ref managedItem, default(_api_proxytype_tag_refclass)));
     }
 
     internal unsafe static void ToNativeScheduleFilter(ref Autodesk.Revit.Proxy.DB.ScheduleFilterProxy managedObj,
@@ -317,17 +300,12 @@ internal partial class Module1
         ManagedProxyToNativeParameter convParam,
         _api_proxytype_tag_arr tag)
     {
-        byte* items = (byte*)umk((ulong)managedObj.Count, 40);
-        for (int i = 0; i < managedObj.Count; i++)
+        WriteNativeList(managedObj, nativeObj, 40, (byte* item, ref Autodesk.Revit.Proxy.DB.ScheduleFilterProxy managedItem) =>
         {
-            Autodesk.Revit.Proxy.DB.ScheduleFilterProxy managedItem = managedObj[i];
-            ScheduleFilter* item = null;
-            ToNativeScheduleFilter(ref managedItem, &item, convParam, default(_api_proxytype_tag_refclass));
-            System.Buffer.MemoryCopy(item, items + 40 * i, 40, 40);
-        }
-        umj(*(void**)nativeObj);
-        ((long*)nativeObj)[0] = (long)items;
-        ((long*)nativeObj)[1] = ((long*)nativeObj)[2] = (long)(items + 40 * managedObj.Count);
+            ScheduleFilter* filter = null;
+            ToNativeScheduleFilter(ref managedItem, &filter, convParam, default(_api_proxytype_tag_refclass));
+            System.Buffer.MemoryCopy(filter, item, 40, 40);
+        });
     }
 
     internal unsafe static void ToManagedScheduleFilter(ScheduleFilter* nativeObj,
@@ -344,14 +322,8 @@ internal partial class Module1
         ref System.Collections.Generic.IList<Autodesk.Revit.Proxy.DB.ScheduleFilterProxy> managedObj,
         _api_proxytype_tag_arr tag)
     {
-        var items = new System.Collections.Generic.List<Autodesk.Revit.Proxy.DB.ScheduleFilterProxy>();
-        for (byte* item = *(byte**)nativeObj; item < ((byte**)nativeObj)[1]; item += 40)
-        {
-            Autodesk.Revit.Proxy.DB.ScheduleFilterProxy managedItem = null;
-            ToManagedScheduleFilter((ScheduleFilter*)item, ref managedItem, default(_api_proxytype_tag_refclass));
-            items.Add(managedItem);
-        }
-        managedObj = items;
+        managedObj = ReadNativeList(nativeObj, 40, (byte* item, ref Autodesk.Revit.Proxy.DB.ScheduleFilterProxy managedItem) =>
+            ToManagedScheduleFilter((ScheduleFilter*)item, ref managedItem, default(_api_proxytype_tag_refclass)));
     }
 
     internal unsafe static void ToNativeScheduleSortOrder(ref Autodesk.Revit.Proxy.DB.ScheduleSortOrderProxy managedObj,

@@ -859,17 +859,12 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void ConvertTableCellCombinedParameterToNative([In] [Out] ref System.Collections.Generic.IList<TableCellCombinedParameterDataProxy> managedObj, NativeScheduleHandle* nativeObj, [In] [Out] ManagedProxyToNativeParameter convParam, _api_proxytype_tag_arr _param3)
 	{
-		byte* items = (byte*)umk((ulong)managedObj.Count, 64);
-		for (int i = 0; i < managedObj.Count; i++)
+		WriteNativeList(managedObj, nativeObj, 64, (byte* item, ref TableCellCombinedParameterDataProxy managedItem) =>
 		{
-			TableCellCombinedParameterDataProxy managedItem = managedObj[i];
-			TableCellCombinedParameterData* item = null;
-			ConvertTableCellCombinedParameterToNative(ref managedItem, &item, convParam, default(_api_proxytype_tag_refclass));
-			Buffer.MemoryCopy(item, items + 64 * i, 64, 64);
-		}
-		umj(*(void**)nativeObj);
-		((long*)nativeObj)[0] = (long)items;
-		((long*)nativeObj)[1] = ((long*)nativeObj)[2] = (long)(items + 64 * managedObj.Count);
+			TableCellCombinedParameterData* data = null;
+			ConvertTableCellCombinedParameterToNative(ref managedItem, &data, convParam, default(_api_proxytype_tag_refclass));
+			Buffer.MemoryCopy(data, item, 64, 64);
+		});
 	}
 
 	internal unsafe static TableCellCombinedParameterData* PassThroughTableCellCombinedParameter([In] [Out] TableCellCombinedParameterData* t)
@@ -887,14 +882,8 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void ConvertTableCellCombinedParameterToManaged(NativeScheduleHandle* nativeObj, [In] [Out] ref System.Collections.Generic.IList<TableCellCombinedParameterDataProxy> managedObj, _api_proxytype_tag_arr _param2)
 	{
-		var items = new System.Collections.Generic.List<TableCellCombinedParameterDataProxy>();
-		for (byte* item = *(byte**)nativeObj; item < ((byte**)nativeObj)[1]; item += 64)
-		{
-			TableCellCombinedParameterDataProxy managedItem = null;
-			ConvertTableCellCombinedParameterToManaged((TableCellCombinedParameterData*)item, ref managedItem, default(_api_proxytype_tag_refclass));
-			items.Add(managedItem);
-		}
-		managedObj = items;
+		managedObj = ReadNativeList(nativeObj, 64, (byte* item, ref TableCellCombinedParameterDataProxy managedItem) =>
+			ConvertTableCellCombinedParameterToManaged((TableCellCombinedParameterData*)item, ref managedItem, default(_api_proxytype_tag_refclass)));
 	}
 
 	internal unsafe static ScheduleFieldId* PassThroughScheduleFieldId([In] [Out] ScheduleFieldId* t)

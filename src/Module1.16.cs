@@ -1137,14 +1137,8 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ProxyScheduleItemList(NativeRecordA *nativeObj, ref System.Collections.Generic.IList<Autodesk.Revit.Proxy.DB.ScheduleItemProxy> managedObj, _api_proxytype_tag_ownerarr proxyTag )
     {
-        var items = new System.Collections.Generic.List<Autodesk.Revit.Proxy.DB.ScheduleItemProxy>();
-        for (long *slot = *(long **)nativeObj; slot < ((long **)nativeObj)[1]; slot++)
-        {
-            Autodesk.Revit.Proxy.DB.ScheduleItemProxy managedItem = null;
-            ProxyScheduleItem((NativeHandle061 *)slot, ref managedItem, default(_api_proxytype_tag_refclass));
-            items.Add(managedItem);
-        }
-        managedObj = items;
+        managedObj = ReadNativeList(nativeObj, 8, (byte *slot, ref Autodesk.Revit.Proxy.DB.ScheduleItemProxy managedItem) =>
+            ProxyScheduleItem((NativeHandle061 *)slot, ref managedItem, default(_api_proxytype_tag_refclass)));
     }
 
     internal static unsafe void ProxyCurve(OwnedPointer *nativeObj, ref Autodesk.Revit.Proxy.DB.CurveProxy managedObj, _api_proxytype_tag_refclass proxyTag )

@@ -738,178 +738,104 @@ internal partial class Module1
   }
 
   /// <summary>
-  /// List converters. A native list is a vector whose first three words are the first element, one
-  /// past the last element and one past the reserved space. Each element goes through the element
-  /// converter of its type; a list written to native gets a new buffer and its earlier one is
-  /// freed, as CurveLoopListToNative does.
+  /// A native list is a vector whose first three words are the first element, one past the last
+  /// element and one past the reserved space; its items lie itemSize bytes apart. Each item goes
+  /// through the element converter of its type; a list written to native gets a new buffer and its
+  /// earlier one is freed.
   /// </summary>
-  internal static unsafe void ConvertReferenceListToNative(ref IList<ReferenceProxy> managedObj, NativeRecordJ* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_ownerarrref tag)
+  internal static unsafe IList<T> ReadNativeList<T>(void* vector, int itemSize, NativeListItemReader<T> read)
   {
-    long* items = (long*) umk((ulong) managedObj.Count, 8);
+    var list = new List<T>();
+    byte* end = (byte*) ((long*) vector)[1];
+    for (byte* item = (byte*) ((long*) vector)[0]; item < end; item += itemSize)
+    {
+      T managedItem = default;
+      read(item, ref managedItem);
+      list.Add(managedItem);
+    }
+    return list;
+  }
+
+  internal static unsafe void WriteNativeList<T>(IList<T> managedObj, void* vector, int itemSize, NativeListItemWriter<T> write)
+  {
+    byte* items = (byte*) umk((ulong) managedObj.Count, (ulong) itemSize);
     for (int i = 0; i < managedObj.Count; i++)
     {
-      ReferenceProxy managedItem = managedObj[i];
-      WritePickReference(ref managedItem, (Pick**) (items + i), convParam);
+      T managedItem = managedObj[i];
+      write(items + itemSize * i, ref managedItem);
     }
-    umj(*(void**) nativeObj);
-    ((long*) nativeObj)[0] = (long) items;
-    ((long*) nativeObj)[1] = ((long*) nativeObj)[2] = (long) (items + managedObj.Count);
+    umj(*(void**) vector);
+    ((long*) vector)[0] = (long) items;
+    ((long*) vector)[1] = ((long*) vector)[2] = (long) (items + itemSize * managedObj.Count);
+  }
+
+  internal unsafe delegate void NativeListItemReader<T>(byte* item, ref T managedItem);
+
+  internal unsafe delegate void NativeListItemWriter<T>(byte* item, ref T managedItem);
+
+  internal static unsafe void ConvertReferenceListToNative(ref IList<ReferenceProxy> managedObj, NativeRecordJ* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_ownerarrref tag)
+  {
+    WriteNativeList(managedObj, nativeObj, 8, (byte* item, ref ReferenceProxy managedItem) => WritePickReference(ref managedItem, (Pick**) item, convParam));
   }
 
   internal static unsafe void ConvertNativeToElementIdList(NativeIdList* nativeObj, ref IList<ElementIdProxy> managedObj, _api_proxytype_tag_arr tag)
   {
-    var list = new List<ElementIdProxy>();
-    ElementId* end = (ElementId*) ((long*) nativeObj)[1];
-    for (ElementId* item = (ElementId*) ((long*) nativeObj)[0]; item < end; item++)
-    {
-      ElementIdProxy managedItem = null;
-      ReadElementIdProxy(item, ref managedItem);
-      list.Add(managedItem);
-    }
-    managedObj = list;
+    managedObj = ReadNativeList(nativeObj, sizeof(ElementId), (byte* item, ref ElementIdProxy managedItem) => ReadElementIdProxy((ElementId*) item, ref managedItem));
   }
 
   internal static unsafe void ConvertElementIdListToNative(ref IList<ElementIdProxy> managedObj, NativeIdList* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_arr tag)
   {
-    long* items = (long*) umk((ulong) managedObj.Count, 8);
-    for (int i = 0; i < managedObj.Count; i++)
-    {
-      ElementIdProxy managedItem = managedObj[i];
-      ManagedToNativeElementId(ref managedItem, (ElementId*) (items + i), convParam);
-    }
-    umj(*(void**) nativeObj);
-    ((long*) nativeObj)[0] = (long) items;
-    ((long*) nativeObj)[1] = ((long*) nativeObj)[2] = (long) (items + managedObj.Count);
+    WriteNativeList(managedObj, nativeObj, 8, (byte* item, ref ElementIdProxy managedItem) => ManagedToNativeElementId(ref managedItem, (ElementId*) item, convParam));
   }
 
   internal static unsafe void ConvertNativeToAnnotationCleanupResultList(NativeCleanupResultList* nativeObj, ref IList<AnnotationCleanupResultProxy> managedObj, _api_proxytype_tag_arr tag)
   {
-    var list = new List<AnnotationCleanupResultProxy>();
-    byte* end = (byte*) ((long*) nativeObj)[1];
-    for (byte* item = (byte*) ((long*) nativeObj)[0]; item < end; item += 32)
-    {
-      AnnotationCleanupResultProxy managedItem = null;
-      FromNativeAnnotationCleanupResult((AnnotationCleanupResult*) item, ref managedItem);
-      list.Add(managedItem);
-    }
-    managedObj = list;
+    managedObj = ReadNativeList(nativeObj, 32, (byte* item, ref AnnotationCleanupResultProxy managedItem) => FromNativeAnnotationCleanupResult((AnnotationCleanupResult*) item, ref managedItem));
   }
 
   internal static unsafe void ConvertNativeToXyzList(NativeXyzList* nativeObj, ref IList<XYZProxy> managedObj, _api_proxytype_tag_arr tag)
   {
-    var list = new List<XYZProxy>();
-    XYZUtils.XYZ* end = (XYZUtils.XYZ*) ((long*) nativeObj)[1];
-    for (XYZUtils.XYZ* item = (XYZUtils.XYZ*) ((long*) nativeObj)[0]; item < end; item++)
-    {
-      XYZProxy managedItem = null;
-      managedItem = new XYZProxy(item->x, item->y, item->z);
-      list.Add(managedItem);
-    }
-    managedObj = list;
+    managedObj = ReadNativeList(nativeObj, sizeof(XYZUtils.XYZ), (byte* item, ref XYZProxy managedItem) => managedItem = new XYZProxy(((XYZUtils.XYZ*) item)->x, ((XYZUtils.XYZ*) item)->y, ((XYZUtils.XYZ*) item)->z));
   }
 
   internal static unsafe void ConvertFolderItemInfoListToManaged(NativeFolderItemInfoList* nativeObj, ref IList<FolderItemInfoProxy> managedObj, _api_proxytype_tag_arr tag)
   {
-    var list = new List<FolderItemInfoProxy>();
-    byte* end = (byte*) ((long*) nativeObj)[1];
-    for (byte* item = (byte*) ((long*) nativeObj)[0]; item < end; item += 24)
-    {
-      FolderItemInfoProxy managedItem = null;
-      ConvertFolderItemInfoToManaged((FolderItemInfo*) item, ref managedItem);
-      list.Add(managedItem);
-    }
-    managedObj = list;
+    managedObj = ReadNativeList(nativeObj, 24, (byte* item, ref FolderItemInfoProxy managedItem) => ConvertFolderItemInfoToManaged((FolderItemInfo*) item, ref managedItem));
   }
 
   internal static unsafe void ConvertReferenceListToManaged(NativeHandle138* nativeObj, ref IList<ReferenceProxy> managedObj, _api_proxytype_tag_ownerarr tag)
   {
-    var list = new List<ReferenceProxy>();
-    byte* end = (byte*) ((long*) nativeObj)[1];
-    for (byte* item = (byte*) ((long*) nativeObj)[0]; item < end; item += 8)
-    {
-      ReferenceProxy managedItem = null;
-      ReadReferenceProxy((NativeHandle021*) item, ref managedItem);
-      list.Add(managedItem);
-    }
-    managedObj = list;
+    managedObj = ReadNativeList(nativeObj, 8, (byte* item, ref ReferenceProxy managedItem) => ReadReferenceProxy((NativeHandle021*) item, ref managedItem));
   }
 
   internal static unsafe void ConvertCurveListToNative(ref IList<CurveProxy> managedObj, NativeCell* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_arr tag)
   {
-    long* items = (long*) umk((ulong) managedObj.Count, 8);
-    for (int i = 0; i < managedObj.Count; i++)
-    {
-      CurveProxy managedItem = managedObj[i];
-      WriteCurveProxy(ref managedItem, (GCurve**) (items + i), convParam);
-    }
-    umj(*(void**) nativeObj);
-    ((long*) nativeObj)[0] = (long) items;
-    ((long*) nativeObj)[1] = ((long*) nativeObj)[2] = (long) (items + managedObj.Count);
+    WriteNativeList(managedObj, nativeObj, 8, (byte* item, ref CurveProxy managedItem) => WriteCurveProxy(ref managedItem, (GCurve**) item, convParam));
   }
 
   internal static unsafe void ConvertNativeToCurveElementList(NativeCurveElementList* nativeObj, ref IList<CurveElementProxy> managedObj, _api_proxytype_tag_arr tag)
   {
-    var list = new List<CurveElementProxy>();
-    CurveElem** end = (CurveElem**) ((long*) nativeObj)[1];
-    for (CurveElem** item = (CurveElem**) ((long*) nativeObj)[0]; item < end; item++)
-    {
-      CurveElementProxy managedItem = null;
-      ReadCurveElementProxy(*item, ref managedItem);
-      list.Add(managedItem);
-    }
-    managedObj = list;
+    managedObj = ReadNativeList(nativeObj, 8, (byte* item, ref CurveElementProxy managedItem) => ReadCurveElementProxy(*(CurveElem**) item, ref managedItem));
   }
 
   internal static unsafe void ConvertNativeToTypeIdList(NativeForgeTypeIdList* nativeObj, ref IList<ForgeTypeIdProxy> managedObj, _api_proxytype_tag_arr tag)
   {
-    var list = new List<ForgeTypeIdProxy>();
-    byte* end = (byte*) ((long*) nativeObj)[1];
-    for (byte* item = (byte*) ((long*) nativeObj)[0]; item < end; item += 8)
-    {
-      ForgeTypeIdProxy managedItem = null;
-      ReadForgeTypeIdProxy((ForgeTypeId*) item, ref managedItem);
-      list.Add(managedItem);
-    }
-    managedObj = list;
+    managedObj = ReadNativeList(nativeObj, 8, (byte* item, ref ForgeTypeIdProxy managedItem) => ReadForgeTypeIdProxy((ForgeTypeId*) item, ref managedItem));
   }
 
   internal static unsafe void ConvertGeometryObjectListToNative(ref IList<GeometryObjectProxy> managedObj, NativeGeometryObjectList* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_arr tag)
   {
-    long* items = (long*) umk((ulong) managedObj.Count, 8);
-    for (int i = 0; i < managedObj.Count; i++)
-    {
-      GeometryObjectProxy managedItem = managedObj[i];
-      ConvertGeometryObjectToNative(managedItem, (GNode**) (items + i), convParam);
-    }
-    umj(*(void**) nativeObj);
-    ((long*) nativeObj)[0] = (long) items;
-    ((long*) nativeObj)[1] = ((long*) nativeObj)[2] = (long) (items + managedObj.Count);
+    WriteNativeList(managedObj, nativeObj, 8, (byte* item, ref GeometryObjectProxy managedItem) => ConvertGeometryObjectToNative(managedItem, (GNode**) item, convParam));
   }
 
   internal static unsafe void ConvertGeometryObjectListToManaged(NativeHandle136* nativeObj, ref IList<GeometryObjectProxy> managedObj, _api_proxytype_tag_ownerarr tag)
   {
-    var list = new List<GeometryObjectProxy>();
-    byte* end = (byte*) ((long*) nativeObj)[1];
-    for (byte* item = (byte*) ((long*) nativeObj)[0]; item < end; item += 8)
-    {
-      GeometryObjectProxy managedItem = null;
-      ReadGeometryObjectFromNative((NativeGeometryHandle*) item, ref managedItem);
-      list.Add(managedItem);
-    }
-    managedObj = list;
+    managedObj = ReadNativeList(nativeObj, 8, (byte* item, ref GeometryObjectProxy managedItem) => ReadGeometryObjectFromNative((NativeGeometryHandle*) item, ref managedItem));
   }
 
   internal static unsafe void ConvertNativeToPlanViewRangeErrorList(NativePlanViewRangeErrorList* nativeObj, ref IList<PlanViewRangeErrorProxy> managedObj, _api_proxytype_tag_arr tag)
   {
-    var list = new List<PlanViewRangeErrorProxy>();
-    PlanViewRangeError.Enum* end = (PlanViewRangeError.Enum*) ((long*) nativeObj)[1];
-    for (PlanViewRangeError.Enum* item = (PlanViewRangeError.Enum*) ((long*) nativeObj)[0]; item < end; item++)
-    {
-      PlanViewRangeErrorProxy managedItem = default;
-      ConvertPlanViewRangeErrorToManaged(item, ref managedItem, default(_api_proxytype_tag_enum));
-      list.Add(managedItem);
-    }
-    managedObj = list;
+    managedObj = ReadNativeList(nativeObj, sizeof(PlanViewRangeError.Enum), (byte* item, ref PlanViewRangeErrorProxy managedItem) => ConvertPlanViewRangeErrorToManaged((PlanViewRangeError.Enum*) item, ref managedItem, default(_api_proxytype_tag_enum)));
   }
 
   /// <summary>
@@ -918,17 +844,13 @@ internal partial class Module1
   /// </summary>
   internal static unsafe void ConvertTypeIdListToNative(ref IList<ForgeTypeIdProxy> managedObj, NativeForgeTypeIdList* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_arr tag)
   {
-    long* items = (long*) umk((ulong) managedObj.Count, 8);
-    for (int i = 0; i < managedObj.Count; i++)
+    WriteNativeList(managedObj, nativeObj, 8, (byte* item, ref ForgeTypeIdProxy managedItem) =>
     {
       ForgeTypeId* typeId = null;
-      ToNativeForgeTypeId(managedObj[i], &typeId, convParam);
+      ToNativeForgeTypeId(managedItem, &typeId, convParam);
       if (typeId != null)
-        items[i] = *(long*) typeId;
-    }
-    umj(*(void**) nativeObj);
-    ((long*) nativeObj)[0] = (long) items;
-    ((long*) nativeObj)[1] = ((long*) nativeObj)[2] = (long) (items + managedObj.Count);
+        *(long*) item = *(long*) typeId;
+    });
   }
 
   /// <summary>

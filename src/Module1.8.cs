@@ -780,230 +780,88 @@ internal partial class Module1
         StepImportOptionsToNative(managedObj, nativeObj, convParam);
     }
 
-    /// <summary>
-    /// List converters. A native list is a vector whose first three words are the first element, one
-    /// past the last element and one past the reserved space. Each element goes through the element
-    /// converter of its type; a list written to native gets a new buffer and its earlier one is
-    /// freed, as CurveLoopListToNative does.
-    /// </summary>
     internal static unsafe void ConvertCurveListToManaged(NativeHandle133* nativeObj, ref IList<CurveProxy> managedObj, _api_proxytype_tag_ownerarr tag)
     {
-        var list = new List<CurveProxy>();
-        byte* end = (byte*) ((long*) nativeObj)[1];
-        for (byte* item = (byte*) ((long*) nativeObj)[0]; item < end; item += 8)
-        {
-            CurveProxy managedItem = null;
-            ConvertCurveToManaged((OwnedPointer*) item, ref managedItem, default(_api_proxytype_tag_owner));
-            list.Add(managedItem);
-        }
-        managedObj = list;
+        managedObj = ReadNativeList(nativeObj, 8, (byte* item, ref CurveProxy managedItem) => ConvertCurveToManaged((OwnedPointer*) item, ref managedItem, default(_api_proxytype_tag_owner)));
     }
 
     internal static unsafe void ConvertLineListToNative(ref IList<LineProxy> managedObj, NativeRecordI* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_ownerarrref tag)
     {
-        long* items = (long*) umk((ulong) managedObj.Count, 8);
-        for (int i = 0; i < managedObj.Count; i++)
-        {
-            LineProxy managedItem = managedObj[i];
-            WriteLineToNative(ref managedItem, (GLine**) (items + i), convParam);
-        }
-        umj(*(void**) nativeObj);
-        ((long*) nativeObj)[0] = (long) items;
-        ((long*) nativeObj)[1] = ((long*) nativeObj)[2] = (long) (items + managedObj.Count);
+        WriteNativeList(managedObj, nativeObj, 8, (byte* item, ref LineProxy managedItem) => WriteLineToNative(ref managedItem, (GLine**) item, convParam));
     }
 
     internal static unsafe void ConvertDimensionLabelFormattingListToManaged(NativeDimensionEqualityHandle* nativeObj, ref IList<DimensionEqualityLabelFormattingProxy> managedObj, _api_proxytype_tag_arr tag)
     {
-        var list = new List<DimensionEqualityLabelFormattingProxy>();
-        byte* end = (byte*) ((long*) nativeObj)[1];
-        for (byte* item = (byte*) ((long*) nativeObj)[0]; item < end; item += 80)
-        {
-            DimensionEqualityLabelFormattingProxy managedItem = null;
-            ConvertDimensionLabelFormattingToManaged((DimensionEqualityLabelFormatting*) item, ref managedItem, default(_api_proxytype_tag_refclass));
-            list.Add(managedItem);
-        }
-        managedObj = list;
+        managedObj = ReadNativeList(nativeObj, 80, (byte* item, ref DimensionEqualityLabelFormattingProxy managedItem) => ConvertDimensionLabelFormattingToManaged((DimensionEqualityLabelFormatting*) item, ref managedItem, default(_api_proxytype_tag_refclass)));
     }
 
     internal static unsafe void ConvertCurveLoopListToManaged(NativeHandle125* nativeObj, ref IList<CurveLoopProxy> managedObj, _api_proxytype_tag_ownerarr tag)
     {
-        var list = new List<CurveLoopProxy>();
-        byte* end = (byte*) ((long*) nativeObj)[1];
-        for (byte* item = (byte*) ((long*) nativeObj)[0]; item < end; item += 8)
-        {
-            CurveLoopProxy managedItem = null;
-            ConvertCurveLoopToManaged((CurveLoopHandle*) item, ref managedItem, default(_api_proxytype_tag_owner));
-            list.Add(managedItem);
-        }
-        managedObj = list;
+        managedObj = ReadNativeList(nativeObj, 8, (byte* item, ref CurveLoopProxy managedItem) => ConvertCurveLoopToManaged((CurveLoopHandle*) item, ref managedItem, default(_api_proxytype_tag_owner)));
     }
 
     internal static unsafe void ConvertToleranceParamListToManaged(NativeRecordHandle* nativeObj, ref IList<ToleranceParamProxy> managedObj, _api_proxytype_tag_arr tag)
     {
-        var list = new List<ToleranceParamProxy>();
-        byte* end = (byte*) ((long*) nativeObj)[1];
-        for (byte* item = (byte*) ((long*) nativeObj)[0]; item < end; item += 32)
-        {
-            ToleranceParamProxy managedItem = null;
-            ConvertToleranceParamToManaged((ToleranceParam*) item, ref managedItem, default(_api_proxytype_tag_refclass));
-            list.Add(managedItem);
-        }
-        managedObj = list;
+        managedObj = ReadNativeList(nativeObj, 32, (byte* item, ref ToleranceParamProxy managedItem) => ConvertToleranceParamToManaged((ToleranceParam*) item, ref managedItem, default(_api_proxytype_tag_refclass)));
     }
 
     internal static unsafe void ConvertToleranceParamBoundsToManaged(NativeBoundsHandle* nativeObj, ref IList<ToleranceParamProxy> managedObj, _api_proxytype_tag_arr tag)
     {
-        var list = new List<ToleranceParamProxy>();
-        ToleranceParam** end = (ToleranceParam**) ((long*) nativeObj)[1];
-        for (ToleranceParam** item = (ToleranceParam**) ((long*) nativeObj)[0]; item < end; item++)
-        {
-            ToleranceParamProxy managedItem = null;
-            ConvertToleranceParamToManaged(*item, ref managedItem, default(_api_proxytype_tag_refclass));
-            list.Add(managedItem);
-        }
-        managedObj = list;
+        managedObj = ReadNativeList(nativeObj, 8, (byte* item, ref ToleranceParamProxy managedItem) => ConvertToleranceParamToManaged(*(ToleranceParam**) item, ref managedItem, default(_api_proxytype_tag_refclass)));
     }
 
     internal static unsafe void ConvertToleranceParamBoundsToNative(ref IList<ToleranceParamProxy> managedObj, NativeBoundsHandle* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_arr tag)
     {
-        long* items = (long*) umk((ulong) managedObj.Count, 8);
-        for (int i = 0; i < managedObj.Count; i++)
-        {
-            ToleranceParamProxy managedItem = managedObj[i];
-            ConvertToleranceParamToNative(ref managedItem, (ToleranceParam**) (items + i), convParam, default(_api_proxytype_tag_refclass));
-        }
-        umj(*(void**) nativeObj);
-        ((long*) nativeObj)[0] = (long) items;
-        ((long*) nativeObj)[1] = ((long*) nativeObj)[2] = (long) (items + managedObj.Count);
+        WriteNativeList(managedObj, nativeObj, 8, (byte* item, ref ToleranceParamProxy managedItem) => ConvertToleranceParamToNative(ref managedItem, (ToleranceParam**) item, convParam, default(_api_proxytype_tag_refclass)));
     }
 
     internal static unsafe void ConvertCurveCollectionToManaged(NativeCell* nativeObj, ref IList<CurveProxy> managedObj, _api_proxytype_tag_arr tag)
     {
-        var list = new List<CurveProxy>();
-        GCurve** end = (GCurve**) ((long*) nativeObj)[1];
-        for (GCurve** item = (GCurve**) ((long*) nativeObj)[0]; item < end; item++)
-        {
-            CurveProxy managedItem = null;
-            ConvertGCurveToManaged(*item, ref managedItem, default(_api_proxytype_tag_refclass));
-            list.Add(managedItem);
-        }
-        managedObj = list;
+        managedObj = ReadNativeList(nativeObj, 8, (byte* item, ref CurveProxy managedItem) => ConvertGCurveToManaged(*(GCurve**) item, ref managedItem, default(_api_proxytype_tag_refclass)));
     }
 
     internal static unsafe void ConvertCustomFieldOneRowDataListToManaged(NativeHandle127* nativeObj, ref IList<CustomFieldOneRowDataProxy> managedObj, _api_proxytype_tag_ownerarr tag)
     {
-        var list = new List<CustomFieldOneRowDataProxy>();
-        byte* end = (byte*) ((long*) nativeObj)[1];
-        for (byte* item = (byte*) ((long*) nativeObj)[0]; item < end; item += 8)
-        {
-            CustomFieldOneRowDataProxy managedItem = null;
-            ConvertCustomFieldOneRowDataToManaged((CustomFieldOneRowDataHandle*) item, ref managedItem, default(_api_proxytype_tag_owner));
-            list.Add(managedItem);
-        }
-        managedObj = list;
+        managedObj = ReadNativeList(nativeObj, 8, (byte* item, ref CustomFieldOneRowDataProxy managedItem) => ConvertCustomFieldOneRowDataToManaged((CustomFieldOneRowDataHandle*) item, ref managedItem, default(_api_proxytype_tag_owner)));
     }
 
     internal static unsafe void ConvertCustomFieldValueListToNative(ref IList<CustomFieldValueProxy> managedObj, CopyableSetHandle* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_arr tag)
     {
-        long* items = (long*) umk((ulong) managedObj.Count, 8);
-        for (int i = 0; i < managedObj.Count; i++)
-        {
-            CustomFieldValueProxy managedItem = managedObj[i];
-            ConvertCustomFieldValueToNative(managedItem, (CustomFieldValue**) (items + i), convParam);
-        }
-        umj(*(void**) nativeObj);
-        ((long*) nativeObj)[0] = (long) items;
-        ((long*) nativeObj)[1] = ((long*) nativeObj)[2] = (long) (items + managedObj.Count);
+        WriteNativeList(managedObj, nativeObj, 8, (byte* item, ref CustomFieldValueProxy managedItem) => ConvertCustomFieldValueToNative(managedItem, (CustomFieldValue**) item, convParam));
     }
 
     internal static unsafe void ConvertCustomFieldGraphicsListToNative(ref IList<CustomFieldGraphicsProxy> managedObj, CopyableHandle* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_arr tag)
     {
-        long* items = (long*) umk((ulong) managedObj.Count, 8);
-        for (int i = 0; i < managedObj.Count; i++)
-        {
-            CustomFieldGraphicsProxy managedItem = managedObj[i];
-            ConvertCustomFieldGraphicsToNative(managedItem, (CustomFieldGraphics**) (items + i), convParam);
-        }
-        umj(*(void**) nativeObj);
-        ((long*) nativeObj)[0] = (long) items;
-        ((long*) nativeObj)[1] = ((long*) nativeObj)[2] = (long) (items + managedObj.Count);
+        WriteNativeList(managedObj, nativeObj, 8, (byte* item, ref CustomFieldGraphicsProxy managedItem) => ConvertCustomFieldGraphicsToNative(managedItem, (CustomFieldGraphics**) item, convParam));
     }
 
     internal static unsafe void ConvertCustomFieldOneRowDataListToNative(ref IList<CustomFieldOneRowDataProxy> managedObj, NativeRecordG* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_ownerarrref tag)
     {
-        long* items = (long*) umk((ulong) managedObj.Count, 8);
-        for (int i = 0; i < managedObj.Count; i++)
-        {
-            CustomFieldOneRowDataProxy managedItem = managedObj[i];
-            ConvertCustomFieldOneRowDataToNative(managedItem, (CustomFieldOneRowData**) (items + i), convParam);
-        }
-        umj(*(void**) nativeObj);
-        ((long*) nativeObj)[0] = (long) items;
-        ((long*) nativeObj)[1] = ((long*) nativeObj)[2] = (long) (items + managedObj.Count);
+        WriteNativeList(managedObj, nativeObj, 8, (byte* item, ref CustomFieldOneRowDataProxy managedItem) => ConvertCustomFieldOneRowDataToNative(managedItem, (CustomFieldOneRowData**) item, convParam));
     }
 
     internal static unsafe void ConvertCustomFieldValueListToManaged(CopyableSetHandle* nativeObj, ref IList<CustomFieldValueProxy> managedObj, _api_proxytype_tag_arr tag)
     {
-        var list = new List<CustomFieldValueProxy>();
-        CustomFieldValue** end = (CustomFieldValue**) ((long*) nativeObj)[1];
-        for (CustomFieldValue** item = (CustomFieldValue**) ((long*) nativeObj)[0]; item < end; item++)
-        {
-            CustomFieldValueProxy managedItem = null;
-            ConvertCustomFieldValueToManaged(*item, ref managedItem, default(_api_proxytype_tag_refclass));
-            list.Add(managedItem);
-        }
-        managedObj = list;
+        managedObj = ReadNativeList(nativeObj, 8, (byte* item, ref CustomFieldValueProxy managedItem) => ConvertCustomFieldValueToManaged(*(CustomFieldValue**) item, ref managedItem, default(_api_proxytype_tag_refclass)));
     }
 
     internal static unsafe void ConvertCustomFieldGraphicsListToManaged(CopyableHandle* nativeObj, ref IList<CustomFieldGraphicsProxy> managedObj, _api_proxytype_tag_arr tag)
     {
-        var list = new List<CustomFieldGraphicsProxy>();
-        CustomFieldGraphics** end = (CustomFieldGraphics**) ((long*) nativeObj)[1];
-        for (CustomFieldGraphics** item = (CustomFieldGraphics**) ((long*) nativeObj)[0]; item < end; item++)
-        {
-            CustomFieldGraphicsProxy managedItem = null;
-            ConvertCustomFieldGraphicsToManaged(*item, ref managedItem, default(_api_proxytype_tag_refclass));
-            list.Add(managedItem);
-        }
-        managedObj = list;
+        managedObj = ReadNativeList(nativeObj, 8, (byte* item, ref CustomFieldGraphicsProxy managedItem) => ConvertCustomFieldGraphicsToManaged(*(CustomFieldGraphics**) item, ref managedItem, default(_api_proxytype_tag_refclass)));
     }
 
     internal static unsafe void ConvertGeometryObjectListToNative(ref IList<GeometryObjectProxy> managedObj, AuxHandle* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_arr tag)
     {
-        long* items = (long*) umk((ulong) managedObj.Count, 8);
-        for (int i = 0; i < managedObj.Count; i++)
-        {
-            GeometryObjectProxy managedItem = managedObj[i];
-            ConvertGeometryObjectToNative(managedItem, (GNode**) (items + i), convParam);
-        }
-        umj(*(void**) nativeObj);
-        ((long*) nativeObj)[0] = (long) items;
-        ((long*) nativeObj)[1] = ((long*) nativeObj)[2] = (long) (items + managedObj.Count);
+        WriteNativeList(managedObj, nativeObj, 8, (byte* item, ref GeometryObjectProxy managedItem) => ConvertGeometryObjectToNative(managedItem, (GNode**) item, convParam));
     }
 
     internal static unsafe void ConvertStringListToNative(ref IList<string> managedObj, NativeStringListHandle* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_arr tag)
     {
-        long* items = (long*) umk((ulong) managedObj.Count, 8);
-        for (int i = 0; i < managedObj.Count; i++)
-        {
-            string managedItem = managedObj[i];
-            InitAString((AString*) (items + i), managedItem);
-        }
-        umj(*(void**) nativeObj);
-        ((long*) nativeObj)[0] = (long) items;
-        ((long*) nativeObj)[1] = ((long*) nativeObj)[2] = (long) (items + managedObj.Count);
+        WriteNativeList(managedObj, nativeObj, 8, (byte* item, ref string managedItem) => InitAString((AString*) item, managedItem));
     }
 
     internal static unsafe void ConvertTransformListToNative(ref IList<TransformProxy> managedObj, NativeTransformListHandle* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_arr tag)
     {
-        long* items = (long*) umk((ulong) managedObj.Count, 8);
-        for (int i = 0; i < managedObj.Count; i++)
-        {
-            TransformProxy managedItem = managedObj[i];
-            WriteTransformToNative(ref managedItem, (NativeTransform**) (items + i), convParam);
-        }
-        umj(*(void**) nativeObj);
-        ((long*) nativeObj)[0] = (long) items;
-        ((long*) nativeObj)[1] = ((long*) nativeObj)[2] = (long) (items + managedObj.Count);
+        WriteNativeList(managedObj, nativeObj, 8, (byte* item, ref TransformProxy managedItem) => WriteTransformToNative(ref managedItem, (NativeTransform**) item, convParam));
     }
 }

@@ -692,14 +692,8 @@ internal static unsafe void ReadScheduleFieldId(ScheduleFieldId* nativeObj, ref 
 /// </summary>
 internal static unsafe void ReadScheduleFieldId(NativeSortHandle* nativeObj, ref System.Collections.Generic.IList<Autodesk.Revit.Proxy.DB.ScheduleFieldIdProxy> managedObj, _api_proxytype_tag_arr tag)
 {
-    var items = new System.Collections.Generic.List<Autodesk.Revit.Proxy.DB.ScheduleFieldIdProxy>();
-    for (int* item = *(int**)nativeObj; item < ((int**)nativeObj)[1]; item++)
-    {
-        Autodesk.Revit.Proxy.DB.ScheduleFieldIdProxy managedItem = null;
-        ReadScheduleFieldId((ScheduleFieldId*)item, ref managedItem);
-        items.Add(managedItem);
-    }
-    managedObj = items;
+    managedObj = ReadNativeList(nativeObj, 4, (byte* item, ref Autodesk.Revit.Proxy.DB.ScheduleFieldIdProxy managedItem) =>
+        ReadScheduleFieldId((ScheduleFieldId*)item, ref managedItem));
 }
 
 /// <summary>
@@ -717,15 +711,8 @@ internal static unsafe void WriteScheduleFieldId(ref Autodesk.Revit.Proxy.DB.Sch
 /// </summary>
 internal static unsafe void WriteScheduleFieldId(ref System.Collections.Generic.IList<Autodesk.Revit.Proxy.DB.ScheduleFieldIdProxy> managedObj, NativeSortHandle* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_arr tag)
 {
-    int* items = (int*)umk((ulong)managedObj.Count, 4);
-    for (int i = 0; i < managedObj.Count; i++)
-    {
-        Autodesk.Revit.Proxy.DB.ScheduleFieldIdProxy managedItem = managedObj[i];
-        WriteScheduleFieldId(ref managedItem, (ScheduleFieldId*)(items + i), convParam);
-    }
-    umj(*(void**)nativeObj);
-    ((long*)nativeObj)[0] = (long)items;
-    ((long*)nativeObj)[1] = ((long*)nativeObj)[2] = (long)(items + managedObj.Count);
+    WriteNativeList(managedObj, nativeObj, 4, (byte* item, ref Autodesk.Revit.Proxy.DB.ScheduleFieldIdProxy managedItem) =>
+        WriteScheduleFieldId(ref managedItem, (ScheduleFieldId*)item, convParam));
 }
 
 internal static unsafe void ReadScheduleFieldDisplayType(ScheduleFieldDisplayType.Enum* nativeObj, ref Autodesk.Revit.Proxy.DB.ScheduleFieldDisplayTypeProxy managedObj)

@@ -635,15 +635,8 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static unsafe void CurveLoopListToNative(ref System.Collections.Generic.IList<CurveLoopProxy> managedObj, NativeRecordF* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_ownerarrref tag)
 	{
-		long* items = (long*)umk((ulong)managedObj.Count, 8);
-		for (int i = 0; i < managedObj.Count; i++)
-		{
-			CurveLoopProxy managedItem = managedObj[i];
-			CurveLoopToNative(ref managedItem, (CurveLoop**)(items + i), convParam, default(_api_proxytype_tag_refclass));
-		}
-		umj(*(void**)nativeObj);
-		((long*)nativeObj)[0] = (long)items;
-		((long*)nativeObj)[1] = ((long*)nativeObj)[2] = (long)(items + managedObj.Count);
+		WriteNativeList(managedObj, nativeObj, 8, (byte* item, ref CurveLoopProxy managedItem) =>
+			CurveLoopToNative(ref managedItem, (CurveLoop**)item, convParam, default(_api_proxytype_tag_refclass)));
 	}
 
 

@@ -1,4 +1,4 @@
-// Stand-in for the host application: printf-style formatting into a native string.
+// Stand-in for the host application: printf-style formatting into a native string, and its characters.
 // A native string keeps in its first 8 bytes the address of its NUL-terminated UTF-16 characters.
 using System;
 using System.Text;

@@ -40,30 +40,7 @@ namespace Autodesk.Revit
     internal unsafe void assign(global::BoundaryValidation* pObject)
     {
       deleteWeakPointer();
-      global::BoundaryValidationHandle* weakPointer = (global::BoundaryValidationHandle*)global::Module1.@new(8uL);
-      bool flag = false;
-      global::BoundaryValidationHandle* weakPtr;
-      try
-      {
-        if (weakPointer != null)
-        {
-          global::Module1.SetBoundaryValidationOnLink(weakPointer, pObject);
-          weakPtr = weakPointer;
-        }
-        else
-        {
-          weakPtr = null;
-        }
-        flag = true;
-      }
-      finally
-      {
-        if (!flag)
-        {
-          global::Module1.delete((void*)weakPointer, 8uL);
-        }
-      }
-      m_weakPtr = weakPtr;
+      m_weakPtr = global::Module1.SetBoundaryValidationOnLink((global::BoundaryValidationHandle*)global::Module1.@new(8uL), pObject);
     }
 
     /// <summary>

@@ -26,20 +26,7 @@ namespace Autodesk.Revit
       internal unsafe void assign(global::ScheduleField* pObject)
       {
          deleteWeakPointer();
-         global::NativeScheduleFieldLink* weakPointer = (global::NativeScheduleFieldLink*) global::Module1.@new(8uL);
-         bool flag = false;
-         try
-         {
-            if (weakPointer != null)
-               global::Module1.SetScheduleFieldOnLink(weakPointer, pObject);
-            flag = true;
-         }
-         finally
-         {
-            if (!flag)
-               global::Module1.delete((void*) weakPointer, 8uL);
-         }
-         m_weakPtr = weakPointer;
+         m_weakPtr = global::Module1.SetScheduleFieldOnLink((global::NativeScheduleFieldLink*)global::Module1.@new(8uL), pObject);
       }
 
       [return: MarshalAs(UnmanagedType.U1)]

@@ -31,30 +31,7 @@ internal class AnalyticalClientManagerWeakRef : IDisposable
   internal unsafe void assign(AnalyticalAutomationClientManager* pObject)
   {
     deleteWeakPointer();
-    ClientManagerWeakHandle* weakPointer = (ClientManagerWeakHandle*)Module1.@new(8uL);
-    bool flag = false;
-    ClientManagerWeakHandle* weakPtr;
-    try
-    {
-      if (weakPointer != null)
-      {
-        Module1.SetAnalyticalClientManagerOnLink(weakPointer, pObject);
-        weakPtr = weakPointer;
-      }
-      else
-      {
-        weakPtr = null;
-      }
-      flag = true;
-    }
-    finally
-    {
-      if (!flag)
-      {
-        Module1.delete((void*)weakPointer, 8uL);
-      }
-    }
-    m_weakPtr = weakPtr;
+    m_weakPtr = Module1.SetAnalyticalClientManagerOnLink((ClientManagerWeakHandle*)Module1.@new(8uL), pObject);
   }
 
   /// <summary>

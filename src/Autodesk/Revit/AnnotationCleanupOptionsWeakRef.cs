@@ -43,30 +43,7 @@ namespace Autodesk.Revit
         internal unsafe void assign(AnnotationCleanupOptions* pObject)
         {
             this.deleteWeakPointer();
-            NativeCleanupOptionsLink* weakPointer = (NativeCleanupOptionsLink*)Module1.@new(8uL);
-            bool flag = false;
-            NativeCleanupOptionsLink* weakPtr;
-            try
-            {
-                if (weakPointer != null)
-                {
-                    Module1.SetCleanupOptionsOnLink(weakPointer, pObject);
-                    weakPtr = weakPointer;
-                }
-                else
-                {
-                    weakPtr = null;
-                }
-                flag = true;
-            }
-            finally
-            {
-                if (!flag)
-                {
-                    Module1.delete((void*)weakPointer, 8uL);
-                }
-            }
-            this.m_weakPtr = weakPtr;
+            this.m_weakPtr = Module1.SetCleanupOptionsOnLink((NativeCleanupOptionsLink*)Module1.@new(8uL), pObject);
         }
 
         /// <summary>

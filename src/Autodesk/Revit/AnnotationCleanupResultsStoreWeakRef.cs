@@ -43,30 +43,7 @@ namespace Autodesk.Revit
         internal unsafe void assign(AnnotationCleanupResultsStore* pObject)
         {
             this.deleteWeakPointer();
-            NativeCleanupResultsLink* weakPointer = (NativeCleanupResultsLink*)Module1.@new(8uL);
-            bool flag = false;
-            NativeCleanupResultsLink* weakPtr;
-            try
-            {
-                if (weakPointer != null)
-                {
-                    Module1.SetCleanupResultsStoreOnLink(weakPointer, pObject);
-                    weakPtr = weakPointer;
-                }
-                else
-                {
-                    weakPtr = null;
-                }
-                flag = true;
-            }
-            finally
-            {
-                if (!flag)
-                {
-                    Module1.delete((void*)weakPointer, 8uL);
-                }
-            }
-            this.m_weakPtr = weakPtr;
+            this.m_weakPtr = Module1.SetCleanupResultsStoreOnLink((NativeCleanupResultsLink*)Module1.@new(8uL), pObject);
         }
 
         /// <summary>

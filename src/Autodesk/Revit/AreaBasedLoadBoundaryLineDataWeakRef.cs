@@ -43,30 +43,7 @@ namespace Autodesk.Revit
         internal unsafe void assign(AreaBasedLoadBoundaryLineDataAccessor* pObject)
         {
             this.deleteWeakPointer();
-            NativeBoundaryLineLink* weakPointer = (NativeBoundaryLineLink*)Module1.@new(8uL);
-            bool flag = false;
-            NativeBoundaryLineLink* weakPtr;
-            try
-            {
-                if (weakPointer != null)
-                {
-                    Module1.SetBoundaryLineAccessorOnLink(weakPointer, pObject);
-                    weakPtr = weakPointer;
-                }
-                else
-                {
-                    weakPtr = null;
-                }
-                flag = true;
-            }
-            finally
-            {
-                if (!flag)
-                {
-                    Module1.delete((void*)weakPointer, 8uL);
-                }
-            }
-            this.m_weakPtr = weakPtr;
+            this.m_weakPtr = Module1.SetBoundaryLineAccessorOnLink((NativeBoundaryLineLink*)Module1.@new(8uL), pObject);
         }
 
         /// <summary>

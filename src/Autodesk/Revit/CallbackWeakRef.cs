@@ -30,42 +30,9 @@ internal class CallbackWeakRef : IDisposable
   internal unsafe void assign(IAnalyticalAutomationCallback* pObject)
   {
     deleteWeakPointer();
-    CallbackWeakHandle* weakPointer = (CallbackWeakHandle*)Module1.@new(8uL);
-    bool flag = false;
-    CallbackWeakHandle* weakPtr;
-    try
-    {
-      if (weakPointer != null)
-      {
-        Module1.SetAnalyticalAutomationCallbackOnLink(weakPointer, pObject);
-        weakPtr = weakPointer;
-      }
-      else
-      {
-        weakPtr = null;
-      }
-      flag = true;
-    }
-    finally
-    {
-      if (!flag)
-      {
-        Module1.delete((void*)weakPointer, 8uL);
-      }
-    }
-    m_weakPtr = weakPtr;
+    m_weakPtr = Module1.SetAnalyticalAutomationCallbackOnLink((CallbackWeakHandle*)Module1.@new(8uL), pObject);
   }
 
-  /// <summary>
-  /// True while the link resolves to a live object.
-  /// </summary>
-  [return: MarshalAs(UnmanagedType.U1)]
-  internal unsafe bool isValid()
-  {
-    bool result = m_weakPtr != null && Module1.uki((ProxyLink*)m_weakPtr) != null;
-    GC.KeepAlive(this);
-    return result;
-  }
 
   /// <summary>
   /// The field is cleared in finally, so later calls are no-ops even when freeing fails.

@@ -37,30 +37,7 @@ namespace Autodesk.Revit
     internal unsafe void assign(global::CurveByPointsUtils* pObject)
     {
       deleteWeakPointer();
-      global::CurveByPointsUtilsHandle* weakPointer = (global::CurveByPointsUtilsHandle*)global::Module1.@new(8uL);
-      bool flag = false;
-      global::CurveByPointsUtilsHandle* weakPtr;
-      try
-      {
-        if (weakPointer != null)
-        {
-          global::Module1.SetCurveByPointsUtilsOnLink(weakPointer, pObject);
-          weakPtr = weakPointer;
-        }
-        else
-        {
-          weakPtr = null;
-        }
-        flag = true;
-      }
-      finally
-      {
-        if (!flag)
-        {
-          global::Module1.delete((void*)weakPointer, 8uL);
-        }
-      }
-      m_weakPtr = weakPtr;
+      m_weakPtr = global::Module1.SetCurveByPointsUtilsOnLink((global::CurveByPointsUtilsHandle*)global::Module1.@new(8uL), pObject);
     }
 
     /// <summary>

@@ -36,30 +36,7 @@ namespace Autodesk.Revit
         internal unsafe void assign(CustomFieldData* pObject)
         {
             deleteWeakPointer();
-            NativeCustomFieldDataLink* weakPointer = (NativeCustomFieldDataLink*)Module1.@new(8uL);
-            bool flag = false;
-            NativeCustomFieldDataLink* weakPtr;
-            try
-            {
-                if (weakPointer != null)
-                {
-                    Module1.SetCustomFieldDataOnLink(weakPointer, pObject);
-                    weakPtr = weakPointer;
-                }
-                else
-                {
-                    weakPtr = null;
-                }
-                flag = true;
-            }
-            finally
-            {
-                if (!flag)
-                {
-                    Module1.delete((void*)weakPointer, 8uL);
-                }
-            }
-            m_weakPtr = weakPtr;
+            m_weakPtr = Module1.SetCustomFieldDataOnLink((NativeCustomFieldDataLink*)Module1.@new(8uL), pObject);
         }
 
         /// <summary>

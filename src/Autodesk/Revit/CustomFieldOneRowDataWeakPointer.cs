@@ -36,30 +36,7 @@ namespace Autodesk.Revit
         internal unsafe void assign(CustomFieldOneRowData* pObject)
         {
             deleteWeakPointer();
-            NativeCustomFieldOneRowDataLink* weakPointer = (NativeCustomFieldOneRowDataLink*)Module1.@new(8uL);
-            bool flag = false;
-            NativeCustomFieldOneRowDataLink* weakPtr;
-            try
-            {
-                if (weakPointer != null)
-                {
-                    Module1.SetCustomFieldOneRowOnLink(weakPointer, pObject);
-                    weakPtr = weakPointer;
-                }
-                else
-                {
-                    weakPtr = null;
-                }
-                flag = true;
-            }
-            finally
-            {
-                if (!flag)
-                {
-                    Module1.delete((void*)weakPointer, 8uL);
-                }
-            }
-            m_weakPtr = weakPtr;
+            m_weakPtr = Module1.SetCustomFieldOneRowOnLink((NativeCustomFieldOneRowDataLink*)Module1.@new(8uL), pObject);
         }
 
         /// <summary>

@@ -35,42 +35,9 @@ namespace Autodesk.Revit
         internal unsafe void assign(ICustomFieldProperties* pObject)
         {
             deleteWeakPointer();
-            NativeCustomFieldPropertiesLink* weakPointer = (NativeCustomFieldPropertiesLink*)Module1.@new(8uL);
-            bool flag = false;
-            NativeCustomFieldPropertiesLink* weakPtr;
-            try
-            {
-                if (weakPointer != null)
-                {
-                    Module1.SetCustomFieldPropertiesOnLink(weakPointer, pObject);
-                    weakPtr = weakPointer;
-                }
-                else
-                {
-                    weakPtr = null;
-                }
-                flag = true;
-            }
-            finally
-            {
-                if (!flag)
-                {
-                    Module1.delete((void*)weakPointer, 8uL);
-                }
-            }
-            m_weakPtr = weakPtr;
+            m_weakPtr = Module1.SetCustomFieldPropertiesOnLink((NativeCustomFieldPropertiesLink*)Module1.@new(8uL), pObject);
         }
 
-        /// <summary>
-        /// True while the link resolves to a live object.
-        /// </summary>
-        [return: MarshalAs(UnmanagedType.U1)]
-        internal unsafe bool isValid()
-        {
-            bool result = m_weakPtr != null && Module1.LinkDestroyCheck((ProxyLink*)m_weakPtr) != null;
-            GC.KeepAlive(this);
-            return result;
-        }
 
         /// <summary>
         /// The field is always nulled, even if freeing the handle throws, so the handle is never

@@ -25,39 +25,9 @@ namespace Autodesk.Revit
       internal unsafe void assign(global::LevelAssociationCell* pObject)
       {
          deleteWeakPointer();
-         global::NativeAuxHandleR* weakPointer = (global::NativeAuxHandleR*)global::Module1.@new(8uL);
-         bool flag = false;
-         global::NativeAuxHandleR* weakPtr;
-         try
-         {
-            if (weakPointer != null)
-            {
-               global::ReferenceableClass* pRefc;
-               if (pObject != null)
-               {
-                  pRefc = global::Module1.ukj((global::ReferenceableClass*)pObject);
-               }
-               else
-               {
-                  pRefc = null;
-               }
-               global::Module1.ukk((global::ProxyLink*)weakPointer, pRefc);
-               weakPtr = weakPointer;
-            }
-            else
-            {
-               weakPtr = null;
-            }
-            flag = true;
-         }
-         finally
-         {
-            if (!flag)
-            {
-               global::Module1.delete((void*)weakPointer, 8uL);
-            }
-         }
-         m_weakPtr = weakPtr;
+         global::NativeAuxHandleR* link = (global::NativeAuxHandleR*)global::Module1.@new(8uL);
+         global::Module1.ukk((ProxyLink*)link, pObject != null ? global::Module1.ukj((ReferenceableClass*)pObject) : null);
+         m_weakPtr = link;
       }
 
       /// <summary>

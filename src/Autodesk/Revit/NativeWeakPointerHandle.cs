@@ -32,39 +32,9 @@ namespace Autodesk.Revit
         internal unsafe void assign(DatasmithRevitExporterOptions* pObject)
         {
             deleteWeakPointer();
-            NativeHandleT* weakPointer = (NativeHandleT*)Module1.@new(8uL);
-            bool flag = false;
-            NativeHandleT* weakPtr;
-            try
-            {
-                if (weakPointer != null)
-                {
-                    ReferenceableClass* pRefc;
-                    if (pObject != null)
-                    {
-                        pRefc = Module1.ukj((ReferenceableClass*)pObject);
-                    }
-                    else
-                    {
-                        pRefc = null;
-                    }
-                    Module1.ukk((ProxyLink*)weakPointer, pRefc);
-                    weakPtr = weakPointer;
-                }
-                else
-                {
-                    weakPtr = null;
-                }
-                flag = true;
-            }
-            finally
-            {
-                if (!flag)
-                {
-                    Module1.delete((void*)weakPointer, 8uL);
-                }
-            }
-            m_weakPtr = weakPtr;
+            NativeHandleT* link = (NativeHandleT*)Module1.@new(8uL);
+            Module1.ukk((ProxyLink*)link, pObject != null ? Module1.ukj((ReferenceableClass*)pObject) : null);
+            m_weakPtr = link;
         }
 
         /// <summary>

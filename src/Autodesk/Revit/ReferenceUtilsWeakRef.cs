@@ -17,30 +17,7 @@ internal class ReferenceUtilsWeakRef : IDisposable
     internal unsafe void assign(ReferenceUtils* pObject)
     {
         this.deleteWeakPointer();
-        NativeReferenceUtilsLink* weakPointer = (NativeReferenceUtilsLink*)Module1.@new(8uL);
-        bool flag = false;
-        NativeReferenceUtilsLink* weakPtr;
-        try
-        {
-            if (weakPointer != null)
-            {
-                Module1.SetReferenceUtilsOnLink(weakPointer, pObject);
-                weakPtr = weakPointer;
-            }
-            else
-            {
-                weakPtr = null;
-            }
-            flag = true;
-        }
-        finally
-        {
-            if (!flag)
-            {
-                Module1.delete((void*)weakPointer, 8uL);
-            }
-        }
-        this.m_weakPtr = weakPtr;
+        this.m_weakPtr = Module1.SetReferenceUtilsOnLink((NativeReferenceUtilsLink*)Module1.@new(8uL), pObject);
     }
 
     /// <summary>

@@ -44,30 +44,7 @@ namespace Autodesk.Revit
         internal unsafe void assign(ScheduleHeightsOnSheet* pObject)
         {
             deleteWeakPointer();
-            NativeScheduleHeightsLink* weakPointer = (NativeScheduleHeightsLink*)Module1.@new(8uL);
-            bool flag = false;
-            NativeScheduleHeightsLink* weakPtr;
-            try
-            {
-                if (weakPointer != null)
-                {
-                    Module1.SetScheduleHeightsOnLink(weakPointer, pObject);
-                    weakPtr = weakPointer;
-                }
-                else
-                {
-                    weakPtr = null;
-                }
-                flag = true;
-            }
-            finally
-            {
-                if (!flag)
-                {
-                    Module1.delete((void*)weakPointer, 8uL);
-                }
-            }
-            m_weakPtr = weakPtr;
+            m_weakPtr = Module1.SetScheduleHeightsOnLink((NativeScheduleHeightsLink*)Module1.@new(8uL), pObject);
         }
 
         /// <summary>

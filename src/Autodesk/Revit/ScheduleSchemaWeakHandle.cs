@@ -44,30 +44,7 @@ namespace Autodesk.Revit
         internal unsafe void assign(ScheduleSchema* pObject)
         {
             deleteWeakPointer();
-            NativeScheduleSchemaLink* weakPointer = (NativeScheduleSchemaLink*)Module1.@new(8uL);
-            bool flag = false;
-            NativeScheduleSchemaLink* weakPtr;
-            try
-            {
-                if (weakPointer != null)
-                {
-                    Module1.SetScheduleSchemaOnLink(weakPointer, pObject);
-                    weakPtr = weakPointer;
-                }
-                else
-                {
-                    weakPtr = null;
-                }
-                flag = true;
-            }
-            finally
-            {
-                if (!flag)
-                {
-                    Module1.delete((void*)weakPointer, 8uL);
-                }
-            }
-            m_weakPtr = weakPtr;
+            m_weakPtr = Module1.SetScheduleSchemaOnLink((NativeScheduleSchemaLink*)Module1.@new(8uL), pObject);
         }
 
         /// <summary>

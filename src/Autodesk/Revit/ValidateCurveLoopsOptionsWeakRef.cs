@@ -43,30 +43,7 @@ namespace Autodesk.Revit
         internal unsafe void assign(ValidateCurveLoopsOptions* pObject)
         {
             this.deleteWeakPointer();
-            NativeCurveLoopOptionsLink* weakPointer = (NativeCurveLoopOptionsLink*)Module1.@new(8uL);
-            bool flag = false;
-            NativeCurveLoopOptionsLink* weakPtr;
-            try
-            {
-                if (weakPointer != null)
-                {
-                    Module1.SetCurveLoopOptionsOnLink(weakPointer, pObject);
-                    weakPtr = weakPointer;
-                }
-                else
-                {
-                    weakPtr = null;
-                }
-                flag = true;
-            }
-            finally
-            {
-                if (!flag)
-                {
-                    Module1.delete((void*)weakPointer, 8uL);
-                }
-            }
-            this.m_weakPtr = weakPtr;
+            this.m_weakPtr = Module1.SetCurveLoopOptionsOnLink((NativeCurveLoopOptionsLink*)Module1.@new(8uL), pObject);
         }
 
         /// <summary>

@@ -27,39 +27,9 @@ internal class WeakPointerHandle : IDisposable
     internal unsafe void assign(Leader* pObject)
     {
         deleteWeakPointer();
-        NativeHandleU* weakPointer = (NativeHandleU*)Module1.@new(8uL);
-        bool flag = false;
-        NativeHandleU* weakPtr;
-        try
-        {
-            if (weakPointer != null)
-            {
-                ReferenceableClass* pRefc;
-                if (pObject != null)
-                {
-                    pRefc = Module1.ukj((ReferenceableClass*)pObject);
-                }
-                else
-                {
-                    pRefc = null;
-                }
-                Module1.ukk((ProxyLink*)weakPointer, pRefc);
-                weakPtr = weakPointer;
-            }
-            else
-            {
-                weakPtr = null;
-            }
-            flag = true;
-        }
-        finally
-        {
-            if (!flag)
-            {
-                Module1.delete((void*)weakPointer, 8uL);
-            }
-        }
-        m_weakPtr = weakPtr;
+        NativeHandleU* link = (NativeHandleU*)Module1.@new(8uL);
+        Module1.ukk((ProxyLink*)link, pObject != null ? Module1.ukj((ReferenceableClass*)pObject) : null);
+        m_weakPtr = link;
     }
 
     /// <summary>

@@ -27,39 +27,9 @@ internal class WeakPointerHolder : IDisposable
     internal unsafe void assign(FormaConnectedClientOptions* pObject)
     {
         deleteWeakPointer();
-        NativeHandleV* weakPointer = (NativeHandleV*)Module1.@new(8uL);
-        bool flag = false;
-        NativeHandleV* weakPtr;
-        try
-        {
-            if (weakPointer != null)
-            {
-                ReferenceableClass* pRefc;
-                if (pObject != null)
-                {
-                    pRefc = Module1.ukj((ReferenceableClass*)pObject);
-                }
-                else
-                {
-                    pRefc = null;
-                }
-                Module1.ukk((ProxyLink*)weakPointer, pRefc);
-                weakPtr = weakPointer;
-            }
-            else
-            {
-                weakPtr = null;
-            }
-            flag = true;
-        }
-        finally
-        {
-            if (!flag)
-            {
-                Module1.delete((void*)weakPointer, 8uL);
-            }
-        }
-        m_weakPtr = weakPtr;
+        NativeHandleV* link = (NativeHandleV*)Module1.@new(8uL);
+        Module1.ukk((ProxyLink*)link, pObject != null ? Module1.ukj((ReferenceableClass*)pObject) : null);
+        m_weakPtr = link;
     }
 
     /// <summary>
