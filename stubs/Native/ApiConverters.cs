@@ -77,10 +77,10 @@ internal unsafe partial class Module1
         return true;
     }
 
-    /// <summary>A time keeps its tick count (100-nanosecond units since the first day of year 1) in its 8 bytes.</summary>
+    /// <summary>A time keeps its whole hours since the first day of year 1 in its first field.</summary>
     internal static void ToNativeATime(DateTime managedObj, ATime* nativeObj, ManagedProxyToNativeParameter convParam)
     {
-        *(long*)nativeObj = managedObj.Ticks;
+        *(int*)nativeObj = (int)(managedObj.Ticks / TimeSpan.TicksPerHour);
     }
 
     // ---- objects ----
