@@ -785,7 +785,7 @@ internal partial class Module1
 
   internal static unsafe void ConvertElementIdListToNative(ref IList<ElementIdProxy> managedObj, NativeIdList* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_arr tag)
   {
-    WriteNativeList(managedObj, nativeObj, 8, (byte* item, ref ElementIdProxy managedItem) => ManagedToNativeElementId(ref managedItem, (ElementId*) item, convParam));
+    WriteNativeList(managedObj, nativeObj, sizeof(ElementId), (byte* item, ref ElementIdProxy managedItem) => ManagedToNativeElementId(ref managedItem, (ElementId*) item, convParam));
   }
 
   internal static unsafe void ConvertNativeToAnnotationCleanupResultList(NativeCleanupResultList* nativeObj, ref IList<AnnotationCleanupResultProxy> managedObj, _api_proxytype_tag_arr tag)

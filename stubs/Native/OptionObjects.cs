@@ -89,31 +89,25 @@ internal unsafe partial class Module1
 
     internal static NativeCell* IAnalyticalAutomationCallback_GetComputedReferencesForInPlan(IAnalyticalAutomationCallback* callback, NativeCell* result, ADocument* doc, crs_impl.ImplState* selectedElements, double inPlanTolerance)
     {
-        DocumentProxy document = null;
-        ReadDocumentFromNative(doc, ref document);
         ISet<ElementIdProxy> selected = null;
         ReadElementIdSet(selectedElements, ref selected);
-        IList<CurveProxy> curves = ManagedCallback(callback).GetComputedReferencesForInPlan(document, selected, inPlanTolerance);
+        IList<CurveProxy> curves = ManagedCallback(callback).GetComputedReferencesForInPlan(ManagedDocument(doc), selected, inPlanTolerance);
         WriteCurveList(ref curves, result, null);
         return result;
     }
 
     internal static bool IAnalyticalAutomationCallback_RunPhysicalToAnalyticalScript(IAnalyticalAutomationCallback* callback, ADocument* doc, crs_impl.ImplState* selectedElements, NativeBoundsHandle* tolerances, bool panelThicknessFromStructuralLayer)
     {
-        DocumentProxy document = null;
-        ReadDocumentFromNative(doc, ref document);
         ISet<ElementIdProxy> selected = null;
         ReadElementIdSet(selectedElements, ref selected);
         IList<ToleranceParamProxy> managedTolerances = null;
         ReadToleranceParamsFromNative(tolerances, ref managedTolerances);
-        return ManagedCallback(callback).RunPhysicalToAnalyticalScript(document, selected, managedTolerances, panelThicknessFromStructuralLayer);
+        return ManagedCallback(callback).RunPhysicalToAnalyticalScript(ManagedDocument(doc), selected, managedTolerances, panelThicknessFromStructuralLayer);
     }
 
     internal static NativeRecordHandle* IAnalyticalAutomationCallback_GetToleranceParams(IAnalyticalAutomationCallback* callback, NativeRecordHandle* result, ADocument* doc, bool* panelThicknessFromStructuralLayer)
     {
-        DocumentProxy document = null;
-        ReadDocumentFromNative(doc, ref document);
-        IList<ToleranceParamProxy> tolerances = ManagedCallback(callback).GetToleranceParams(document, out *panelThicknessFromStructuralLayer);
+        IList<ToleranceParamProxy> tolerances = ManagedCallback(callback).GetToleranceParams(ManagedDocument(doc), out *panelThicknessFromStructuralLayer);
         WriteToleranceParamsToNative(ref tolerances, result, null);
         return result;
     }
