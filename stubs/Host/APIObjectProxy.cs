@@ -1,4 +1,6 @@
-// Stand-in for the host application: the disposable base of its managed API layer's proxies.
+// Stand-in for the host application: the disposable base of its managed API layer's proxies. Dispose
+// frees an owned native object once; an owned object whose proxy is finalized undisposed goes to the
+// discarded-objects hospice instead (or is freed once the host is finalized).
 using System;
 
 namespace Autodesk.Revit.Proxy.DB
@@ -16,6 +18,11 @@ namespace Autodesk.Revit.Proxy.DB
             m_owned = owned;
         }
 
+        ~APIObjectProxy()
+        {
+            Dispose(false);
+        }
+
         public void Dispose()
         {
             Dispose(true);
@@ -24,7 +31,33 @@ namespace Autodesk.Revit.Proxy.DB
 
         protected virtual void Dispose(bool A_0)
         {
-            ReleaseUnmanagedResources();
+            if (A_0)
+            {
+                ReleaseUnmanagedResources();
+            }
+            else
+            {
+                DiscardUnmanagedResources();
+            }
+        }
+
+        /// <summary>The finalizer's release: an owned object is handed on, not freed on this thread.</summary>
+        private void DiscardUnmanagedResources()
+        {
+            if (m_owned)
+            {
+                DiscardedObjectsHospice** holder = Module1.wzf();
+                if (holder != null)
+                {
+                    Module1.Discard(Module1.usy(holder), m_pNativeObject);
+                }
+                else
+                {
+                    NativeObjects.Free(m_pNativeObject);
+                }
+            }
+            m_pNativeObject = null;
+            m_owned = false;
         }
 
         /// <summary>Frees the wrapped object if this proxy owns it; afterwards the proxy wraps nothing.</summary>

@@ -32,31 +32,28 @@ namespace Autodesk.Revit.Proxy.DB
 
     internal unsafe class ElementProxy : APIObjectProxy
     {
-        internal ElementProxy(Element* pElement, bool owned)
+        internal ElementProxy(Element* pElement, bool owned) : base(pElement, owned)
         {
-            m_pElement = pElement;
         }
 
         internal ElementProxy(Element* pElement) : this(pElement, false)
         {
         }
 
-        public ElementIdProxy Id => new ElementIdProxy(NativeObjects.State<ElementState>(m_pElement).Id);
+        public ElementIdProxy Id => new ElementIdProxy(NativeObjects.State<ElementState>(m_pNativeObject).Id);
 
-        public DocumentProxy Document => new DocumentProxy(NativeObjects.State<ElementState>(m_pElement).Document);
+        public DocumentProxy Document => new DocumentProxy(NativeObjects.State<ElementState>(m_pNativeObject).Document);
 
-        internal Element* getNativeObjectAsElement() => m_pElement;
+        internal Element* getNativeObjectAsElement() => (Element*)m_pNativeObject;
 
         /// <summary>The element's built-in parameter, or null when the element has none of that kind.</summary>
         public ParameterProxy get_Parameter(BuiltInParameterProxy parameterId)
         {
-            Parameter* parameter = Module1.FindElementParameter(m_pElement, (int)parameterId);
+            Parameter* parameter = Module1.FindElementParameter(getNativeObjectAsElement(), (int)parameterId);
             return parameter == null ? null : new ParameterProxy(parameter, false);
         }
 
-        internal Text3dElem* getText3dElem() => (Text3dElem*)m_pElement;
-
-        private readonly Element* m_pElement;
+        internal Text3dElem* getText3dElem() => (Text3dElem*)m_pNativeObject;
     }
 
     internal unsafe class ParameterProxy : APIObjectProxy

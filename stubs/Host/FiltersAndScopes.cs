@@ -7,6 +7,8 @@ namespace Autodesk.Revit.Proxy.DB
         internal ElementSlowFilterProxy(ElementSlowFilter* pObject, bool owned) : base(pObject, owned)
         {
         }
+
+        internal ElementSlowFilter* getNativeObjectAsElementSlowFilter() => (ElementSlowFilter*)m_pNativeObject;
     }
 
     internal unsafe class EditScopeProxy : APIObjectProxy

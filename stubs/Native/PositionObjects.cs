@@ -113,6 +113,11 @@ internal unsafe partial class Module1
 
     // ---- ReferencePoint ----
 
+    internal static ReferencePoint* NewReferencePoint(ADocument* doc, XYZUtils.XYZ position)
+    {
+        return (ReferencePoint*)AddElement(doc, position, s_referencePointClass);
+    }
+
     /// <summary>
     /// Gives the point its placement; fails when a reference the placement hangs on is missing or
     /// the point is not an element of the document.
@@ -162,6 +167,13 @@ internal unsafe partial class Module1
     }
 
     // ---- ConnectorElem ----
+
+    internal static ConnectorElem* NewConnectorElem(ADocument* doc, XYZUtils.XYZ origin, ConnectorProfileType.Enum profile)
+    {
+        Element* element = AddElement(doc, origin, s_connectorElemClass);
+        NativeObjects.State<ElementState>(element).ConnectorProfile = profile;
+        return (ConnectorElem*)element;
+    }
 
     /// <summary>A new transform at the connector's location; the caller owns it.</summary>
     internal static NativeTransform* GetConnectorElemCoordinateSystem(ConnectorElem* connector)

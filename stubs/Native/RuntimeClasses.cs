@@ -21,6 +21,8 @@ internal unsafe partial class Module1
     private static readonly ARuntimeClass* s_curveElemClass = NewRuntimeClass(null);
     private static readonly ARuntimeClass* s_gCurveClass = NewRuntimeClass(null);
     private static readonly ARuntimeClass* s_edgeClass = NewRuntimeClass(null);
+    private static readonly ARuntimeClass* s_referencePointClass = NewRuntimeClass(null);
+    private static readonly ARuntimeClass* s_connectorElemClass = NewRuntimeClass(null);
 
     private static ARuntimeClass* NewRuntimeClass(ARuntimeClass* baseClass)
     {

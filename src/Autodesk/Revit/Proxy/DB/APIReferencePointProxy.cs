@@ -174,6 +174,17 @@ namespace Autodesk.Revit.Proxy.DB
     internal Autodesk.Revit.Proxy.DB.PointLocationOnCurveProxy m_locationOnCurve;
     #endregion
 
+    #region Constructors
+    /// <summary>
+    /// A point on the edge reference at the location on the curve; the reference must be linear.
+    /// </summary>
+    internal PointOnEdgeProxy(ReferenceProxy edgeReference, PointLocationOnCurveProxy locationOnCurve)
+    {
+      SetEdgeReference(edgeReference);
+      m_locationOnCurve = locationOnCurve;
+    }
+    #endregion
+
     #region Public Methods
     /// <summary>
     /// The edge reference.

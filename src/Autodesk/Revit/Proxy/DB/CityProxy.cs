@@ -8,6 +8,21 @@ namespace Autodesk.Revit.Proxy.DB
   /// </summary>
   internal class CityProxy : Autodesk.Revit.Proxy.DB.APIObjectProxy
   {
+    #region Constructors
+
+    /// <summary>
+    /// A city with its name, its weather station and its position in degrees.
+    /// </summary>
+    internal CityProxy(string name, string weatherStation, double latitude, double longitude)
+    {
+      m_name = name;
+      m_station = weatherStation;
+      m_latitude = latitude;
+      m_longitude = longitude;
+    }
+
+    #endregion
+
     #region Public Methods
 
     #region Properties

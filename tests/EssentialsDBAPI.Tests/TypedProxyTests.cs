@@ -1,0 +1,62 @@
+using System;
+using System.Runtime.CompilerServices;
+using Autodesk.Revit.Proxy.DB;
+using Xunit;
+
+namespace EssentialsDBAPI.Tests
+{
+    public unsafe class TypedProxyTests
+    {
+        private readonly ADocument* m_doc = Module1.NewDocument();
+
+        [Fact]
+        public void CreatorsWrapTheirNativeObjectInTheirProxyClass()
+        {
+            Text3dElem* text = Module1.NewText3dElem(m_doc, default);
+            ConnectorElem* connector = Module1.NewConnectorElem(m_doc, default, default);
+            ReferencePoint* point = Module1.NewReferencePoint(m_doc, default);
+            var filter = (CurveElementFilter*)Module1.@new(8);
+
+            Assert.True(text == Assert.IsType<ModelTextProxy>(Module1.ModelTextProxy_Text3dElem_Creator(text, false)).getNativeObjectAsText3dElem());
+            Assert.True(connector == Assert.IsType<ConnectorElementProxy>(Module1.ConnectorElementProxy_ConnectorElem_Creator(connector, false)).getNativeObjectAsConnectorElem());
+            Assert.True(point == Assert.IsType<ReferencePointProxy>(Module1.ReferencePointProxy_ReferencePoint_Creator(point, false)).getNativeObjectAsReferencePoint());
+            Assert.True((ElementSlowFilter*)filter == Assert.IsType<CurveElementFilterProxy>(Module1.CurveElementFilterProxy_CurveElementFilter_Creator(filter, true)).getNativeObjectAsElementSlowFilter());
+        }
+
+        [Fact]
+        public void DisposeDestroysAnOwnedObjectOnceAndLeavesABorrowedOne()
+        {
+            Text3dElem* owned = Module1.NewText3dElem(m_doc, default);
+            ConnectorElem* borrowed = Module1.NewConnectorElem(m_doc, default, default);
+            var ownedProxy = (ModelTextProxy)Module1.ModelTextProxy_Text3dElem_Creator(owned, true);
+            var borrowedProxy = (ConnectorElementProxy)Module1.ConnectorElementProxy_ConnectorElem_Creator(borrowed, false);
+
+            ownedProxy.Dispose();
+            ownedProxy.Dispose();
+            borrowedProxy.Dispose();
+
+            Assert.False(NativeObjects.IsAllocated(owned));
+            Assert.True(NativeObjects.IsLive(borrowed));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private ReferencePoint* WrapOwnedAndDrop()
+        {
+            ReferencePoint* point = Module1.NewReferencePoint(m_doc, default);
+            Module1.ReferencePointProxy_ReferencePoint_Creator(point, true);
+            return point;
+        }
+
+        [Fact]
+        public void UndisposedOwnedProxyHandsItsObjectToTheHospice()
+        {
+            ReferencePoint* point = WrapOwnedAndDrop();
+
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+
+            Assert.Contains((nint)point, NativeObjects.State<HospiceState>(Module1.usy(Module1.wzf())).Discarded);
+            Assert.True(NativeObjects.IsLive(point));
+        }
+    }
+}
