@@ -805,8 +805,8 @@ partial class Module1
 
     /// <summary>
     /// The slot holds a 32-bit color value, not a pointer. With AllowNull a null proxy leaves the
-    /// slot unchanged instead of writing 0, so the caller's prior value survives. This converter
-    /// also reads convParam.Option without first checking convParam for null.
+    /// slot unchanged instead of writing 0, so the caller's prior value survives, as a null
+    /// convParam does.
     /// </summary>
     internal static unsafe void ConvertColorToNative(
       Autodesk.Revit.Proxy.DB.ColorProxy managedObj,
@@ -815,7 +815,7 @@ partial class Module1
     {
       if ((object) managedObj == null)
       {
-        if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
+        if (convParam == null || convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
           return;
         throw new ArgumentNullExceptionProxy(new FunctionIdProxy("F:\\Ship_0_1\\2027_px64\\Source\\Foundation\\UtilityAPI\\Source\\APIAColorProxyTypeConverter.h", 40, "APIAColorProxyTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
       }

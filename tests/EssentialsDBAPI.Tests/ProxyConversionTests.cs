@@ -1,0 +1,64 @@
+using Autodesk.Revit.Proxy.DB;
+using Autodesk.Revit.Proxy.Exceptions;
+using Xunit;
+
+namespace EssentialsDBAPI.Tests
+{
+    public unsafe class ProxyConversionTests
+    {
+        private static readonly ManagedProxyToNativeParameter NullAllowed =
+            new ManagedProxyToNativeParameter("leader", ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull);
+
+        private static readonly ManagedProxyToNativeParameter NullRefused = new ManagedProxyToNativeParameter("leader", 0);
+
+        [Fact]
+        public void LeadersAreWrittenBorrowedOrHandedOverFromTheirSlot()
+        {
+            Leader* first = Module1.NewLeader();
+            Leader* second = Module1.NewLeader();
+            Leader* written = null;
+
+            var borrowed = (LeaderProxy)Module1.LeaderProxy_Leader_Creator(first, false);
+            Module1.WriteLeaderToNative(ref borrowed, &written, NullRefused);
+            Assert.True(written == first);
+
+            long slot = (long)second;
+            LeaderProxy owner = null;
+            Module1.ReadLeaderFromNative((LeaderHandle*)&slot, ref owner);
+            Assert.Equal(0L, slot);
+            Module1.WriteLeaderToNative(ref owner, &written, NullRefused);
+            Assert.True(written == second);
+
+            Module1.ReadLeaderFromNative((LeaderHandle*)&slot, ref owner);
+            Assert.Null(owner);
+
+            borrowed.Dispose();
+            Assert.True(NativeObjects.IsLive(first));
+            Module1.ReadLeaderFromNative((LeaderHandle*)&written, ref owner);
+            owner.Dispose();
+            Assert.False(NativeObjects.IsAllocated(second));
+        }
+
+        [Fact]
+        public void NullProxyKeepsClearsOrRefusesTheSlotByParameter()
+        {
+            Leader* leader = Module1.NewLeader();
+            Leader* slot = leader;
+            Leader** pSlot = &slot;
+            uint color = 0x00FF00;
+            uint* pColor = &color;
+            ColorProxy noColor = null;
+
+            Module1.ConvertLeaderToNative(null, pSlot, null);
+            Assert.True(slot == leader);
+            Module1.WriteColorToNative(ref noColor, pColor, null);
+            Assert.Equal(0x00FF00u, color);
+
+            Module1.ConvertLeaderToNative(null, pSlot, NullAllowed);
+            Assert.True(slot == null);
+
+            Assert.Equal("leader", Assert.Throws<ArgumentNullExceptionProxy>(() => Module1.ConvertLeaderToNative(null, pSlot, NullRefused)).ParamName);
+            Assert.Equal("leader", Assert.Throws<ArgumentNullExceptionProxy>(() => Module1.ConvertColorToNative(null, pColor, NullRefused)).ParamName);
+        }
+    }
+}
