@@ -741,7 +741,8 @@ internal partial class Module1
   /// A native list is a vector whose first three words are the first element, one past the last
   /// element and one past the reserved space; its items lie itemSize bytes apart. Each item goes
   /// through the element converter of its type; a list written to native gets a new buffer and its
-  /// earlier one is freed.
+  /// earlier one is freed. A null list follows the converters' null rules: with no convParam the
+  /// vector is left as it was, the null-allowed option writes it empty, anything else throws.
   /// </summary>
   internal static unsafe IList<T> ReadNativeList<T>(void* vector, int itemSize, NativeListItemReader<T> read)
   {
@@ -756,8 +757,16 @@ internal partial class Module1
     return list;
   }
 
-  internal static unsafe void WriteNativeList<T>(IList<T> managedObj, void* vector, int itemSize, NativeListItemWriter<T> write)
+  internal static unsafe void WriteNativeList<T>(IList<T> managedObj, void* vector, int itemSize, NativeListItemWriter<T> write, ManagedProxyToNativeParameter convParam = null)
   {
+    if (managedObj == null)
+    {
+      if (convParam == null)
+        return;
+      if (convParam.Option != ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
+        throw new Autodesk.Revit.Proxy.Exceptions.ArgumentNullExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy("NativeListProxyTypeConverter", 0, "NativeListProxyTypeConverter::ManagedToNative"), convParam.ArgName);
+      managedObj = Array.Empty<T>();
+    }
     byte* items = (byte*) umk((ulong) managedObj.Count, (ulong) itemSize);
     for (int i = 0; i < managedObj.Count; i++)
     {
@@ -775,7 +784,7 @@ internal partial class Module1
 
   internal static unsafe void ConvertReferenceListToNative(ref IList<ReferenceProxy> managedObj, NativeRecordJ* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_ownerarrref tag)
   {
-    WriteNativeList(managedObj, nativeObj, 8, (byte* item, ref ReferenceProxy managedItem) => WritePickReference(ref managedItem, (Pick**) item, convParam));
+    WriteNativeList(managedObj, nativeObj, 8, (byte* item, ref ReferenceProxy managedItem) => WritePickReference(ref managedItem, (Pick**) item, convParam), convParam);
   }
 
   internal static unsafe void ConvertNativeToElementIdList(NativeIdList* nativeObj, ref IList<ElementIdProxy> managedObj, _api_proxytype_tag_arr tag)
@@ -785,7 +794,7 @@ internal partial class Module1
 
   internal static unsafe void ConvertElementIdListToNative(ref IList<ElementIdProxy> managedObj, NativeIdList* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_arr tag)
   {
-    WriteNativeList(managedObj, nativeObj, sizeof(ElementId), (byte* item, ref ElementIdProxy managedItem) => ManagedToNativeElementId(ref managedItem, (ElementId*) item, convParam));
+    WriteNativeList(managedObj, nativeObj, sizeof(ElementId), (byte* item, ref ElementIdProxy managedItem) => ManagedToNativeElementId(ref managedItem, (ElementId*) item, convParam), convParam);
   }
 
   internal static unsafe void ConvertNativeToAnnotationCleanupResultList(NativeCleanupResultList* nativeObj, ref IList<AnnotationCleanupResultProxy> managedObj, _api_proxytype_tag_arr tag)
@@ -810,7 +819,7 @@ internal partial class Module1
 
   internal static unsafe void ConvertCurveListToNative(ref IList<CurveProxy> managedObj, NativeCell* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_arr tag)
   {
-    WriteNativeList(managedObj, nativeObj, 8, (byte* item, ref CurveProxy managedItem) => WriteCurveProxy(ref managedItem, (GCurve**) item, convParam));
+    WriteNativeList(managedObj, nativeObj, 8, (byte* item, ref CurveProxy managedItem) => WriteCurveProxy(ref managedItem, (GCurve**) item, convParam), convParam);
   }
 
   internal static unsafe void ConvertNativeToCurveElementList(NativeCurveElementList* nativeObj, ref IList<CurveElementProxy> managedObj, _api_proxytype_tag_arr tag)
@@ -825,7 +834,7 @@ internal partial class Module1
 
   internal static unsafe void ConvertGeometryObjectListToNative(ref IList<GeometryObjectProxy> managedObj, NativeGeometryObjectList* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_arr tag)
   {
-    WriteNativeList(managedObj, nativeObj, 8, (byte* item, ref GeometryObjectProxy managedItem) => ConvertGeometryObjectToNative(managedItem, (GNode**) item, convParam));
+    WriteNativeList(managedObj, nativeObj, 8, (byte* item, ref GeometryObjectProxy managedItem) => ConvertGeometryObjectToNative(managedItem, (GNode**) item, convParam), convParam);
   }
 
   internal static unsafe void ConvertGeometryObjectListToManaged(NativeHandle136* nativeObj, ref IList<GeometryObjectProxy> managedObj, _api_proxytype_tag_ownerarr tag)
@@ -850,7 +859,7 @@ internal partial class Module1
       ToNativeForgeTypeId(managedItem, &typeId, convParam);
       if (typeId != null)
         *(long*) item = *(long*) typeId;
-    });
+    }, convParam);
   }
 
   /// <summary>

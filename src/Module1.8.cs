@@ -787,7 +787,7 @@ internal partial class Module1
 
     internal static unsafe void ConvertLineListToNative(ref IList<LineProxy> managedObj, NativeRecordI* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_ownerarrref tag)
     {
-        WriteNativeList(managedObj, nativeObj, 8, (byte* item, ref LineProxy managedItem) => WriteLineToNative(ref managedItem, (GLine**) item, convParam));
+        WriteNativeList(managedObj, nativeObj, 8, (byte* item, ref LineProxy managedItem) => WriteLineToNative(ref managedItem, (GLine**) item, convParam), convParam);
     }
 
     internal static unsafe void ConvertDimensionLabelFormattingListToManaged(NativeDimensionEqualityHandle* nativeObj, ref IList<DimensionEqualityLabelFormattingProxy> managedObj, _api_proxytype_tag_arr tag)
@@ -852,16 +852,16 @@ internal partial class Module1
 
     internal static unsafe void ConvertGeometryObjectListToNative(ref IList<GeometryObjectProxy> managedObj, AuxHandle* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_arr tag)
     {
-        WriteNativeList(managedObj, nativeObj, 8, (byte* item, ref GeometryObjectProxy managedItem) => ConvertGeometryObjectToNative(managedItem, (GNode**) item, convParam));
+        WriteNativeList(managedObj, nativeObj, 8, (byte* item, ref GeometryObjectProxy managedItem) => ConvertGeometryObjectToNative(managedItem, (GNode**) item, convParam), convParam);
     }
 
     internal static unsafe void ConvertStringListToNative(ref IList<string> managedObj, NativeStringListHandle* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_arr tag)
     {
-        WriteNativeList(managedObj, nativeObj, 8, (byte* item, ref string managedItem) => InitAString((AString*) item, managedItem));
+        WriteNativeList(managedObj, nativeObj, 8, (byte* item, ref string managedItem) => InitAString((AString*) item, managedItem), convParam);
     }
 
     internal static unsafe void ConvertTransformListToNative(ref IList<TransformProxy> managedObj, NativeTransformListHandle* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_arr tag)
     {
-        WriteNativeList(managedObj, nativeObj, 8, (byte* item, ref TransformProxy managedItem) => WriteTransformToNative(ref managedItem, (NativeTransform**) item, convParam));
+        WriteNativeList(managedObj, nativeObj, 8, (byte* item, ref TransformProxy managedItem) => WriteTransformToNative(ref managedItem, (NativeTransform**) item, convParam), convParam);
     }
 }

@@ -797,8 +797,18 @@ internal unsafe partial class Module1
 		ConvertExternalServiceIdToNative(managedObj, nativeObj, convParam);
 	}
 
+	/// <summary>
+	/// The id is a value: a null proxy leaves it as it was with no convParam or the null-allowed
+	/// option, as ConvertColorToNative does, and throws otherwise.
+	/// </summary>
 	internal static unsafe void ConvertExternalServiceIdToNative(ExternalServiceIdProxy managedObj, ExternalServiceId* nativeObj, ManagedProxyToNativeParameter convParam)
 	{
+		if (managedObj == null)
+		{
+			if (convParam == null || convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
+				return;
+			throw new Autodesk.Revit.Proxy.Exceptions.ArgumentNullExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy("ExternalServiceIdProxyTypeConverter", 0, "ExternalServiceIdProxyTypeConverter::ManagedToNative"), convParam.ArgName);
+		}
 		*(Guid*)nativeObj = managedObj.Guid;
 	}
 

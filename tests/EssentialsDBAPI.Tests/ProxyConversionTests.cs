@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Autodesk.Revit.Proxy.DB;
 using Autodesk.Revit.Proxy.Exceptions;
 using Xunit;
@@ -7,9 +8,9 @@ namespace EssentialsDBAPI.Tests
     public unsafe class ProxyConversionTests
     {
         private static readonly ManagedProxyToNativeParameter NullAllowed =
-            new ManagedProxyToNativeParameter("leader", ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull);
+            new ManagedProxyToNativeParameter("value", ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull);
 
-        private static readonly ManagedProxyToNativeParameter NullRefused = new ManagedProxyToNativeParameter("leader", 0);
+        private static readonly ManagedProxyToNativeParameter NullRefused = new ManagedProxyToNativeParameter("value", 0);
 
         [Fact]
         public void LeadersAreWrittenBorrowedOrHandedOverFromTheirSlot()
@@ -48,17 +49,34 @@ namespace EssentialsDBAPI.Tests
             uint color = 0x00FF00;
             uint* pColor = &color;
             ColorProxy noColor = null;
+            ExternalServiceIdProxy noService = null;
+            System.Guid service = System.Guid.NewGuid(), serviceBefore = service;
+            ExternalServiceId* pService = (ExternalServiceId*)&service;
+            IList<ElementIdProxy> ids = new List<ElementIdProxy> { new ElementIdProxy(new ElementId { m_id = 7 }) }, noIds = null;
+            long* words = stackalloc long[3] { 0, 0, 0 };
+            var vector = (NativeIdList*)words;
+            Module1.WriteElementIdList(ref ids, vector, null);
 
             Module1.ConvertLeaderToNative(null, pSlot, null);
             Assert.True(slot == leader);
             Module1.WriteColorToNative(ref noColor, pColor, null);
             Assert.Equal(0x00FF00u, color);
+            Module1.WriteExternalServiceIdToNative(ref noService, pService, null);
+            Assert.Equal(serviceBefore, service);
+            Module1.WriteElementIdList(ref noIds, vector, null);
+            Module1.ReadElementIdList(vector, ref ids);
+            Assert.Single(ids);
 
             Module1.ConvertLeaderToNative(null, pSlot, NullAllowed);
             Assert.True(slot == null);
+            Module1.WriteElementIdList(ref noIds, vector, NullAllowed);
+            Module1.ReadElementIdList(vector, ref ids);
+            Assert.Empty(ids);
 
-            Assert.Equal("leader", Assert.Throws<ArgumentNullExceptionProxy>(() => Module1.ConvertLeaderToNative(null, pSlot, NullRefused)).ParamName);
-            Assert.Equal("leader", Assert.Throws<ArgumentNullExceptionProxy>(() => Module1.ConvertColorToNative(null, pColor, NullRefused)).ParamName);
+            Assert.Equal("value", Assert.Throws<ArgumentNullExceptionProxy>(() => Module1.ConvertLeaderToNative(null, pSlot, NullRefused)).ParamName);
+            Assert.Equal("value", Assert.Throws<ArgumentNullExceptionProxy>(() => Module1.ConvertColorToNative(null, pColor, NullRefused)).ParamName);
+            Assert.Equal("value", Assert.Throws<ArgumentNullExceptionProxy>(() => Module1.WriteElementIdList(ref noIds, vector, NullRefused)).ParamName);
+            Assert.Equal("value", Assert.Throws<ArgumentNullExceptionProxy>(() => Module1.WriteExternalServiceIdToNative(ref noService, pService, NullRefused)).ParamName);
         }
     }
 }
