@@ -146,7 +146,11 @@ internal unsafe partial class Module1
         return HashCode.Combine(state.FieldType, state.ParameterId.m_id, state.CustomFieldId);
     }
 
-    // ---- schedule definitions, heights on sheet, export options ----
+    // ---- schedule fields, definitions, heights on sheet, export options ----
+
+    internal static ScheduleField* NewScheduleField() => (ScheduleField*)NativeObjects.Create(168, "ScheduleField");
+    internal static ScheduleSchema* NewScheduleSchema() => (ScheduleSchema*)NativeObjects.Create(224, "ScheduleSchema");
+    internal static ScheduleHeightsOnSheet* NewScheduleHeightsOnSheet() => (ScheduleHeightsOnSheet*)NativeObjects.Create(40, "ScheduleHeightsOnSheet");
 
     internal static void destroyScheduleSchema(ScheduleSchema* schema) => NativeObjects.Destruct(schema);
     internal static void deleteScheduleSchema(ScheduleSchema* schema) => NativeObjects.Free(schema);
