@@ -19,6 +19,19 @@ internal static class MapOfBridgeCreators
             s_creators[interfaceType] = creator;
         }
     }
+
+    /// <summary>The creator registered for the interface; an interface nobody registered cannot be bridged.</summary>
+    internal static InterfaceBridgeCreator get(Type interfaceType)
+    {
+        lock (s_creators)
+        {
+            if (s_creators.TryGetValue(interfaceType, out InterfaceBridgeCreator creator))
+            {
+                return creator;
+            }
+        }
+        throw new InvalidOperationException($"No bridge creator is registered for {interfaceType.Name}.");
+    }
 }
 
 namespace Autodesk.Revit.Proxy

@@ -45,6 +45,24 @@ internal unsafe partial class Module1
 
     internal static void DestroyCurveByPointsUtils(CurveByPointsUtils* utils) => NativeObjects.Destruct(utils);
 
+    internal static CustomFieldOneRowData* NewCustomFieldOneRowData() => (CustomFieldOneRowData*)NativeObjects.Create(232, "CustomFieldOneRowData");
+    internal static CustomFieldData* NewCustomFieldData() => (CustomFieldData*)NativeObjects.Create(152, "CustomFieldData");
+
+    // ---- native bridges of managed implementations: only for an interface whose bridge creator was registered ----
+
+    internal static ICustomFieldProperties* NewCustomFieldPropertiesBridge(ICustomFieldPropertiesBase properties)
+    {
+        MapOfBridgeCreators.get(typeof(ICustomFieldPropertiesBase));
+        return (ICustomFieldProperties*)NativeObjects.Create(8, new ICustomFieldPropertiesState { Managed = properties });
+    }
+
+    /// <summary>The host's side of adding a managed server to the custom field service: the native server it calls.</summary>
+    internal static ICustomFieldServer* NewCustomFieldServerBridge(ICustomFieldServerBase server)
+    {
+        MapOfBridgeCreators.get(typeof(ICustomFieldServerBase));
+        return (ICustomFieldServer*)NativeObjects.Create(8, new ICustomFieldServerState { Managed = server });
+    }
+
     // ---- custom field properties ----
 
     internal static void DestructCustomFieldProperties(ICustomFieldProperties* properties) => NativeObjects.Destruct(properties);

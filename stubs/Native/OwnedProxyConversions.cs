@@ -322,7 +322,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>Properties that wrap a native object give that object; any other implementation gets a new
-    /// native bridge that calls it.</summary>
+    /// native bridge that calls it (made by the creator registered for the interface).</summary>
     internal static void ToNativeCustomFieldProperties(ICustomFieldPropertiesBase managedObj, ICustomFieldProperties** nativeObj, ManagedProxyToNativeParameter convParam)
     {
         if (WriteNullProxy(managedObj, (void**)nativeObj, convParam, "ICustomFieldProperties"))
@@ -331,7 +331,7 @@ internal unsafe partial class Module1
         }
         *nativeObj = managedObj is ICustomFieldPropertiesNativeWrapper wrapper
             ? wrapper.getNativeObjectAsICustomFieldProperties()
-            : (ICustomFieldProperties*)NativeObjects.Create(8, new ICustomFieldPropertiesState { Managed = managedObj });
+            : NewCustomFieldPropertiesBridge(managedObj);
     }
 
     /// <summary>A schedule field id travels by value: its integer is written. A null proxy leaves the id

@@ -26,6 +26,14 @@ namespace Autodesk.Revit.Proxy.DB
 
    internal class ICustomFieldServerNativeWrapper: global::Autodesk.Revit.Proxy.DB.ExternalService.IExternalServerNativeWrapper, ICustomFieldServerBase
    {
+      /// <summary>
+      /// Wraps a native server without owning it: the external server wrapper base holds the pointer.
+      /// </summary>
+      internal unsafe ICustomFieldServerNativeWrapper(global::ICustomFieldServer* @object)
+      {
+         m_pNativeObject = @object;
+      }
+
       private void dispose()
       {
          ReleaseUnmanagedResources(true);
