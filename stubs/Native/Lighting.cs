@@ -1,7 +1,7 @@
 // Stand-in for the host application: the lighting value objects (emitting shapes, photometric
 // distributions, loss factors, initial colors and intensities) with their deletion and hospice
-// discards, and the destructors and hospice discards of the light family, type, group manager
-// and group.
+// discards and their wrapping by the creator of each object's kind; the light family, type, group
+// manager and group with their creators, destructors and hospice discards.
 // Each object is built from the values it is given; a copy is built from the source object's values.
 
 internal sealed partial class CircleLightShapeState
@@ -323,6 +323,33 @@ internal unsafe partial class Module1
         return qil(source.Efficacy, source.Wattage);
     }
 
+    // ---- wrapping: an object is wrapped by the creator of its own kind, as the host's creator
+    // map does by the object's class ----
+
+    internal static object CreateLightingValueProxy(void* p, bool owned)
+    {
+        switch (NativeObjects.State<object>(p))
+        {
+            case InitialFluxIntensityState: return InitialFluxIntensityProxy_InitialFluxIntensity_Creator((InitialFluxIntensity*)p, owned);
+            case InitialIlluminanceIntensityState: return InitialIlluminanceIntensityProxy_InitialIlluminanceIntensity_Creator((InitialIlluminanceIntensity*)p, owned);
+            case InitialLuminousIntensityState: return InitialLuminousIntensityProxy_InitialLuminousIntensity_Creator((InitialLuminousIntensity*)p, owned);
+            case InitialWattageIntensityState: return InitialWattageIntensityProxy_InitialWattageIntensity_Creator((InitialWattageIntensity*)p, owned);
+            case PresetInitialColorState: return PresetInitialColorProxy_PresetInitialColor_Creator((PresetInitialColor*)p, owned);
+            case CustomInitialColorState: return CustomInitialColorProxy_CustomInitialColor_Creator((CustomInitialColor*)p, owned);
+            case CircleLightShapeState: return CircleLightShapeProxy_CircleLightShape_Creator((CircleLightShape*)p, owned);
+            case PointLightShapeState: return PointLightShapeProxy_PointLightShape_Creator((PointLightShape*)p, owned);
+            case RectangleLightShapeState: return RectangleLightShapeProxy_RectangleLightShape_Creator((RectangleLightShape*)p, owned);
+            case LineLightShapeState: return LineLightShapeProxy_LineLightShape_Creator((LineLightShape*)p, owned);
+            case HemisphericalLightDistributionState: return HemisphericalLightDistributionProxy_HemisphericalLightDistribution_Creator((HemisphericalLightDistribution*)p, owned);
+            case SphericalLightDistributionState: return SphericalLightDistributionProxy_SphericalLightDistribution_Creator((SphericalLightDistribution*)p, owned);
+            case SpotLightDistributionState: return SpotLightDistributionProxy_SpotLightDistribution_Creator((SpotLightDistribution*)p, owned);
+            case PhotometricWebLightDistributionState: return PhotometricWebLightDistributionProxy_PhotometricWebLightDistribution_Creator((PhotometricWebLightDistribution*)p, owned);
+            case BasicLossFactorState: return BasicLossFactorProxy_BasicLossFactor_Creator((BasicLossFactor*)p, owned);
+            case AdvancedLossFactorState: return AdvancedLossFactorProxy_AdvancedLossFactor_Creator((AdvancedLossFactor*)p, owned);
+            default: throw new System.InvalidCastException($"No lighting value object at 0x{(nint)p:X}.");
+        }
+    }
+
     // ---- shapes, distributions, loss factors, colors and intensities: deletion through the
     // virtual destructor (the object ends and its block is freed) and hospice discards ----
 
@@ -349,4 +376,30 @@ internal unsafe partial class Module1
     internal static void rgo(DiscardedObjectsHospice* hospice, LightType* p) => Discard(hospice, p);
     internal static void rgd(DiscardedObjectsHospice* hospice, LightGroupManager* p) => Discard(hospice, p);
     internal static void rgh(DiscardedObjectsHospice* hospice, LightGroupProxy* p) => Discard(hospice, p);
+}
+
+// ---- light family, type, group manager and group: the objects a document holds ----
+
+internal sealed partial class LightFamilyState
+{
+}
+
+internal sealed partial class LightTypeState
+{
+}
+
+internal sealed partial class LightGroupManagerState
+{
+}
+
+internal sealed partial class LightGroupState
+{
+}
+
+internal unsafe partial class Module1
+{
+    internal static LightFamily* NewLightFamily() => (LightFamily*)NativeObjects.Create(32, new LightFamilyState());
+    internal static LightType* NewLightType() => (LightType*)NativeObjects.Create(24, new LightTypeState());
+    internal static LightGroupManager* NewLightGroupManager() => (LightGroupManager*)NativeObjects.Create(24, new LightGroupManagerState());
+    internal static LightGroupProxy* NewLightGroup() => (LightGroupProxy*)NativeObjects.Create(32, new LightGroupState());
 }
