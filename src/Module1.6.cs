@@ -30,6 +30,10 @@ internal partial class Module1 {
 		return new OptimizeAnnotationsEditModeExitedEventArgsProxy(pNativeObj, owned);
 	}
 
+	internal static unsafe object ExternalDataManagerChangedEventArgsProxy_ExternalDataManagerChangedEventArgs_Creator(ExternalDataManagerChangedEventArgs* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool owned) {
+		return new ExternalDataManagerChangedEventArgsProxy(pNativeObj, owned);
+	}
+
 	/// <summary>
 	/// Clears the native object via wgq, then frees it only when bit 1 of flags is set; bit 4 picks
 	/// a sized delete of 32 bytes instead of uxf. With flags 0 the memory stays allocated and only
@@ -653,5 +657,13 @@ internal partial class Module1 {
 
 	internal static unsafe void ManagedToNativeElementIdSet(ref ISet<ElementIdProxy> managedObj, crs_impl.ImplState* nativeObj, ManagedProxyToNativeParameter convParam) {
 		rvf(ref managedObj, nativeObj, convParam, default(_api_proxytype_tag_set));
+	}
+
+	internal static unsafe void NativeToManagedExternalDataManagerServer(IExternalDataManagerServer* nativeObj, ref Autodesk.Revit.Proxy.UI.IExternalDataManagerServerBase managedObj) {
+		FromNativeExternalDataManagerServer(nativeObj, ref managedObj);
+	}
+
+	internal static unsafe void ManagedToNativeExternalDataManagerServer(ref Autodesk.Revit.Proxy.UI.IExternalDataManagerServerBase managedObj, IExternalDataManagerServer** nativeObj, ManagedProxyToNativeParameter convParam) {
+		ToNativeExternalDataManagerServer(managedObj, nativeObj, convParam);
 	}
 }

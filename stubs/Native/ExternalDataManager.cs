@@ -1,6 +1,7 @@
 // Stand-in for the host application: the external data manager's command, data item, tool and
 // utils objects (built from a command id or a data id, copied, destroyed, handed to the hospice),
-// the calls of a native external data manager server and the converters of its lists.
+// the calls of a native external data manager server and the converters of its lists, the
+// servers' bridges between managed and native, and the changed event's arguments.
 // A native list is a vector: its first three words are the addresses of the first item, one past
 // the last item and one past the reserved space. Data ids lie inline (8 bytes), command ids too
 // (16 bytes); data items and tools are kept by address.
@@ -8,6 +9,7 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using Autodesk.Revit.Proxy.DB;
+using Autodesk.Revit.Proxy.Exceptions;
 using Autodesk.Revit.Proxy.UI;
 
 internal sealed partial class ExternalDataManagerCommandState
@@ -207,6 +209,51 @@ internal unsafe partial class Module1
     internal static bool IExternalDataManagerServer_IsEnabledInFamilyDocuments(IExternalDataManagerServer* server)
     {
         return ManagedServer(server).IsEnabledInFamilyDocuments();
+    }
+
+    // ---- servers between managed and native ----
+
+    /// <summary>A native bridge gives back the managed server it calls; any other native server is
+    /// wrapped without being owned.</summary>
+    internal static void FromNativeExternalDataManagerServer(IExternalDataManagerServer* nativeObj, ref IExternalDataManagerServerBase managedObj)
+    {
+        if (nativeObj == null)
+        {
+            managedObj = null;
+        }
+        else if (NativeObjects.IsLive(nativeObj) && NativeObjects.State<object>(nativeObj) is IExternalDataManagerServerState bridge)
+        {
+            managedObj = bridge.Managed;
+        }
+        else
+        {
+            managedObj = new IExternalDataManagerServerNativeWrapper(nativeObj);
+        }
+    }
+
+    /// <summary>A server that wraps a native one gives that object; any other implementation gets a new
+    /// native bridge that calls it, which needs the bridge creator registered for the interface.</summary>
+    internal static void ToNativeExternalDataManagerServer(IExternalDataManagerServerBase managedObj, IExternalDataManagerServer** nativeObj, ManagedProxyToNativeParameter convParam)
+    {
+        if (WriteNullProxy(managedObj, (void**)nativeObj, convParam, "IExternalDataManagerServer"))
+        {
+            return;
+        }
+        if (managedObj is IExternalDataManagerServerNativeWrapper wrapper)
+        {
+            *nativeObj = wrapper.getNativeObjectAsIExternalDataManagerServer();
+            return;
+        }
+        if (MapOfBridgeCreators.find(typeof(IExternalDataManagerServerBase)) == null)
+        {
+            throw new InvalidOperationExceptionProxy(new FunctionIdProxy("IExternalDataManagerServerBridge", 0, "IExternalDataManagerServerBridge::create"), "No bridge creator is registered for IExternalDataManagerServerBase.");
+        }
+        *nativeObj = (IExternalDataManagerServer*)NativeObjects.Create((ulong)sizeof(IExternalDataManagerServerBridge), new IExternalDataManagerServerState { Managed = managedObj });
+    }
+
+    internal static ExternalDataManagerChangedEventArgs* NewExternalDataManagerChangedEventArgs()
+    {
+        return (ExternalDataManagerChangedEventArgs*)NativeObjects.Create(56, "ExternalDataManagerChangedEventArgs");
     }
 
     private static ExternalDataManagerCommandIdProxy ManagedCommandId(ExternalDataManagerCommandId* commandId)

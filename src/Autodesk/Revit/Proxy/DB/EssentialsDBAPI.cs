@@ -1231,6 +1231,14 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
+    /// Calls create() on every call, so a server can be handed to native code through its bridge.
+    /// </summary>
+    internal static void InitializeExternalDataManagerServerBridge()
+    {
+        Autodesk.Revit.Proxy.UI.IExternalDataManagerServerBridgeCreator.create();
+    }
+
+    /// <summary>
     /// A null native pointer gives a null proxy rather than an exception. A non-null pointer is
     /// wrapped with owned set to false, so the proxy does not take ownership of the native field.
     /// </summary>

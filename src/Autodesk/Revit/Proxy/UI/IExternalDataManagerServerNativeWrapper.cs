@@ -16,6 +16,14 @@ namespace Autodesk.Revit.Proxy.UI
   /// </summary>
   internal class IExternalDataManagerServerNativeWrapper : IExternalServerNativeWrapper, IExternalDataManagerServerBase
   {
+    /// <summary>
+    /// Borrows the native server: the wrapper forwards its calls and never frees the server.
+    /// </summary>
+    internal unsafe IExternalDataManagerServerNativeWrapper(global::IExternalDataManagerServer* @object)
+    {
+      m_pNativeObject = @object;
+    }
+
     #region Release
 
     private void DestroyOwned()
