@@ -19,6 +19,15 @@ internal static class MapOfBridgeCreators
             s_creators[interfaceType] = creator;
         }
     }
+
+    /// <summary>The creator registered for the interface, or null when none is.</summary>
+    internal static InterfaceBridgeCreator find(Type interfaceType)
+    {
+        lock (s_creators)
+        {
+            return s_creators.TryGetValue(interfaceType, out InterfaceBridgeCreator creator) ? creator : null;
+        }
+    }
 }
 
 namespace Autodesk.Revit.Proxy

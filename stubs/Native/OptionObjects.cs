@@ -1,4 +1,4 @@
-// Stand-in for the host application: option and parameter objects (image placement, multi-reference annotation, tag-by-example, curve-loop validation, image type, annotation cleanup, tolerance), the teardown of browser folder infos and analytical client managers, and the calls of a native analytical automation callback.
+// Stand-in for the host application: option and parameter objects (image placement, multi-reference annotation, tag-by-example, curve-loop validation, image type, annotation cleanup, tolerance), the teardown of browser folder infos, the creation and teardown of analytical client managers, and the calls of a native analytical automation callback.
 using System.Collections.Generic;
 using Autodesk.Revit.Proxy.DB;
 using Autodesk.Revit.Proxy.DB.Structure;
@@ -141,6 +141,12 @@ internal unsafe partial class Module1
 
     internal static void uus(FolderItemInfo* info) => NativeObjects.Destruct(info);
     internal static void qud(DiscardedObjectsHospice* hospice, FolderItemInfo* info) => Discard(hospice, info);
+
+    /// <summary>A client manager, as the host keeps one for the analytical automation clients (a 24-byte block).</summary>
+    internal static AnalyticalAutomationClientManager* NewAnalyticalAutomationClientManager()
+    {
+        return (AnalyticalAutomationClientManager*)NativeObjects.Create(24, "AnalyticalAutomationClientManager");
+    }
 
     internal static void utq(AnalyticalAutomationClientManager* manager) => NativeObjects.Destruct(manager);
     internal static void qrq(DiscardedObjectsHospice* hospice, AnalyticalAutomationClientManager* manager) => Discard(hospice, manager);

@@ -309,12 +309,17 @@ internal unsafe partial class Module1
     }
 
     /// <summary>A callback that wraps a native one gives that object; any other implementation gets a new
-    /// native bridge that calls it.</summary>
+    /// native bridge that calls it, once a bridge creator is registered for the interface.</summary>
     internal static void pqa(IAnalyticalAutomationCallbackBase managedObj, IAnalyticalAutomationCallback** nativeObj, ManagedProxyToNativeParameter convParam)
     {
         if (WriteNullProxy(managedObj, (void**)nativeObj, convParam, "IAnalyticalAutomationCallback"))
         {
             return;
+        }
+        if (managedObj is not IAnalyticalAutomationCallbackNativeWrapper && MapOfBridgeCreators.find(typeof(IAnalyticalAutomationCallbackBase)) == null)
+        {
+            throw new InvalidOperationExceptionProxy(new FunctionIdProxy("IAnalyticalAutomationCallbackProxyTypeConverter", 0, "IAnalyticalAutomationCallbackProxyTypeConverter::ManagedToNative"),
+                "No bridge creator is registered for IAnalyticalAutomationCallbackBase.");
         }
         *nativeObj = managedObj is IAnalyticalAutomationCallbackNativeWrapper wrapper
             ? wrapper.getNativeObjectAsIAnalyticalAutomationCallback()
