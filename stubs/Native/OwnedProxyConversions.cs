@@ -309,16 +309,20 @@ internal unsafe partial class Module1
     }
 
     /// <summary>A callback that wraps a native one gives that object; any other implementation gets a new
-    /// native bridge that calls it.</summary>
+    /// native bridge that calls it, once a bridge creator is registered for the interface.</summary>
     internal static void pqa(IAnalyticalAutomationCallbackBase managedObj, IAnalyticalAutomationCallback** nativeObj, ManagedProxyToNativeParameter convParam)
     {
         if (WriteNullProxy(managedObj, (void**)nativeObj, convParam, "IAnalyticalAutomationCallback"))
         {
             return;
         }
-        *nativeObj = managedObj is IAnalyticalAutomationCallbackNativeWrapper wrapper
-            ? wrapper.getNativeObjectAsIAnalyticalAutomationCallback()
-            : (IAnalyticalAutomationCallback*)NativeObjects.Create(8, new IAnalyticalAutomationCallbackState { Managed = managedObj });
+        if (managedObj is IAnalyticalAutomationCallbackNativeWrapper wrapper)
+        {
+            *nativeObj = wrapper.getNativeObjectAsIAnalyticalAutomationCallback();
+            return;
+        }
+        MapOfBridgeCreators.get(typeof(IAnalyticalAutomationCallbackBase));
+        *nativeObj = (IAnalyticalAutomationCallback*)NativeObjects.Create(8, new IAnalyticalAutomationCallbackState { Managed = managedObj });
     }
 
     /// <summary>Properties that wrap a native object give that object; any other implementation gets a new
