@@ -17,6 +17,23 @@ namespace Autodesk.Revit.Proxy.DB
         protected readonly global::Autodesk.Revit.AnnotationCleanupOptionsWeakRef m_wpRefObject;
         protected unsafe AnnotationCleanupOptions* m_pOwnedObject;
 
+        /// <summary>
+        /// An owned object is kept in m_pOwnedObject and released with the proxy; a borrowed one
+        /// is only linked weakly.
+        /// </summary>
+        internal unsafe AnnotationCleanupOptionsProxy(AnnotationCleanupOptions* @object, [MarshalAsAttribute(UnmanagedType.U1)] bool owned)
+        {
+            this.m_wpRefObject = new global::Autodesk.Revit.AnnotationCleanupOptionsWeakRef();
+            if (owned)
+            {
+                this.m_pOwnedObject = @object;
+            }
+            else
+            {
+                this.m_wpRefObject.assign(@object);
+            }
+        }
+
         #region Fail-safe dispose patterns
         ~AnnotationCleanupOptionsProxy()
         {

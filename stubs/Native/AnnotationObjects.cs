@@ -1,0 +1,75 @@
+// Stand-in for the host application: the annotation objects it hands to the API layer (annotation cleanup options, results, result lists, results stores and image data, leaders, dimension geometry options, multi-reference annotation types), made as the host makes them.
+
+/// <summary>One result of an annotation cleanup; the API layer only passes it on.</summary>
+internal sealed partial class AnnotationCleanupResultState
+{
+}
+
+internal unsafe partial class Module1
+{
+    private static readonly ARuntimeClass* s_multiReferenceAnnotationTypeClass = NewRuntimeClass(null);
+
+    internal static AnnotationCleanupOptions* NewAnnotationCleanupOptions()
+    {
+        return (AnnotationCleanupOptions*)NativeObjects.Create(56, "AnnotationCleanupOptions");
+    }
+
+    internal static AnnotationCleanupResultsStore* NewAnnotationCleanupResultsStore()
+    {
+        return (AnnotationCleanupResultsStore*)NativeObjects.Create(16, "AnnotationCleanupResultsStore");
+    }
+
+    internal static AnnotationCleanupImageData* NewAnnotationCleanupImageData()
+    {
+        return (AnnotationCleanupImageData*)NativeObjects.Create(104, new AnnotationCleanupResultState());
+    }
+
+    /// <summary>A vector of count results, each 32 bytes, lying inline in its buffer.</summary>
+    internal static NativeCleanupResultList* NewAnnotationCleanupResultList(int count)
+    {
+        long* vector = (long*)NativeObjects.Create(24, "AnnotationCleanupResultList");
+        byte* buffer = count == 0 ? null : (byte*)NativeObjects.Alloc((ulong)count * 32);
+        for (int i = 0; i < count; i++)
+        {
+            NativeObjects.Construct(buffer + i * 32, new AnnotationCleanupResultState());
+        }
+        vector[0] = (long)buffer;
+        vector[1] = vector[2] = (long)(buffer + count * 32);
+        return (NativeCleanupResultList*)vector;
+    }
+
+    internal static Leader* NewLeader()
+    {
+        return (Leader*)NativeObjects.Create(144, "Leader");
+    }
+
+    internal static AngularDimensionGeometryOptions* NewAngularDimensionGeometryOptions()
+    {
+        return (AngularDimensionGeometryOptions*)NativeObjects.Create(16, "AngularDimensionGeometryOptions");
+    }
+
+    internal static ArcLengthDimensionGeometryOptions* NewArcLengthDimensionGeometryOptions()
+    {
+        return (ArcLengthDimensionGeometryOptions*)NativeObjects.Create(16, "ArcLengthDimensionGeometryOptions");
+    }
+
+    internal static LinearDimensionGeometryOptions* NewLinearDimensionGeometryOptions()
+    {
+        return (LinearDimensionGeometryOptions*)NativeObjects.Create(16, "LinearDimensionGeometryOptions");
+    }
+
+    internal static RadialDimensionGeometryOptions* NewRadialDimensionGeometryOptions()
+    {
+        return (RadialDimensionGeometryOptions*)NativeObjects.Create(16, "RadialDimensionGeometryOptions");
+    }
+
+    internal static DiameterDimensionGeometryOptions* NewDiameterDimensionGeometryOptions()
+    {
+        return (DiameterDimensionGeometryOptions*)NativeObjects.Create(16, "DiameterDimensionGeometryOptions");
+    }
+
+    internal static MultiReferenceAnnotationType* NewMultiReferenceAnnotationType(ADocument* doc)
+    {
+        return (MultiReferenceAnnotationType*)AddElement(doc, default(XYZUtils.XYZ), s_multiReferenceAnnotationTypeClass);
+    }
+}
