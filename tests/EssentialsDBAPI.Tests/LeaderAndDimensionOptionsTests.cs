@@ -1,0 +1,150 @@
+using System;
+using Autodesk.Revit.Proxy.DB;
+using Autodesk.Revit.Proxy.Exceptions;
+using Xunit;
+
+namespace EssentialsDBAPI.Tests
+{
+    public unsafe class LeaderAndDimensionOptionsTests
+    {
+        private static void AssertDisposed(string type, Action access)
+        {
+            Assert.Equal("Cannot access disposed object of type " + type + ".", Assert.Throws<InvalidObjectExceptionProxy>(access).Message);
+        }
+
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void LeaderIsOwnedOrBorrowedAndConvertsToNative(bool owned)
+        {
+            Leader* native = Module1.NewLeader();
+            var leader = (LeaderProxy)Module1.LeaderProxy_Leader_Creator(native, owned);
+            Leader* written = null;
+            Module1.WriteLeaderToNative(ref leader, &written, null);
+            Assert.True(written == native);
+            Assert.True(leader.IsValidObject);
+
+            leader.Dispose();
+            leader.Dispose();
+            Assert.Equal(!owned, NativeObjects.IsLive(native));
+            Assert.False(leader.IsValidObject);
+            AssertDisposed("Leader", () => leader.getNativeObjectAsLeader());
+        }
+
+        [Fact]
+        public void LeaderIsTakenOutOfItsNativeSlot()
+        {
+            Leader* native = Module1.NewLeader();
+            Leader* slot = native;
+            LeaderProxy leader = null;
+            Module1.LeaderFromNative((LeaderHandle*)&slot, ref leader, default(_api_proxytype_tag_owner));
+            Assert.True(slot == null);
+            Assert.True(leader.getNativeObjectAsLeader() == native);
+            leader.Dispose();
+            Assert.False(NativeObjects.IsAllocated(native));
+
+            Module1.LeaderFromNative((LeaderHandle*)&slot, ref leader, default(_api_proxytype_tag_owner));
+            Assert.Null(leader);
+        }
+
+        private static DimensionGeometryOptionsProxy TakeOptions(string kind, void* native)
+        {
+            void* slot = native;
+            switch (kind)
+            {
+                case "Angular":
+                    AngularDimensionGeometryOptionsProxy angular = null;
+                    Module1.AngularDimensionGeometryOptionsFromNative((AngularDimensionGeometryOptionsHandle*)&slot, ref angular, default(_api_proxytype_tag_owner));
+                    return angular;
+                case "ArcLength":
+                    ArcLengthDimensionGeometryOptionsProxy arcLength = null;
+                    Module1.ArcLengthDimensionGeometryOptionsFromNative((ArcLengthDimensionGeometryOptionsHandle*)&slot, ref arcLength, default(_api_proxytype_tag_owner));
+                    return arcLength;
+                case "Linear":
+                    LinearDimensionGeometryOptionsProxy linear = null;
+                    Module1.LinearDimensionGeometryOptionsFromNative((LinearDimensionGeometryOptionsHandle*)&slot, ref linear, default(_api_proxytype_tag_owner));
+                    return linear;
+                case "Radial":
+                    RadialDimensionGeometryOptionsProxy radial = null;
+                    Module1.RadialDimensionGeometryOptionsFromNative((NativeHandle040*)&slot, ref radial, default(_api_proxytype_tag_owner));
+                    return radial;
+                default:
+                    DiameterDimensionGeometryOptionsProxy diameter = null;
+                    Module1.DiameterDimensionGeometryOptionsFromNative((DiameterDimensionGeometryOptionsHandle*)&slot, ref diameter, default(_api_proxytype_tag_owner));
+                    return diameter;
+            }
+        }
+
+        private static void* NewOptions(string kind) => kind switch
+        {
+            "Angular" => Module1.NewAngularDimensionGeometryOptions(),
+            "ArcLength" => Module1.NewArcLengthDimensionGeometryOptions(),
+            "Linear" => Module1.NewLinearDimensionGeometryOptions(),
+            "Radial" => Module1.NewRadialDimensionGeometryOptions(),
+            _ => Module1.NewDiameterDimensionGeometryOptions(),
+        };
+
+        [Theory]
+        [InlineData("Angular")]
+        [InlineData("ArcLength")]
+        [InlineData("Linear")]
+        [InlineData("Radial")]
+        [InlineData("Diameter")]
+        public void GeometryOptionsAreTakenFromNativeAndReleased(string kind)
+        {
+            void* native = NewOptions(kind);
+            DimensionGeometryOptionsProxy options = TakeOptions(kind, native);
+            Assert.Contains(kind + "DimensionGeometryOptionsProxy", options.GetType().Name);
+            DimensionGeometryOptions* written = null;
+            Module1.WriteDimensionGeometryOptionsToNative(ref options, &written, null);
+            Assert.True(written == native);
+
+            options.Dispose();
+            options.Dispose();
+            Assert.False(NativeObjects.IsAllocated(native));
+            Assert.False(options.IsValidObject);
+            AssertDisposed("DimensionGeometryOptions", () => options.getNativeObjectAsDimensionGeometryOptions());
+            Assert.Null(TakeOptions(kind, null));
+        }
+
+        [Fact]
+        public void BorrowedGeometryOptionsFollowTheHostObject()
+        {
+            DimensionGeometryOptions* native = (DimensionGeometryOptions*)Module1.NewLinearDimensionGeometryOptions();
+            var options = (DimensionGeometryOptionsProxy)Module1.DimensionGeometryOptionsProxy_DimensionGeometryOptions_Creator(native, false);
+            Assert.True(options.IsValidObject);
+            Assert.True(options.getNativeObjectAsDimensionGeometryOptions() == native);
+
+            Module1.DisposeLinearGeometryOptions((LinearDimensionGeometryOptions*)native, 1);
+            Assert.False(options.IsValidObject);
+            AssertDisposed("DimensionGeometryOptions", () => options.getNativeObjectAsDimensionGeometryOptions());
+            options.Dispose();
+        }
+
+        [Fact]
+        public void NullProxyFollowsTheConversionOption()
+        {
+            var allowNull = new ManagedProxyToNativeParameter("options", ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull);
+            var required = new ManagedProxyToNativeParameter("options", 0);
+            void** slots = stackalloc void*[3];
+            slots[0] = Module1.NewLeader();
+            slots[1] = Module1.NewAngularDimensionGeometryOptions();
+            slots[2] = Module1.newOrdinateDimSetting();
+            var converters = new Action<ManagedProxyToNativeParameter>[]
+            {
+                convParam => Module1.ConvertLeaderToNative(null, (Leader**)&slots[0], convParam),
+                convParam => Module1.ConvertDimensionGeometryOptionsToNative(null, (DimensionGeometryOptions**)&slots[1], convParam),
+                convParam => Module1.ConvertOrdinateDimSettingToNative(null, (OrdinateDimSetting**)&slots[2], convParam),
+            };
+
+            for (int i = 0; i < converters.Length; i++)
+            {
+                converters[i](null);
+                Assert.True(slots[i] != null);
+                Assert.Equal("options", Assert.Throws<ArgumentNullExceptionProxy>(() => converters[i](required)).ParamName);
+                converters[i](allowNull);
+                Assert.True(slots[i] == null);
+            }
+        }
+    }
+}
