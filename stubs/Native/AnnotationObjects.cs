@@ -1,7 +1,7 @@
 // Stand-in for the host application: the annotation objects it hands to the API layer (annotation cleanup options, results, result lists, results stores and image data, leaders, dimension geometry options, multi-reference annotation types), made as the host makes them.
 
-/// <summary>One result of an annotation cleanup; the API layer only passes it on.</summary>
-internal sealed partial class AnnotationCleanupResultState
+/// <summary>A result or the image data of an annotation cleanup; the API layer only passes it on.</summary>
+internal sealed partial class AnnotationCleanupObjectState
 {
 }
 
@@ -21,7 +21,7 @@ internal unsafe partial class Module1
 
     internal static AnnotationCleanupImageData* NewAnnotationCleanupImageData()
     {
-        return (AnnotationCleanupImageData*)NativeObjects.Create(104, new AnnotationCleanupResultState());
+        return (AnnotationCleanupImageData*)NativeObjects.Create(104, new AnnotationCleanupObjectState());
     }
 
     /// <summary>A vector of count results, each 32 bytes, lying inline in its buffer.</summary>
@@ -31,7 +31,7 @@ internal unsafe partial class Module1
         byte* buffer = count == 0 ? null : (byte*)NativeObjects.Alloc((ulong)count * 32);
         for (int i = 0; i < count; i++)
         {
-            NativeObjects.Construct(buffer + i * 32, new AnnotationCleanupResultState());
+            NativeObjects.Construct(buffer + i * 32, new AnnotationCleanupObjectState());
         }
         vector[0] = (long)buffer;
         vector[1] = vector[2] = (long)(buffer + count * 32);
@@ -43,29 +43,10 @@ internal unsafe partial class Module1
         return (Leader*)NativeObjects.Create(144, "Leader");
     }
 
-    internal static AngularDimensionGeometryOptions* NewAngularDimensionGeometryOptions()
+    /// <summary>Geometry options of a dimension of the given kind (angular, arc length, linear, radial, diameter).</summary>
+    internal static DimensionGeometryOptions* NewDimensionGeometryOptions(string kind)
     {
-        return (AngularDimensionGeometryOptions*)NativeObjects.Create(16, "AngularDimensionGeometryOptions");
-    }
-
-    internal static ArcLengthDimensionGeometryOptions* NewArcLengthDimensionGeometryOptions()
-    {
-        return (ArcLengthDimensionGeometryOptions*)NativeObjects.Create(16, "ArcLengthDimensionGeometryOptions");
-    }
-
-    internal static LinearDimensionGeometryOptions* NewLinearDimensionGeometryOptions()
-    {
-        return (LinearDimensionGeometryOptions*)NativeObjects.Create(16, "LinearDimensionGeometryOptions");
-    }
-
-    internal static RadialDimensionGeometryOptions* NewRadialDimensionGeometryOptions()
-    {
-        return (RadialDimensionGeometryOptions*)NativeObjects.Create(16, "RadialDimensionGeometryOptions");
-    }
-
-    internal static DiameterDimensionGeometryOptions* NewDiameterDimensionGeometryOptions()
-    {
-        return (DiameterDimensionGeometryOptions*)NativeObjects.Create(16, "DiameterDimensionGeometryOptions");
+        return (DimensionGeometryOptions*)NativeObjects.Create(16, kind + "DimensionGeometryOptions");
     }
 
     internal static MultiReferenceAnnotationType* NewMultiReferenceAnnotationType(ADocument* doc)

@@ -7,7 +7,7 @@ namespace EssentialsDBAPI.Tests
 {
     public unsafe class AnnotationCleanupTests
     {
-        private static void AssertDisposed(string type, System.Action access)
+        internal static void AssertDisposed(string type, System.Action access)
         {
             Assert.Equal("Cannot access disposed object of type " + type + ".", Assert.Throws<InvalidObjectExceptionProxy>(access).Message);
         }
@@ -15,35 +15,24 @@ namespace EssentialsDBAPI.Tests
         [Theory]
         [InlineData(true)]
         [InlineData(false)]
-        public void OptionsAreOwnedOrBorrowed(bool owned)
+        public void OptionsAndResultsStoreAreOwnedOrBorrowed(bool owned)
         {
-            AnnotationCleanupOptions* native = Module1.NewAnnotationCleanupOptions();
-            var options = new AnnotationCleanupOptionsProxy(native, owned);
-            Assert.True(options.IsValidObject);
-            Assert.True(options.getNativeObjectAsAnnotationCleanupOptions() == native);
+            AnnotationCleanupOptions* nativeOptions = Module1.NewAnnotationCleanupOptions();
+            AnnotationCleanupResultsStore* nativeStore = Module1.NewAnnotationCleanupResultsStore();
+            var options = new AnnotationCleanupOptionsProxy(nativeOptions, owned);
+            var store = new AnnotationCleanupResultsStoreProxy(nativeStore, owned);
+            Assert.True(options.IsValidObject && store.IsValidObject);
+            Assert.True(options.getNativeObjectAsAnnotationCleanupOptions() == nativeOptions);
+            Assert.True(store.getNativeObjectAsAnnotationCleanupResultsStore() == nativeStore);
 
             options.Dispose();
-            Assert.Equal(!owned, NativeObjects.IsLive(native));
-            Assert.False(options.IsValidObject);
+            store.Dispose();
+            options.Dispose();
+            store.Dispose();
+            Assert.Equal((!owned, !owned), (NativeObjects.IsLive(nativeOptions), NativeObjects.IsLive(nativeStore)));
+            Assert.False(options.IsValidObject || store.IsValidObject);
             AssertDisposed("AnnotationCleanupOptions", () => options.getNativeObjectAsAnnotationCleanupOptions());
-            options.Dispose();
-        }
-
-        [Theory]
-        [InlineData(true)]
-        [InlineData(false)]
-        public void ResultsStoreIsOwnedOrBorrowed(bool owned)
-        {
-            AnnotationCleanupResultsStore* native = Module1.NewAnnotationCleanupResultsStore();
-            var store = new AnnotationCleanupResultsStoreProxy(native, owned);
-            Assert.True(store.IsValidObject);
-            Assert.True(store.getNativeObjectAsAnnotationCleanupResultsStore() == native);
-
-            store.Dispose();
-            Assert.Equal(!owned, NativeObjects.IsLive(native));
-            Assert.False(store.IsValidObject);
             AssertDisposed("AnnotationCleanupResultsStore", () => store.getNativeObjectAsAnnotationCleanupResultsStore());
-            store.Dispose();
         }
 
         [Fact]

@@ -10,11 +10,6 @@ namespace EssentialsDBAPI.Tests
     {
         private readonly ADocument* m_doc = Module1.NewDocument();
 
-        private static void AssertDisposed(string type, Action access)
-        {
-            Assert.Equal("Cannot access disposed object of type " + type + ".", Assert.Throws<InvalidObjectExceptionProxy>(access).Message);
-        }
-
         private MultiReferenceAnnotationTypeProxy NewType() =>
             (MultiReferenceAnnotationTypeProxy)Module1.MultiReferenceAnnotationTypeProxy_MultiReferenceAnnotationType_Creator(Module1.NewMultiReferenceAnnotationType(m_doc), false);
 
@@ -33,7 +28,7 @@ namespace EssentialsDBAPI.Tests
 
                 options.Dispose();
                 Assert.False(NativeObjects.IsAllocated(native));
-                AssertDisposed("MultiReferenceAnnotationOptions", () => options.getNativeObjectAsMultiReferenceAnnotationOptions());
+                AnnotationCleanupTests.AssertDisposed("MultiReferenceAnnotationOptions", () => options.getNativeObjectAsMultiReferenceAnnotationOptions());
             }
 
             MultiReferenceAnnotationOptions* hostOptions = Module1.qku(second);
@@ -56,7 +51,7 @@ namespace EssentialsDBAPI.Tests
                 formatting.Dispose();
                 formatting.Dispose();
                 Assert.False(NativeObjects.IsAllocated(native));
-                AssertDisposed("ParamFormatting", () => formatting.getNativeObjectAsParamFormatting());
+                AnnotationCleanupTests.AssertDisposed("ParamFormatting", () => formatting.getNativeObjectAsParamFormatting());
             }
             Assert.Equal("object", Assert.Throws<ArgumentNullExceptionProxy>(() => new AnnotationLabelParameterFormattingProxy(null)).ParamName);
         }
@@ -92,7 +87,7 @@ namespace EssentialsDBAPI.Tests
             }, states);
 
             read[0].Dispose();
-            AssertDisposed("DimensionEqualityLabelFormatting", () => read[0].getNativeObjectAsDimensionEqualityLabelFormatting());
+            AnnotationCleanupTests.AssertDisposed("DimensionEqualityLabelFormatting", () => read[0].getNativeObjectAsDimensionEqualityLabelFormatting());
         }
 
         [Fact]
@@ -111,7 +106,7 @@ namespace EssentialsDBAPI.Tests
             made.Dispose();
             Assert.False(NativeObjects.IsAllocated(native));
             Assert.True(NativeObjects.IsLive(copied));
-            AssertDisposed("OrdinateDimSetting", () => made.getNativeObjectAsOrdinateDimSetting());
+            AnnotationCleanupTests.AssertDisposed("OrdinateDimSetting", () => made.getNativeObjectAsOrdinateDimSetting());
 
             OrdinateDimensionSettingProxy none = copy;
             Module1.ReadOrdinateDimensionSettingFromNative(null, ref none);

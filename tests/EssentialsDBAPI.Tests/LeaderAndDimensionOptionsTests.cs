@@ -7,11 +7,6 @@ namespace EssentialsDBAPI.Tests
 {
     public unsafe class LeaderAndDimensionOptionsTests
     {
-        private static void AssertDisposed(string type, Action access)
-        {
-            Assert.Equal("Cannot access disposed object of type " + type + ".", Assert.Throws<InvalidObjectExceptionProxy>(access).Message);
-        }
-
         [Theory]
         [InlineData(true)]
         [InlineData(false)]
@@ -28,7 +23,7 @@ namespace EssentialsDBAPI.Tests
             leader.Dispose();
             Assert.Equal(!owned, NativeObjects.IsLive(native));
             Assert.False(leader.IsValidObject);
-            AssertDisposed("Leader", () => leader.getNativeObjectAsLeader());
+            AnnotationCleanupTests.AssertDisposed("Leader", () => leader.getNativeObjectAsLeader());
         }
 
         [Fact]
@@ -75,15 +70,6 @@ namespace EssentialsDBAPI.Tests
             }
         }
 
-        private static void* NewOptions(string kind) => kind switch
-        {
-            "Angular" => Module1.NewAngularDimensionGeometryOptions(),
-            "ArcLength" => Module1.NewArcLengthDimensionGeometryOptions(),
-            "Linear" => Module1.NewLinearDimensionGeometryOptions(),
-            "Radial" => Module1.NewRadialDimensionGeometryOptions(),
-            _ => Module1.NewDiameterDimensionGeometryOptions(),
-        };
-
         [Theory]
         [InlineData("Angular")]
         [InlineData("ArcLength")]
@@ -92,7 +78,7 @@ namespace EssentialsDBAPI.Tests
         [InlineData("Diameter")]
         public void GeometryOptionsAreTakenFromNativeAndReleased(string kind)
         {
-            void* native = NewOptions(kind);
+            void* native = Module1.NewDimensionGeometryOptions(kind);
             DimensionGeometryOptionsProxy options = TakeOptions(kind, native);
             Assert.Contains(kind + "DimensionGeometryOptionsProxy", options.GetType().Name);
             DimensionGeometryOptions* written = null;
@@ -103,21 +89,21 @@ namespace EssentialsDBAPI.Tests
             options.Dispose();
             Assert.False(NativeObjects.IsAllocated(native));
             Assert.False(options.IsValidObject);
-            AssertDisposed("DimensionGeometryOptions", () => options.getNativeObjectAsDimensionGeometryOptions());
+            AnnotationCleanupTests.AssertDisposed("DimensionGeometryOptions", () => options.getNativeObjectAsDimensionGeometryOptions());
             Assert.Null(TakeOptions(kind, null));
         }
 
         [Fact]
         public void BorrowedGeometryOptionsFollowTheHostObject()
         {
-            DimensionGeometryOptions* native = (DimensionGeometryOptions*)Module1.NewLinearDimensionGeometryOptions();
+            DimensionGeometryOptions* native = Module1.NewDimensionGeometryOptions("Linear");
             var options = (DimensionGeometryOptionsProxy)Module1.DimensionGeometryOptionsProxy_DimensionGeometryOptions_Creator(native, false);
             Assert.True(options.IsValidObject);
             Assert.True(options.getNativeObjectAsDimensionGeometryOptions() == native);
 
             Module1.DisposeLinearGeometryOptions((LinearDimensionGeometryOptions*)native, 1);
             Assert.False(options.IsValidObject);
-            AssertDisposed("DimensionGeometryOptions", () => options.getNativeObjectAsDimensionGeometryOptions());
+            AnnotationCleanupTests.AssertDisposed("DimensionGeometryOptions", () => options.getNativeObjectAsDimensionGeometryOptions());
             options.Dispose();
         }
 
@@ -128,7 +114,7 @@ namespace EssentialsDBAPI.Tests
             var required = new ManagedProxyToNativeParameter("options", 0);
             void** slots = stackalloc void*[3];
             slots[0] = Module1.NewLeader();
-            slots[1] = Module1.NewAngularDimensionGeometryOptions();
+            slots[1] = Module1.NewDimensionGeometryOptions("Angular");
             slots[2] = Module1.newOrdinateDimSetting();
             var converters = new Action<ManagedProxyToNativeParameter>[]
             {
