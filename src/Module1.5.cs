@@ -132,6 +132,14 @@ internal partial class Module1
         return new Autodesk.Revit.Proxy.DB.ImageTypeProxy(pNativeObj, owned);
     }
 
+    internal static unsafe global::System.Object ImageTypeOptionsProxy_ImageTypeOptions_Creator(
+        ImageTypeOptions* pNativeObj,
+        [MarshalAs(UnmanagedType.U1)] bool owned
+    )
+    {
+        return new Autodesk.Revit.Proxy.DB.ImageTypeOptionsProxy(pNativeObj, owned);
+    }
+
     internal static unsafe void ExternalResourceReferenceToNative(
         ExternalResourceReferenceProxy managedObj,
         ExternalResourceReference** nativeObj,

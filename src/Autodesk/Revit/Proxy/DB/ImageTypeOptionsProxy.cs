@@ -19,6 +19,19 @@ namespace Autodesk.Revit.Proxy.DB
         protected readonly ImageTypeOptionsWeakHandle m_wpRefObject;
         protected unsafe ImageTypeOptions* m_pOwnedObject;
 
+        internal unsafe ImageTypeOptionsProxy(ImageTypeOptions* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+        {
+            m_wpRefObject = new ImageTypeOptionsWeakHandle();
+            if (owned)
+            {
+                m_pOwnedObject = @object;
+            }
+            else
+            {
+                m_wpRefObject.assign(@object);
+            }
+        }
+
         private void ImageTypeOptionsProxy_Dispose()
         {
             ReleaseUnmanagedResources(disposing: true);
