@@ -102,6 +102,19 @@ namespace Autodesk.Revit.Proxy.DB
     protected readonly Autodesk.Revit.BoundaryValidationWeakPointer m_wpRefObject;
     protected unsafe global::BoundaryValidation* m_pOwnedObject;
 
+    internal unsafe BoundaryValidationProxy(global::BoundaryValidation* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+    {
+      m_wpRefObject = new Autodesk.Revit.BoundaryValidationWeakPointer();
+      if (owned)
+      {
+        m_pOwnedObject = @object;
+      }
+      else
+      {
+        m_wpRefObject.assign(@object);
+      }
+    }
+
     // Finalizer, releases the unmanaged resources only.
     ~BoundaryValidationProxy()
     {

@@ -24,7 +24,7 @@ namespace Autodesk.Revit.Proxy.Creation
         //
         //  Summary:
         //      Gets the suggested point at which to create the Area tag.
-        public UVProxy TagPoint { get => m_tagPoint; set => m_tagPoint = value; }
+        public UVProxy TagPoint { get => m_tagPoint; set { m_tagPoint = value; m_createTag = true; } }
         internal ViewPlanProxy m_areaView;
         internal UVProxy m_areaPoint;
         /// <summary>

@@ -14,6 +14,19 @@ namespace Autodesk.Revit.Proxy.DB
         protected readonly CurveByPointsUtilsWeakPointer m_wpRefObject;
         protected unsafe CurveByPointsUtils* m_pOwnedObject;
 
+        internal unsafe CurveByPointsUtilsProxy(CurveByPointsUtils* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+        {
+            m_wpRefObject = new CurveByPointsUtilsWeakPointer();
+            if (owned)
+            {
+                m_pOwnedObject = @object;
+            }
+            else
+            {
+                m_wpRefObject.assign(@object);
+            }
+        }
+
         ~CurveByPointsUtilsProxy()
         {
             ReleaseUnmanagedResources(false);

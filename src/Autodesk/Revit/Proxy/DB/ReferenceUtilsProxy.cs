@@ -14,6 +14,19 @@ internal class ReferenceUtilsProxy : IDisposable
 
     protected unsafe ReferenceUtils* m_pOwnedObject;
 
+    internal unsafe ReferenceUtilsProxy(ReferenceUtils* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+    {
+        m_wpRefObject = new ReferenceUtilsWeakRef();
+        if (owned)
+        {
+            m_pOwnedObject = @object;
+        }
+        else
+        {
+            m_wpRefObject.assign(@object);
+        }
+    }
+
     /// <summary>
     /// Explicit disposal clears and deletes the 16-byte object at once. The finalizer defers to the
     /// context's discard queue, or deletes only when the adoption policy allows. The field always

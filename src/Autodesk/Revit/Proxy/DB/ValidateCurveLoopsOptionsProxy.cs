@@ -16,6 +16,19 @@ namespace Autodesk.Revit.Proxy.DB
     protected readonly Autodesk.Revit.ValidateCurveLoopsOptionsWeakRef m_wpRefObject;
     protected unsafe global::ValidateCurveLoopsOptions* m_pOwnedObject;
 
+    internal unsafe ValidateCurveLoopsOptionsProxy(global::ValidateCurveLoopsOptions* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+    {
+      m_wpRefObject = new Autodesk.Revit.ValidateCurveLoopsOptionsWeakRef();
+      if (owned)
+      {
+        m_pOwnedObject = @object;
+      }
+      else
+      {
+        m_wpRefObject.assign(@object);
+      }
+    }
+
     // Finalizer, releases the unmanaged resources only.
     ~ValidateCurveLoopsOptionsProxy()
     {
