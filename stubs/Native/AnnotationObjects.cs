@@ -38,11 +38,6 @@ internal unsafe partial class Module1
         return (NativeCleanupResultList*)vector;
     }
 
-    internal static Leader* NewLeader()
-    {
-        return (Leader*)NativeObjects.Create(144, "Leader");
-    }
-
     /// <summary>Geometry options of a dimension of the given kind (angular, arc length, linear, radial, diameter).</summary>
     internal static DimensionGeometryOptions* NewDimensionGeometryOptions(string kind)
     {
