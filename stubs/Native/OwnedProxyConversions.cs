@@ -26,11 +26,14 @@ internal unsafe partial class Module1
         .CreateDelegate<Func<object, object>>();
 
     /// <summary>Copy-constructs a native object into a new block of its size; the copy gets its own copy of
-    /// the fields. A pointer to nothing live fails as the host would.</summary>
+    /// the fields (a state that is only a name is shared: it cannot change). A pointer to nothing live fails
+    /// as the host would.</summary>
     private static void* CopyNativeObject(void* source, ulong size)
     {
-        return NativeObjects.Create(size, s_copyNativeState(NativeObjects.State<object>(source)));
+        return NativeObjects.Create(size, CopyNativeState(NativeObjects.State<object>(source)));
     }
+
+    private static object CopyNativeState(object state) => state is string ? state : s_copyNativeState(state);
 
     // ---- owning slots: the proxy takes the object over ----
 
@@ -390,7 +393,7 @@ internal unsafe partial class Module1
         {
             if (objects[i] != null)
             {
-                NativeObjects.Construct(buffer + (ulong)i * size, s_copyNativeState(NativeObjects.State<object>(objects[i])));
+                NativeObjects.Construct(buffer + (ulong)i * size, CopyNativeState(NativeObjects.State<object>(objects[i])));
             }
         }
         long* words = (long*)vector;
