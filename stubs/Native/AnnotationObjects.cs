@@ -1,4 +1,4 @@
-// Stand-in for the host application: the annotation objects it hands to the API layer (annotation cleanup options, results, result lists, results stores and image data, leaders, dimension geometry options, multi-reference annotation types), made as the host makes them.
+// Stand-in for the host application: the annotation objects it hands to the API layer (annotation cleanup options, results, result lists, results stores and image data, dimension geometry options), made as the host makes them.
 
 /// <summary>A result or the image data of an annotation cleanup; the API layer only passes it on.</summary>
 internal sealed partial class AnnotationCleanupObjectState
@@ -7,18 +7,6 @@ internal sealed partial class AnnotationCleanupObjectState
 
 internal unsafe partial class Module1
 {
-    private static readonly ARuntimeClass* s_multiReferenceAnnotationTypeClass = NewRuntimeClass(null);
-
-    internal static AnnotationCleanupOptions* NewAnnotationCleanupOptions()
-    {
-        return (AnnotationCleanupOptions*)NativeObjects.Create(56, "AnnotationCleanupOptions");
-    }
-
-    internal static AnnotationCleanupResultsStore* NewAnnotationCleanupResultsStore()
-    {
-        return (AnnotationCleanupResultsStore*)NativeObjects.Create(16, "AnnotationCleanupResultsStore");
-    }
-
     internal static AnnotationCleanupImageData* NewAnnotationCleanupImageData()
     {
         return (AnnotationCleanupImageData*)NativeObjects.Create(104, new AnnotationCleanupObjectState());
@@ -42,10 +30,5 @@ internal unsafe partial class Module1
     internal static DimensionGeometryOptions* NewDimensionGeometryOptions(string kind)
     {
         return (DimensionGeometryOptions*)NativeObjects.Create(16, kind + "DimensionGeometryOptions");
-    }
-
-    internal static MultiReferenceAnnotationType* NewMultiReferenceAnnotationType(ADocument* doc)
-    {
-        return (MultiReferenceAnnotationType*)AddElement(doc, default(XYZUtils.XYZ), s_multiReferenceAnnotationTypeClass);
     }
 }

@@ -45,9 +45,6 @@ internal unsafe partial class Module1
 
     internal static void DestroyCurveByPointsUtils(CurveByPointsUtils* utils) => NativeObjects.Destruct(utils);
 
-    internal static CustomFieldOneRowData* NewCustomFieldOneRowData() => (CustomFieldOneRowData*)NativeObjects.Create(232, "CustomFieldOneRowData");
-    internal static CustomFieldData* NewCustomFieldData() => (CustomFieldData*)NativeObjects.Create(152, "CustomFieldData");
-
     // ---- native bridges of managed implementations: only for an interface whose bridge creator was registered ----
 
     internal static ICustomFieldProperties* NewCustomFieldPropertiesBridge(ICustomFieldPropertiesBase properties)

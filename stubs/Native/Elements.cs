@@ -52,6 +52,20 @@ internal unsafe partial class Module1
         return (SpotElevation*)AddElement(doc, origin, umu());
     }
 
+    private static readonly ARuntimeClass* s_plainElementClass = NewRuntimeClass(null);
+
+    /// <summary>A new element of the native kind T in the document, e.g. a site, a project location, an image or a structure element.</summary>
+    internal static T* NewElement<T>(ADocument* doc) where T : unmanaged
+    {
+        return (T*)AddElement(doc, default, s_plainElementClass);
+    }
+
+    /// <summary>A native object of the given size whose fields nothing here reads; it holds its type's name.</summary>
+    internal static T* NewNativeObject<T>(ulong size) where T : unmanaged
+    {
+        return (T*)NativeObjects.Create(size, typeof(T).Name);
+    }
+
     private static Element* AddElement(ADocument* doc, XYZUtils.XYZ point, ARuntimeClass* runtimeClass)
     {
         DocumentState docState = NativeObjects.State<DocumentState>(doc);

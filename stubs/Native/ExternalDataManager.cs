@@ -248,11 +248,6 @@ internal unsafe partial class Module1
         *nativeObj = (IExternalDataManagerServer*)NativeObjects.Create((ulong)sizeof(IExternalDataManagerServerBridge), new IExternalDataManagerServerState { Managed = managedObj });
     }
 
-    internal static ExternalDataManagerChangedEventArgs* NewExternalDataManagerChangedEventArgs()
-    {
-        return (ExternalDataManagerChangedEventArgs*)NativeObjects.Create(56, "ExternalDataManagerChangedEventArgs");
-    }
-
     private static ExternalDataManagerCommandIdProxy ManagedCommandId(ExternalDataManagerCommandId* commandId)
     {
         Guid guid = Guid.Empty;

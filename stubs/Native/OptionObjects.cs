@@ -142,12 +142,6 @@ internal unsafe partial class Module1
     internal static void uus(FolderItemInfo* info) => NativeObjects.Destruct(info);
     internal static void qud(DiscardedObjectsHospice* hospice, FolderItemInfo* info) => Discard(hospice, info);
 
-    /// <summary>A client manager, as the host keeps one for the analytical automation clients (a 24-byte block).</summary>
-    internal static AnalyticalAutomationClientManager* NewAnalyticalAutomationClientManager()
-    {
-        return (AnalyticalAutomationClientManager*)NativeObjects.Create(24, "AnalyticalAutomationClientManager");
-    }
-
     internal static void utq(AnalyticalAutomationClientManager* manager) => NativeObjects.Destruct(manager);
     internal static void qrq(DiscardedObjectsHospice* hospice, AnalyticalAutomationClientManager* manager) => Discard(hospice, manager);
 

@@ -57,4 +57,10 @@ internal unsafe partial class Module1
     {
         return (NativeTransform*)NativeObjects.Create(8, new NativeTransformState { Origin = origin });
     }
+
+    /// <summary>A double parameter value in a 32-byte block; the block keeps the value.</summary>
+    internal static DoubleParameterValue* NewDoubleParameterValue(double value)
+    {
+        return (DoubleParameterValue*)NativeObjects.Create(32, value);
+    }
 }

@@ -10,20 +10,6 @@ internal sealed partial class FolderItemInfoState
 
 internal unsafe partial class Module1
 {
-    private static readonly ARuntimeClass* s_projectElementClass = NewRuntimeClass(null);
-
-    /// <summary>A new element of the native kind T in the document, e.g. a site, a project location or an image.</summary>
-    internal static T* NewElement<T>(ADocument* doc) where T : unmanaged
-    {
-        return (T*)AddElement(doc, default, s_projectElementClass);
-    }
-
-    /// <summary>A native object of the given size whose fields nothing here reads; it holds its type's name.</summary>
-    internal static T* NewNativeObject<T>(ulong size) where T : unmanaged
-    {
-        return (T*)NativeObjects.Create(size, typeof(T).Name);
-    }
-
     /// <summary>A list of folder item infos, one per name, lying inline in the list's buffer.</summary>
     internal static NativeFolderItemInfoList* NewFolderItemInfoList(params string[] names)
     {

@@ -148,10 +148,6 @@ internal unsafe partial class Module1
 
     // ---- schedule fields, definitions, heights on sheet, export options ----
 
-    internal static ScheduleField* NewScheduleField() => (ScheduleField*)NativeObjects.Create(168, "ScheduleField");
-    internal static ScheduleSchema* NewScheduleSchema() => (ScheduleSchema*)NativeObjects.Create(224, "ScheduleSchema");
-    internal static ScheduleHeightsOnSheet* NewScheduleHeightsOnSheet() => (ScheduleHeightsOnSheet*)NativeObjects.Create(40, "ScheduleHeightsOnSheet");
-
     internal static void destroyScheduleSchema(ScheduleSchema* schema) => NativeObjects.Destruct(schema);
     internal static void deleteScheduleSchema(ScheduleSchema* schema) => NativeObjects.Free(schema);
     internal static void discardScheduleSchema(DiscardedObjectsHospice* hospice, ScheduleSchema* schema) => Discard(hospice, schema);

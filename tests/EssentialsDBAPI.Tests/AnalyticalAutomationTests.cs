@@ -179,8 +179,8 @@ namespace EssentialsDBAPI.Tests
         [Fact]
         public void ClientManagerIsBorrowedAndValidWhileItsNativeLives()
         {
-            AnalyticalAutomationClientManager* first = Module1.NewAnalyticalAutomationClientManager();
-            AnalyticalAutomationClientManager* second = Module1.NewAnalyticalAutomationClientManager();
+            AnalyticalAutomationClientManager* first = Module1.NewNativeObject<AnalyticalAutomationClientManager>(24);
+            AnalyticalAutomationClientManager* second = Module1.NewNativeObject<AnalyticalAutomationClientManager>(24);
             AnalyticalAutomationClientManagerProxy firstProxy = null, secondProxy = null;
             Module1.NativeToManagedAnalyticalAutomationClientManager(first, ref firstProxy);
             Module1.ConvertNativeToClientManager(second, ref secondProxy, default(_api_proxytype_tag_refclass));
@@ -205,8 +205,8 @@ namespace EssentialsDBAPI.Tests
         [Fact]
         public void AssociationManagerAndAreaReinforcementCurveAreTypedProxies()
         {
-            AnalyticalToPhysicalAssociationManager* manager = Module1.NewAnalyticalToPhysicalAssociationManager(m_doc);
-            CurveElem* curve = Module1.NewAreaReinforcementCurve(m_doc);
+            AnalyticalToPhysicalAssociationManager* manager = Module1.NewElement<AnalyticalToPhysicalAssociationManager>(m_doc);
+            CurveElem* curve = Module1.NewElement<CurveElem>(m_doc);
 
             AnalyticalToPhysicalAssociationManagerProxy managerProxy = null;
             Module1.NativeToManagedAnalyticalToPhysicalAssociationManager(manager, ref managerProxy);

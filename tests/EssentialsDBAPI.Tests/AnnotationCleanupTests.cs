@@ -17,8 +17,8 @@ namespace EssentialsDBAPI.Tests
         [InlineData(false)]
         public void OptionsAndResultsStoreAreOwnedOrBorrowed(bool owned)
         {
-            AnnotationCleanupOptions* nativeOptions = Module1.NewAnnotationCleanupOptions();
-            AnnotationCleanupResultsStore* nativeStore = Module1.NewAnnotationCleanupResultsStore();
+            AnnotationCleanupOptions* nativeOptions = Module1.NewNativeObject<AnnotationCleanupOptions>(56);
+            AnnotationCleanupResultsStore* nativeStore = Module1.NewNativeObject<AnnotationCleanupResultsStore>(16);
             var options = new AnnotationCleanupOptionsProxy(nativeOptions, owned);
             var store = new AnnotationCleanupResultsStoreProxy(nativeStore, owned);
             Assert.True(options.IsValidObject && store.IsValidObject);
@@ -38,8 +38,8 @@ namespace EssentialsDBAPI.Tests
         [Fact]
         public void BorrowedObjectsDeletedByTheHostAreInvalid()
         {
-            AnnotationCleanupOptions* nativeOptions = Module1.NewAnnotationCleanupOptions();
-            AnnotationCleanupResultsStore* nativeStore = Module1.NewAnnotationCleanupResultsStore();
+            AnnotationCleanupOptions* nativeOptions = Module1.NewNativeObject<AnnotationCleanupOptions>(56);
+            AnnotationCleanupResultsStore* nativeStore = Module1.NewNativeObject<AnnotationCleanupResultsStore>(16);
             var options = new AnnotationCleanupOptionsProxy(nativeOptions, false);
             var store = new AnnotationCleanupResultsStoreProxy(nativeStore, false);
 

@@ -11,7 +11,7 @@ namespace EssentialsDBAPI.Tests
         private readonly ADocument* m_doc = Module1.NewDocument();
 
         private MultiReferenceAnnotationTypeProxy NewType() =>
-            (MultiReferenceAnnotationTypeProxy)Module1.MultiReferenceAnnotationTypeProxy_MultiReferenceAnnotationType_Creator(Module1.NewMultiReferenceAnnotationType(m_doc), false);
+            (MultiReferenceAnnotationTypeProxy)Module1.MultiReferenceAnnotationTypeProxy_MultiReferenceAnnotationType_Creator(Module1.NewElement<MultiReferenceAnnotationType>(m_doc), false);
 
         [Fact]
         public void MultiReferenceAnnotationOptionsHoldTheirType()

@@ -48,7 +48,7 @@ namespace EssentialsDBAPI.Tests
         [Fact]
         public void RowAndFieldDataOwnedOrBorrowedFromTheirSlots()
         {
-            CustomFieldData* data = Module1.NewCustomFieldData();
+            CustomFieldData* data = Module1.NewNativeObject<CustomFieldData>(152);
             CustomFieldData* dataSlot = data;
             CustomFieldDataProxy owned = null;
             Module1.ToManagedCustomFieldData((CustomFieldDataHandle*)&dataSlot, ref owned, default);
@@ -61,7 +61,7 @@ namespace EssentialsDBAPI.Tests
             Module1.ToManagedCustomFieldData((CustomFieldDataHandle*)&dataSlot, ref owned, default);
             Assert.Null(owned);
 
-            CustomFieldOneRowData* row = Module1.NewCustomFieldOneRowData();
+            CustomFieldOneRowData* row = Module1.NewNativeObject<CustomFieldOneRowData>(232);
             CustomFieldOneRowData* rowSlot = row;
             CustomFieldOneRowDataProxy borrowed = null;
             Module1.ConvertCustomFieldOneRowDataToManaged((CustomFieldOneRowDataHandle*)&rowSlot, ref borrowed, default);

@@ -53,11 +53,11 @@ namespace EssentialsDBAPI.Tests
         private static ScheduleFieldProxy Field()
         {
             ScheduleFieldProxy field = null;
-            Module1.ReadScheduleFieldFromNative(Module1.NewScheduleField(), ref field);
+            Module1.ReadScheduleFieldFromNative(Module1.NewNativeObject<ScheduleField>(168), ref field);
             return field;
         }
 
-        private static CustomFieldOneRowDataProxy Row() => new CustomFieldOneRowDataProxy(Module1.NewCustomFieldOneRowData(), true);
+        private static CustomFieldOneRowDataProxy Row() => new CustomFieldOneRowDataProxy(Module1.NewNativeObject<CustomFieldOneRowData>(232), true);
 
         [Fact]
         public void ManagedServerAnswersNativeCallsThroughItsBridge()

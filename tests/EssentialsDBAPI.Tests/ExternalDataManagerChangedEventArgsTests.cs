@@ -10,7 +10,7 @@ namespace EssentialsDBAPI.Tests
         [InlineData(false)]
         public void CreatorWrapsTheArgsAndDisposeFreesOnlyOwnedOnes(bool owned)
         {
-            ExternalDataManagerChangedEventArgs* native = Module1.NewExternalDataManagerChangedEventArgs();
+            ExternalDataManagerChangedEventArgs* native = Module1.NewNativeObject<ExternalDataManagerChangedEventArgs>(56);
             var args = Assert.IsType<ExternalDataManagerChangedEventArgsProxy>(
                 Module1.ExternalDataManagerChangedEventArgsProxy_ExternalDataManagerChangedEventArgs_Creator(native, owned));
 

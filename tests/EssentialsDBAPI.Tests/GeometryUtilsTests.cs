@@ -12,8 +12,6 @@ namespace EssentialsDBAPI.Tests
     {
         private sealed record Wrapped(IDisposable Proxy, Func<bool> IsValid, Func<nint> Native);
 
-        private static T* NewNative<T>() where T : unmanaged => (T*)NativeObjects.Create(32, new object());
-
         private static Wrapped Wrap(string kind, nint p, bool owned)
         {
             switch (kind)
@@ -45,7 +43,7 @@ namespace EssentialsDBAPI.Tests
         [MemberData(nameof(Kinds))]
         public void BorrowedObjectIsReachedWhileItLives(string kind)
         {
-            nint p = (nint)NewNative<byte>();
+            nint p = (nint)Module1.NewNativeObject<byte>(24);
             Wrapped first = Wrap(kind, p, false);
             Assert.True(first.IsValid());
             Assert.Equal(p, first.Native());
@@ -63,7 +61,7 @@ namespace EssentialsDBAPI.Tests
         [MemberData(nameof(Kinds))]
         public void OwnedObjectIsFreedOnceOnDispose(string kind)
         {
-            nint p = (nint)NewNative<byte>();
+            nint p = (nint)Module1.NewNativeObject<byte>(24);
             Wrapped owner = Wrap(kind, p, true);
             Assert.True(owner.IsValid());
             Assert.Equal(p, owner.Native());
@@ -78,8 +76,8 @@ namespace EssentialsDBAPI.Tests
         [Fact]
         public void PointLocationOnCurveConvertsToNativeByTheNullRules()
         {
-            PointLocationOnCurve* native = NewNative<PointLocationOnCurve>();
-            PointLocationOnCurve* other = NewNative<PointLocationOnCurve>();
+            PointLocationOnCurve* native = Module1.NewNativeObject<PointLocationOnCurve>(32);
+            PointLocationOnCurve* other = Module1.NewNativeObject<PointLocationOnCurve>(32);
             var location = new PointLocationOnCurveProxy(native, false);
             PointLocationOnCurve* slot = other;
 
@@ -97,7 +95,7 @@ namespace EssentialsDBAPI.Tests
         [Fact]
         public void BoundaryLineDataIsTakenFromItsOwningSlot()
         {
-            AreaBasedLoadBoundaryLineDataAccessor* accessor = NewNative<AreaBasedLoadBoundaryLineDataAccessor>();
+            AreaBasedLoadBoundaryLineDataAccessor* accessor = Module1.NewNativeObject<AreaBasedLoadBoundaryLineDataAccessor>(32);
             AreaBasedLoadBoundaryLineDataAccessor* slot = accessor;
             AreaBasedLoadBoundaryLineDataProxy data = null;
 
@@ -111,10 +109,11 @@ namespace EssentialsDBAPI.Tests
         [Fact]
         public void HvacElementsAreWrappedAsTheirKindAndConvertBothWays()
         {
-            HVACLoadSpaceTypeElem* spaceType = NewNative<HVACLoadSpaceTypeElem>();
-            HVACLoadBuildingTypeElem* buildingType = NewNative<HVACLoadBuildingTypeElem>();
-            HVACLoadScheduleElem* daySchedule = NewNative<HVACLoadScheduleElem>();
-            BuildingOperatingYearSchedule* yearSchedule = NewNative<BuildingOperatingYearSchedule>();
+            ADocument* doc = Module1.NewDocument();
+            HVACLoadSpaceTypeElem* spaceType = Module1.NewElement<HVACLoadSpaceTypeElem>(doc);
+            HVACLoadBuildingTypeElem* buildingType = Module1.NewElement<HVACLoadBuildingTypeElem>(doc);
+            HVACLoadScheduleElem* daySchedule = Module1.NewElement<HVACLoadScheduleElem>(doc);
+            BuildingOperatingYearSchedule* yearSchedule = Module1.NewElement<BuildingOperatingYearSchedule>(doc);
 
             Assert.IsType<HVACLoadSpaceTypeProxy>(Module1.HVACLoadSpaceTypeProxy_HVACLoadSpaceTypeElem_Creator(spaceType, false));
             Assert.IsType<HVACLoadBuildingTypeProxy>(Module1.HVACLoadBuildingTypeProxy_HVACLoadBuildingTypeElem_Creator(buildingType, false));

@@ -12,7 +12,7 @@ namespace EssentialsDBAPI.Tests
         [InlineData(false)]
         public void LeaderIsOwnedOrBorrowedAndConvertsToNative(bool owned)
         {
-            Leader* native = Module1.NewLeader();
+            Leader* native = Module1.NewNativeObject<Leader>(144);
             var leader = (LeaderProxy)Module1.LeaderProxy_Leader_Creator(native, owned);
             Leader* written = null;
             Module1.WriteLeaderToNative(ref leader, &written, null);
@@ -29,7 +29,7 @@ namespace EssentialsDBAPI.Tests
         [Fact]
         public void LeaderIsTakenOutOfItsNativeSlot()
         {
-            Leader* native = Module1.NewLeader();
+            Leader* native = Module1.NewNativeObject<Leader>(144);
             Leader* slot = native;
             LeaderProxy leader = null;
             Module1.LeaderFromNative((LeaderHandle*)&slot, ref leader, default(_api_proxytype_tag_owner));
@@ -113,7 +113,7 @@ namespace EssentialsDBAPI.Tests
             var allowNull = new ManagedProxyToNativeParameter("options", ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull);
             var required = new ManagedProxyToNativeParameter("options", 0);
             void** slots = stackalloc void*[3];
-            slots[0] = Module1.NewLeader();
+            slots[0] = Module1.NewNativeObject<Leader>(144);
             slots[1] = Module1.NewDimensionGeometryOptions("Angular");
             slots[2] = Module1.newOrdinateDimSetting();
             var converters = new Action<ManagedProxyToNativeParameter>[]

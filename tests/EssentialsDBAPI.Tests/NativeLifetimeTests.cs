@@ -11,7 +11,7 @@ namespace EssentialsDBAPI.Tests
         [Fact]
         public void DeletingDestructorAlwaysDestroysAndFreesOnlyWithBitOne()
         {
-            Leader* kept = Module1.NewLeader(), freed = Module1.NewLeader();
+            Leader* kept = Module1.NewNativeObject<Leader>(144), freed = Module1.NewNativeObject<Leader>(144);
             DoubleParameterValue* keptValue = Module1.NewDoubleParameterValue(1), sizedValue = Module1.NewDoubleParameterValue(2);
 
             Assert.True(Module1.DeleteLeader(kept, 4) == kept);
@@ -44,7 +44,7 @@ namespace EssentialsDBAPI.Tests
             Assert.False(NativeObjects.IsAllocated(second));
             Assert.True(NativeObjects.IsLive(first));
 
-            PointRelativeToPointData* data = Module1.NewPointRelativeToPointData();
+            PointRelativeToPointData* data = Module1.NewNativeObject<PointRelativeToPointData>(8);
             long dataSlot = 0;
             Assert.False(Module1.HasPointData((NativeHandle033*)&dataSlot));
             Module1.AssignPointData((NativeHandle033*)&dataSlot, data);

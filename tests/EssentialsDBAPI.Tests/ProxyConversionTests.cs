@@ -15,8 +15,8 @@ namespace EssentialsDBAPI.Tests
         [Fact]
         public void LeadersAreWrittenBorrowedOrHandedOverFromTheirSlot()
         {
-            Leader* first = Module1.NewLeader();
-            Leader* second = Module1.NewLeader();
+            Leader* first = Module1.NewNativeObject<Leader>(144);
+            Leader* second = Module1.NewNativeObject<Leader>(144);
             Leader* written = null;
 
             var borrowed = (LeaderProxy)Module1.LeaderProxy_Leader_Creator(first, false);
@@ -43,7 +43,7 @@ namespace EssentialsDBAPI.Tests
         [Fact]
         public void NullProxyKeepsClearsOrRefusesTheSlotByParameter()
         {
-            Leader* leader = Module1.NewLeader();
+            Leader* leader = Module1.NewNativeObject<Leader>(144);
             Leader* slot = leader;
             Leader** pSlot = &slot;
             uint color = 0x00FF00;

@@ -9,8 +9,8 @@ namespace EssentialsDBAPI.Tests
         [Fact]
         public void FieldAndDefinitionAreBorrowedUntilTheHostDeletesThem()
         {
-            ScheduleField* nativeField = Module1.NewScheduleField();
-            ScheduleSchema* nativeSchema = Module1.NewScheduleSchema();
+            ScheduleField* nativeField = Module1.NewNativeObject<ScheduleField>(168);
+            ScheduleSchema* nativeSchema = Module1.NewNativeObject<ScheduleSchema>(224);
             ScheduleFieldProxy field = null;
             ScheduleDefinitionProxy definition = null;
             Module1.ReadScheduleFieldFromNative(nativeField, ref field);
@@ -33,7 +33,7 @@ namespace EssentialsDBAPI.Tests
         [Fact]
         public void HeightsOnSheetAreTakenOverFromTheSlot()
         {
-            ScheduleHeightsOnSheet* native = Module1.NewScheduleHeightsOnSheet();
+            ScheduleHeightsOnSheet* native = Module1.NewNativeObject<ScheduleHeightsOnSheet>(40);
             ScheduleHeightsOnSheet* slot = native;
             ScheduleHeightsOnSheetProxy heights = null;
             Module1.ReadScheduleHeightsOnSheet((NativeHandle059*)&slot, ref heights);

@@ -18,8 +18,8 @@ namespace EssentialsDBAPI.Tests
         [Fact]
         public void BorrowedProxyIsValidUntilItsObjectIsDestroyed()
         {
-            Leader* leader = Module1.NewLeader();
-            ProjectBrowserTabInfo* info = Module1.NewProjectBrowserTabInfo();
+            Leader* leader = Module1.NewNativeObject<Leader>(144);
+            ProjectBrowserTabInfo* info = Module1.NewNativeObject<ProjectBrowserTabInfo>(32);
             LeaderProxy leaderProxy = Borrow(leader);
             ProjectBrowserTabInfoProxy infoProxy = Borrow(info);
 
@@ -40,8 +40,8 @@ namespace EssentialsDBAPI.Tests
         [Fact]
         public void DisposingABorrowedProxyDropsOnlyItsOwnLinkOnce()
         {
-            Leader* leader = Module1.NewLeader();
-            ProjectBrowserTabInfo* info = Module1.NewProjectBrowserTabInfo();
+            Leader* leader = Module1.NewNativeObject<Leader>(144);
+            ProjectBrowserTabInfo* info = Module1.NewNativeObject<ProjectBrowserTabInfo>(32);
             LeaderProxy disposedLeader = Borrow(leader), otherLeader = Borrow(leader);
             ProjectBrowserTabInfoProxy disposedInfo = Borrow(info), otherInfo = Borrow(info);
 
