@@ -262,7 +262,7 @@ internal partial class Module1
             ScheduleSortGroupField* field = null;
             ToNativeScheduleSortGroupField(ref managedItem, &field, convParam, default(_api_proxytype_tag_refclass));
             System.Buffer.MemoryCopy(field, item, 12, 12);
-        });
+        }, convParam);
     }
 
     internal unsafe static void ToManagedScheduleSortGroupField(ScheduleSortGroupField* nativeObj,
@@ -305,7 +305,7 @@ internal partial class Module1
             ScheduleFilter* filter = null;
             ToNativeScheduleFilter(ref managedItem, &filter, convParam, default(_api_proxytype_tag_refclass));
             System.Buffer.MemoryCopy(filter, item, 40, 40);
-        });
+        }, convParam);
     }
 
     internal unsafe static void ToManagedScheduleFilter(ScheduleFilter* nativeObj,

@@ -864,7 +864,7 @@ internal partial class Module1
 			TableCellCombinedParameterData* data = null;
 			ConvertTableCellCombinedParameterToNative(ref managedItem, &data, convParam, default(_api_proxytype_tag_refclass));
 			Buffer.MemoryCopy(data, item, 64, 64);
-		});
+		}, convParam);
 	}
 
 	internal unsafe static TableCellCombinedParameterData* PassThroughTableCellCombinedParameter([In] [Out] TableCellCombinedParameterData* t)

@@ -757,7 +757,7 @@ internal partial class Module1
     return list;
   }
 
-  internal static unsafe void WriteNativeList<T>(IList<T> managedObj, void* vector, int itemSize, NativeListItemWriter<T> write, ManagedProxyToNativeParameter convParam = null)
+  internal static unsafe void WriteNativeList<T>(IList<T> managedObj, void* vector, int itemSize, NativeListItemWriter<T> write, ManagedProxyToNativeParameter convParam)
   {
     if (managedObj == null)
     {

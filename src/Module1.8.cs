@@ -812,7 +812,7 @@ internal partial class Module1
 
     internal static unsafe void ConvertToleranceParamBoundsToNative(ref IList<ToleranceParamProxy> managedObj, NativeBoundsHandle* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_arr tag)
     {
-        WriteNativeList(managedObj, nativeObj, 8, (byte* item, ref ToleranceParamProxy managedItem) => ConvertToleranceParamToNative(ref managedItem, (ToleranceParam**) item, convParam, default(_api_proxytype_tag_refclass)));
+        WriteNativeList(managedObj, nativeObj, 8, (byte* item, ref ToleranceParamProxy managedItem) => ConvertToleranceParamToNative(ref managedItem, (ToleranceParam**) item, convParam, default(_api_proxytype_tag_refclass)), convParam);
     }
 
     internal static unsafe void ConvertCurveCollectionToManaged(NativeCell* nativeObj, ref IList<CurveProxy> managedObj, _api_proxytype_tag_arr tag)
@@ -827,17 +827,17 @@ internal partial class Module1
 
     internal static unsafe void ConvertCustomFieldValueListToNative(ref IList<CustomFieldValueProxy> managedObj, CopyableSetHandle* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_arr tag)
     {
-        WriteNativeList(managedObj, nativeObj, 8, (byte* item, ref CustomFieldValueProxy managedItem) => ConvertCustomFieldValueToNative(managedItem, (CustomFieldValue**) item, convParam));
+        WriteNativeList(managedObj, nativeObj, 8, (byte* item, ref CustomFieldValueProxy managedItem) => ConvertCustomFieldValueToNative(managedItem, (CustomFieldValue**) item, convParam), convParam);
     }
 
     internal static unsafe void ConvertCustomFieldGraphicsListToNative(ref IList<CustomFieldGraphicsProxy> managedObj, CopyableHandle* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_arr tag)
     {
-        WriteNativeList(managedObj, nativeObj, 8, (byte* item, ref CustomFieldGraphicsProxy managedItem) => ConvertCustomFieldGraphicsToNative(managedItem, (CustomFieldGraphics**) item, convParam));
+        WriteNativeList(managedObj, nativeObj, 8, (byte* item, ref CustomFieldGraphicsProxy managedItem) => ConvertCustomFieldGraphicsToNative(managedItem, (CustomFieldGraphics**) item, convParam), convParam);
     }
 
     internal static unsafe void ConvertCustomFieldOneRowDataListToNative(ref IList<CustomFieldOneRowDataProxy> managedObj, NativeRecordG* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_ownerarrref tag)
     {
-        WriteNativeList(managedObj, nativeObj, 8, (byte* item, ref CustomFieldOneRowDataProxy managedItem) => ConvertCustomFieldOneRowDataToNative(managedItem, (CustomFieldOneRowData**) item, convParam));
+        WriteNativeList(managedObj, nativeObj, 8, (byte* item, ref CustomFieldOneRowDataProxy managedItem) => ConvertCustomFieldOneRowDataToNative(managedItem, (CustomFieldOneRowData**) item, convParam), convParam);
     }
 
     internal static unsafe void ConvertCustomFieldValueListToManaged(CopyableSetHandle* nativeObj, ref IList<CustomFieldValueProxy> managedObj, _api_proxytype_tag_arr tag)

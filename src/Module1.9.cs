@@ -712,7 +712,7 @@ internal static unsafe void WriteScheduleFieldId(ref Autodesk.Revit.Proxy.DB.Sch
 internal static unsafe void WriteScheduleFieldId(ref System.Collections.Generic.IList<Autodesk.Revit.Proxy.DB.ScheduleFieldIdProxy> managedObj, NativeSortHandle* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_arr tag)
 {
     WriteNativeList(managedObj, nativeObj, 4, (byte* item, ref Autodesk.Revit.Proxy.DB.ScheduleFieldIdProxy managedItem) =>
-        WriteScheduleFieldId(ref managedItem, (ScheduleFieldId*)item, convParam));
+        WriteScheduleFieldId(ref managedItem, (ScheduleFieldId*)item, convParam), convParam);
 }
 
 internal static unsafe void ReadScheduleFieldDisplayType(ScheduleFieldDisplayType.Enum* nativeObj, ref Autodesk.Revit.Proxy.DB.ScheduleFieldDisplayTypeProxy managedObj)

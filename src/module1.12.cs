@@ -636,7 +636,7 @@ internal unsafe partial class Module1
 	internal static unsafe void CurveLoopListToNative(ref System.Collections.Generic.IList<CurveLoopProxy> managedObj, NativeRecordF* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_ownerarrref tag)
 	{
 		WriteNativeList(managedObj, nativeObj, 8, (byte* item, ref CurveLoopProxy managedItem) =>
-			CurveLoopToNative(ref managedItem, (CurveLoop**)item, convParam, default(_api_proxytype_tag_refclass)));
+			CurveLoopToNative(ref managedItem, (CurveLoop**)item, convParam, default(_api_proxytype_tag_refclass)), convParam);
 	}
 
 

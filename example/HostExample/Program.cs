@@ -1,4 +1,5 @@
-// Plays the host: builds a stand-in document with an element, wraps it the way the host's API
+// Plays the host: its load step registers the bridges that let managed servers and callbacks reach
+// native code; then it builds a stand-in document with an element, wraps it the way the host's API
 // layer does, and calls the library's jobs on it.
 using System;
 using Autodesk.Revit.Proxy.DB;
@@ -9,6 +10,11 @@ internal static unsafe class Program
 
     private static void Main()
     {
+        Module1.InitializeCustomFieldBridge();
+        Module1.InitializeCustomFieldPropertiesBridge();
+        Module1.InitializeAnalyticalAutomationCallbackBridge();
+        Module1.InitializeExternalDataManagerServerBridge();
+
         ADocument* doc = Module1.NewDocument();
         Text3dElem* text = Module1.NewText3dElem(doc, new XYZUtils.XYZ { x = 1, y = 2, z = 3 });
 

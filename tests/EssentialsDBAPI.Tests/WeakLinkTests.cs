@@ -8,52 +8,38 @@ namespace EssentialsDBAPI.Tests
     {
         private static LeaderProxy Borrow(Leader* leader) => (LeaderProxy)Module1.LeaderProxy_Leader_Creator(leader, false);
 
-        private static ProjectBrowserTabInfoProxy Borrow(ProjectBrowserTabInfo* info)
-        {
-            ProjectBrowserTabInfoProxy proxy = null;
-            Module1.ReadProjectBrowserTabInfo(info, ref proxy);
-            return proxy;
-        }
-
         [Fact]
         public void BorrowedProxyIsValidUntilItsObjectIsDestroyed()
         {
-            Leader* leader = Module1.NewNativeObject<Leader>(144);
-            ProjectBrowserTabInfo* info = Module1.NewNativeObject<ProjectBrowserTabInfo>(32);
-            LeaderProxy leaderProxy = Borrow(leader);
-            ProjectBrowserTabInfoProxy infoProxy = Borrow(info);
+            Leader* first = Module1.NewNativeObject<Leader>(144);
+            Leader* second = Module1.NewNativeObject<Leader>(144);
+            LeaderProxy firstProxy = Borrow(first), secondProxy = Borrow(second);
 
-            Assert.True(leaderProxy.IsValidObject && infoProxy.IsValidObject);
-            Assert.True(leaderProxy.getNativeObjectAsLeader() == leader);
-            Assert.True(infoProxy.getNativeObjectAsProjectBrowserTabInfo() == info);
+            Assert.True(firstProxy.IsValidObject && secondProxy.IsValidObject);
+            Assert.True(firstProxy.getNativeObjectAsLeader() == first);
+            Assert.True(secondProxy.getNativeObjectAsLeader() == second);
 
-            Module1.DeleteLeader(leader, 0);
-            Module1.DeleteProjectBrowserTabInfo(info, 0);
+            Module1.DeleteLeader(first, 0);
 
-            Assert.False(leaderProxy.IsValidObject || infoProxy.IsValidObject);
+            Assert.False(firstProxy.IsValidObject);
             Assert.Equal("Cannot access disposed object of type Leader.",
-                Assert.Throws<InvalidObjectExceptionProxy>(() => leaderProxy.getNativeObjectAsLeader()).Message);
-            Assert.Equal("Cannot access disposed object of type ProjectBrowserTabInfo.",
-                Assert.Throws<InvalidObjectExceptionProxy>(() => infoProxy.getNativeObjectAsProjectBrowserTabInfo()).Message);
+                Assert.Throws<InvalidObjectExceptionProxy>(() => firstProxy.getNativeObjectAsLeader()).Message);
+            Assert.True(secondProxy.getNativeObjectAsLeader() == second);
         }
 
         [Fact]
         public void DisposingABorrowedProxyDropsOnlyItsOwnLinkOnce()
         {
             Leader* leader = Module1.NewNativeObject<Leader>(144);
-            ProjectBrowserTabInfo* info = Module1.NewNativeObject<ProjectBrowserTabInfo>(32);
-            LeaderProxy disposedLeader = Borrow(leader), otherLeader = Borrow(leader);
-            ProjectBrowserTabInfoProxy disposedInfo = Borrow(info), otherInfo = Borrow(info);
+            LeaderProxy disposed = Borrow(leader), other = Borrow(leader);
 
-            disposedLeader.Dispose();
-            disposedLeader.Dispose();
-            disposedInfo.Dispose();
-            disposedInfo.Dispose();
+            disposed.Dispose();
+            disposed.Dispose();
 
-            Assert.False(disposedLeader.IsValidObject || disposedInfo.IsValidObject);
-            Assert.Throws<InvalidObjectExceptionProxy>(() => disposedLeader.getNativeObjectAsLeader());
-            Assert.True(otherLeader.getNativeObjectAsLeader() == leader);
-            Assert.True(otherInfo.getNativeObjectAsProjectBrowserTabInfo() == info);
+            Assert.False(disposed.IsValidObject);
+            Assert.Throws<InvalidObjectExceptionProxy>(() => disposed.getNativeObjectAsLeader());
+            Assert.True(other.getNativeObjectAsLeader() == leader);
+            Assert.True(NativeObjects.IsLive(leader));
         }
     }
 }

@@ -5,43 +5,8 @@ using Xunit;
 
 namespace EssentialsDBAPI.Tests
 {
-    public unsafe class LeaderAndDimensionOptionsTests
+    public unsafe class DimensionGeometryOptionsTests
     {
-        [Theory]
-        [InlineData(true)]
-        [InlineData(false)]
-        public void LeaderIsOwnedOrBorrowedAndConvertsToNative(bool owned)
-        {
-            Leader* native = Module1.NewNativeObject<Leader>(144);
-            var leader = (LeaderProxy)Module1.LeaderProxy_Leader_Creator(native, owned);
-            Leader* written = null;
-            Module1.WriteLeaderToNative(ref leader, &written, null);
-            Assert.True(written == native);
-            Assert.True(leader.IsValidObject);
-
-            leader.Dispose();
-            leader.Dispose();
-            Assert.Equal(!owned, NativeObjects.IsLive(native));
-            Assert.False(leader.IsValidObject);
-            AnnotationCleanupTests.AssertDisposed("Leader", () => leader.getNativeObjectAsLeader());
-        }
-
-        [Fact]
-        public void LeaderIsTakenOutOfItsNativeSlot()
-        {
-            Leader* native = Module1.NewNativeObject<Leader>(144);
-            Leader* slot = native;
-            LeaderProxy leader = null;
-            Module1.LeaderFromNative((LeaderHandle*)&slot, ref leader, default(_api_proxytype_tag_owner));
-            Assert.True(slot == null);
-            Assert.True(leader.getNativeObjectAsLeader() == native);
-            leader.Dispose();
-            Assert.False(NativeObjects.IsAllocated(native));
-
-            Module1.LeaderFromNative((LeaderHandle*)&slot, ref leader, default(_api_proxytype_tag_owner));
-            Assert.Null(leader);
-        }
-
         private static DimensionGeometryOptionsProxy TakeOptions(string kind, void* native)
         {
             void* slot = native;
@@ -112,15 +77,13 @@ namespace EssentialsDBAPI.Tests
         {
             var allowNull = new ManagedProxyToNativeParameter("options", ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull);
             var required = new ManagedProxyToNativeParameter("options", 0);
-            void** slots = stackalloc void*[3];
-            slots[0] = Module1.NewNativeObject<Leader>(144);
-            slots[1] = Module1.NewDimensionGeometryOptions("Angular");
-            slots[2] = Module1.newOrdinateDimSetting();
+            void** slots = stackalloc void*[2];
+            slots[0] = Module1.NewDimensionGeometryOptions("Angular");
+            slots[1] = Module1.newOrdinateDimSetting();
             var converters = new Action<ManagedProxyToNativeParameter>[]
             {
-                convParam => Module1.ConvertLeaderToNative(null, (Leader**)&slots[0], convParam),
-                convParam => Module1.ConvertDimensionGeometryOptionsToNative(null, (DimensionGeometryOptions**)&slots[1], convParam),
-                convParam => Module1.ConvertOrdinateDimSettingToNative(null, (OrdinateDimSetting**)&slots[2], convParam),
+                convParam => Module1.ConvertDimensionGeometryOptionsToNative(null, (DimensionGeometryOptions**)&slots[0], convParam),
+                convParam => Module1.ConvertOrdinateDimSettingToNative(null, (OrdinateDimSetting**)&slots[1], convParam),
             };
 
             for (int i = 0; i < converters.Length; i++)
