@@ -1,7 +1,7 @@
 // Stand-in for the host application: the lighting value objects (emitting shapes, photometric
 // distributions, loss factors, initial colors and intensities) with their deletion and hospice
 // discards and their wrapping by the creator of each object's kind; the light family, type, group
-// manager and group with their creators, destructors and hospice discards.
+// manager and group with their destructors and hospice discards.
 // Each object is built from the values it is given; a copy is built from the source object's values.
 
 internal sealed partial class CircleLightShapeState
@@ -376,30 +376,4 @@ internal unsafe partial class Module1
     internal static void rgo(DiscardedObjectsHospice* hospice, LightType* p) => Discard(hospice, p);
     internal static void rgd(DiscardedObjectsHospice* hospice, LightGroupManager* p) => Discard(hospice, p);
     internal static void rgh(DiscardedObjectsHospice* hospice, LightGroupProxy* p) => Discard(hospice, p);
-}
-
-// ---- light family, type, group manager and group: the objects a document holds ----
-
-internal sealed partial class LightFamilyState
-{
-}
-
-internal sealed partial class LightTypeState
-{
-}
-
-internal sealed partial class LightGroupManagerState
-{
-}
-
-internal sealed partial class LightGroupState
-{
-}
-
-internal unsafe partial class Module1
-{
-    internal static LightFamily* NewLightFamily() => (LightFamily*)NativeObjects.Create(32, new LightFamilyState());
-    internal static LightType* NewLightType() => (LightType*)NativeObjects.Create(24, new LightTypeState());
-    internal static LightGroupManager* NewLightGroupManager() => (LightGroupManager*)NativeObjects.Create(24, new LightGroupManagerState());
-    internal static LightGroupProxy* NewLightGroup() => (LightGroupProxy*)NativeObjects.Create(32, new LightGroupState());
 }

@@ -15,11 +15,11 @@ namespace EssentialsDBAPI.Tests
         [Fact]
         public void BorrowedLightObjectIsReachedWhileItLives()
         {
-            LightFamily* family = Module1.NewLightFamily();
-            LightFamily* otherFamily = Module1.NewLightFamily();
-            LightType* type = Module1.NewLightType();
-            LightGroupManager* manager = Module1.NewLightGroupManager();
-            global::LightGroupProxy* group = Module1.NewLightGroup();
+            LightFamily* family = Module1.NewNativeObject<LightFamily>(32);
+            LightFamily* otherFamily = Module1.NewNativeObject<LightFamily>(32);
+            LightType* type = Module1.NewNativeObject<LightType>(24);
+            LightGroupManager* manager = Module1.NewNativeObject<LightGroupManager>(24);
+            global::LightGroupProxy* group = Module1.NewNativeObject<global::LightGroupProxy>(32);
             var familyProxy = new LightFamilyProxy(family, false);
             var otherFamilyProxy = new LightFamilyProxy(otherFamily, false);
             var typeProxy = new LightTypeProxy(type, false);
@@ -48,11 +48,11 @@ namespace EssentialsDBAPI.Tests
         [Fact]
         public void OwnedLightObjectIsFreedOnceOnDispose()
         {
-            LightFamily* family = Module1.NewLightFamily();
+            LightFamily* family = Module1.NewNativeObject<LightFamily>(32);
             void* slot = family;
             LightFamilyProxy familyProxy = null;
             Module1.LightFamilyFromNative((LightFamilyHandle*)&slot, ref familyProxy, default(_api_proxytype_tag_owner));
-            LightGroupManager* manager = Module1.NewLightGroupManager();
+            LightGroupManager* manager = Module1.NewNativeObject<LightGroupManager>(24);
             slot = manager;
             LightGroupManagerProxy managerProxy = null;
             Module1.LightGroupManagerFromNative((LightGroupManagerHandle*)&slot, ref managerProxy, default(_api_proxytype_tag_owner));
