@@ -65,10 +65,10 @@ internal unsafe partial class Module1
         }
     }
 
-    /// <summary>A new block with the text's NUL-terminated UTF-16 characters.</summary>
     /// <summary>The characters of a native string: the address kept in its first 8 bytes.</summary>
     internal static unsafe partial char* ConvertAStringToChars(AString* p0) => *(char**)p0;
 
+    /// <summary>A new block with the text's NUL-terminated UTF-16 characters.</summary>
     private static char* NewNativeChars(string text)
     {
         char* chars = (char*)NativeObjects.Create((ulong)(text.Length + 1) * 2, text);

@@ -38,9 +38,6 @@ namespace Autodesk.Revit
     }
 
     /// <summary>
-    /// Both paths release the handle; there are no managed resources to distinguish between them.
-    /// </summary>
-    /// <summary>
     /// Replaces the current link by a new 8-byte link to p; a null p gives an empty link.
     /// </summary>
     internal unsafe void assign(global::LightShape* p)
@@ -68,6 +65,9 @@ namespace Autodesk.Revit
       return pResult;
     }
 
+    /// <summary>
+    /// Both paths release the handle; there are no managed resources to distinguish between them.
+    /// </summary>
     protected virtual void Dispose ( [MarshalAs(UnmanagedType.U1)] bool disposing )
     {
       deleteWeakPointer();

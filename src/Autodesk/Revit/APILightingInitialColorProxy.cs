@@ -38,9 +38,6 @@ namespace Autodesk.Revit
     }
 
     /// <summary>
-    /// Same release on both paths, since only a native handle is held.
-    /// </summary>
-    /// <summary>
     /// Replaces the current link by a new 8-byte link to p; a null p gives an empty link.
     /// </summary>
     internal unsafe void assign(global::InitialColor* p)
@@ -68,6 +65,9 @@ namespace Autodesk.Revit
       return pResult;
     }
 
+    /// <summary>
+    /// Same release on both paths, since only a native handle is held.
+    /// </summary>
     protected virtual void Dispose ( [MarshalAs(UnmanagedType.U1)] bool disposing )
     {
       deleteWeakPointer();
