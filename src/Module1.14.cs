@@ -249,7 +249,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// The vector gets a new buffer holding a 12-byte copy of each sort/group field the overload above gives; its earlier
+    /// The vector gets a new buffer holding a copy-constructed 12-byte copy of each sort/group field the overload above gives; its earlier
     /// buffer is freed.
     /// </summary>
     internal unsafe static void ToNativeScheduleSortGroupField(ref System.Collections.Generic.IList<Autodesk.Revit.Proxy.DB.ScheduleSortGroupFieldProxy> managedObj,
@@ -261,7 +261,7 @@ internal partial class Module1
         {
             ScheduleSortGroupField* field = null;
             ToNativeScheduleSortGroupField(ref managedItem, &field, convParam, default(_api_proxytype_tag_refclass));
-            System.Buffer.MemoryCopy(field, item, 12, 12);
+            CopyConstructScheduleSortGroupField((ScheduleSortGroupField*)item, field);
         }, convParam);
     }
 
@@ -292,7 +292,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// The vector gets a new buffer holding a 40-byte copy of each filter the overload above gives; its earlier
+    /// The vector gets a new buffer holding a copy-constructed 40-byte copy of each filter the overload above gives; its earlier
     /// buffer is freed.
     /// </summary>
     internal unsafe static void ToNativeScheduleFilter(ref System.Collections.Generic.IList<Autodesk.Revit.Proxy.DB.ScheduleFilterProxy> managedObj,
@@ -304,7 +304,7 @@ internal partial class Module1
         {
             ScheduleFilter* filter = null;
             ToNativeScheduleFilter(ref managedItem, &filter, convParam, default(_api_proxytype_tag_refclass));
-            System.Buffer.MemoryCopy(filter, item, 40, 40);
+            CopyConstructScheduleFilter((ScheduleFilter*)item, filter);
         }, convParam);
     }
 

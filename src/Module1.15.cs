@@ -854,7 +854,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The vector gets a new buffer holding a 64-byte copy of each item the overload above gives; its earlier
+	/// The vector gets a new buffer holding a copy-constructed 64-byte copy of each item the overload above gives; its earlier
 	/// buffer is freed.
 	/// </summary>
 	internal unsafe static void ConvertTableCellCombinedParameterToNative([In] [Out] ref System.Collections.Generic.IList<TableCellCombinedParameterDataProxy> managedObj, NativeScheduleHandle* nativeObj, [In] [Out] ManagedProxyToNativeParameter convParam, _api_proxytype_tag_arr _param3)
@@ -863,7 +863,7 @@ internal partial class Module1
 		{
 			TableCellCombinedParameterData* data = null;
 			ConvertTableCellCombinedParameterToNative(ref managedItem, &data, convParam, default(_api_proxytype_tag_refclass));
-			Buffer.MemoryCopy(data, item, 64, 64);
+			CopyConstructTableCellCombinedParameterData((TableCellCombinedParameterData*)item, data);
 		}, convParam);
 	}
 

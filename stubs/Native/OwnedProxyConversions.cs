@@ -33,6 +33,12 @@ internal unsafe partial class Module1
         return NativeObjects.Create(size, CopyNativeState(NativeObjects.State<object>(source)));
     }
 
+    /// <summary>Copy-constructs a native object into a block the caller holds, such as a vector's slot.</summary>
+    private static void CopyConstructNativeObject(void* target, void* source)
+    {
+        NativeObjects.Construct(target, CopyNativeState(NativeObjects.State<object>(source)));
+    }
+
     private static object CopyNativeState(object state) => state is string ? state : s_copyNativeState(state);
 
     // ---- owning slots: the proxy takes the object over ----

@@ -37,6 +37,47 @@ namespace EssentialsDBAPI.Tests
         }
 
         [Fact]
+        public void InlineObjectListsReadBackFromNative()
+        {
+            System.Collections.Generic.IList<ScheduleFilterProxy> filters = new[]
+            {
+                new ScheduleFilterProxy(Field(4), (ScheduleFilterTypeProxy)5, 12.75),
+                new ScheduleFilterProxy(Field(11), (ScheduleFilterTypeProxy)3, "Level 2"),
+            };
+            System.Collections.Generic.IList<ScheduleSortGroupFieldProxy> fields = new[]
+            {
+                new ScheduleSortGroupFieldProxy(Field(7), ScheduleSortOrderProxy.Descending),
+                new ScheduleSortGroupFieldProxy(Field(3)),
+            };
+            long* filterVector = stackalloc long[3] { 0, 0, 0 };
+            long* fieldVector = stackalloc long[3] { 0, 0, 0 };
+            long* cellVector = stackalloc long[3] { 0, 0, 0 };
+            System.Collections.Generic.IList<TableCellCombinedParameterDataProxy> cells = new[]
+                { new TableCellCombinedParameterDataProxy(Module1.NewNativeObject<TableCellCombinedParameterData>(64), true) };
+
+            Module1.ToNativeScheduleFilter(ref filters, (NativeGroupHandle*)filterVector, null, default(_api_proxytype_tag_arr));
+            Module1.ToNativeScheduleSortGroupField(ref fields, (NativeSortKeyHandle*)fieldVector, null, default(_api_proxytype_tag_arr));
+            Module1.ConvertTableCellCombinedParameterToNative(ref cells, (NativeScheduleHandle*)cellVector, null, default(_api_proxytype_tag_arr));
+            filters = null;
+            fields = null;
+            cells = null;
+            Module1.ConvertTableCellCombinedParameterToManaged((NativeScheduleHandle*)cellVector, ref cells, default(_api_proxytype_tag_arr));
+            Module1.ToManagedScheduleFilter((NativeGroupHandle*)filterVector, ref filters, default(_api_proxytype_tag_arr));
+            Module1.ToManagedScheduleSortGroupField((NativeSortKeyHandle*)fieldVector, ref fields, default(_api_proxytype_tag_arr));
+
+            Assert.Equal(2, filters.Count);
+            AssertFilter(4, 5, 12.75, filters[0]);
+            AssertFilter(11, 3, "Level 2", filters[1]);
+            Assert.Equal(new[] { (7, (int)ScheduleSortOrderProxy.Descending), (3, (int)ScheduleSortOrderProxy.Ascending) },
+                System.Linq.Enumerable.Select(fields, f =>
+                {
+                    var state = NativeObjects.State<ScheduleSortGroupFieldState>(f.getNativeObjectAsScheduleSortGroupField());
+                    return (state.FieldId, (int)state.SortOrder);
+                }));
+            Assert.Equal("TableCellCombinedParameterData", NativeObjects.State<string>(cells[0].getNativeObjectAsTableCellCombinedParameterData()));
+        }
+
+        [Fact]
         public void DisposedFilterThrowsAndSecondDisposeDoesNothing()
         {
             var filter = new ScheduleFilterProxy(Field(2), (ScheduleFilterTypeProxy)3, "x");
