@@ -34,6 +34,10 @@ internal partial class Module1 {
 		return new ExternalDataManagerChangedEventArgsProxy(pNativeObj, owned);
 	}
 
+	internal static unsafe object ExternalDataManagerUtilsProxy_ExternalDataManagerUtils_Creator(ExternalDataManagerUtils* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool owned) {
+		return new Autodesk.Revit.Proxy.UI.ExternalDataManagerUtilsProxy(pNativeObj, owned);
+	}
+
 	/// <summary>
 	/// Clears the native object via wgq, then frees it only when bit 1 of flags is set; bit 4 picks
 	/// a sized delete of 32 bytes instead of uxf. With flags 0 the memory stays allocated and only

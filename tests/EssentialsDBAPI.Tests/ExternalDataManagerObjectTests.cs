@@ -58,6 +58,26 @@ namespace EssentialsDBAPI.Tests
             AssertDisposed("ExternalDataManagerDataItem", () => new ExternalDataManagerDataItemProxy(item));
         }
 
+        [Fact]
+        public void UtilsProxyFromItsCreatorFreesWhatItOwnsAndLosesWhatTheHostDeletes()
+        {
+            ExternalDataManagerUtils* owned = Module1.NewNativeObject<ExternalDataManagerUtils>(16);
+            ExternalDataManagerUtils* borrowed = Module1.NewNativeObject<ExternalDataManagerUtils>(16);
+            var owner = (ExternalDataManagerUtilsProxy)Module1.ExternalDataManagerUtilsProxy_ExternalDataManagerUtils_Creator(owned, true);
+            var borrower = (ExternalDataManagerUtilsProxy)Module1.ExternalDataManagerUtilsProxy_ExternalDataManagerUtils_Creator(borrowed, false);
+            Assert.True(owner.IsValidObject && borrower.IsValidObject);
+            Assert.True(borrower.getNativeObjectAsExternalDataManagerUtils() == borrowed);
+
+            owner.Dispose();
+            owner.Dispose();
+            Assert.False(owner.IsValidObject || NativeObjects.IsAllocated(owned));
+
+            Module1.delete(borrowed, 16);
+            Assert.False(borrower.IsValidObject);
+            AssertDisposed("ExternalDataManagerUtils", () => borrower.getNativeObjectAsExternalDataManagerUtils());
+            borrower.Dispose();
+        }
+
         private static void AssertDisposed(string type, Action access)
         {
             var ex = Assert.Throws<InvalidObjectExceptionProxy>(access);

@@ -25,6 +25,24 @@ namespace Autodesk.Revit.Proxy.UI
     /// </summary>
     protected unsafe ExternalDataManagerUtils* m_pOwnedObject;
 
+    #region Constructors
+
+    internal unsafe ExternalDataManagerUtilsProxy(ExternalDataManagerUtils* pObject, [MarshalAs(UnmanagedType.U1)] bool owned)
+    {
+      var weakRef = new Autodesk.Revit.ExternalDataManagerUtilsWeakRef();
+      m_wpRefObject = weakRef;
+      if (owned)
+      {
+        m_pOwnedObject = pObject;
+      }
+      else
+      {
+        weakRef.assign(pObject);
+      }
+    }
+
+    #endregion
+
     #region Release
 
     private void DestroyOwned()
