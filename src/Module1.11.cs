@@ -620,7 +620,7 @@ internal partial class Module1
 
 	internal unsafe static void FromNativeAngularDimension(AngularDim* nativeObj, ref Autodesk.Revit.Proxy.DB.AngularDimensionProxy managedObj)
 	{
-		managedObj = nativeObj == null ? null : new Autodesk.Revit.Proxy.DB.AngularDimensionProxy(nativeObj, false);
+		managedObj = nativeObj == null ? null : MapOfProxyCreators.create(nativeObj, false) as Autodesk.Revit.Proxy.DB.AngularDimensionProxy ?? new Autodesk.Revit.Proxy.DB.AngularDimensionProxy(nativeObj, false);
 	}
 
 	internal unsafe static void ConvertNativeToString(AString* nativeObj, ref string managedObj, _api_proxytype_tag_astring tag)

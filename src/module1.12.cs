@@ -58,7 +58,7 @@ internal unsafe partial class Module1
 
 	internal static unsafe void ConvertNativeToViewDrafting(DBViewAnonDrafting* nativeObj, ref ViewDraftingProxy managedObj)
 	{
-		managedObj = nativeObj == null ? null : new ViewDraftingProxy(nativeObj, false);
+		managedObj = nativeObj == null ? null : MapOfProxyCreators.create(nativeObj, false) as ViewDraftingProxy ?? new ViewDraftingProxy(nativeObj, false);
 	}
 
 	/// <summary>
@@ -264,7 +264,7 @@ internal unsafe partial class Module1
 
 	internal static unsafe void ConvertNativeToView(DBView* nativeObj, ref ViewProxy managedObj)
 	{
-		managedObj = nativeObj == null ? null : new ViewProxy(nativeObj, false);
+		managedObj = nativeObj == null ? null : MapOfProxyCreators.create(nativeObj, false) as ViewProxy ?? new ViewProxy(nativeObj, false);
 	}
 
 	internal static unsafe void DatumEndsToNative(ref DatumEndsProxy managedObj, DatumEnds.Enum* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_enum tag)
@@ -472,7 +472,7 @@ internal unsafe partial class Module1
 
 	internal static unsafe void ConvertNativeToElement(Element* nativeObj, ref ElementProxy managedObj)
 	{
-		managedObj = nativeObj == null ? null : new ElementProxy(nativeObj, false);
+		managedObj = nativeObj == null ? null : MapOfProxyCreators.create(nativeObj, false) as ElementProxy ?? new ElementProxy(nativeObj, false);
 	}
 
 	/// <summary>

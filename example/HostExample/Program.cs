@@ -1,6 +1,6 @@
 // Plays the host: its load step registers the bridges that let managed servers and callbacks reach
-// native code; then it builds a stand-in document with an element, wraps it the way the host's API
-// layer does, and calls the library's jobs on it.
+// native code, and the proxy creators by the native type each takes; then it builds a stand-in
+// document with an element, wraps it the way the host's API layer does, and calls the library's jobs on it.
 using System;
 using Autodesk.Revit.Proxy.DB;
 
@@ -14,6 +14,7 @@ internal static unsafe class Program
         Module1.InitializeCustomFieldPropertiesBridge();
         Module1.InitializeAnalyticalAutomationCallbackBridge();
         Module1.InitializeExternalDataManagerServerBridge();
+        MapOfProxyCreators.addAll(typeof(Module1));
 
         ADocument* doc = Module1.NewDocument();
         Text3dElem* text = Module1.NewText3dElem(doc, new XYZUtils.XYZ { x = 1, y = 2, z = 3 });

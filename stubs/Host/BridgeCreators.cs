@@ -1,6 +1,8 @@
-// Stand-in for the host application: the registry of interface bridge creators of its managed API layer.
+// Stand-in for the host application: the registries of interface bridge creators and of proxy
+// creators of its managed API layer.
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 
 /// <summary>Base of the creators that build a native bridge for a managed interface.</summary>
 internal abstract class InterfaceBridgeCreator
@@ -31,6 +33,42 @@ internal static class MapOfBridgeCreators
             }
         }
         throw new InvalidOperationException($"No bridge creator is registered for {interfaceType.Name}.");
+    }
+}
+
+/// <summary>Maps a native type to the creator of its proxy; the load step registers the creators of a class.</summary>
+internal static unsafe class MapOfProxyCreators
+{
+    private static readonly Dictionary<Type, MethodInfo> s_creators = new Dictionary<Type, MethodInfo>();
+
+    /// <summary>Registers every static X_Creator(T* pNativeObj, bool owned) of the class under T.</summary>
+    internal static void addAll(Type owner)
+    {
+        lock (s_creators)
+        {
+            foreach (MethodInfo creator in owner.GetMethods(BindingFlags.Static | BindingFlags.NonPublic))
+            {
+                if (creator.Name.EndsWith("_Creator"))
+                {
+                    s_creators[creator.GetParameters()[0].ParameterType.GetElementType()] = creator;
+                }
+            }
+        }
+    }
+
+    /// <summary>The proxy the creator of the object's native type makes; null when none is registered for it.</summary>
+    internal static object create(void* p, bool owned)
+    {
+        Type type = NativeObjects.TypeOf(p);
+        MethodInfo creator;
+        lock (s_creators)
+        {
+            if (type == null || !s_creators.TryGetValue(type, out creator))
+            {
+                return null;
+            }
+        }
+        return creator.Invoke(null, new object[] { Pointer.Box(p, creator.GetParameters()[0].ParameterType), owned });
     }
 }
 

@@ -60,14 +60,14 @@ internal unsafe partial class Module1
     /// </summary>
     internal static Dimension* NewDimension(ADocument* doc, XYZUtils.XYZ origin, bool leadersFixed, DimSegValueTextFields*[] segmentTextFields)
     {
-        Element* element = AddElement(doc, origin, umx());
+        Dimension* element = AddElement<Dimension>(doc, origin, umx());
         var state = new DimensionState { SegmentTextFields = new nint[segmentTextFields.Length], LeadersFixed = leadersFixed };
         for (int i = 0; i < segmentTextFields.Length; i++)
         {
             state.SegmentTextFields[i] = (nint)segmentTextFields[i];
         }
         NativeObjects.State<ElementState>(element).Dimension = state;
-        return (Dimension*)element;
+        return element;
     }
 
     private static DimensionState DimensionOf(Dimension* dimension)

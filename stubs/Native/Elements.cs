@@ -44,12 +44,12 @@ internal unsafe partial class Module1
 
     internal static Text3dElem* NewText3dElem(ADocument* doc, XYZUtils.XYZ position)
     {
-        return (Text3dElem*)AddElement(doc, position, uov());
+        return AddElement<Text3dElem>(doc, position, uov());
     }
 
     internal static SpotElevation* NewSpotElevation(ADocument* doc, XYZUtils.XYZ origin)
     {
-        return (SpotElevation*)AddElement(doc, origin, umu());
+        return AddElement<SpotElevation>(doc, origin, umu());
     }
 
     private static readonly ARuntimeClass* s_plainElementClass = NewRuntimeClass(null);
@@ -57,21 +57,21 @@ internal unsafe partial class Module1
     /// <summary>A new element of the native kind T in the document, e.g. a site, a project location, an image or a structure element.</summary>
     internal static T* NewElement<T>(ADocument* doc) where T : unmanaged
     {
-        return (T*)AddElement(doc, default, s_plainElementClass);
+        return AddElement<T>(doc, default, s_plainElementClass);
     }
 
     /// <summary>A native object of the given size whose fields nothing here reads; it holds its type's name.</summary>
     internal static T* NewNativeObject<T>(ulong size) where T : unmanaged
     {
-        return (T*)NativeObjects.Create(size, typeof(T).Name);
+        return NativeObjects.Create<T>(size, typeof(T).Name);
     }
 
-    private static Element* AddElement(ADocument* doc, XYZUtils.XYZ point, ARuntimeClass* runtimeClass)
+    private static T* AddElement<T>(ADocument* doc, XYZUtils.XYZ point, ARuntimeClass* runtimeClass) where T : unmanaged
     {
         DocumentState docState = NativeObjects.State<DocumentState>(doc);
         var state = new ElementState { Document = doc, Point = point };
         state.Id.m_id = docState.NextId++;
-        Element* element = (Element*)NativeObjects.Create(64, state);
+        T* element = NativeObjects.Create<T>(64, state);
         docState.Elements.Add(state.Id.m_id, (nint)element);
         SetRuntimeClass(element, runtimeClass);
         return element;

@@ -1,7 +1,7 @@
 // Stand-in for the host application: its native heap. A native object is a block of unmanaged
 // memory, so pointers are real and stable; this registry maps each allocated block's address to a
-// managed state object that holds that object's fields. A block whose object was destroyed (or
-// not yet constructed) is still allocated but has no state.
+// managed state object that holds that object's fields, and records the native type an object was
+// made as. A block whose object was destroyed (or not yet constructed) is still allocated but has no state.
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
@@ -9,6 +9,7 @@ using System.Runtime.InteropServices;
 internal static unsafe class NativeObjects
 {
     private static readonly Dictionary<nint, object> s_states = new Dictionary<nint, object>();
+    private static readonly Dictionary<nint, Type> s_types = new Dictionary<nint, Type>();
 
     /// <summary>Allocates a zeroed block of the given size with no object in it yet.</summary>
     internal static void* Alloc(ulong size)
@@ -25,6 +26,26 @@ internal static unsafe class NativeObjects
             s_states[(nint)p] = state;
         }
         return p;
+    }
+
+    /// <summary>Allocates a zeroed block for an object of the native type T, registers its state and records its type.</summary>
+    internal static T* Create<T>(ulong size, object state) where T : unmanaged
+    {
+        T* p = (T*)Create(size, state);
+        lock (s_states)
+        {
+            s_types[(nint)p] = typeof(T);
+        }
+        return p;
+    }
+
+    /// <summary>The native type a live object was made as; null for one made without a type.</summary>
+    internal static Type TypeOf(void* p)
+    {
+        lock (s_states)
+        {
+            return IsLive(p) && s_types.TryGetValue((nint)p, out Type type) ? type : null;
+        }
     }
 
     /// <summary>Constructs an object in a block: from now on the block holds this state.</summary>
@@ -61,6 +82,7 @@ internal static unsafe class NativeObjects
             {
                 throw new AccessViolationException($"Freeing a block that was not allocated: 0x{(nint)p:X}.");
             }
+            s_types.Remove((nint)p);
         }
         NativeMemory.Free(p);
     }

@@ -115,7 +115,7 @@ internal unsafe partial class Module1
 
     internal static ReferencePoint* NewReferencePoint(ADocument* doc, XYZUtils.XYZ position)
     {
-        return (ReferencePoint*)AddElement(doc, position, s_referencePointClass);
+        return AddElement<ReferencePoint>(doc, position, s_referencePointClass);
     }
 
     /// <summary>
@@ -170,9 +170,9 @@ internal unsafe partial class Module1
 
     internal static ConnectorElem* NewConnectorElem(ADocument* doc, XYZUtils.XYZ origin, ConnectorProfileType.Enum profile)
     {
-        Element* element = AddElement(doc, origin, s_connectorElemClass);
+        ConnectorElem* element = AddElement<ConnectorElem>(doc, origin, s_connectorElemClass);
         NativeObjects.State<ElementState>(element).ConnectorProfile = profile;
-        return (ConnectorElem*)element;
+        return element;
     }
 
     /// <summary>A new transform at the connector's location; the caller owns it.</summary>

@@ -24,6 +24,28 @@ namespace EssentialsDBAPI.Tests
         }
 
         [Fact]
+        public void GenericConvertersMakeTheProxyOfTheRegisteredKindOrTheBaseProxy()
+        {
+            MapOfProxyCreators.addAll(typeof(Module1));
+            Text3dElem* text = Module1.NewText3dElem(m_doc, default);
+            SpotElevation* spot = Module1.NewSpotElevation(m_doc, default);
+            DBView3d* view = Module1.NewElement<DBView3d>(m_doc);
+            Element* plain = Module1.NewElement<Element>(m_doc);
+            ElementProxy textProxy = null, spotProxy = null, plainProxy = null;
+            ViewProxy viewProxy = null;
+
+            Module1.ElementFromNative((Element*)text, ref textProxy, default);
+            Module1.ElementFromNative((Element*)spot, ref spotProxy, default);
+            Module1.ViewFromNative((DBView*)view, ref viewProxy, default);
+            Module1.ElementFromNative(plain, ref plainProxy, default);
+
+            Assert.True(text == Assert.IsType<ModelTextProxy>(textProxy).getNativeObjectAsText3dElem());
+            Assert.True((Element*)spot == Assert.IsType<SpotDimensionProxy>(spotProxy).getNativeObjectAsElement());
+            Assert.True((Element*)view == Assert.IsType<View3DProxy>(viewProxy).getNativeObjectAsElement());
+            Assert.True(plain == Assert.IsType<ElementProxy>(plainProxy).getNativeObjectAsElement());
+        }
+
+        [Fact]
         public void DisposeDestroysAnOwnedObjectOnceAndLeavesABorrowedOne()
         {
             Text3dElem* owned = Module1.NewText3dElem(m_doc, default);
