@@ -1,7 +1,6 @@
 // Stand-in for the host application: the lighting value objects (emitting shapes, photometric
 // distributions, loss factors, initial colors and intensities) with their deletion and hospice
-// discards and their wrapping by the creator of each object's kind; the light family, type, group
-// manager and group with their destructors and hospice discards.
+// discards; the light family, type, group manager and group with their destructors and hospice discards.
 // Each object is built from the values it is given; a copy is built from the source object's values.
 
 internal sealed partial class CircleLightShapeState
@@ -99,12 +98,12 @@ internal unsafe partial class Module1
 
     internal static CircleLightShape* ptz()
     {
-        return (CircleLightShape*)NativeObjects.Create(8, new CircleLightShapeState());
+        return NativeObjects.Create<CircleLightShape>(8, new CircleLightShapeState());
     }
 
     internal static CircleLightShape* ptz(double emitDiameter)
     {
-        return (CircleLightShape*)NativeObjects.Create(8, new CircleLightShapeState { EmitDiameter = emitDiameter });
+        return NativeObjects.Create<CircleLightShape>(8, new CircleLightShapeState { EmitDiameter = emitDiameter });
     }
 
     internal static CircleLightShape* ptz(Autodesk.Revit.Proxy.DB.Lighting.CircleLightShapeProxy other)
@@ -114,7 +113,7 @@ internal unsafe partial class Module1
 
     internal static PointLightShape* PointLightShape_PointLightShape()
     {
-        return (PointLightShape*)NativeObjects.Create(8, new PointLightShapeState());
+        return NativeObjects.Create<PointLightShape>(8, new PointLightShapeState());
     }
 
     internal static PointLightShape* PointLightShape_PointLightShape(Autodesk.Revit.Proxy.DB.Lighting.PointLightShapeProxy other)
@@ -126,13 +125,13 @@ internal unsafe partial class Module1
 
     internal static RectangleLightShape* RectangleLightShape_RectangleLightShape()
     {
-        return (RectangleLightShape*)NativeObjects.Create(8, new RectangleLightShapeState());
+        return NativeObjects.Create<RectangleLightShape>(8, new RectangleLightShapeState());
     }
 
     internal static RectangleLightShape* RectangleLightShape_RectangleLightShape(double emitLength, double emitWidth)
     {
         var state = new RectangleLightShapeState { EmitLength = emitLength, EmitWidth = emitWidth };
-        return (RectangleLightShape*)NativeObjects.Create(8, state);
+        return NativeObjects.Create<RectangleLightShape>(8, state);
     }
 
     internal static RectangleLightShape* RectangleLightShape_RectangleLightShape(Autodesk.Revit.Proxy.DB.Lighting.RectangleLightShapeProxy other)
@@ -143,12 +142,12 @@ internal unsafe partial class Module1
 
     internal static LineLightShape* qkh()
     {
-        return (LineLightShape*)NativeObjects.Create(8, new LineLightShapeState());
+        return NativeObjects.Create<LineLightShape>(8, new LineLightShapeState());
     }
 
     internal static LineLightShape* qkh(double emitLength)
     {
-        return (LineLightShape*)NativeObjects.Create(8, new LineLightShapeState { EmitLength = emitLength });
+        return NativeObjects.Create<LineLightShape>(8, new LineLightShapeState { EmitLength = emitLength });
     }
 
     internal static LineLightShape* qkh(Autodesk.Revit.Proxy.DB.Lighting.LineLightShapeProxy other)
@@ -160,7 +159,7 @@ internal unsafe partial class Module1
 
     internal static HemisphericalLightDistribution* qdi()
     {
-        return (HemisphericalLightDistribution*)NativeObjects.Create(8, new HemisphericalLightDistributionState());
+        return NativeObjects.Create<HemisphericalLightDistribution>(8, new HemisphericalLightDistributionState());
     }
 
     internal static HemisphericalLightDistribution* qdi(Autodesk.Revit.Proxy.DB.Lighting.HemisphericalLightDistributionProxy other)
@@ -172,7 +171,7 @@ internal unsafe partial class Module1
 
     internal static SphericalLightDistribution* qqg()
     {
-        return (SphericalLightDistribution*)NativeObjects.Create(8, new SphericalLightDistributionState());
+        return NativeObjects.Create<SphericalLightDistribution>(8, new SphericalLightDistributionState());
     }
 
     internal static SphericalLightDistribution* qqg(Autodesk.Revit.Proxy.DB.Lighting.SphericalLightDistributionProxy other)
@@ -184,13 +183,13 @@ internal unsafe partial class Module1
 
     internal static SpotLightDistribution* qqr()
     {
-        return (SpotLightDistribution*)NativeObjects.Create(8, new SpotLightDistributionState());
+        return NativeObjects.Create<SpotLightDistribution>(8, new SpotLightDistributionState());
     }
 
     internal static SpotLightDistribution* qqr(double spotBeamAngle, double spotFieldAngle, double tiltAngle)
     {
         var state = new SpotLightDistributionState { SpotBeamAngle = spotBeamAngle, SpotFieldAngle = spotFieldAngle, TiltAngle = tiltAngle };
-        return (SpotLightDistribution*)NativeObjects.Create(8, state);
+        return NativeObjects.Create<SpotLightDistribution>(8, state);
     }
 
     internal static SpotLightDistribution* qqr(Autodesk.Revit.Proxy.DB.Lighting.SpotLightDistributionProxy other)
@@ -202,7 +201,7 @@ internal unsafe partial class Module1
     internal static PhotometricWebLightDistribution* PhotometricWebLightDistribution_PhotometricWebLightDistribution(string photometricWebFile, double tiltAngle)
     {
         var state = new PhotometricWebLightDistributionState { PhotometricWebFile = photometricWebFile, TiltAngle = tiltAngle };
-        return (PhotometricWebLightDistribution*)NativeObjects.Create(8, state);
+        return NativeObjects.Create<PhotometricWebLightDistribution>(8, state);
     }
 
     internal static PhotometricWebLightDistribution* PhotometricWebLightDistribution_PhotometricWebLightDistribution(Autodesk.Revit.Proxy.DB.Lighting.PhotometricWebLightDistributionProxy other)
@@ -215,12 +214,12 @@ internal unsafe partial class Module1
 
     internal static BasicLossFactor* NewBasicLossFactor()
     {
-        return (BasicLossFactor*)NativeObjects.Create(8, new BasicLossFactorState());
+        return NativeObjects.Create<BasicLossFactor>(8, new BasicLossFactorState());
     }
 
     internal static BasicLossFactor* NewBasicLossFactor(double lossFactor)
     {
-        return (BasicLossFactor*)NativeObjects.Create(8, new BasicLossFactorState { LossFactor = lossFactor });
+        return NativeObjects.Create<BasicLossFactor>(8, new BasicLossFactorState { LossFactor = lossFactor });
     }
 
     internal static BasicLossFactor* NewBasicLossFactor(Autodesk.Revit.Proxy.DB.Lighting.BasicLossFactorProxy other)
@@ -230,7 +229,7 @@ internal unsafe partial class Module1
 
     internal static AdvancedLossFactor* ppv()
     {
-        return (AdvancedLossFactor*)NativeObjects.Create(8, new AdvancedLossFactorState());
+        return NativeObjects.Create<AdvancedLossFactor>(8, new AdvancedLossFactorState());
     }
 
     internal static AdvancedLossFactor* ppv(double ballastLossFactor, double lampLumenDepreciation, double lampTiltLossFactor, double luminaireDirtDepreciation, double surfaceDepreciationLossFactor, double temperatureLossFactor, double voltageLossFactor)
@@ -245,7 +244,7 @@ internal unsafe partial class Module1
             TemperatureLossFactor = temperatureLossFactor,
             VoltageLossFactor = voltageLossFactor,
         };
-        return (AdvancedLossFactor*)NativeObjects.Create(8, state);
+        return NativeObjects.Create<AdvancedLossFactor>(8, state);
     }
 
     internal static AdvancedLossFactor* ppv(Autodesk.Revit.Proxy.DB.Lighting.AdvancedLossFactorProxy other)
@@ -258,7 +257,7 @@ internal unsafe partial class Module1
 
     internal static CustomInitialColor* NewCustomInitialColor(double temperature)
     {
-        return (CustomInitialColor*)NativeObjects.Create(8, new CustomInitialColorState { Temperature = temperature });
+        return NativeObjects.Create<CustomInitialColor>(8, new CustomInitialColorState { Temperature = temperature });
     }
 
     internal static CustomInitialColor* NewCustomInitialColor(Autodesk.Revit.Proxy.DB.Lighting.CustomInitialColorProxy other)
@@ -268,7 +267,7 @@ internal unsafe partial class Module1
 
     internal static PresetInitialColor* qmp(Autodesk.Revit.Proxy.DB.Lighting.ColorPresetProxy preset)
     {
-        return (PresetInitialColor*)NativeObjects.Create(8, new PresetInitialColorState { Preset = (ColorPreset.Enum)(int)preset });
+        return NativeObjects.Create<PresetInitialColor>(8, new PresetInitialColorState { Preset = (ColorPreset.Enum)(int)preset });
     }
 
     internal static PresetInitialColor* qmp(Autodesk.Revit.Proxy.DB.Lighting.PresetInitialColorProxy other)
@@ -281,7 +280,7 @@ internal unsafe partial class Module1
 
     internal static InitialFluxIntensity* qhu(double flux)
     {
-        return (InitialFluxIntensity*)NativeObjects.Create(8, new InitialFluxIntensityState { Flux = flux });
+        return NativeObjects.Create<InitialFluxIntensity>(8, new InitialFluxIntensityState { Flux = flux });
     }
 
     internal static InitialFluxIntensity* qhu(Autodesk.Revit.Proxy.DB.Lighting.InitialFluxIntensityProxy other)
@@ -292,7 +291,7 @@ internal unsafe partial class Module1
     internal static InitialIlluminanceIntensity* qhy(double distance, double illuminance)
     {
         var state = new InitialIlluminanceIntensityState { Distance = distance, Illuminance = illuminance };
-        return (InitialIlluminanceIntensity*)NativeObjects.Create(8, state);
+        return NativeObjects.Create<InitialIlluminanceIntensity>(8, state);
     }
 
     internal static InitialIlluminanceIntensity* qhy(Autodesk.Revit.Proxy.DB.Lighting.InitialIlluminanceIntensityProxy other)
@@ -303,7 +302,7 @@ internal unsafe partial class Module1
 
     internal static InitialLuminousIntensity* qih(double luminosity)
     {
-        return (InitialLuminousIntensity*)NativeObjects.Create(8, new InitialLuminousIntensityState { Luminosity = luminosity });
+        return NativeObjects.Create<InitialLuminousIntensity>(8, new InitialLuminousIntensityState { Luminosity = luminosity });
     }
 
     internal static InitialLuminousIntensity* qih(Autodesk.Revit.Proxy.DB.Lighting.InitialLuminousIntensityProxy other)
@@ -314,40 +313,13 @@ internal unsafe partial class Module1
     internal static InitialWattageIntensity* qil(double efficacy, double wattage)
     {
         var state = new InitialWattageIntensityState { Efficacy = efficacy, Wattage = wattage };
-        return (InitialWattageIntensity*)NativeObjects.Create(8, state);
+        return NativeObjects.Create<InitialWattageIntensity>(8, state);
     }
 
     internal static InitialWattageIntensity* qil(Autodesk.Revit.Proxy.DB.Lighting.InitialWattageIntensityProxy other)
     {
         InitialWattageIntensityState source = NativeObjects.State<InitialWattageIntensityState>(other.getNativeObjectAsInitialIntensity());
         return qil(source.Efficacy, source.Wattage);
-    }
-
-    // ---- wrapping: an object is wrapped by the creator of its own kind, as the host's creator
-    // map does by the object's class ----
-
-    internal static object CreateLightingValueProxy(void* p, bool owned)
-    {
-        switch (NativeObjects.State<object>(p))
-        {
-            case InitialFluxIntensityState: return InitialFluxIntensityProxy_InitialFluxIntensity_Creator((InitialFluxIntensity*)p, owned);
-            case InitialIlluminanceIntensityState: return InitialIlluminanceIntensityProxy_InitialIlluminanceIntensity_Creator((InitialIlluminanceIntensity*)p, owned);
-            case InitialLuminousIntensityState: return InitialLuminousIntensityProxy_InitialLuminousIntensity_Creator((InitialLuminousIntensity*)p, owned);
-            case InitialWattageIntensityState: return InitialWattageIntensityProxy_InitialWattageIntensity_Creator((InitialWattageIntensity*)p, owned);
-            case PresetInitialColorState: return PresetInitialColorProxy_PresetInitialColor_Creator((PresetInitialColor*)p, owned);
-            case CustomInitialColorState: return CustomInitialColorProxy_CustomInitialColor_Creator((CustomInitialColor*)p, owned);
-            case CircleLightShapeState: return CircleLightShapeProxy_CircleLightShape_Creator((CircleLightShape*)p, owned);
-            case PointLightShapeState: return PointLightShapeProxy_PointLightShape_Creator((PointLightShape*)p, owned);
-            case RectangleLightShapeState: return RectangleLightShapeProxy_RectangleLightShape_Creator((RectangleLightShape*)p, owned);
-            case LineLightShapeState: return LineLightShapeProxy_LineLightShape_Creator((LineLightShape*)p, owned);
-            case HemisphericalLightDistributionState: return HemisphericalLightDistributionProxy_HemisphericalLightDistribution_Creator((HemisphericalLightDistribution*)p, owned);
-            case SphericalLightDistributionState: return SphericalLightDistributionProxy_SphericalLightDistribution_Creator((SphericalLightDistribution*)p, owned);
-            case SpotLightDistributionState: return SpotLightDistributionProxy_SpotLightDistribution_Creator((SpotLightDistribution*)p, owned);
-            case PhotometricWebLightDistributionState: return PhotometricWebLightDistributionProxy_PhotometricWebLightDistribution_Creator((PhotometricWebLightDistribution*)p, owned);
-            case BasicLossFactorState: return BasicLossFactorProxy_BasicLossFactor_Creator((BasicLossFactor*)p, owned);
-            case AdvancedLossFactorState: return AdvancedLossFactorProxy_AdvancedLossFactor_Creator((AdvancedLossFactor*)p, owned);
-            default: throw new System.InvalidCastException($"No lighting value object at 0x{(nint)p:X}.");
-        }
     }
 
     // ---- shapes, distributions, loss factors, colors and intensities: deletion through the

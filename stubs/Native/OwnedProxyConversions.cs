@@ -76,31 +76,31 @@ internal unsafe partial class Module1
     internal static void qho(InitialColorHandle2* nativeObj, ref InitialColorProxy managedObj)
     {
         var p = ReleaseInitialColor(nativeObj);
-        managedObj = p == null ? null : (InitialColorProxy)CreateLightingValueProxy(p, true);
+        managedObj = p == null ? null : (InitialColorProxy)MapOfProxyCreators.create(p, true);
     }
 
     internal static void qib(InitialIntensityHandle* nativeObj, ref InitialIntensityProxy managedObj)
     {
         var p = ReleaseInitialIntensity(nativeObj);
-        managedObj = p == null ? null : (InitialIntensityProxy)CreateLightingValueProxy(p, true);
+        managedObj = p == null ? null : (InitialIntensityProxy)MapOfProxyCreators.create(p, true);
     }
 
     internal static void qjd(LightDistributionHandle* nativeObj, ref LightDistributionProxy managedObj)
     {
         var p = ReleaseLightDistribution(nativeObj);
-        managedObj = p == null ? null : (LightDistributionProxy)CreateLightingValueProxy(p, true);
+        managedObj = p == null ? null : (LightDistributionProxy)MapOfProxyCreators.create(p, true);
     }
 
     internal static void qjv(LightShapeHandle2* nativeObj, ref LightShapeProxy managedObj)
     {
         var p = ReleaseLightShape(nativeObj);
-        managedObj = p == null ? null : (LightShapeProxy)CreateLightingValueProxy(p, true);
+        managedObj = p == null ? null : (LightShapeProxy)MapOfProxyCreators.create(p, true);
     }
 
     internal static void qka(LossFactorHandle* nativeObj, ref LossFactorProxy managedObj)
     {
         var p = TakeLossFactor(nativeObj);
-        managedObj = p == null ? null : (LossFactorProxy)CreateLightingValueProxy(p, true);
+        managedObj = p == null ? null : (LossFactorProxy)MapOfProxyCreators.create(p, true);
     }
 
     internal static void qbg(NativeHandle023* nativeObj, ref PlaneProxy managedObj)

@@ -149,6 +149,7 @@ namespace EssentialsDBAPI.Tests
         [Fact]
         public void OwningSlotIsWrappedAsTheSubclassOfItsKind()
         {
+            MapOfProxyCreators.addAll(typeof(Module1));
             void* slot = Module1.qhy(2, 300);
             InitialIntensityProxy intensity = null;
             Module1.InitialIntensityFromNative((InitialIntensityHandle*)&slot, ref intensity, default(_api_proxytype_tag_owner));
