@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.CompilerServices;
 using Autodesk.Revit.Proxy.DB;
 using Xunit;
@@ -57,6 +59,40 @@ namespace EssentialsDBAPI.Tests
 
             Assert.Contains((nint)point, NativeObjects.State<HospiceState>(Module1.usy(Module1.wzf())).Discarded);
             Assert.True(NativeObjects.IsLive(point));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static nint[] DropUndisposedOwners(out nint disposed)
+        {
+            ReferenceUtils* utils = Module1.NewNativeObject<ReferenceUtils>(16);
+            ImageTypeOptions* typeOptions = Module1.NewNativeObject<ImageTypeOptions>(136);
+            new ReferenceUtilsProxy(utils, true);
+            Module1.ImageTypeOptionsProxy_ImageTypeOptions_Creator(typeOptions, true);
+            var position = new ProjectPositionProxy(250.75, -33.5, 12.25, 0.785);
+            var placement = new ImagePlacementOptionsProxy();
+            var disposedPosition = new ProjectPositionProxy(1, 2, 3, 4);
+            disposed = (nint)disposedPosition.getNativeObjectAsProjectPosition();
+            disposedPosition.Dispose();
+            return new[] { (nint)utils, (nint)typeOptions, (nint)position.getNativeObjectAsProjectPosition(), (nint)placement.getNativeObjectAsImagePlacementOptions() };
+        }
+
+        [Fact]
+        public void UndisposedOwnersOfSelfDisposingProxiesReachTheHospiceOnce()
+        {
+            List<nint> discarded = NativeObjects.State<HospiceState>(Module1.usy(Module1.wzf())).Discarded;
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            int before = discarded.Count;
+            nint[] dropped = DropUndisposedOwners(out nint disposed);
+
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+
+            nint[] handed;
+            lock (discarded) handed = discarded.Skip(before).ToArray();
+            Assert.Equal(dropped.Order(), handed.Where(dropped.Contains).Order());
+            Assert.DoesNotContain(disposed, handed);
+            Assert.All(dropped, p => Assert.True(NativeObjects.IsLive((void*)p)));
         }
     }
 }

@@ -19,6 +19,11 @@ namespace Autodesk.Revit
          deleteWeakPointer();
       }
 
+      ~ScheduleFieldWeakPointer()
+      {
+         finalizer();
+      }
+
       /// <summary>
       /// Replaces any current link with a new 8-byte link pointing at the field; the raw storage is
       /// freed if building the link throws.
@@ -119,6 +124,11 @@ namespace Autodesk.Revit.Proxy.DB
          finalizer()
       {
          ReleaseUnmanagedResources(false);
+      }
+
+      ~ScheduleFieldProxy()
+      {
+         finalizer();
       }
 
 

@@ -75,6 +75,11 @@ internal class AnalyticalClientManagerWeakRef : IDisposable
     deleteWeakPointer();
   }
 
+  ~AnalyticalClientManagerWeakRef()
+  {
+    OnFinalize();
+  }
+
   /// <summary>
   /// Both paths only free the handle, so disposing and finalizing behave the same.
   /// </summary>

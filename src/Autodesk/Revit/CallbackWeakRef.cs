@@ -63,6 +63,11 @@ internal class CallbackWeakRef : IDisposable
     deleteWeakPointer();
   }
 
+  ~CallbackWeakRef()
+  {
+    OnFinalize();
+  }
+
   protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
   {
     if (disposing)

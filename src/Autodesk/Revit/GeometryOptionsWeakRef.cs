@@ -75,6 +75,11 @@ internal class GeometryOptionsWeakRef : IDisposable
     deleteWeakPointer();
   }
 
+  ~GeometryOptionsWeakRef()
+  {
+    OnFinalize();
+  }
+
   /// <summary>
   /// Disposing and finalizing both only free the handle.
   /// </summary>

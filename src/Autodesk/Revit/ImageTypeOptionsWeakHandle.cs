@@ -30,6 +30,11 @@ namespace Autodesk.Revit
             deleteWeakPointer();
         }
 
+        ~ImageTypeOptionsWeakHandle()
+        {
+            ImageTypeOptionsWeakHandle_Finalize();
+        }
+
         /// <summary>
         /// Replaces any existing link. A null pObject still builds a link, one that holds no
         /// object.

@@ -18,6 +18,11 @@ namespace Autodesk.Revit
          deleteWeakPointer();
       }
 
+      ~NativeWeakPointer()
+      {
+         finalizer();
+      }
+
       /// <summary>
       /// Replaces any current link: the old link is destroyed first, then a new 8-byte link is
       /// pointed at pObject (a null pObject leaves the new link empty).

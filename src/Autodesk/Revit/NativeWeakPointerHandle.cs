@@ -25,6 +25,11 @@ namespace Autodesk.Revit
             deleteWeakPointer();
         }
 
+        ~NativeWeakPointerHandle()
+        {
+            NativeWeakPointerHandle_Finalize();
+        }
+
         /// <summary>
         /// Replaces any current link: the old link is destroyed first, then a new 8-byte link is
         /// pointed at pObject (a null pObject leaves the new link empty).

@@ -25,6 +25,11 @@ namespace Autodesk.Revit
             deleteWeakPointer();
         }
 
+        ~ScheduleHeightsWeakHandle()
+        {
+            ScheduleHeightsWeakHandle_Finalize();
+        }
+
         /// <summary>
         /// The link is checked first and the resolved object second.
         /// </summary>

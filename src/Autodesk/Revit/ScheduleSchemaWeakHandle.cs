@@ -25,6 +25,11 @@ namespace Autodesk.Revit
             deleteWeakPointer();
         }
 
+        ~ScheduleSchemaWeakHandle()
+        {
+            ScheduleSchemaWeakHandle_Finalize();
+        }
+
         /// <summary>
         /// Both the link and the resolved schema are validated before use.
         /// </summary>

@@ -95,6 +95,11 @@ internal class AnnotationLabelParameterFormattingProxy : IDisposable
         return this.getValidObject();
     }
 
+    ~AnnotationLabelParameterFormattingProxy()
+    {
+        Dispose(false);
+    }
+
     protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
     {
         if (A_0)

@@ -43,6 +43,11 @@ namespace Autodesk.Revit.Proxy.DB
             ReleaseUnmanagedResources(disposing: false);
         }
 
+        ~ScheduleHeightsOnSheetProxy()
+        {
+            ScheduleHeightsOnSheetProxy_Finalize();
+        }
+
         internal virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             ScheduleHeightsOnSheet* pOwnedObject = m_pOwnedObject;

@@ -43,6 +43,11 @@ namespace Autodesk.Revit.Proxy.DB
             ReleaseUnmanagedResources(disposing: false);
         }
 
+        ~ViewOrientation3DProxy()
+        {
+            ViewOrientation3DProxy_Finalize();
+        }
+
         /// <summary>
         /// Disposing frees the native object at once; the finalizer path hands it to the
         /// discarded-objects hospice when one exists, and only deletes directly once the host
@@ -349,6 +354,11 @@ namespace Autodesk.Revit.Proxy.DB
         private void PlanViewRangeProxy_Finalize()
         {
             ReleaseUnmanagedResources(disposing: false);
+        }
+
+        ~PlanViewRangeProxy()
+        {
+            PlanViewRangeProxy_Finalize();
         }
 
         internal virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)

@@ -46,6 +46,11 @@ namespace Autodesk.Revit.Proxy.DB
             ReleaseUnmanagedResources(disposing: false);
         }
 
+        ~ViewScheduleExportOptionsProxy()
+        {
+            ViewScheduleExportOptionsProxy_Finalize();
+        }
+
         internal virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             ViewScheduleExportOptions* pOwnedObject = m_pOwnedObject;

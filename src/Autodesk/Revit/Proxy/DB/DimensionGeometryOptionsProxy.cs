@@ -65,6 +65,11 @@ internal partial class DimensionGeometryOptionsProxy : IDisposable
     ReleaseUnmanagedResources(false);
   }
 
+  ~DimensionGeometryOptionsProxy()
+  {
+    OnFinalize();
+  }
+
   /// <summary>
   /// Every branch clears m_pOwnedObject, so a repeated call is a no-op.
   /// </summary>

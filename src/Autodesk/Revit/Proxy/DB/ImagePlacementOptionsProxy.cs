@@ -51,6 +51,11 @@ namespace Autodesk.Revit.Proxy.DB
          ReleaseUnmanagedResources(false);
       }
 
+      ~ImagePlacementOptionsProxy()
+      {
+         finalizer();
+      }
+
 
       /// <summary>
       /// Same ownership rule as the other owned wrappers: delete on dispose; from the finalizer, go

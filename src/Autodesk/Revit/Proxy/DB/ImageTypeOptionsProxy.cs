@@ -43,6 +43,11 @@ namespace Autodesk.Revit.Proxy.DB
             ReleaseUnmanagedResources(disposing: false);
         }
 
+        ~ImageTypeOptionsProxy()
+        {
+            ImageTypeOptionsProxy_Finalize();
+        }
+
         internal virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             ImageTypeOptions* pOwnedObject = m_pOwnedObject;

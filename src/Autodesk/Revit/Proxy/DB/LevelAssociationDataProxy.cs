@@ -71,6 +71,11 @@ namespace Autodesk.Revit.Proxy.DB
         {
             ReleaseUnmanagedResources(false);
         }
+
+        ~LevelAssociationDataProxy()
+        {
+            _ReleaseUnmanagedResources2();
+        }
         /// <summary>
         /// An owned object counts as valid without asking the weak link; otherwise validity follows
         /// the weak link.

@@ -46,6 +46,11 @@ namespace Autodesk.Revit.Proxy.DB
         {
             ReleaseUnmanagedResources(false);
         }
+
+        ~MultiReferenceAnnotationOptionsProxy()
+        {
+            _ReleaseUnmanagedResources2();
+        }
         /// <summary>
         /// Explicit disposal deletes; finalization uses the hospice if present, otherwise deletes
         /// only if Module1.wze() allows.

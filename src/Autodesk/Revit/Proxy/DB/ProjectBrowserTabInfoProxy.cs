@@ -116,6 +116,11 @@ internal class ProjectBrowserTabInfoProxy : IDisposable
         return this.getValidObject();
     }
 
+    ~ProjectBrowserTabInfoProxy()
+    {
+        Dispose(false);
+    }
+
     /// <summary>
     /// Only explicit disposal disposes the weak reference; the finalizer path leaves that managed
     /// object to its own cleanup.

@@ -45,6 +45,11 @@ namespace Autodesk.Revit.Proxy.DB
          ReleaseUnmanagedResources(false);
       }
 
+      ~ProjectPositionProxy()
+      {
+         finalizer();
+      }
+
 
       /// <summary>
       /// Deletes the owned object directly only on explicit dispose. From the finalizer it is

@@ -116,6 +116,11 @@ internal class ReferenceUtilsProxy : IDisposable
         return this.getValidObject();
     }
 
+    ~ReferenceUtilsProxy()
+    {
+        Dispose(false);
+    }
+
     /// <summary>
     /// The weak reference is disposed only on explicit disposal; the finalizer path releases only
     /// the owned native object.

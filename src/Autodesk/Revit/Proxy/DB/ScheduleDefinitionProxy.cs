@@ -42,6 +42,11 @@ namespace Autodesk.Revit.Proxy.DB
             ReleaseUnmanagedResources(disposing: false);
         }
 
+        ~ScheduleDefinitionProxy()
+        {
+            ScheduleDefinitionProxy_Finalize();
+        }
+
         internal virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             ScheduleSchema* pOwnedObject = m_pOwnedObject;

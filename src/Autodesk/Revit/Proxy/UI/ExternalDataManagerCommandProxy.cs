@@ -57,6 +57,11 @@ namespace Autodesk.Revit.Proxy.UI
       ReleaseUnmanagedResources(false);
     }
 
+    ~ExternalDataManagerCommandProxy()
+    {
+      FinalizeOwned();
+    }
+
     /// <summary>
     /// Disposing frees immediately; finalization defers to the hospice if present, otherwise frees
     /// only when Module1.uoi() is true.

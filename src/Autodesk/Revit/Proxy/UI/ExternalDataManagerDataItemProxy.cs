@@ -58,6 +58,11 @@ namespace Autodesk.Revit.Proxy.UI
       ReleaseUnmanagedResources(false);
     }
 
+    ~ExternalDataManagerDataItemProxy()
+    {
+      FinalizeOwned();
+    }
+
     /// <summary>
     /// Disposing frees at once; a finalizer defers to the hospice if it exists, otherwise frees
     /// only when Module1.uoi() is true.

@@ -60,6 +60,11 @@ namespace Autodesk.Revit.Proxy.UI
       ReleaseUnmanagedResources(false);
     }
 
+    ~ExternalDataManagerToolProxy()
+    {
+      FinalizeOwned();
+    }
+
     /// <summary>
     /// With disposing true the object is destroyed and freed at once; from a finalizer it is handed
     /// to the discarded-objects hospice when one exists, otherwise destroyed only if Module1.uoi()

@@ -37,6 +37,11 @@ namespace Autodesk.Revit.Proxy.UI
       ReleaseUnmanagedResources(false);
     }
 
+    ~ExternalDataManagerUtilsProxy()
+    {
+      FinalizeOwned();
+    }
+
     /// <summary>
     /// Frees only the owned pointer; the weak reference is released separately in Dispose.
     /// </summary>

@@ -40,6 +40,11 @@ internal class AnalyticalAutomationClientManagerProxy : IDisposable
     ReleaseUnmanagedResources(false);
   }
 
+  ~AnalyticalAutomationClientManagerProxy()
+  {
+    OnFinalize();
+  }
+
   /// <summary>
   /// Only an owned object is released; the field is nulled afterwards so a second call does
   /// nothing.

@@ -24,6 +24,11 @@ internal partial class ToleranceParamProxy : IDisposable
     ReleaseUnmanagedResources(false);
   }
 
+  ~ToleranceParamProxy()
+  {
+    OnFinalize();
+  }
+
   /// <summary>
   /// Mirrors the other proxies: 32-byte delete on dispose, hospice or conditional delete on
   /// finalize, then the field is nulled.
