@@ -106,6 +106,11 @@ internal class ProjectBrowserTabInfoWeakRef : IDisposable
         }
     }
 
+    ~ProjectBrowserTabInfoWeakRef()
+    {
+        this.Dispose(false);
+    }
+
     protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
     {
         if (A_0)

@@ -64,6 +64,11 @@ internal class ReferenceUtilsWeakRef : IDisposable
         return ptr;
     }
 
+    ~ReferenceUtilsWeakRef()
+    {
+        this.Dispose(false);
+    }
+
     protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
     {
         if (A_0)

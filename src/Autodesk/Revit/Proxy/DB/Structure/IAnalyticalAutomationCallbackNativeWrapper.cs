@@ -40,6 +40,11 @@ internal partial class IAnalyticalAutomationCallbackNativeWrapper : IAnalyticalA
     ReleaseUnmanagedResources(false);
   }
 
+  ~IAnalyticalAutomationCallbackNativeWrapper()
+  {
+    OnFinalize();
+  }
+
   /// <summary>
   /// Only an owned callback is released; the field is nulled afterwards so a second call does
   /// nothing.
