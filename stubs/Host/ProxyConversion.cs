@@ -17,4 +17,7 @@ internal class ManagedProxyToNativeParameter
 
     internal string ArgName { get; }
     internal ManagedProxyToNativeOption Option { get; }
+
+    /// <summary>The message of a refused null argument: which argument it is.</summary>
+    public override string ToString() => "The input argument \"" + ArgName + "\" is null.";
 }

@@ -73,7 +73,8 @@ namespace EssentialsDBAPI.Tests
             Module1.ReadElementIdList(vector, ref ids);
             Assert.Empty(ids);
 
-            Assert.Equal("value", Assert.Throws<ArgumentNullExceptionProxy>(() => Module1.ConvertLeaderToNative(null, pSlot, NullRefused)).ParamName);
+            var refused = Assert.Throws<ArgumentNullExceptionProxy>(() => Module1.ConvertLeaderToNative(null, pSlot, NullRefused));
+            Assert.Equal(("value", "The input argument \"value\" is null. (Parameter 'value')"), (refused.ParamName, refused.Message));
             Assert.Equal("value", Assert.Throws<ArgumentNullExceptionProxy>(() => Module1.ConvertColorToNative(null, pColor, NullRefused)).ParamName);
             Assert.Equal("value", Assert.Throws<ArgumentNullExceptionProxy>(() => Module1.WriteElementIdList(ref noIds, vector, NullRefused)).ParamName);
             Assert.Equal("value", Assert.Throws<ArgumentNullExceptionProxy>(() => Module1.WriteExternalServiceIdToNative(ref noService, pService, NullRefused)).ParamName);
