@@ -652,7 +652,7 @@ internal partial class Module1
 
 	internal unsafe static void ConvertStringToNative(string managedObj, AString* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_astring tag)
 	{
-		InitAString(nativeObj, managedObj);
+		ToNativeAString(managedObj, nativeObj, convParam);
 	}
 
 	internal unsafe static void ConvertElementToNative(ref Autodesk.Revit.Proxy.DB.ElementProxy managedObj, Element** nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass tag)

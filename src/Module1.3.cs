@@ -741,6 +741,23 @@ internal static unsafe partial class Module1
     {
         managedObj = new string(ConvertAStringToChars(nativeObj));
     }
+    /// <summary>
+    /// The slot gets a new native string with the characters. A null string follows the converters'
+    /// null rules: with no convParam the slot is left as it was, the null-allowed option writes an
+    /// empty string, anything else throws naming the argument.
+    /// </summary>
+    internal static unsafe void ToNativeAString(string managedObj, AString* nativeObj, ManagedProxyToNativeParameter convParam)
+    {
+        if (managedObj == null)
+        {
+            if ((object)convParam == null)
+                return;
+            if (convParam.Option != ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
+                throw new Autodesk.Revit.Proxy.Exceptions.ArgumentNullExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy("AStringProxyTypeConverter", 0, "AStringProxyTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
+            managedObj = string.Empty;
+        }
+        InitAString(nativeObj, managedObj);
+    }
     internal static unsafe void ToNativeTrf(Autodesk.Revit.Proxy.DB.TransformProxy managedObj, NativeTransform** nativeObj, ManagedProxyToNativeParameter convParam)
     {
         if ((object)managedObj == null)

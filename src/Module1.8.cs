@@ -857,7 +857,7 @@ internal partial class Module1
 
     internal static unsafe void ConvertStringListToNative(ref IList<string> managedObj, NativeStringListHandle* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_arr tag)
     {
-        WriteNativeList(managedObj, nativeObj, 8, (byte* item, ref string managedItem) => InitAString((AString*) item, managedItem), convParam);
+        WriteNativeList(managedObj, nativeObj, 8, (byte* item, ref string managedItem) => ToNativeAString(managedItem, (AString*) item, convParam), convParam);
     }
 
     internal static unsafe void ConvertTransformListToNative(ref IList<TransformProxy> managedObj, NativeTransformListHandle* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_arr tag)

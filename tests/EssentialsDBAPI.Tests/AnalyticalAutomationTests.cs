@@ -132,6 +132,16 @@ namespace EssentialsDBAPI.Tests
             Assert.Null(back);
         }
 
+        [Fact]
+        public void NullStatusMessageIsRefusedNamingTheArgument()
+        {
+            Module1.InitializeAnalyticalAutomationCallbackBridge();
+            var callback = new Callback();
+            var wrapper = new IAnalyticalAutomationCallbackNativeWrapper(ToNative(callback), false);
+            Assert.Equal("msg", Assert.Throws<ArgumentNullExceptionProxy>(() => wrapper.UpdateStatusWindowMessage(null)).ParamName);
+            Assert.Empty(callback.Messages);
+        }
+
         [Theory]
         [InlineData(2.5, 1.0, 4.0, 3)]
         [InlineData(-3.0, -6.0, 0.0, 5)]
