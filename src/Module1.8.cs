@@ -795,6 +795,21 @@ internal partial class Module1
         managedObj = ReadNativeList(nativeObj, 80, (byte* item, ref DimensionEqualityLabelFormattingProxy managedItem) => ConvertDimensionLabelFormattingToManaged((DimensionEqualityLabelFormatting*) item, ref managedItem, default(_api_proxytype_tag_refclass)));
     }
 
+    /// <summary>
+    /// The formattings lie inline in the vector, 80 bytes apart: each item is copy-constructed from the
+    /// object its proxy gives (a null proxy where the option allows it leaves its item unconstructed).
+    /// </summary>
+    internal static unsafe void ConvertDimensionLabelFormattingListToNative(ref IList<DimensionEqualityLabelFormattingProxy> managedObj, NativeDimensionEqualityHandle* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_arr tag)
+    {
+        WriteNativeList(managedObj, nativeObj, 80, (byte* item, ref DimensionEqualityLabelFormattingProxy managedItem) =>
+        {
+            DimensionEqualityLabelFormatting* formatting = null;
+            ConvertDimensionLabelFormattingToNative(ref managedItem, &formatting, convParam, default(_api_proxytype_tag_refclass));
+            if (formatting != null)
+                DimensionEqualityLabelFormatting_DimensionEqualityLabelFormatting((DimensionEqualityLabelFormatting*) item, formatting);
+        }, convParam);
+    }
+
     internal static unsafe void ConvertCurveLoopListToManaged(NativeHandle125* nativeObj, ref IList<CurveLoopProxy> managedObj, _api_proxytype_tag_ownerarr tag)
     {
         managedObj = ReadNativeList(nativeObj, 8, (byte* item, ref CurveLoopProxy managedItem) => ConvertCurveLoopToManaged((CurveLoopHandle*) item, ref managedItem, default(_api_proxytype_tag_owner)));
@@ -803,6 +818,20 @@ internal partial class Module1
     internal static unsafe void ConvertToleranceParamListToManaged(NativeRecordHandle* nativeObj, ref IList<ToleranceParamProxy> managedObj, _api_proxytype_tag_arr tag)
     {
         managedObj = ReadNativeList(nativeObj, 32, (byte* item, ref ToleranceParamProxy managedItem) => ConvertToleranceParamToManaged((ToleranceParam*) item, ref managedItem, default(_api_proxytype_tag_refclass)));
+    }
+
+    /// <summary>
+    /// The tolerances lie inline in the vector, 32 bytes apart, copy-constructed as the formattings above.
+    /// </summary>
+    internal static unsafe void ConvertToleranceParamListToNative(ref IList<ToleranceParamProxy> managedObj, NativeRecordHandle* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_arr tag)
+    {
+        WriteNativeList(managedObj, nativeObj, 32, (byte* item, ref ToleranceParamProxy managedItem) =>
+        {
+            ToleranceParam* tolerance = null;
+            ConvertToleranceParamToNative(ref managedItem, &tolerance, convParam, default(_api_proxytype_tag_refclass));
+            if (tolerance != null)
+                ToleranceParam_ToleranceParam((ToleranceParam*) item, tolerance);
+        }, convParam);
     }
 
     internal static unsafe void ConvertToleranceParamBoundsToManaged(NativeBoundsHandle* nativeObj, ref IList<ToleranceParamProxy> managedObj, _api_proxytype_tag_arr tag)

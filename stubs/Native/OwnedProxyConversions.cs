@@ -2,7 +2,7 @@
 // Native to managed: an owning slot hands its object over (the slot is emptied and the proxy owns
 // it; an empty slot gives null); a plain pointer is wrapped without being owned, or, for proxies
 // that can only own, as a copy. Managed to native: the proxy's object is written, and a null proxy
-// follows the conversion option (WriteNullProxy); a list whose objects lie inline gets copies of them.
+// follows the conversion option (WriteNullProxy); an object that lies inline in a list is copy-constructed there.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -356,30 +356,18 @@ internal unsafe partial class Module1
         }
     }
 
-    // ---- lists whose objects lie inline in the vector ----
+    // ---- objects that lie inline in a vector: copy constructors ----
 
-    internal static void ConvertDimensionLabelFormattingListToNative(ref IList<DimensionEqualityLabelFormattingProxy> managedObj, NativeDimensionEqualityHandle* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_arr tag)
+    internal static DimensionEqualityLabelFormatting* DimensionEqualityLabelFormatting_DimensionEqualityLabelFormatting(DimensionEqualityLabelFormatting* self, DimensionEqualityLabelFormatting* other)
     {
-        var objects = new void*[managedObj.Count];
-        for (int i = 0; i < objects.Length; i++)
-        {
-            DimensionEqualityLabelFormatting* item = null;
-            ConvertDimensionEqualityLabelFormattingToNative(managedObj[i], &item, convParam);
-            objects[i] = item;
-        }
-        AssignObjectVector(nativeObj, objects, 80);
+        NativeObjects.Construct(self, CopyNativeState(NativeObjects.State<DimensionEqualityLabelFormattingState>(other)));
+        return self;
     }
 
-    internal static void ConvertToleranceParamListToNative(ref IList<ToleranceParamProxy> managedObj, NativeRecordHandle* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_arr tag)
+    internal static ToleranceParam* ToleranceParam_ToleranceParam(ToleranceParam* self, ToleranceParam* other)
     {
-        var objects = new void*[managedObj.Count];
-        for (int i = 0; i < objects.Length; i++)
-        {
-            ToleranceParam* item = null;
-            ConvertToleranceParamToNative(managedObj[i], &item, convParam);
-            objects[i] = item;
-        }
-        AssignObjectVector(nativeObj, objects, 32);
+        NativeObjects.Construct(self, CopyNativeState(NativeObjects.State<ToleranceParamState>(other)));
+        return self;
     }
 
     /// <summary>

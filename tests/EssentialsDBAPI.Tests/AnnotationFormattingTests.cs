@@ -91,6 +91,15 @@ namespace EssentialsDBAPI.Tests
         }
 
         [Fact]
+        public void NullEqualityLabelListIsRefusedNamingTheArgument()
+        {
+            IList<DimensionEqualityLabelFormattingProxy> none = null;
+            long* vector = stackalloc long[3] { 0, 0, 0 };
+            var labels = new ManagedProxyToNativeParameter("labels", default(ManagedProxyToNativeOption));
+            Assert.Equal("labels", Assert.Throws<ArgumentNullExceptionProxy>(() => Module1.WriteDimensionEqualityLabelsToNative(ref none, (NativeDimensionEqualityHandle*)vector, labels)).ParamName);
+        }
+
+        [Fact]
         public void OrdinateDimensionSettingIsMadeOrCopiedFromNative()
         {
             var made = new OrdinateDimensionSettingProxy();
