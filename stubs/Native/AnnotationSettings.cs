@@ -37,13 +37,15 @@ internal unsafe partial class Module1
 
     internal static DimensionEqualityLabelFormatting* newDimensionEqualityLabelFormatting(int leadingSpaces, string prefix, LabelTypeProxy labelType, string suffix, FormatOptionsProxy formatOptions)
     {
+        FormatOptions* format = null;
+        ConvertFormatOptionsToNative(formatOptions, &format, Argument("formatOptions"));
         var state = new DimensionEqualityLabelFormattingState
         {
             LeadingSpaces = leadingSpaces,
             Prefix = prefix,
             LabelType = (LabelType.Enum)(int)labelType,
             Suffix = suffix,
-            FormatOptions = formatOptions.getNativeObjectAsFormatOptions(),
+            FormatOptions = format,
         };
         return (DimensionEqualityLabelFormatting*)NativeObjects.Create(80, state);
     }
@@ -58,11 +60,11 @@ internal unsafe partial class Module1
 
     internal static ParamFormatting* ParamFormatting_ParamFormatting(DocumentProxy document, InternalDefinitionProxy paramDef)
     {
-        var state = new ParamFormattingState
-        {
-            Document = document.getNativeObjectAsADocument(),
-            ParamDef = paramDef.getNativeObjectAsParamDef(),
-        };
+        ADocument* doc = null;
+        ManagedToNativeDocument(ref document, &doc, Argument("document"));
+        ParamDef* def = null;
+        ManagedToNativeParamDef(paramDef, &def, Argument("paramDef"));
+        var state = new ParamFormattingState { Document = doc, ParamDef = def };
         return (ParamFormatting*)NativeObjects.Create(112, state);
     }
 

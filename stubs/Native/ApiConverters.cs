@@ -77,6 +77,9 @@ internal unsafe partial class Module1
         return true;
     }
 
+    /// <summary>The parameter a native constructor converts a proxy argument with: it names the argument, so a null is refused.</summary>
+    private static ManagedProxyToNativeParameter Argument(string argName) => new ManagedProxyToNativeParameter(argName, default(ManagedProxyToNativeOption));
+
     /// <summary>A time keeps its whole hours since the first day of year 1 in its first field.</summary>
     internal static void ToNativeATime(DateTime managedObj, ATime* nativeObj, ManagedProxyToNativeParameter convParam)
     {

@@ -59,15 +59,18 @@ internal struct ExternalDataManagerToolList
 
 internal unsafe partial class Module1
 {
-    // Block sizes are the ones the proxies free them with.
+    // Block sizes are the ones the proxies free them with. The library has no converter of its own for
+    // command ids, commands, data items or tools: a null argument meets the host's null rule, naming it.
 
     internal static ExternalDataManagerCommand* ofn(Autodesk.Revit.Proxy.UI.ExternalDataManagerCommandIdProxy id)
     {
+        IsNullValueProxy(id, Argument("id"), "ExternalDataManagerCommandId");
         return NewExternalDataManagerCommand(id.Guid);
     }
 
     internal static ExternalDataManagerCommand* ofn(Autodesk.Revit.Proxy.UI.ExternalDataManagerCommandProxy other)
     {
+        IsNullValueProxy(other, Argument("other"), "ExternalDataManagerCommand");
         ExternalDataManagerCommand* source = other.getNativeObjectAsExternalDataManagerCommand();
         return NewExternalDataManagerCommand(NativeObjects.State<ExternalDataManagerCommandState>(source).CommandId);
     }
@@ -84,16 +87,19 @@ internal unsafe partial class Module1
 
     internal static ExternalDataManagerDataItem* ofp(Autodesk.Revit.Proxy.UI.ExternalDataManagerDataItemProxy other)
     {
+        IsNullValueProxy(other, Argument("other"), "ExternalDataManagerDataItem");
         return ofp(NativeObjects.State<ExternalDataManagerDataItemState>(other.getNativeObjectAsExternalDataManagerDataItem()).Id);
     }
 
     internal static ExternalDataManagerTool* ofr(Autodesk.Revit.Proxy.UI.ExternalDataManagerCommandIdProxy commandId)
     {
+        IsNullValueProxy(commandId, Argument("commandId"), "ExternalDataManagerCommandId");
         return NewExternalDataManagerTool(commandId.Guid);
     }
 
     internal static ExternalDataManagerTool* ofr(Autodesk.Revit.Proxy.UI.ExternalDataManagerToolProxy other)
     {
+        IsNullValueProxy(other, Argument("other"), "ExternalDataManagerTool");
         ExternalDataManagerTool* source = other.getNativeObjectAsExternalDataManagerTool();
         return NewExternalDataManagerTool(NativeObjects.State<ExternalDataManagerToolState>(source).CommandId);
     }

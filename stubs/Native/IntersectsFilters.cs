@@ -18,7 +18,9 @@ internal unsafe partial class Module1
 {
     internal static ElementIntersectsElementFilter* new_ElementIntersectsElementFilter(ElementProxy element, bool inverted)
     {
-        var state = new ElementIntersectsElementFilterState { Element = element.getNativeObjectAsElement(), Inverted = inverted };
+        Element* native = null;
+        ConvertElementToNative(ref element, &native, Argument("element"), default(_api_proxytype_tag_refclass));
+        var state = new ElementIntersectsElementFilterState { Element = native, Inverted = inverted };
         return (ElementIntersectsElementFilter*)NativeObjects.Create(8, state);
     }
 
@@ -29,7 +31,9 @@ internal unsafe partial class Module1
 
     internal static ElementIntersectsSolidFilter* new_ElementIntersectsSolidFilter(SolidProxy solid, bool inverted)
     {
-        var state = new ElementIntersectsSolidFilterState { Solid = solid.getNativeObjectAsConstGBRep(), Inverted = inverted };
+        GBRep* native = null;
+        ConvertConstSolidToNative(solid, &native, Argument("solid"));
+        var state = new ElementIntersectsSolidFilterState { Solid = native, Inverted = inverted };
         return (ElementIntersectsSolidFilter*)NativeObjects.Create(8, state);
     }
 

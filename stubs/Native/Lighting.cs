@@ -109,7 +109,9 @@ internal unsafe partial class Module1
 
     internal static CircleLightShape* ptz(Autodesk.Revit.Proxy.DB.Lighting.CircleLightShapeProxy other)
     {
-        return ptz(NativeObjects.State<CircleLightShapeState>(other.getNativeObjectAsLightShape()).EmitDiameter);
+        CircleLightShape* native = null;
+        ConvertCircleLightShapeToNative(ref other, &native, Argument("other"), default(_api_proxytype_tag_refclass));
+        return ptz(NativeObjects.State<CircleLightShapeState>(native).EmitDiameter);
     }
 
     internal static PointLightShape* PointLightShape_PointLightShape()
@@ -119,8 +121,10 @@ internal unsafe partial class Module1
 
     internal static PointLightShape* PointLightShape_PointLightShape(Autodesk.Revit.Proxy.DB.Lighting.PointLightShapeProxy other)
     {
+        PointLightShape* native = null;
+        PointLightShapeToNative(ref other, &native, Argument("other"), default(_api_proxytype_tag_refclass));
         // A copy has no values to take over; the source must still be a live object of this kind.
-        NativeObjects.State<PointLightShapeState>(other.getNativeObjectAsLightShape());
+        NativeObjects.State<PointLightShapeState>(native);
         return PointLightShape_PointLightShape();
     }
 
@@ -137,7 +141,9 @@ internal unsafe partial class Module1
 
     internal static RectangleLightShape* RectangleLightShape_RectangleLightShape(Autodesk.Revit.Proxy.DB.Lighting.RectangleLightShapeProxy other)
     {
-        RectangleLightShapeState source = NativeObjects.State<RectangleLightShapeState>(other.getNativeObjectAsLightShape());
+        RectangleLightShape* native = null;
+        RectangleLightShapeToNative(ref other, &native, Argument("other"), default(_api_proxytype_tag_refclass));
+        RectangleLightShapeState source = NativeObjects.State<RectangleLightShapeState>(native);
         return RectangleLightShape_RectangleLightShape(source.EmitLength, source.EmitWidth);
     }
 
@@ -153,7 +159,9 @@ internal unsafe partial class Module1
 
     internal static LineLightShape* qkh(Autodesk.Revit.Proxy.DB.Lighting.LineLightShapeProxy other)
     {
-        return qkh(NativeObjects.State<LineLightShapeState>(other.getNativeObjectAsLightShape()).EmitLength);
+        LineLightShape* native = null;
+        LineLightShapeToNative(ref other, &native, Argument("other"), default(_api_proxytype_tag_refclass));
+        return qkh(NativeObjects.State<LineLightShapeState>(native).EmitLength);
     }
 
     // ---- photometric distributions ----
@@ -165,8 +173,10 @@ internal unsafe partial class Module1
 
     internal static HemisphericalLightDistribution* qdi(Autodesk.Revit.Proxy.DB.Lighting.HemisphericalLightDistributionProxy other)
     {
+        HemisphericalLightDistribution* native = null;
+        HemisphericalLightDistributionToNative(ref other, &native, Argument("other"), default(_api_proxytype_tag_refclass));
         // A copy has no values to take over; the source must still be a live object of this kind.
-        NativeObjects.State<HemisphericalLightDistributionState>(other.getNativeObjectAsLightDistribution());
+        NativeObjects.State<HemisphericalLightDistributionState>(native);
         return qdi();
     }
 
@@ -177,8 +187,10 @@ internal unsafe partial class Module1
 
     internal static SphericalLightDistribution* qqg(Autodesk.Revit.Proxy.DB.Lighting.SphericalLightDistributionProxy other)
     {
+        SphericalLightDistribution* native = null;
+        ToNativeSphericalLightDistribution(ref other, &native, Argument("other"));
         // A copy has no values to take over; the source must still be a live object of this kind.
-        NativeObjects.State<SphericalLightDistributionState>(other.getNativeObjectAsLightDistribution());
+        NativeObjects.State<SphericalLightDistributionState>(native);
         return qqg();
     }
 
@@ -195,7 +207,9 @@ internal unsafe partial class Module1
 
     internal static SpotLightDistribution* qqr(Autodesk.Revit.Proxy.DB.Lighting.SpotLightDistributionProxy other)
     {
-        SpotLightDistributionState source = NativeObjects.State<SpotLightDistributionState>(other.getNativeObjectAsLightDistribution());
+        SpotLightDistribution* native = null;
+        ToNativeSpotLightDistribution(ref other, &native, Argument("other"));
+        SpotLightDistributionState source = NativeObjects.State<SpotLightDistributionState>(native);
         return qqr(source.SpotBeamAngle, source.SpotFieldAngle, source.TiltAngle);
     }
 
@@ -207,7 +221,9 @@ internal unsafe partial class Module1
 
     internal static PhotometricWebLightDistribution* PhotometricWebLightDistribution_PhotometricWebLightDistribution(Autodesk.Revit.Proxy.DB.Lighting.PhotometricWebLightDistributionProxy other)
     {
-        PhotometricWebLightDistributionState source = NativeObjects.State<PhotometricWebLightDistributionState>(other.getNativeObjectAsLightDistribution());
+        PhotometricWebLightDistribution* native = null;
+        PhotometricWebLightDistributionToNative(ref other, &native, Argument("other"), default(_api_proxytype_tag_refclass));
+        PhotometricWebLightDistributionState source = NativeObjects.State<PhotometricWebLightDistributionState>(native);
         return PhotometricWebLightDistribution_PhotometricWebLightDistribution(source.PhotometricWebFile, source.TiltAngle);
     }
 
@@ -225,7 +241,9 @@ internal unsafe partial class Module1
 
     internal static BasicLossFactor* NewBasicLossFactor(Autodesk.Revit.Proxy.DB.Lighting.BasicLossFactorProxy other)
     {
-        return NewBasicLossFactor(NativeObjects.State<BasicLossFactorState>(other.getNativeObjectAsLossFactor()).LossFactor);
+        BasicLossFactor* native = null;
+        ConvertBasicLossFactorToNative(ref other, &native, Argument("other"), default(_api_proxytype_tag_refclass));
+        return NewBasicLossFactor(NativeObjects.State<BasicLossFactorState>(native).LossFactor);
     }
 
     internal static AdvancedLossFactor* ppv()
@@ -250,7 +268,9 @@ internal unsafe partial class Module1
 
     internal static AdvancedLossFactor* ppv(Autodesk.Revit.Proxy.DB.Lighting.AdvancedLossFactorProxy other)
     {
-        AdvancedLossFactorState s = NativeObjects.State<AdvancedLossFactorState>(other.getNativeObjectAsLossFactor());
+        AdvancedLossFactor* native = null;
+        ConvertLossFactorToNative(ref other, &native, Argument("other"), default(_api_proxytype_tag_refclass));
+        AdvancedLossFactorState s = NativeObjects.State<AdvancedLossFactorState>(native);
         return ppv(s.BallastLossFactor, s.LampLumenDepreciation, s.LampTiltLossFactor, s.LuminaireDirtDepreciation, s.SurfaceDepreciationLossFactor, s.TemperatureLossFactor, s.VoltageLossFactor);
     }
 
@@ -263,7 +283,9 @@ internal unsafe partial class Module1
 
     internal static CustomInitialColor* NewCustomInitialColor(Autodesk.Revit.Proxy.DB.Lighting.CustomInitialColorProxy other)
     {
-        return NewCustomInitialColor(NativeObjects.State<CustomInitialColorState>(other.getNativeObjectAsInitialColor()).Temperature);
+        CustomInitialColor* native = null;
+        ConvertCustomInitialColorToNative(ref other, &native, Argument("other"), default(_api_proxytype_tag_refclass));
+        return NewCustomInitialColor(NativeObjects.State<CustomInitialColorState>(native).Temperature);
     }
 
     internal static PresetInitialColor* qmp(Autodesk.Revit.Proxy.DB.Lighting.ColorPresetProxy preset)
@@ -273,7 +295,9 @@ internal unsafe partial class Module1
 
     internal static PresetInitialColor* qmp(Autodesk.Revit.Proxy.DB.Lighting.PresetInitialColorProxy other)
     {
-        ColorPreset.Enum preset = NativeObjects.State<PresetInitialColorState>(other.getNativeObjectAsInitialColor()).Preset;
+        PresetInitialColor* native = null;
+        PresetInitialColorToNative(ref other, &native, Argument("other"), default(_api_proxytype_tag_refclass));
+        ColorPreset.Enum preset = NativeObjects.State<PresetInitialColorState>(native).Preset;
         return qmp((Autodesk.Revit.Proxy.DB.Lighting.ColorPresetProxy)(int)preset);
     }
 
@@ -286,7 +310,9 @@ internal unsafe partial class Module1
 
     internal static InitialFluxIntensity* qhu(Autodesk.Revit.Proxy.DB.Lighting.InitialFluxIntensityProxy other)
     {
-        return qhu(NativeObjects.State<InitialFluxIntensityState>(other.getNativeObjectAsInitialIntensity()).Flux);
+        InitialFluxIntensity* native = null;
+        InitialFluxIntensityToNative(ref other, &native, Argument("other"), default(_api_proxytype_tag_refclass));
+        return qhu(NativeObjects.State<InitialFluxIntensityState>(native).Flux);
     }
 
     internal static InitialIlluminanceIntensity* qhy(double distance, double illuminance)
@@ -297,7 +323,9 @@ internal unsafe partial class Module1
 
     internal static InitialIlluminanceIntensity* qhy(Autodesk.Revit.Proxy.DB.Lighting.InitialIlluminanceIntensityProxy other)
     {
-        InitialIlluminanceIntensityState source = NativeObjects.State<InitialIlluminanceIntensityState>(other.getNativeObjectAsInitialIntensity());
+        InitialIlluminanceIntensity* native = null;
+        InitialIlluminanceIntensityToNative(ref other, &native, Argument("other"), default(_api_proxytype_tag_refclass));
+        InitialIlluminanceIntensityState source = NativeObjects.State<InitialIlluminanceIntensityState>(native);
         return qhy(source.Distance, source.Illuminance);
     }
 
@@ -308,7 +336,9 @@ internal unsafe partial class Module1
 
     internal static InitialLuminousIntensity* qih(Autodesk.Revit.Proxy.DB.Lighting.InitialLuminousIntensityProxy other)
     {
-        return qih(NativeObjects.State<InitialLuminousIntensityState>(other.getNativeObjectAsInitialIntensity()).Luminosity);
+        InitialLuminousIntensity* native = null;
+        InitialLuminousIntensityToNative(ref other, &native, Argument("other"), default(_api_proxytype_tag_refclass));
+        return qih(NativeObjects.State<InitialLuminousIntensityState>(native).Luminosity);
     }
 
     internal static InitialWattageIntensity* qil(double efficacy, double wattage)
@@ -319,7 +349,9 @@ internal unsafe partial class Module1
 
     internal static InitialWattageIntensity* qil(Autodesk.Revit.Proxy.DB.Lighting.InitialWattageIntensityProxy other)
     {
-        InitialWattageIntensityState source = NativeObjects.State<InitialWattageIntensityState>(other.getNativeObjectAsInitialIntensity());
+        InitialWattageIntensity* native = null;
+        InitialWattageIntensityToNative(ref other, &native, Argument("other"), default(_api_proxytype_tag_refclass));
+        InitialWattageIntensityState source = NativeObjects.State<InitialWattageIntensityState>(native);
         return qil(source.Efficacy, source.Wattage);
     }
 

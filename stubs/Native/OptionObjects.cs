@@ -32,7 +32,7 @@ internal unsafe partial class Module1
     {
         var state = new ImagePlacementOptionsState
         {
-            Location = XYZFromProxy(location),
+            Location = XYZFromProxy(location, "location"),
             PlacementPoint = (BoxPlacement.Enum)(int)placementPoint,
         };
         return (ImagePlacementOptions*)NativeObjects.Create(32, state);
@@ -51,10 +51,9 @@ internal unsafe partial class Module1
 
     internal static MultiReferenceAnnotationOptions* qku(MultiReferenceAnnotationTypeProxy multiReferenceAnnotationType)
     {
-        var state = new MultiReferenceAnnotationOptionsState
-        {
-            AnnotationType = multiReferenceAnnotationType.getNativeObjectAsMultiReferenceAnnotationType(),
-        };
+        MultiReferenceAnnotationType* type = null;
+        MultiReferenceAnnotationTypeToNative(multiReferenceAnnotationType, &type, Argument("multiReferenceAnnotationType"));
+        var state = new MultiReferenceAnnotationOptionsState { AnnotationType = type };
         return (MultiReferenceAnnotationOptions*)NativeObjects.Create(136, state);
     }
 

@@ -69,8 +69,9 @@ internal unsafe partial class Module1
 
     internal static ProjectPosition* qmy(ProjectPositionProxy other)
     {
-        ProjectPositionState source = NativeObjects.State<ProjectPositionState>(other.getNativeObjectAsProjectPosition());
-        return (ProjectPosition*)NativeObjects.Create(32, source.Copy());
+        ProjectPosition* source = null;
+        ConvertProjectPositionToNative(other, &source, Argument("other"));
+        return (ProjectPosition*)NativeObjects.Create(32, NativeObjects.State<ProjectPositionState>(source).Copy());
     }
 
     internal static void rjg(DiscardedObjectsHospice* hospice, ProjectPosition* position) => Discard(hospice, position);
@@ -81,16 +82,18 @@ internal unsafe partial class Module1
     {
         var state = new ViewOrientation3DState
         {
-            EyePosition = XYZFromProxy(eyePosition),
-            UpDirection = XYZFromProxy(upDirection),
-            ForwardDirection = XYZFromProxy(forwardDirection),
+            EyePosition = XYZFromProxy(eyePosition, "eyePosition"),
+            UpDirection = XYZFromProxy(upDirection, "upDirection"),
+            ForwardDirection = XYZFromProxy(forwardDirection, "forwardDirection"),
         };
         return (ViewOrientation3D*)NativeObjects.Create(72, state);
     }
 
-    private static XYZUtils.XYZ XYZFromProxy(XYZProxy point)
+    private static XYZUtils.XYZ XYZFromProxy(XYZProxy point, string argName)
     {
-        return new XYZUtils.XYZ { x = point.X, y = point.Y, z = point.Z };
+        XYZUtils.XYZ xyz = default;
+        ManagedToNativeXYZ(ref point, &xyz, Argument(argName));
+        return xyz;
     }
 
     internal static void discardViewOrientation3D(DiscardedObjectsHospice* hospice, ViewOrientation3D* orientation) => Discard(hospice, orientation);

@@ -33,6 +33,21 @@ internal unsafe partial class Module1
     /// <summary>The value of an element id that refers to no element.</summary>
     private const long InvalidElementIdValue = -1;
 
+    /// <summary>The field id a constructor is given, through the converter that refuses a null one.</summary>
+    private static int FieldIdValue(ScheduleFieldIdProxy fieldId)
+    {
+        int id = InvalidScheduleFieldId;
+        WriteScheduleFieldId(ref fieldId, (ScheduleFieldId*)&id, Argument("fieldId"));
+        return id;
+    }
+
+    private static ElementId ElementIdValue(ElementIdProxy managedObj, string argName)
+    {
+        ElementId id = default;
+        ManagedToNativeElementId(ref managedObj, &id, Argument(argName));
+        return id;
+    }
+
     // ---- ScheduleFilter (40-byte block) ----
 
     private static ScheduleFilter* NewScheduleFilter(int fieldId, ScheduleFilterType.Enum filterType, object value)
@@ -42,27 +57,27 @@ internal unsafe partial class Module1
 
     internal static ScheduleFilter* qov(ScheduleFieldIdProxy fieldId, ScheduleFilterTypeProxy filterType, ElementIdProxy value)
     {
-        return NewScheduleFilter(fieldId.IntegerValue, (ScheduleFilterType.Enum)(int)filterType, value.m_id);
+        return NewScheduleFilter(FieldIdValue(fieldId), (ScheduleFilterType.Enum)(int)filterType, ElementIdValue(value, "value"));
     }
 
     internal static ScheduleFilter* qov(ScheduleFieldIdProxy fieldId, ScheduleFilterTypeProxy filterType, string value)
     {
-        return NewScheduleFilter(fieldId.IntegerValue, (ScheduleFilterType.Enum)(int)filterType, value);
+        return NewScheduleFilter(FieldIdValue(fieldId), (ScheduleFilterType.Enum)(int)filterType, value);
     }
 
     internal static ScheduleFilter* qov(ScheduleFieldIdProxy fieldId, ScheduleFilterTypeProxy filterType, double value)
     {
-        return NewScheduleFilter(fieldId.IntegerValue, (ScheduleFilterType.Enum)(int)filterType, value);
+        return NewScheduleFilter(FieldIdValue(fieldId), (ScheduleFilterType.Enum)(int)filterType, value);
     }
 
     internal static ScheduleFilter* qov(ScheduleFieldIdProxy fieldId, ScheduleFilterTypeProxy filterType, int value)
     {
-        return NewScheduleFilter(fieldId.IntegerValue, (ScheduleFilterType.Enum)(int)filterType, value);
+        return NewScheduleFilter(FieldIdValue(fieldId), (ScheduleFilterType.Enum)(int)filterType, value);
     }
 
     internal static ScheduleFilter* qov(ScheduleFieldIdProxy fieldId, ScheduleFilterTypeProxy filterType)
     {
-        return NewScheduleFilter(fieldId.IntegerValue, (ScheduleFilterType.Enum)(int)filterType, null);
+        return NewScheduleFilter(FieldIdValue(fieldId), (ScheduleFilterType.Enum)(int)filterType, null);
     }
 
     internal static ScheduleFilter* qov()
@@ -83,12 +98,12 @@ internal unsafe partial class Module1
 
     internal static ScheduleSortGroupField* qpo(ScheduleFieldIdProxy fieldId, ScheduleSortOrderProxy sortOrder)
     {
-        return NewScheduleSortGroupField(fieldId.IntegerValue, (ScheduleSortOrder.Enum)(int)sortOrder);
+        return NewScheduleSortGroupField(FieldIdValue(fieldId), (ScheduleSortOrder.Enum)(int)sortOrder);
     }
 
     internal static ScheduleSortGroupField* qpo(ScheduleFieldIdProxy fieldId)
     {
-        return NewScheduleSortGroupField(fieldId.IntegerValue, (ScheduleSortOrder.Enum)(int)ScheduleSortOrderProxy.Ascending);
+        return NewScheduleSortGroupField(FieldIdValue(fieldId), (ScheduleSortOrder.Enum)(int)ScheduleSortOrderProxy.Ascending);
     }
 
     internal static ScheduleSortGroupField* qpo()
@@ -116,7 +131,7 @@ internal unsafe partial class Module1
 
     internal static SchedulableField* qoe(ScheduleFieldTypeProxy fieldType, ElementIdProxy parameterId)
     {
-        return NewSchedulableField((ScheduleFieldType.Enum)(int)fieldType, parameterId.m_id.m_id, Guid.Empty);
+        return NewSchedulableField((ScheduleFieldType.Enum)(int)fieldType, ElementIdValue(parameterId, "parameterId").m_id, Guid.Empty);
     }
 
     internal static SchedulableField* qoe(ScheduleFieldTypeProxy fieldType)
@@ -163,7 +178,9 @@ internal unsafe partial class Module1
     /// <summary>A copy of the other proxy's options (which must still be alive).</summary>
     internal static ViewScheduleExportOptions* createViewScheduleExportOptions(ViewScheduleExportOptionsProxy other)
     {
-        string options = NativeObjects.State<string>(other.getNativeObjectAsViewScheduleExportOptions());
+        ViewScheduleExportOptions* source = null;
+        ConvertViewScheduleExportOptionsToNative(other, &source, Argument("other"));
+        string options = NativeObjects.State<string>(source);
         return (ViewScheduleExportOptions*)NativeObjects.Create(24, options);
     }
 

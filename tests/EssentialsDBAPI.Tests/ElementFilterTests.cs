@@ -1,4 +1,5 @@
 using Autodesk.Revit.Proxy.DB;
+using Autodesk.Revit.Proxy.Exceptions;
 using Xunit;
 
 namespace EssentialsDBAPI.Tests
@@ -37,6 +38,12 @@ namespace EssentialsDBAPI.Tests
                 filters[i].Dispose();
                 Assert.False(NativeObjects.IsAllocated((void*)natives[i]));
             }
+        }
+
+        [Fact]
+        public void NullElementIsRefusedNamingTheArgument()
+        {
+            Assert.Equal("element", Assert.Throws<ArgumentNullExceptionProxy>(() => new ElementIntersectsElementFilterProxy((ElementProxy)null, false)).ParamName);
         }
     }
 }
