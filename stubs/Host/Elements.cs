@@ -40,11 +40,19 @@ namespace Autodesk.Revit.Proxy.DB
         {
         }
 
-        public ElementIdProxy Id => new ElementIdProxy(NativeObjects.State<ElementState>(m_pNativeObject).Id);
+        public ElementIdProxy Id => new ElementIdProxy(NativeObjects.State<ElementState>(getNativeObjectAsElement()).Id);
 
-        public DocumentProxy Document => new DocumentProxy(NativeObjects.State<ElementState>(m_pNativeObject).Document);
+        public DocumentProxy Document => new DocumentProxy(NativeObjects.State<ElementState>(getNativeObjectAsElement()).Document);
 
-        internal Element* getNativeObjectAsElement() => (Element*)m_pNativeObject;
+        /// <summary>The element; a disposed proxy refuses, as the proxies' getValidObject do.</summary>
+        internal Element* getNativeObjectAsElement()
+        {
+            if (m_pNativeObject == null)
+            {
+                throw new InvalidObjectExceptionProxy(new FunctionIdProxy("ElementProxy", 0, "ElementProxy::getValidObject"), "Cannot access disposed object of type Element.");
+            }
+            return (Element*)m_pNativeObject;
+        }
 
         /// <summary>The element's built-in parameter, or null when the element has none of that kind.</summary>
         public ParameterProxy get_Parameter(BuiltInParameterProxy parameterId)
@@ -53,7 +61,7 @@ namespace Autodesk.Revit.Proxy.DB
             return parameter == null ? null : new ParameterProxy(parameter, false);
         }
 
-        internal Text3dElem* getText3dElem() => (Text3dElem*)m_pNativeObject;
+        internal Text3dElem* getText3dElem() => (Text3dElem*)getNativeObjectAsElement();
     }
 
     internal unsafe class ParameterProxy : APIObjectProxy

@@ -139,6 +139,17 @@ namespace EssentialsDBAPI.Tests
         }
 
         [Fact]
+        public void DisposedDayScheduleIsRefusedNotWrittenAsNull()
+        {
+            var day = (BuildingOperatingDayScheduleProxy)Module1.BuildingOperatingDayScheduleProxy_HVACLoadScheduleElem_Creator(Module1.NewElement<HVACLoadScheduleElem>(Module1.NewDocument()), false);
+            day.Dispose();
+            HVACLoadScheduleElem** slot = stackalloc HVACLoadScheduleElem*[1];
+            var schedule = new ManagedProxyToNativeParameter("schedule", default(ManagedProxyToNativeOption));
+            Assert.Equal("Cannot access disposed object of type Element.",
+                Assert.Throws<InvalidObjectExceptionProxy>(() => Module1.ConvertDayScheduleToNative(ref day, slot, schedule, default)).Message);
+        }
+
+        [Fact]
         public void AreaCreationDataCreatesATagOnlyOnceATagPointIsSet()
         {
             var point = new UVProxy(1, 2);
