@@ -261,7 +261,7 @@ internal partial class Module1
         {
             ScheduleSortGroupField* field = null;
             ToNativeScheduleSortGroupField(ref managedItem, &field, convParam, default(_api_proxytype_tag_refclass));
-            CopyConstructScheduleSortGroupField((ScheduleSortGroupField*)item, field);
+            ScheduleSortGroupField_ScheduleSortGroupField((ScheduleSortGroupField*)item, field);
         }, convParam);
     }
 
@@ -304,7 +304,7 @@ internal partial class Module1
         {
             ScheduleFilter* filter = null;
             ToNativeScheduleFilter(ref managedItem, &filter, convParam, default(_api_proxytype_tag_refclass));
-            CopyConstructScheduleFilter((ScheduleFilter*)item, filter);
+            ScheduleFilter_ScheduleFilter((ScheduleFilter*)item, filter);
         }, convParam);
     }
 

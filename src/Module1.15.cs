@@ -863,7 +863,7 @@ internal partial class Module1
 		{
 			TableCellCombinedParameterData* data = null;
 			ConvertTableCellCombinedParameterToNative(ref managedItem, &data, convParam, default(_api_proxytype_tag_refclass));
-			CopyConstructTableCellCombinedParameterData((TableCellCombinedParameterData*)item, data);
+			TableCellCombinedParameterData_TableCellCombinedParameterData((TableCellCombinedParameterData*)item, data);
 		}, convParam);
 	}
 

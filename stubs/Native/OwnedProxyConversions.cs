@@ -34,9 +34,10 @@ internal unsafe partial class Module1
     }
 
     /// <summary>Copy-constructs a native object into a block the caller holds, such as a vector's slot.</summary>
-    private static void CopyConstructNativeObject(void* target, void* source)
+    private static T* CopyConstructNativeObject<T>(T* self, T* other) where T : unmanaged
     {
-        NativeObjects.Construct(target, CopyNativeState(NativeObjects.State<object>(source)));
+        NativeObjects.Construct(self, CopyNativeState(NativeObjects.State<object>(other)));
+        return self;
     }
 
     private static object CopyNativeState(object state) => state is string ? state : s_copyNativeState(state);
@@ -364,17 +365,11 @@ internal unsafe partial class Module1
 
     // ---- objects that lie inline in a vector: copy constructors ----
 
-    internal static DimensionEqualityLabelFormatting* DimensionEqualityLabelFormatting_DimensionEqualityLabelFormatting(DimensionEqualityLabelFormatting* self, DimensionEqualityLabelFormatting* other)
-    {
-        NativeObjects.Construct(self, CopyNativeState(NativeObjects.State<DimensionEqualityLabelFormattingState>(other)));
-        return self;
-    }
-
-    internal static ToleranceParam* ToleranceParam_ToleranceParam(ToleranceParam* self, ToleranceParam* other)
-    {
-        NativeObjects.Construct(self, CopyNativeState(NativeObjects.State<ToleranceParamState>(other)));
-        return self;
-    }
+    internal static DimensionEqualityLabelFormatting* DimensionEqualityLabelFormatting_DimensionEqualityLabelFormatting(DimensionEqualityLabelFormatting* self, DimensionEqualityLabelFormatting* other) => CopyConstructNativeObject(self, other);
+    internal static ToleranceParam* ToleranceParam_ToleranceParam(ToleranceParam* self, ToleranceParam* other) => CopyConstructNativeObject(self, other);
+    internal static ScheduleFilter* ScheduleFilter_ScheduleFilter(ScheduleFilter* self, ScheduleFilter* other) => CopyConstructNativeObject(self, other);
+    internal static ScheduleSortGroupField* ScheduleSortGroupField_ScheduleSortGroupField(ScheduleSortGroupField* self, ScheduleSortGroupField* other) => CopyConstructNativeObject(self, other);
+    internal static TableCellCombinedParameterData* TableCellCombinedParameterData_TableCellCombinedParameterData(TableCellCombinedParameterData* self, TableCellCombinedParameterData* other) => CopyConstructNativeObject(self, other);
 
     /// <summary>
     /// Fills a vector whose items lie inline, size bytes each, with copy-constructed copies of the objects

@@ -88,7 +88,6 @@ internal unsafe partial class Module1
     internal static void vhx(ScheduleFilter* filter) => NativeObjects.Destruct(filter);
     internal static void uwn(ScheduleFilter* filter) => NativeObjects.Free(filter);
     internal static void rkq(DiscardedObjectsHospice* hospice, ScheduleFilter* filter) => Discard(hospice, filter);
-    internal static void CopyConstructScheduleFilter(ScheduleFilter* target, ScheduleFilter* source) => CopyConstructNativeObject(target, source);
 
     // ---- ScheduleSortGroupField (12-byte block) ----
 
@@ -115,8 +114,6 @@ internal unsafe partial class Module1
     internal static void vet(ScheduleSortGroupField* field) => NativeObjects.Destruct(field);
     internal static void uwr(ScheduleSortGroupField* field) => NativeObjects.Free(field);
     internal static void rll(DiscardedObjectsHospice* hospice, ScheduleSortGroupField* field) => Discard(hospice, field);
-    internal static void CopyConstructScheduleSortGroupField(ScheduleSortGroupField* target, ScheduleSortGroupField* source) => CopyConstructNativeObject(target, source);
-    internal static void CopyConstructTableCellCombinedParameterData(TableCellCombinedParameterData* target, TableCellCombinedParameterData* source) => CopyConstructNativeObject(target, source);
 
     // ---- SchedulableField (24-byte block) ----
 
