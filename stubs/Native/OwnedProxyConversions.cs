@@ -370,25 +370,4 @@ internal unsafe partial class Module1
     internal static ScheduleFilter* ScheduleFilter_ScheduleFilter(ScheduleFilter* self, ScheduleFilter* other) => CopyConstructNativeObject(self, other);
     internal static ScheduleSortGroupField* ScheduleSortGroupField_ScheduleSortGroupField(ScheduleSortGroupField* self, ScheduleSortGroupField* other) => CopyConstructNativeObject(self, other);
     internal static TableCellCombinedParameterData* TableCellCombinedParameterData_TableCellCombinedParameterData(TableCellCombinedParameterData* self, TableCellCombinedParameterData* other) => CopyConstructNativeObject(self, other);
-
-    /// <summary>
-    /// Fills a vector whose items lie inline, size bytes each, with copy-constructed copies of the objects
-    /// (a null object leaves its item unconstructed), and releases the vector's earlier buffer.
-    /// </summary>
-    private static void AssignObjectVector(void* vector, void*[] objects, ulong size)
-    {
-        byte* buffer = objects.Length == 0 ? null : (byte*)NativeObjects.Alloc((ulong)objects.Length * size);
-        for (int i = 0; i < objects.Length; i++)
-        {
-            if (objects[i] != null)
-            {
-                NativeObjects.Construct(buffer + (ulong)i * size, CopyNativeState(NativeObjects.State<object>(objects[i])));
-            }
-        }
-        long* words = (long*)vector;
-        void* old = (void*)words[0];
-        words[0] = (long)buffer;
-        words[1] = words[2] = (long)(buffer + (ulong)objects.Length * size);
-        NativeObjects.Free(old);
-    }
 }

@@ -14,16 +14,7 @@ internal unsafe partial class Module1
     internal static NativeFolderItemInfoList* NewFolderItemInfoList(params string[] names)
     {
         var list = (NativeFolderItemInfoList*)NativeObjects.Alloc(24);
-        var items = new void*[names.Length];
-        for (int i = 0; i < names.Length; i++)
-        {
-            items[i] = NativeObjects.Create(24, new FolderItemInfoState { Name = names[i] });
-        }
-        AssignObjectVector(list, items, 24);
-        for (int i = 0; i < items.Length; i++)
-        {
-            NativeObjects.Free(items[i]);
-        }
+        WriteNativeList(names, list, 24, (byte* item, ref string name) => NativeObjects.Construct(item, new FolderItemInfoState { Name = name }), null);
         return list;
     }
 }
