@@ -68,7 +68,7 @@ internal static unsafe class MapOfProxyCreators
                 return null;
             }
         }
-        return creator.Invoke(null, new object[] { Pointer.Box(p, creator.GetParameters()[0].ParameterType), owned });
+        return creator.Invoke(null, new object[] { Pointer.Box(p, type.MakePointerType()), owned });
     }
 }
 
