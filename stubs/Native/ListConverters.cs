@@ -42,64 +42,30 @@ internal unsafe partial class Module1
 
     internal static void sbr(crs_impl.NativeLinkElementIdListHandle* nativeObj, ref ICollection<LinkElementIdProxy> managedObj, _api_proxytype_tag_set tag)
     {
-        var ids = new List<LinkElementIdProxy>();
-        HostOrLinkElementId** end = (HostOrLinkElementId**)((long*)nativeObj)[1];
-        for (HostOrLinkElementId** id = (HostOrLinkElementId**)((long*)nativeObj)[0]; id < end; id++)
-        {
-            LinkElementIdProxy item = null;
-            qhi(*id, ref item);
-            ids.Add(item);
-        }
-        managedObj = ids;
+        managedObj = ReadNativeList(nativeObj, 8, (byte* item, ref LinkElementIdProxy id) => qhi(*(HostOrLinkElementId**)item, ref id));
     }
 
     /// <summary>The elements are wrapped without ownership: they stay with their document.</summary>
     internal static void sbs(crs_impl.NativeElementListHandle* nativeObj, ref ICollection<ElementProxy> managedObj, _api_proxytype_tag_set tag)
     {
-        var elements = new List<ElementProxy>();
-        Element** end = (Element**)((long*)nativeObj)[1];
-        for (Element** element = (Element**)((long*)nativeObj)[0]; element < end; element++)
-        {
-            elements.Add(*element == null ? null : new ElementProxy(*element, false));
-        }
-        managedObj = elements;
+        managedObj = ReadNativeList(nativeObj, 8, (byte* item, ref ElementProxy element) => element = *(Element**)item == null ? null : new ElementProxy(*(Element**)item, false));
     }
 
     /// <summary>Each light group leaves its owning slot for the proxy, which then owns it.</summary>
     internal static void scl(NativeHandle137* nativeObj, ref IList<Autodesk.Revit.Proxy.DB.Lighting.LightGroupProxy> managedObj, _api_proxytype_tag_ownerarr tag)
     {
-        var groups = new List<Autodesk.Revit.Proxy.DB.Lighting.LightGroupProxy>();
-        LightGroupHandle* end = (LightGroupHandle*)((long*)nativeObj)[1];
-        for (LightGroupHandle* slot = (LightGroupHandle*)((long*)nativeObj)[0]; slot < end; slot = (LightGroupHandle*)((long*)slot + 1))
-        {
-            Autodesk.Revit.Proxy.DB.Lighting.LightGroupProxy group = null;
-            LightGroupFromNative(slot, ref group);
-            groups.Add(group);
-        }
-        managedObj = groups;
+        managedObj = ReadNativeList(nativeObj, 8, (byte* slot, ref Autodesk.Revit.Proxy.DB.Lighting.LightGroupProxy group) => LightGroupFromNative((LightGroupHandle*)slot, ref group));
     }
 
     /// <summary>Each native string keeps in its first word the address of its NUL-terminated characters.</summary>
     internal static void qsr(NativeStringListHandle* nativeObj, ref IList<string> managedObj, _api_proxytype_tag_arr tag)
     {
-        var strings = new List<string>();
-        char** end = (char**)((long*)nativeObj)[1];
-        for (char** chars = (char**)((long*)nativeObj)[0]; chars < end; chars++)
-        {
-            strings.Add(*chars == null ? string.Empty : new string(*chars));
-        }
-        managedObj = strings;
+        managedObj = ReadNativeList(nativeObj, 8, (byte* item, ref string chars) => chars = *(char**)item == null ? string.Empty : new string(*(char**)item));
     }
 
     internal static void rjc(NativeProjectBrowserTabListHandle* nativeObj, ref IList<ProjectBrowserTabTypeProxy> managedObj, _api_proxytype_tag_arr tag)
     {
-        var types = new List<ProjectBrowserTabTypeProxy>();
-        int* end = (int*)((long*)nativeObj)[1];
-        for (int* type = (int*)((long*)nativeObj)[0]; type < end; type++)
-        {
-            types.Add((ProjectBrowserTabTypeProxy)(*type));
-        }
-        managedObj = types;
+        managedObj = ReadNativeList(nativeObj, 4, (byte* item, ref ProjectBrowserTabTypeProxy type) => type = (ProjectBrowserTabTypeProxy)(*(int*)item));
     }
 
     internal static void see(NativeTypes.NativeElementIdMapHandle* nativeObj, ref IDictionary<ElementIdProxy, int> managedObj, _api_proxytype_tag_map tag)
