@@ -263,13 +263,7 @@ internal unsafe partial class Module1
 
     private static IList<long> ManagedDataIds(ExternalDataManagerDataIdList* dataIds)
     {
-        var ids = new List<long>();
-        long* end = (long*)((long*)dataIds)[1];
-        for (long* id = (long*)((long*)dataIds)[0]; id < end; id++)
-        {
-            ids.Add(*id);
-        }
-        return ids;
+        return ReadNativeList(dataIds, 8, (byte* item, ref long id) => id = *(long*)item);
     }
 
     private static void WriteExternalDataManagerCommandIds(IList<ExternalDataManagerCommandIdProxy> commandIds, ExternalDataManagerCommandIdList* result)
@@ -290,35 +284,20 @@ internal unsafe partial class Module1
 
     internal static void ReadExternalDataManagerDataItems(ExternalDataManagerDataItemList* nativeObj, ref IList<ExternalDataManagerDataItemProxy> managedObj)
     {
-        var items = new List<ExternalDataManagerDataItemProxy>();
-        ExternalDataManagerDataItem** end = (ExternalDataManagerDataItem**)((long*)nativeObj)[1];
-        for (ExternalDataManagerDataItem** item = (ExternalDataManagerDataItem**)((long*)nativeObj)[0]; item < end; item++)
-        {
-            items.Add(new ExternalDataManagerDataItemProxy(NativeObjects.State<ExternalDataManagerDataItemState>(*item).Id));
-        }
-        managedObj = items;
+        managedObj = ReadNativeList(nativeObj, 8, (byte* item, ref ExternalDataManagerDataItemProxy managedItem) =>
+            managedItem = new ExternalDataManagerDataItemProxy(NativeObjects.State<ExternalDataManagerDataItemState>(*(ExternalDataManagerDataItem**)item).Id));
     }
 
     internal static void ReadExternalDataManagerCommandIds(ExternalDataManagerCommandIdList* nativeObj, ref IList<ExternalDataManagerCommandIdProxy> managedObj)
     {
-        var commandIds = new List<ExternalDataManagerCommandIdProxy>();
-        ExternalDataManagerCommandId* end = (ExternalDataManagerCommandId*)((long*)nativeObj)[1];
-        for (ExternalDataManagerCommandId* commandId = (ExternalDataManagerCommandId*)((long*)nativeObj)[0]; commandId < end; commandId++)
-        {
-            commandIds.Add(ManagedCommandId(commandId));
-        }
-        managedObj = commandIds;
+        managedObj = ReadNativeList(nativeObj, sizeof(ExternalDataManagerCommandId), (byte* item, ref ExternalDataManagerCommandIdProxy commandId) =>
+            commandId = ManagedCommandId((ExternalDataManagerCommandId*)item));
     }
 
     internal static void ReadExternalDataManagerTools(ExternalDataManagerToolList* nativeObj, ref IList<ExternalDataManagerToolProxy> managedObj)
     {
-        var tools = new List<ExternalDataManagerToolProxy>();
-        ExternalDataManagerTool** end = (ExternalDataManagerTool**)((long*)nativeObj)[1];
-        for (ExternalDataManagerTool** tool = (ExternalDataManagerTool**)((long*)nativeObj)[0]; tool < end; tool++)
-        {
-            tools.Add(new ExternalDataManagerToolProxy(new ExternalDataManagerCommandIdProxy(NativeObjects.State<ExternalDataManagerToolState>(*tool).CommandId)));
-        }
-        managedObj = tools;
+        managedObj = ReadNativeList(nativeObj, 8, (byte* item, ref ExternalDataManagerToolProxy tool) =>
+            tool = new ExternalDataManagerToolProxy(new ExternalDataManagerCommandIdProxy(NativeObjects.State<ExternalDataManagerToolState>(*(ExternalDataManagerTool**)item).CommandId)));
     }
 
     internal static void WriteExternalDataManagerDataIds(ref IList<long> managedObj, ExternalDataManagerDataIdList* nativeObj, ManagedProxyToNativeParameter convParam)
