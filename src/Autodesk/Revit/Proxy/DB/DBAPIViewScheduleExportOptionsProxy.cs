@@ -33,6 +33,7 @@ namespace Autodesk.Revit.Proxy.DB
                 = Module1.createViewScheduleExportOptions(other);
             // Keeps this alive until the new pointer is stored.
             GC.KeepAlive(this);
+            GC.KeepAlive(other);
         }
 
         private void ViewScheduleExportOptionsProxy_Dispose()
