@@ -1227,7 +1227,7 @@ internal partial class Module1
 
 	internal static unsafe ARuntimeClass* GetDimensionClass()
 	{
-		return umu();
+		return umx();
 	}
 
 	internal static unsafe ARuntimeClass* GetRadialDimClass()
