@@ -258,6 +258,7 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
       /// A copy makes a new native intensity that this wrapper owns, so it is independent of other.
       /// </summary>
       internal unsafe InitialFluxIntensityProxy(InitialFluxIntensityProxy other) : base((global::InitialIntensity*) global::Module1.qhu(other), true) {
+         System.GC.KeepAlive(other);
       }
 
       /// <summary>
@@ -322,6 +323,7 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
       }
 
       internal unsafe InitialIlluminanceIntensityProxy(InitialIlluminanceIntensityProxy other) : base((global::InitialIntensity*) global::Module1.qhy(other), true) {
+         System.GC.KeepAlive(other);
       }
 
       /// <summary>
@@ -382,6 +384,7 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
       }
 
       internal unsafe InitialLuminousIntensityProxy(InitialLuminousIntensityProxy other) : base((global::InitialIntensity*) global::Module1.qih(other), true) {
+         System.GC.KeepAlive(other);
       }
 
       /// <summary>
@@ -441,6 +444,7 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
       }
 
       internal unsafe InitialWattageIntensityProxy(InitialWattageIntensityProxy other) : base((global::InitialIntensity*) global::Module1.qil(other), true) {
+         System.GC.KeepAlive(other);
       }
 
       /// <summary>

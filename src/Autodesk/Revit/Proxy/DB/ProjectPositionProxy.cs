@@ -29,6 +29,7 @@ namespace Autodesk.Revit.Proxy.DB
       internal unsafe ProjectPositionProxy(ProjectPositionProxy other) {
          m_pOwnedObject = global::Module1.qmy(other);
          System.GC.KeepAlive(this);
+         System.GC.KeepAlive(other);
       }
 
       private void 

@@ -41,6 +41,7 @@ namespace Autodesk.Revit.Proxy.UI
     {
       m_pOwnedObject = Module1.ofn(other);
       GC.KeepAlive(this);
+      GC.KeepAlive(other);
     }
 
     #endregion

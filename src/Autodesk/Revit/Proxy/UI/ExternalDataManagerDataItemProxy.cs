@@ -42,6 +42,7 @@ namespace Autodesk.Revit.Proxy.UI
     {
       m_pOwnedObject = Module1.ofp(other);
       GC.KeepAlive(this);
+      GC.KeepAlive(other);
     }
 
     #endregion

@@ -44,6 +44,7 @@ namespace Autodesk.Revit.Proxy.UI
     {
       m_pOwnedObject = Module1.ofr(other);
       GC.KeepAlive(this);
+      GC.KeepAlive(other);
     }
 
     #endregion

@@ -165,6 +165,7 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
       /// Copying creates a new native object that this wrapper owns, which is why true is passed.
       /// </summary>
       internal unsafe HemisphericalLightDistributionProxy(HemisphericalLightDistributionProxy other) : base((global::LightDistribution*) global::Module1.qdi(other), true) {
+         System.GC.KeepAlive(other);
       }
 
       /// <summary>

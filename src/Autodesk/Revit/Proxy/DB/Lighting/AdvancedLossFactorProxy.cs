@@ -29,6 +29,7 @@ internal class AdvancedLossFactorProxy : LossFactorProxy
   internal unsafe AdvancedLossFactorProxy(AdvancedLossFactorProxy other)
     : base((global::LossFactor*)Module1.ppv(other), true)
   {
+    GC.KeepAlive(other);
   }
 
   /// <summary>

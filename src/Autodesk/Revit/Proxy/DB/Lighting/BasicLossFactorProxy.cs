@@ -36,6 +36,7 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
         internal unsafe BasicLossFactorProxy(BasicLossFactorProxy other) : 
                 base((LossFactor*)Module1.NewBasicLossFactor(other), true)
         {
+            GC.KeepAlive(other);
         }
         /// <summary>
         /// Allocates a fresh native object built from lossFactorIn, always owned by this proxy.

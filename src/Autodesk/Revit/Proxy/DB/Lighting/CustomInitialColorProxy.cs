@@ -30,6 +30,7 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
         internal unsafe CustomInitialColorProxy(CustomInitialColorProxy other)
             : base((InitialColor*)Module1.NewCustomInitialColor(other), true)
         {
+            GC.KeepAlive(other);
         }
 
         /// <summary>

@@ -31,6 +31,7 @@ internal class PhotometricWebLightDistributionProxy : LightDistributionProxy
     internal unsafe PhotometricWebLightDistributionProxy(PhotometricWebLightDistributionProxy other)
         : base((LightDistribution*)Module1.PhotometricWebLightDistribution_PhotometricWebLightDistribution(other), true)
     {
+        GC.KeepAlive(other);
     }
 
     /// <summary>

@@ -27,6 +27,7 @@ internal class PointLightShapeProxy : LightShapeProxy
     internal unsafe PointLightShapeProxy(PointLightShapeProxy other)
         : base((LightShape*)Module1.PointLightShape_PointLightShape(other), true)
     {
+        GC.KeepAlive(other);
     }
 
     /// <summary>

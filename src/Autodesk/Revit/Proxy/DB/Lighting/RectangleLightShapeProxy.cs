@@ -24,6 +24,7 @@ internal class RectangleLightShapeProxy : LightShapeProxy
     internal unsafe RectangleLightShapeProxy(RectangleLightShapeProxy other)
         : base((LightShape*)Module1.RectangleLightShape_RectangleLightShape(other), true)
     {
+        GC.KeepAlive(other);
     }
 
     /// <summary>

@@ -21,6 +21,7 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
         /// </summary>
         internal unsafe SphericalLightDistributionProxy(Autodesk.Revit.Proxy.DB.Lighting.SphericalLightDistributionProxy other) : base((global::LightDistribution*)Module1.qqg(other), true)
         {
+            GC.KeepAlive(other);
         }
         internal unsafe SphericalLightDistributionProxy() : base((global::LightDistribution*)Module1.qqg(), true)
         {

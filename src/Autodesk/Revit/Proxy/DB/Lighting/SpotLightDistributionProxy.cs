@@ -21,6 +21,7 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
         /// </summary>
         internal unsafe SpotLightDistributionProxy(Autodesk.Revit.Proxy.DB.Lighting.SpotLightDistributionProxy other) : base((global::LightDistribution*)Module1.qqr(other), true)
         {
+            GC.KeepAlive(other);
         }
         /// <summary>
         /// The angles reach qqr exactly as given, with no range check at this level. The result is
