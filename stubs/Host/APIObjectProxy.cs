@@ -29,9 +29,9 @@ namespace Autodesk.Revit.Proxy.DB
             GC.SuppressFinalize(this);
         }
 
-        protected virtual void Dispose(bool A_0)
+        protected virtual void Dispose(bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 ReleaseUnmanagedResources();
             }

@@ -44,13 +44,13 @@ internal partial class ElementIntersectsFilterProxy : ElementSlowFilterProxy
     /// <summary>
     /// This level is released first, and the base is always released through finally.
     /// </summary>
-    protected override void Dispose([MarshalAs(UnmanagedType.U1)]bool A_0)
+    protected override void Dispose([MarshalAs(UnmanagedType.U1)]bool disposing)
     {
         // if disposing = true releases both managed and unmanaged resources.
         // This path is for the IDisposable Dispose call.
         // if disposing = false, no managed member is used and only unmanaged resources are touched.
         // This path is only executed through the finalizer.
-        if (A_0)
+        if (disposing)
         {
             // Finalizer was not called, perform orderly cleanup.
             try
@@ -135,13 +135,13 @@ internal partial class ElementIntersectsElementFilterProxy : ElementIntersectsFi
     /// <summary>
     /// Disposal runs from the most derived type toward the base; base.Dispose is in finally.
     /// </summary>
-    protected override void Dispose([MarshalAs(UnmanagedType.U1)]bool A_0)
+    protected override void Dispose([MarshalAs(UnmanagedType.U1)]bool disposing)
     {
         // if disposing = true releases both managed and unmanaged resources.
         // This path is for the IDisposable Dispose call.
         // if disposing = false, no managed member is used and only unmanaged resources are touched.
         // This path is only executed through the finalizer.
-        if (A_0)
+        if (disposing)
         {
             // Finalizer was not called, perform orderly cleanup.
             try
@@ -222,13 +222,13 @@ internal partial class ElementIntersectsSolidFilterProxy : ElementIntersectsFilt
     /// <summary>
     /// This level is released first, then the base filter, even if this level throws.
     /// </summary>
-    protected override void Dispose([MarshalAs(UnmanagedType.U1)]bool A_0)
+    protected override void Dispose([MarshalAs(UnmanagedType.U1)]bool disposing)
     {
         // if disposing = true releases both managed and unmanaged resources.
         // This path is for the IDisposable Dispose call.
         // if disposing = false, no managed member is used and only unmanaged resources are touched.
         // This path is only executed through the finalizer.
-        if (A_0)
+        if (disposing)
         {
             // Finalizer was not called, perform orderly cleanup.
             try

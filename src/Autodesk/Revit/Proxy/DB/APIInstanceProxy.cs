@@ -44,13 +44,13 @@ internal class InstanceProxy : ElementProxy
     /// <summary>
     /// Derived level first, then the base through finally.
     /// </summary>
-    protected override void Dispose([MarshalAs(UnmanagedType.U1)]bool A_0)
+    protected override void Dispose([MarshalAs(UnmanagedType.U1)]bool disposing)
     {
         // if disposing = true releases both managed and unmanaged resources.
         // This path is for the IDisposable Dispose call.
         // if disposing = false, no managed member is used and only unmanaged resources are touched.
         // This path is only executed through the finalizer.
-        if (A_0)
+        if (disposing)
         {
             // Finalizer was not called, perform orderly cleanup.
             try
@@ -120,13 +120,13 @@ internal partial class ProjectLocationProxy : InstanceProxy
     /// <summary>
     /// Disposal goes up through InstanceProxy to ElementProxy, each call inside finally.
     /// </summary>
-    protected override void Dispose([MarshalAs(UnmanagedType.U1)]bool A_0)
+    protected override void Dispose([MarshalAs(UnmanagedType.U1)]bool disposing)
     {
         // if disposing = true releases both managed and unmanaged resources.
         // This path is for the IDisposable Dispose call.
         // if disposing = false, no managed member is used and only unmanaged resources are touched.
         // This path is only executed through the finalizer.
-        if (A_0)
+        if (disposing)
         {
             // Finalizer was not called, perform orderly cleanup.
             try

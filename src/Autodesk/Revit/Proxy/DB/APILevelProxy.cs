@@ -47,9 +47,9 @@ namespace Autodesk.Revit.Proxy.DB
         /// Own resources are released before the base, and the base call sits in finally so it runs
         /// even if the first step throws.
         /// </summary>
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
@@ -153,9 +153,9 @@ namespace Autodesk.Revit
         /// Both branches do the same work: the link is destroyed whether disposal is explicit or
         /// from finalization.
         /// </summary>
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 deleteWeakPointer();
             }
@@ -312,9 +312,9 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
         /// On explicit disposal the handle is disposed in finally, so the weak link is freed even
         /// if releasing the owned object fails.
         /// </summary>
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
@@ -407,9 +407,9 @@ namespace Autodesk.Revit
             }
         }
 		
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 deleteWeakPointer();
             }
@@ -551,9 +551,9 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
             return retVal;
         }
 		
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
@@ -646,9 +646,9 @@ namespace Autodesk.Revit
             }
         }
 		
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 deleteWeakPointer();
             }
@@ -790,9 +790,9 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
             return retVal;
         }
 		
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
@@ -885,9 +885,9 @@ namespace Autodesk.Revit
             }
         }
 		
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 deleteWeakPointer();
             }
@@ -1029,9 +1029,9 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
             return retVal;
         }
 		
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
@@ -1100,9 +1100,9 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
         /// <summary>
         /// Own resources are released first; the base is called in finally, so it always runs.
         /// </summary>
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

@@ -42,9 +42,9 @@ namespace Autodesk.Revit.Proxy.DB
         /// <summary>
         /// Base disposal runs in finally, so the base is released even if the local release throws.
         /// </summary>
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
@@ -94,9 +94,9 @@ namespace Autodesk.Revit.Proxy.DB
         /// <summary>
         /// Base disposal runs in finally on both the explicit and the finalizer path.
         /// </summary>
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

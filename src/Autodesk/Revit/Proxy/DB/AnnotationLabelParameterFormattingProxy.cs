@@ -100,9 +100,9 @@ internal class AnnotationLabelParameterFormattingProxy : IDisposable
         Dispose(false);
     }
 
-    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-        if (A_0)
+        if (disposing)
         {
             ReleaseUnmanagedResources(true);
             GC.SuppressFinalize(this);

@@ -117,9 +117,9 @@ namespace Autodesk.Revit.Proxy.DB
         /// <summary>
         /// Disposing releases the owned object and then always disposes the weak handle.
         /// </summary>
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
@@ -136,7 +136,7 @@ namespace Autodesk.Revit.Proxy.DB
 
         public void Dispose()
         {
-            Dispose(A_0: true);
+            Dispose(disposing: true);
             GC.SuppressFinalize(this);
             GC.KeepAlive(this);
         }
@@ -168,9 +168,9 @@ namespace Autodesk.Revit.Proxy.DB
         /// <summary>
         /// The base is disposed in finally so table-view cleanup is never skipped.
         /// </summary>
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
@@ -179,7 +179,7 @@ namespace Autodesk.Revit.Proxy.DB
                 }
                 finally
                 {
-                    base.Dispose(A_0: true);
+                    base.Dispose(disposing: true);
                 }
             }
             try
@@ -188,7 +188,7 @@ namespace Autodesk.Revit.Proxy.DB
             }
             finally
             {
-                base.Dispose(A_0: false);
+                base.Dispose(disposing: false);
             }
         }
     }

@@ -105,9 +105,9 @@ namespace Autodesk.Revit.Proxy.DB
         /// True means an explicit Dispose; false means the finalizer path, which must not free
         /// directly.
         /// </summary>
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 ReleaseUnmanagedResources(disposing: true);
                 GC.SuppressFinalize(this);
@@ -118,7 +118,7 @@ namespace Autodesk.Revit.Proxy.DB
 
         public void Dispose()
         {
-            Dispose(A_0: true);
+            Dispose(disposing: true);
             // Suppressing finalization twice is harmless; both calls leave the object out of the
             // finalizer queue.
             GC.SuppressFinalize(this);
@@ -155,9 +155,9 @@ namespace Autodesk.Revit.Proxy.DB
         /// The base Dispose runs in finally, so the base release happens even if this level's hook
         /// throws.
         /// </summary>
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 // The return inside try still runs the finally, so base.Dispose(true) always
                 // follows this level's release.
@@ -168,7 +168,7 @@ namespace Autodesk.Revit.Proxy.DB
                 }
                 finally
                 {
-                    base.Dispose(A_0: true);
+                    base.Dispose(disposing: true);
                 }
             }
             try
@@ -177,7 +177,7 @@ namespace Autodesk.Revit.Proxy.DB
             }
             finally
             {
-                base.Dispose(A_0: false);
+                base.Dispose(disposing: false);
             }
         }
     }
@@ -211,9 +211,9 @@ namespace Autodesk.Revit.Proxy.DB
         {
         }
 
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
@@ -222,7 +222,7 @@ namespace Autodesk.Revit.Proxy.DB
                 }
                 finally
                 {
-                    base.Dispose(A_0: true);
+                    base.Dispose(disposing: true);
                 }
             }
             try
@@ -231,7 +231,7 @@ namespace Autodesk.Revit.Proxy.DB
             }
             finally
             {
-                base.Dispose(A_0: false);
+                base.Dispose(disposing: false);
             }
         }
     }
@@ -260,9 +260,9 @@ namespace Autodesk.Revit.Proxy.DB
         {
         }
 
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
@@ -271,7 +271,7 @@ namespace Autodesk.Revit.Proxy.DB
                 }
                 finally
                 {
-                    base.Dispose(A_0: true);
+                    base.Dispose(disposing: true);
                 }
             }
             try
@@ -280,7 +280,7 @@ namespace Autodesk.Revit.Proxy.DB
             }
             finally
             {
-                base.Dispose(A_0: false);
+                base.Dispose(disposing: false);
             }
         }
     }
@@ -309,9 +309,9 @@ namespace Autodesk.Revit.Proxy.DB
         {
         }
 
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
@@ -320,7 +320,7 @@ namespace Autodesk.Revit.Proxy.DB
                 }
                 finally
                 {
-                    base.Dispose(A_0: true);
+                    base.Dispose(disposing: true);
                 }
             }
             try
@@ -329,7 +329,7 @@ namespace Autodesk.Revit.Proxy.DB
             }
             finally
             {
-                base.Dispose(A_0: false);
+                base.Dispose(disposing: false);
             }
         }
     }
@@ -404,9 +404,9 @@ namespace Autodesk.Revit.Proxy.DB
             return getValidObject();
         }
 
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 ReleaseUnmanagedResources(disposing: true);
                 GC.SuppressFinalize(this);
@@ -417,7 +417,7 @@ namespace Autodesk.Revit.Proxy.DB
 
         public void Dispose()
         {
-            Dispose(A_0: true);
+            Dispose(disposing: true);
             GC.SuppressFinalize(this);
             GC.KeepAlive(this);
         }
@@ -453,9 +453,9 @@ namespace Autodesk.Revit.Proxy.DB
         {
         }
 
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
@@ -464,7 +464,7 @@ namespace Autodesk.Revit.Proxy.DB
                 }
                 finally
                 {
-                    base.Dispose(A_0: true);
+                    base.Dispose(disposing: true);
                 }
             }
             try
@@ -473,7 +473,7 @@ namespace Autodesk.Revit.Proxy.DB
             }
             finally
             {
-                base.Dispose(A_0: false);
+                base.Dispose(disposing: false);
             }
         }
     }
@@ -502,9 +502,9 @@ namespace Autodesk.Revit.Proxy.DB
         {
         }
 
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
@@ -513,7 +513,7 @@ namespace Autodesk.Revit.Proxy.DB
                 }
                 finally
                 {
-                    base.Dispose(A_0: true);
+                    base.Dispose(disposing: true);
                 }
             }
             try
@@ -522,7 +522,7 @@ namespace Autodesk.Revit.Proxy.DB
             }
             finally
             {
-                base.Dispose(A_0: false);
+                base.Dispose(disposing: false);
             }
         }
     }

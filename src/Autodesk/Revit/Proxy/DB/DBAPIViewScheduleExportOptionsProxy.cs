@@ -107,9 +107,9 @@ namespace Autodesk.Revit.Proxy.DB
             return getValidObject();
         }
 
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 ReleaseUnmanagedResources(disposing: true);
                 GC.SuppressFinalize(this);
@@ -120,7 +120,7 @@ namespace Autodesk.Revit.Proxy.DB
 
         public void Dispose()
         {
-            Dispose(A_0: true);
+            Dispose(disposing: true);
             GC.SuppressFinalize(this);
             GC.KeepAlive(this);
         }
@@ -149,9 +149,9 @@ namespace Autodesk.Revit.Proxy.DB
         {
         }
 
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
@@ -160,7 +160,7 @@ namespace Autodesk.Revit.Proxy.DB
                 }
                 finally
                 {
-                    base.Dispose(A_0: true);
+                    base.Dispose(disposing: true);
                 }
             }
             try
@@ -169,7 +169,7 @@ namespace Autodesk.Revit.Proxy.DB
             }
             finally
             {
-                base.Dispose(A_0: false);
+                base.Dispose(disposing: false);
             }
         }
     }

@@ -155,13 +155,13 @@ internal partial class DatasmithRevitExporterOptionsProxy : IDisposable
     /// The weak reference is disposed in finally so it is released even if releasing the owned
     /// object throws.
     /// </summary>
-    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)]bool A_0)
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)]bool disposing)
     {
         // if disposing = true releases both managed and unmanaged resources.
         // This path is for the IDisposable Dispose call.
         // if disposing = false, no managed member is used and only unmanaged resources are touched.
         // This path is only executed through the finalizer.
-        if (A_0)
+        if (disposing)
         {
             // Finalizer was not called, perform orderly cleanup.
             try

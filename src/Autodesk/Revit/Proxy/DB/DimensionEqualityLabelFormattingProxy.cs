@@ -106,13 +106,13 @@ internal partial class DimensionEqualityLabelFormattingProxy : IDisposable
     /// <summary>
     /// Explicit disposal frees the object immediately; the finalizer path may defer it.
     /// </summary>
-    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)]bool A_0)
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)]bool disposing)
     {
         // if disposing = true releases both managed and unmanaged resources.
         // This path is for the IDisposable Dispose call.
         // if disposing = false, no managed member is used and only unmanaged resources are touched.
         // This path is only executed through the finalizer.
-        if (A_0)
+        if (disposing)
         {
             // Finalizer was not called, perform orderly cleanup.
             ReleaseUnmanagedResources(true);

@@ -40,13 +40,13 @@ internal class ImageInstanceProxy : ElementProxy
     /// <summary>
     /// Base disposal runs in finally so it happens even if this level throws.
     /// </summary>
-    protected override void Dispose([MarshalAs(UnmanagedType.U1)]bool A_0)
+    protected override void Dispose([MarshalAs(UnmanagedType.U1)]bool disposing)
     {
         // if disposing = true releases both managed and unmanaged resources.
         // This path is for the IDisposable Dispose call.
         // if disposing = false, no managed member is used and only unmanaged resources are touched.
         // This path is only executed through the finalizer.
-        if (A_0)
+        if (disposing)
         {
             // Finalizer was not called, perform orderly cleanup.
             try

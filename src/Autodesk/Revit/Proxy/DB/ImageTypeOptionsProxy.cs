@@ -119,9 +119,9 @@ namespace Autodesk.Revit.Proxy.DB
         /// The weak handle is disposed in finally, so it is released even if freeing the owned
         /// object throws.
         /// </summary>
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
@@ -139,7 +139,7 @@ namespace Autodesk.Revit.Proxy.DB
 
         public void Dispose()
         {
-            Dispose(A_0: true);
+            Dispose(disposing: true);
             GC.SuppressFinalize(this);
             GC.KeepAlive(this);
         }

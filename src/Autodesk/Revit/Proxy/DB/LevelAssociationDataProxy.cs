@@ -138,9 +138,9 @@ namespace Autodesk.Revit.Proxy.DB
         /// even when releasing the owned object throws; the finalizer path touches only the owned
         /// object.
         /// </summary>
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

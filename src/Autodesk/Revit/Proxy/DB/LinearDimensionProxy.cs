@@ -42,9 +42,9 @@ namespace Autodesk.Revit.Proxy.DB
         /// <summary>
         /// Base disposal is in finally so it runs even if the local release throws.
         /// </summary>
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

@@ -122,9 +122,9 @@ namespace Autodesk.Revit.Proxy.DB
         /// <summary>
         /// There is no weak link here, so disposal only releases the owned object.
         /// </summary>
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 ReleaseUnmanagedResources(true);
                 GC.SuppressFinalize(this);

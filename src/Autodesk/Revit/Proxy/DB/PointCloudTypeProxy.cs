@@ -21,9 +21,9 @@ internal class PointCloudTypeProxy : ElementTypeProxy
     /// The base disposal runs in the finally block, so it happens even if release at this level
     /// throws.
     /// </summary>
-    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-        if (A_0)
+        if (disposing)
         {
             try
             {

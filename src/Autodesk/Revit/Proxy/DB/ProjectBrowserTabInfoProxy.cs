@@ -125,9 +125,9 @@ internal class ProjectBrowserTabInfoProxy : IDisposable
     /// Only explicit disposal disposes the weak reference; the finalizer path leaves that managed
     /// object to its own cleanup.
     /// </summary>
-    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-        if (A_0)
+        if (disposing)
         {
             try
             {

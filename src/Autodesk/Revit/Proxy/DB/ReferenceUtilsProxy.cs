@@ -125,9 +125,9 @@ internal class ReferenceUtilsProxy : IDisposable
     /// The weak reference is disposed only on explicit disposal; the finalizer path releases only
     /// the owned native object.
     /// </summary>
-    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-        if (A_0)
+        if (disposing)
         {
             try
             {

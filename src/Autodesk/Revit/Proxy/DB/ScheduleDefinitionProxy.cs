@@ -115,9 +115,9 @@ namespace Autodesk.Revit.Proxy.DB
         /// <summary>
         /// The weak handle is disposed even if releasing the owned schema throws.
         /// </summary>
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
@@ -134,7 +134,7 @@ namespace Autodesk.Revit.Proxy.DB
 
         public void Dispose()
         {
-            Dispose(A_0: true);
+            Dispose(disposing: true);
             GC.SuppressFinalize(this);
             GC.KeepAlive(this);
         }

@@ -29,9 +29,9 @@ internal class SpatialElementFromToCalculationPointsProxy : SpatialElementCalcul
     /// Release at this level does nothing; the finally block guarantees the base still releases its
     /// object.
     /// </summary>
-    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-        if (A_0)
+        if (disposing)
         {
             try
             {

@@ -45,9 +45,9 @@ internal class PointLightShapeProxy : LightShapeProxy
     /// <summary>
     /// The base disposal always runs, even if release at this level throws.
     /// </summary>
-    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-        if (A_0)
+        if (disposing)
         {
             try
             {
