@@ -135,9 +135,9 @@ namespace Autodesk.Revit.Proxy.UI
 
     #region IDisposable
 
-    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-      if (A_0)
+      if (disposing)
       {
         // The finally block disposes the weak reference even if releasing the owned object throws.
         try

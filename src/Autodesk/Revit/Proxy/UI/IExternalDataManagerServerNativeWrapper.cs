@@ -165,9 +165,9 @@ namespace Autodesk.Revit.Proxy.UI
     /// <summary>
     /// The base class is always disposed, even if this class's own release throws.
     /// </summary>
-    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-      if (A_0)
+      if (disposing)
       {
         try
         {

@@ -41,9 +41,9 @@ namespace Autodesk.Revit.Proxy.UI.Events
     /// The finally blocks ensure the base class releases its resources even if this class's release
     /// throws.
     /// </summary>
-    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-      if (A_0)
+      if (disposing)
       {
         try
         {

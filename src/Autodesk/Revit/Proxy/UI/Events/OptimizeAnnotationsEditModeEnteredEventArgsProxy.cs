@@ -37,9 +37,9 @@ namespace Autodesk.Revit.Proxy.UI.Events
         /// Base disposal in finally ensures the base releases its object even if the local step
         /// throws.
         /// </summary>
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

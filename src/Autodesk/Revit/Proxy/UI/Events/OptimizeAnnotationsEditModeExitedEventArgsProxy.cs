@@ -22,9 +22,9 @@ internal class OptimizeAnnotationsEditModeExitedEventArgsProxy : RevitAPIPreEven
     /// Releases this level first and the base always runs in the finally block, so a throw here
     /// cannot leave the base holding its native object.
     /// </summary>
-    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-        if (A_0)
+        if (disposing)
         {
             try
             {
