@@ -69,7 +69,7 @@ internal class ExternalDataManagerUtilsWeakRef : IExternalReference
         }
     }
 
-    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
         deleteWeakPointer();
     }

@@ -87,9 +87,9 @@ namespace Autodesk.Revit
         /// <summary>
         /// Both branches do the same thing because the handle needs no managed cleanup.
         /// </summary>
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 deleteWeakPointer();
                 return;
@@ -99,7 +99,7 @@ namespace Autodesk.Revit
 
         public void Dispose()
         {
-            Dispose(A_0: true);
+            Dispose(disposing: true);
             GC.SuppressFinalize(this);
             GC.KeepAlive(this);
         }

@@ -111,9 +111,9 @@ internal class ProjectBrowserTabInfoWeakRef : IDisposable
         this.Dispose(false);
     }
 
-    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-        if (A_0)
+        if (disposing)
         {
             this.deleteWeakPointer();
         }

@@ -77,9 +77,9 @@ internal class WeakPointerHandle : IDisposable
     /// <summary>
     /// Both paths do the same work: the handle is the only resource held.
     /// </summary>
-    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)]bool A_0)
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)]bool disposing)
     {
-        if (A_0)
+        if (disposing)
         {
             deleteWeakPointer();
         }
