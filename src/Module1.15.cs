@@ -11,15 +11,15 @@ using Autodesk.Revit.Proxy.DB.Structure;
 internal partial class Module1
 {
 	/// <summary>
-	/// Bit 0 of A_0 decides whether the 8-byte handle block itself is freed after its link is
+	/// Bit 0 of flags decides whether the 8-byte handle block itself is freed after its link is
 	/// released. With the bit clear, only the link is released and the block stays valid. In both
 	/// cases the same address is returned, so a caller that set bit 0 must not dereference the
 	/// result.
 	/// </summary>
-	internal unsafe static void* FreeProxyLinkHandle(NativeCustomFieldOneRowDataLink* h, [MarshalAs(UnmanagedType.U4)] uint A_0)
+	internal unsafe static void* FreeProxyLinkHandle(NativeCustomFieldOneRowDataLink* h, [MarshalAs(UnmanagedType.U4)] uint flags)
 	{
 		uku((ProxyLink*)h);
-		if ((A_0 & 1U) != 0U)
+		if ((flags & 1U) != 0U)
 		{
 			delete((void*)h, 8UL);
 		}
@@ -28,12 +28,12 @@ internal partial class Module1
 
 	/// <summary>
 	/// Same rule as FreeProxyLinkHandle: the link is always released, and the block is freed only
-	/// when bit 0 of A_0 is set.
+	/// when bit 0 of flags is set.
 	/// </summary>
-	internal unsafe static void* FreeProxyLinkHandleAlt(NativeCustomFieldPropertiesLink* h, [MarshalAs(UnmanagedType.U4)] uint A_0)
+	internal unsafe static void* FreeProxyLinkHandleAlt(NativeCustomFieldPropertiesLink* h, [MarshalAs(UnmanagedType.U4)] uint flags)
 	{
 		uku((ProxyLink*)h);
-		if ((A_0 & 1U) != 0U)
+		if ((flags & 1U) != 0U)
 		{
 			delete((void*)h, 8UL);
 		}
@@ -41,12 +41,12 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Same release-then-optional-free rule, with bit 0 of A_0 as the switch.
+	/// Same release-then-optional-free rule, with bit 0 of flags as the switch.
 	/// </summary>
-	internal unsafe static void* FreeProxyLinkHandleB(NativeCustomFieldDataLink* h, [MarshalAs(UnmanagedType.U4)] uint A_0)
+	internal unsafe static void* FreeProxyLinkHandleB(NativeCustomFieldDataLink* h, [MarshalAs(UnmanagedType.U4)] uint flags)
 	{
 		uku((ProxyLink*)h);
-		if ((A_0 & 1U) != 0U)
+		if ((flags & 1U) != 0U)
 		{
 			delete((void*)h, 8UL);
 		}
@@ -54,12 +54,12 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Same release-then-optional-free rule, with bit 0 of A_0 as the switch.
+	/// Same release-then-optional-free rule, with bit 0 of flags as the switch.
 	/// </summary>
-	internal unsafe static void* FreeProxyLinkHandleC(CurveByPointsUtilsHandle* h, [MarshalAs(UnmanagedType.U4)] uint A_0)
+	internal unsafe static void* FreeProxyLinkHandleC(CurveByPointsUtilsHandle* h, [MarshalAs(UnmanagedType.U4)] uint flags)
 	{
 		uku((ProxyLink*)h);
-		if ((A_0 & 1U) != 0U)
+		if ((flags & 1U) != 0U)
 		{
 			delete((void*)h, 8UL);
 		}
@@ -67,12 +67,12 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Same release-then-optional-free rule, with bit 0 of A_0 as the switch.
+	/// Same release-then-optional-free rule, with bit 0 of flags as the switch.
 	/// </summary>
-	internal unsafe static void* FreeProxyLinkHandleD(InitialColorHandle* h, [MarshalAs(UnmanagedType.U4)] uint A_0)
+	internal unsafe static void* FreeProxyLinkHandleD(InitialColorHandle* h, [MarshalAs(UnmanagedType.U4)] uint flags)
 	{
 		uku((ProxyLink*)h);
-		if ((A_0 & 1U) != 0U)
+		if ((flags & 1U) != 0U)
 		{
 			delete((void*)h, 8UL);
 		}
@@ -80,12 +80,12 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Same release-then-optional-free rule, with bit 0 of A_0 as the switch.
+	/// Same release-then-optional-free rule, with bit 0 of flags as the switch.
 	/// </summary>
-	internal unsafe static void* FreeProxyLinkHandleE(LightShapeHandle* h, [MarshalAs(UnmanagedType.U4)] uint A_0)
+	internal unsafe static void* FreeProxyLinkHandleE(LightShapeHandle* h, [MarshalAs(UnmanagedType.U4)] uint flags)
 	{
 		uku((ProxyLink*)h);
-		if ((A_0 & 1U) != 0U)
+		if ((flags & 1U) != 0U)
 		{
 			delete((void*)h, 8UL);
 		}
@@ -93,12 +93,12 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Same release-then-optional-free rule, with bit 0 of A_0 as the switch.
+	/// Same release-then-optional-free rule, with bit 0 of flags as the switch.
 	/// </summary>
-	internal unsafe static void* FreeProxyLinkHandleF(BoundaryValidationHandle* h, [MarshalAs(UnmanagedType.U4)] uint A_0)
+	internal unsafe static void* FreeProxyLinkHandleF(BoundaryValidationHandle* h, [MarshalAs(UnmanagedType.U4)] uint flags)
 	{
 		uku((ProxyLink*)h);
-		if ((A_0 & 1U) != 0U)
+		if ((flags & 1U) != 0U)
 		{
 			delete((void*)h, 8UL);
 		}
@@ -106,12 +106,12 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Same release-then-optional-free rule, with bit 0 of A_0 as the switch.
+	/// Same release-then-optional-free rule, with bit 0 of flags as the switch.
 	/// </summary>
-	internal unsafe static void* FreeProxyLinkHandleG(NativeCurveLoopOptionsLink* h, [MarshalAs(UnmanagedType.U4)] uint A_0)
+	internal unsafe static void* FreeProxyLinkHandleG(NativeCurveLoopOptionsLink* h, [MarshalAs(UnmanagedType.U4)] uint flags)
 	{
 		uku((ProxyLink*)h);
-		if ((A_0 & 1U) != 0U)
+		if ((flags & 1U) != 0U)
 		{
 			delete((void*)h, 8UL);
 		}
@@ -119,12 +119,12 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Same release-then-optional-free rule, with bit 0 of A_0 as the switch.
+	/// Same release-then-optional-free rule, with bit 0 of flags as the switch.
 	/// </summary>
-	internal unsafe static void* FreeProxyLinkHandleH(NativeBoundaryLineLink* h, [MarshalAs(UnmanagedType.U4)] uint A_0)
+	internal unsafe static void* FreeProxyLinkHandleH(NativeBoundaryLineLink* h, [MarshalAs(UnmanagedType.U4)] uint flags)
 	{
 		uku((ProxyLink*)h);
-		if ((A_0 & 1U) != 0U)
+		if ((flags & 1U) != 0U)
 		{
 			delete((void*)h, 8UL);
 		}
@@ -132,12 +132,12 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Same release-then-optional-free rule, with bit 0 of A_0 as the switch.
+	/// Same release-then-optional-free rule, with bit 0 of flags as the switch.
 	/// </summary>
-	internal unsafe static void* FreeProxyLinkHandleI(NativeCleanupResultsLink* h, [MarshalAs(UnmanagedType.U4)] uint A_0)
+	internal unsafe static void* FreeProxyLinkHandleI(NativeCleanupResultsLink* h, [MarshalAs(UnmanagedType.U4)] uint flags)
 	{
 		uku((ProxyLink*)h);
-		if ((A_0 & 1U) != 0U)
+		if ((flags & 1U) != 0U)
 		{
 			delete((void*)h, 8UL);
 		}
@@ -145,12 +145,12 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Same release-then-optional-free rule, with bit 0 of A_0 as the switch.
+	/// Same release-then-optional-free rule, with bit 0 of flags as the switch.
 	/// </summary>
-	internal unsafe static void* FreeProxyLinkHandleJ(NativeCleanupOptionsLink* h, [MarshalAs(UnmanagedType.U4)] uint A_0)
+	internal unsafe static void* FreeProxyLinkHandleJ(NativeCleanupOptionsLink* h, [MarshalAs(UnmanagedType.U4)] uint flags)
 	{
 		uku((ProxyLink*)h);
-		if ((A_0 & 1U) != 0U)
+		if ((flags & 1U) != 0U)
 		{
 			delete((void*)h, 8UL);
 		}
@@ -158,12 +158,12 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Same release-then-optional-free rule, with bit 0 of A_0 as the switch.
+	/// Same release-then-optional-free rule, with bit 0 of flags as the switch.
 	/// </summary>
-	internal unsafe static void* FreeProxyLinkHandleK(GeometryOptionsWeakHandle* h, [MarshalAs(UnmanagedType.U4)] uint A_0)
+	internal unsafe static void* FreeProxyLinkHandleK(GeometryOptionsWeakHandle* h, [MarshalAs(UnmanagedType.U4)] uint flags)
 	{
 		uku((ProxyLink*)h);
-		if ((A_0 & 1U) != 0U)
+		if ((flags & 1U) != 0U)
 		{
 			delete((void*)h, 8UL);
 		}
@@ -174,7 +174,7 @@ internal partial class Module1
 	/// The handle is an 8-byte slot holding an owned GLine pointer. The object is torn down only
 	/// when the slot is non-zero, so an empty handle is accepted.
 	/// </summary>
-	internal unsafe static void* FreeLineHandle([In] [Out] GLineHandle* h, [MarshalAs(UnmanagedType.U4)] uint A_0)
+	internal unsafe static void* FreeLineHandle([In] [Out] GLineHandle* h, [MarshalAs(UnmanagedType.U4)] uint flags)
 	{
 		GLine* w = (GLine*)(*(long*)h);
 		if (w != null)
@@ -187,7 +187,7 @@ internal partial class Module1
 		*(long*)h = 0L;
 		// The slot is zeroed before the optional free. A second call on a handle that was not
 		// freed then skips the teardown instead of repeating it on the same object.
-		if ((A_0 & 1U) != 0U)
+		if ((flags & 1U) != 0U)
 		{
 			delete((void*)h, 8UL);
 		}
@@ -196,9 +196,9 @@ internal partial class Module1
 
 	/// <summary>
 	/// Same owned-slot pattern as FreeLineHandle, for a Pick: a null slot skips teardown, the slot
-	/// is always cleared, and bit 0 of A_0 frees the 8-byte block.
+	/// is always cleared, and bit 0 of flags frees the 8-byte block.
 	/// </summary>
-	internal unsafe static void* FreePickHandle([In] [Out] NativeHandle021* h, [MarshalAs(UnmanagedType.U4)] uint A_0)
+	internal unsafe static void* FreePickHandle([In] [Out] NativeHandle021* h, [MarshalAs(UnmanagedType.U4)] uint flags)
 	{
 		Pick* w = (Pick*)(*(long*)h);
 		if (w != null)
@@ -207,7 +207,7 @@ internal partial class Module1
 			utt((void*)w);
 		}
 		*(long*)h = 0L;
-		if ((A_0 & 1U) != 0U)
+		if ((flags & 1U) != 0U)
 		{
 			delete((void*)h, 8UL);
 		}
@@ -216,9 +216,9 @@ internal partial class Module1
 
 	/// <summary>
 	/// Same owned-slot pattern for a CurveLoop: vay runs before uur, the slot is cleared
-	/// afterwards, and bit 0 of A_0 controls freeing the block.
+	/// afterwards, and bit 0 of flags controls freeing the block.
 	/// </summary>
-	internal unsafe static void* FreeCurveLoopHandle([In] [Out] CurveLoopHandle* h, [MarshalAs(UnmanagedType.U4)] uint A_0)
+	internal unsafe static void* FreeCurveLoopHandle([In] [Out] CurveLoopHandle* h, [MarshalAs(UnmanagedType.U4)] uint flags)
 	{
 		CurveLoop* w = (CurveLoop*)(*(long*)h);
 		if (w != null)
@@ -227,7 +227,7 @@ internal partial class Module1
 			uur((void*)w);
 		}
 		*(long*)h = 0L;
-		if ((A_0 & 1U) != 0U)
+		if ((flags & 1U) != 0U)
 		{
 			delete((void*)h, 8UL);
 		}
@@ -235,12 +235,12 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Same release-then-optional-free rule, with bit 0 of A_0 as the switch.
+	/// Same release-then-optional-free rule, with bit 0 of flags as the switch.
 	/// </summary>
-	internal unsafe static void* FreeProxyLinkHandleL(CallbackWeakHandle* h, [MarshalAs(UnmanagedType.U4)] uint A_0)
+	internal unsafe static void* FreeProxyLinkHandleL(CallbackWeakHandle* h, [MarshalAs(UnmanagedType.U4)] uint flags)
 	{
 		uku((ProxyLink*)h);
-		if ((A_0 & 1U) != 0U)
+		if ((flags & 1U) != 0U)
 		{
 			delete((void*)h, 8UL);
 		}
@@ -248,12 +248,12 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Same release-then-optional-free rule, with bit 0 of A_0 as the switch.
+	/// Same release-then-optional-free rule, with bit 0 of flags as the switch.
 	/// </summary>
-	internal unsafe static void* FreeProxyLinkHandleM(ClientManagerWeakHandle* h, [MarshalAs(UnmanagedType.U4)] uint A_0)
+	internal unsafe static void* FreeProxyLinkHandleM(ClientManagerWeakHandle* h, [MarshalAs(UnmanagedType.U4)] uint flags)
 	{
 		uku((ProxyLink*)h);
-		if ((A_0 & 1U) != 0U)
+		if ((flags & 1U) != 0U)
 		{
 			delete((void*)h, 8UL);
 		}
@@ -261,12 +261,12 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Same release-then-optional-free rule, with bit 0 of A_0 as the switch.
+	/// Same release-then-optional-free rule, with bit 0 of flags as the switch.
 	/// </summary>
-	internal unsafe static void* FreeProxyLinkHandleN(NativeTrackedHandle* h, [MarshalAs(UnmanagedType.U4)] uint A_0)
+	internal unsafe static void* FreeProxyLinkHandleN(NativeTrackedHandle* h, [MarshalAs(UnmanagedType.U4)] uint flags)
 	{
 		uku((ProxyLink*)h);
-		if ((A_0 & 1U) != 0U)
+		if ((flags & 1U) != 0U)
 		{
 			delete((void*)h, 8UL);
 		}
@@ -358,7 +358,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Non-deleting counterpart of FreeProxyLinkHandle, the same as calling it with bit 0 of A_0
+	/// Non-deleting counterpart of FreeProxyLinkHandle, the same as calling it with bit 0 of flags
 	/// clear.
 	/// </summary>
 	internal unsafe static void ReleaseCustomFieldOneRowDataLink(NativeCustomFieldOneRowDataLink* h)
