@@ -451,12 +451,12 @@ internal partial class Module1
 
     #region Function DestroyGRepHolder
 
-    internal static unsafe void* DestroyGRepHolder(GRepHolder* self, uint A_0)
+    internal static unsafe void* DestroyGRepHolder(GRepHolder* self, uint flags)
     {
-        // Teardown always runs first. Bit 0 of A_0 then decides whether the 48 bytes are released,
-        // so A_0 = 0 only tears down.
+        // Teardown always runs first. Bit 0 of flags then decides whether the 48 bytes are released,
+        // so flags = 0 only tears down.
         uoy(self);
-        if ((A_0 & 1) != 0)
+        if ((flags & 1) != 0)
         {
             delete(self, 48ul);
         }
@@ -661,16 +661,16 @@ internal partial class Module1
 
     #region Function DestroySketchPlane
 
-    internal static unsafe void* DestroySketchPlane(SketchPlane* self, uint A_0)
+    internal static unsafe void* DestroySketchPlane(SketchPlane* self, uint flags)
     {
-        // uqm always runs, and A_0 only decides what happens to the memory afterwards. With bit 0
+        // uqm always runs, and flags only decides what happens to the memory afterwards. With bit 0
         // clear nothing is freed. With bit 0 set, bit 2 (value 4) chooses a 264-byte delete and
-        // otherwise upy runs. So A_0 = 1 calls upy, A_0 = 5 deletes 264 bytes, and A_0 = 4 frees
+        // otherwise upy runs. So flags = 1 calls upy, flags = 5 deletes 264 bytes, and flags = 4 frees
         // nothing.
         uqm(self);
-        if ((A_0 & 1) != 0)
+        if ((flags & 1) != 0)
         {
-            if ((A_0 & 4) == 0)
+            if ((flags & 4) == 0)
             {
                 upy(self);
             }
@@ -905,12 +905,12 @@ internal partial class Module1
 
     #region Function DestroyWeakHandle
 
-    internal static unsafe void* DestroyWeakHandle(NativeWeakHandle* self, uint A_0)
+    internal static unsafe void* DestroyWeakHandle(NativeWeakHandle* self, uint flags)
     {
-        // Same pattern: uku always runs, and bit 0 of A_0 alone decides whether the 8 bytes are
+        // Same pattern: uku always runs, and bit 0 of flags alone decides whether the 8 bytes are
         // released.
         uku((ProxyLink*) self);
-        if ((A_0 & 1) != 0)
+        if ((flags & 1) != 0)
         {
             delete(self, 8ul);
         }
