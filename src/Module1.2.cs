@@ -259,7 +259,7 @@ internal partial class Module1
     /// This is the matching delete for placement new. The storage belongs to the caller, so there
     /// is nothing to free.
     /// </summary>
-    internal static unsafe void delete(void* A_0, void* A_1, w.__clr_placement_new_t A_2)
+    internal static unsafe void delete(void* pointer, void* place, w.__clr_placement_new_t tag)
     {
     }
 
@@ -278,7 +278,7 @@ internal partial class Module1
 
     #region Function delete
 
-    internal static unsafe void delete(void* A_0, void* A_1, i.__clr_placement_new_t A_2)
+    internal static unsafe void delete(void* pointer, void* place, i.__clr_placement_new_t tag)
     {
     }
 
@@ -295,7 +295,7 @@ internal partial class Module1
 
     #region Function delete
 
-    internal static unsafe void delete(void* A_0, void* A_1, bh.__clr_placement_new_t A_2)
+    internal static unsafe void delete(void* pointer, void* place, bh.__clr_placement_new_t tag)
     {
     }
 
@@ -312,7 +312,7 @@ internal partial class Module1
 
     #region Function delete
 
-    internal static unsafe void delete(void* A_0, void* A_1, l.__clr_placement_new_t A_2)
+    internal static unsafe void delete(void* pointer, void* place, l.__clr_placement_new_t tag)
     {
     }
 
@@ -329,7 +329,7 @@ internal partial class Module1
 
     #region Function delete
 
-    internal static unsafe void delete(void* A_0, void* A_1, ba.__clr_placement_new_t A_2)
+    internal static unsafe void delete(void* pointer, void* place, ba.__clr_placement_new_t tag)
     {
     }
 
@@ -366,7 +366,7 @@ internal partial class Module1
 
     #region Function delete
 
-    internal static unsafe void delete(void* A_0, void* A_1, ae.__clr_placement_new_t A_2)
+    internal static unsafe void delete(void* pointer, void* place, ae.__clr_placement_new_t tag)
     {
     }
 
@@ -402,7 +402,7 @@ internal partial class Module1
 
     #region Function delete
 
-    internal static unsafe void delete(void* A_0, void* A_1, ah.__clr_placement_new_t A_2)
+    internal static unsafe void delete(void* pointer, void* place, ah.__clr_placement_new_t tag)
     {
     }
 
@@ -467,7 +467,7 @@ internal partial class Module1
 
     #region Function delete
 
-    internal static unsafe void delete(void* A_0, void* A_1, af.__clr_placement_new_t A_2)
+    internal static unsafe void delete(void* pointer, void* place, af.__clr_placement_new_t tag)
     {
     }
 
@@ -484,7 +484,7 @@ internal partial class Module1
 
     #region Function delete
 
-    internal static unsafe void delete(void* A_0, void* A_1, bl.__clr_placement_new_t A_2)
+    internal static unsafe void delete(void* pointer, void* place, bl.__clr_placement_new_t tag)
     {
     }
 
@@ -510,7 +510,7 @@ internal partial class Module1
 
     #region Function delete
 
-    internal static unsafe void delete(void* A_0, void* A_1, bc.__clr_placement_new_t A_2)
+    internal static unsafe void delete(void* pointer, void* place, bc.__clr_placement_new_t tag)
     {
     }
 
@@ -563,7 +563,7 @@ internal partial class Module1
 
     #region Function delete
 
-    internal static unsafe void delete(void* A_0, void* A_1, au.__clr_placement_new_t A_2)
+    internal static unsafe void delete(void* pointer, void* place, au.__clr_placement_new_t tag)
     {
     }
 
@@ -580,7 +580,7 @@ internal partial class Module1
 
     #region Function delete
 
-    internal static unsafe void delete(void* A_0, void* A_1, d.__clr_placement_new_t A_2)
+    internal static unsafe void delete(void* pointer, void* place, d.__clr_placement_new_t tag)
     {
     }
 
@@ -597,7 +597,7 @@ internal partial class Module1
 
     #region Function delete
 
-    internal static unsafe void delete(void* A_0, void* A_1, z.__clr_placement_new_t A_2)
+    internal static unsafe void delete(void* pointer, void* place, z.__clr_placement_new_t tag)
     {
     }
 
@@ -614,7 +614,7 @@ internal partial class Module1
 
     #region Function delete
 
-    internal static unsafe void delete(void* A_0, void* A_1, aa.__clr_placement_new_t A_2)
+    internal static unsafe void delete(void* pointer, void* place, aa.__clr_placement_new_t tag)
     {
     }
 
@@ -940,7 +940,7 @@ internal partial class Module1
 
     #region Function delete
 
-    internal static unsafe void delete(void* A_0, void* A_1, u.__clr_placement_new_t A_2)
+    internal static unsafe void delete(void* pointer, void* place, u.__clr_placement_new_t tag)
     {
     }
 
@@ -957,7 +957,7 @@ internal partial class Module1
 
     #region Function delete
 
-    internal static unsafe void delete(void* A_0, void* A_1, k.__clr_placement_new_t A_2)
+    internal static unsafe void delete(void* pointer, void* place, k.__clr_placement_new_t tag)
     {
     }
 
@@ -974,7 +974,7 @@ internal partial class Module1
 
     #region Function delete
 
-    internal static unsafe void delete(void* A_0, void* A_1, bp.__clr_placement_new_t A_2)
+    internal static unsafe void delete(void* pointer, void* place, bp.__clr_placement_new_t tag)
     {
     }
 
@@ -991,7 +991,7 @@ internal partial class Module1
 
     #region Function delete
 
-    internal static unsafe void delete(void* A_0, void* A_1, ai.__clr_placement_new_t A_2)
+    internal static unsafe void delete(void* pointer, void* place, ai.__clr_placement_new_t tag)
     {
     }
 
@@ -1008,7 +1008,7 @@ internal partial class Module1
 
     #region Function delete
 
-    internal static unsafe void delete(void* A_0, void* A_1, be.__clr_placement_new_t A_2)
+    internal static unsafe void delete(void* pointer, void* place, be.__clr_placement_new_t tag)
     {
     }
 
@@ -1025,7 +1025,7 @@ internal partial class Module1
 
     #region Function delete
 
-    internal static unsafe void delete(void* A_0, void* A_1, ax.__clr_placement_new_t A_2)
+    internal static unsafe void delete(void* pointer, void* place, ax.__clr_placement_new_t tag)
     {
     }
 
