@@ -1341,7 +1341,7 @@ internal partial class Module1
 
     #region Function CopyContainerBase
 
-    internal static unsafe void CopyContainerBase(std._Container_base0* self, std._Container_base0* A_0)
+    internal static unsafe void CopyContainerBase(std._Container_base0* self, std._Container_base0* other)
     {
     }
 
@@ -1349,7 +1349,7 @@ internal partial class Module1
 
     #region Function AllocContainerProxy
 
-    internal static unsafe void AllocContainerProxy(std._Container_base0* self, std._Fake_allocator* A_0)
+    internal static unsafe void AllocContainerProxy(std._Container_base0* self, std._Fake_allocator* allocator)
     {
     }
 
@@ -1399,7 +1399,7 @@ internal partial class Module1
 
     #region Function CopyReferenceCount
 
-    internal static unsafe ReferenceCount* CopyReferenceCount(ReferenceCount* self, ReferenceCount* A_0)
+    internal static unsafe ReferenceCount* CopyReferenceCount(ReferenceCount* self, ReferenceCount* other)
     {
         *((int*) self) = 0;
         return self;
@@ -1409,7 +1409,7 @@ internal partial class Module1
 
     #region Function CopyPrivateReferenceCount
 
-    internal static unsafe PrivateReferenceCount* CopyPrivateReferenceCount(PrivateReferenceCount* self, PrivateReferenceCount* A_0)
+    internal static unsafe PrivateReferenceCount* CopyPrivateReferenceCount(PrivateReferenceCount* self, PrivateReferenceCount* other)
     {
         *((int*) self) = 0;
         return self;
@@ -1429,7 +1429,7 @@ internal partial class Module1
 
     #region Function CopyThreadSafeReferenceCount
 
-    internal static unsafe ThreadSafeReferenceCount* CopyThreadSafeReferenceCount(ThreadSafeReferenceCount* self, ThreadSafeReferenceCount* A_0)
+    internal static unsafe ThreadSafeReferenceCount* CopyThreadSafeReferenceCount(ThreadSafeReferenceCount* self, ThreadSafeReferenceCount* other)
     {
         *((int*) self) = 0;
         return self;
@@ -1919,7 +1919,7 @@ internal partial class Module1
 
     #region Function CopyAssignBlock
 
-    internal static unsafe bnp* CopyAssignBlock(bnp* self, bnp* A_0)
+    internal static unsafe bnp* CopyAssignBlock(bnp* self, bnp* other)
     {
         // Assignment copies nothing and leaves self unchanged.
         return self;
@@ -1955,7 +1955,7 @@ internal partial class Module1
 
     #region Function ConstructNullHolder
 
-    internal static unsafe std.NativeValueHolder* ConstructNullHolder(std.NativeValueHolder* self, void* A_0)
+    internal static unsafe std.NativeValueHolder* ConstructNullHolder(std.NativeValueHolder* self, void* nullValue)
     {
         *((void**) self) = null;
         return self;
@@ -2074,7 +2074,7 @@ internal partial class Module1
 
     #region Function ConstructEmptyPair
 
-    internal static unsafe std.btk* ConstructEmptyPair(std.btk* self, std._Zero_then_variadic_args_t A_0)
+    internal static unsafe std.btk* ConstructEmptyPair(std.btk* self, std._Zero_then_variadic_args_t tag)
     {
         *((void**) self) = null;
         return self;
