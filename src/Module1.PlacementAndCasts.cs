@@ -259,7 +259,7 @@ internal partial class Module1
     /// This is the matching delete for placement new. The storage belongs to the caller, so there
     /// is nothing to free.
     /// </summary>
-    internal static unsafe void delete(void* A_0, void* A_1, w.__clr_placement_new_t A_2)
+    internal static unsafe void delete(void* pointer, void* place, w.__clr_placement_new_t tag)
     {
     }
 
@@ -278,7 +278,7 @@ internal partial class Module1
 
     #region Function delete
 
-    internal static unsafe void delete(void* A_0, void* A_1, i.__clr_placement_new_t A_2)
+    internal static unsafe void delete(void* pointer, void* place, i.__clr_placement_new_t tag)
     {
     }
 
@@ -295,7 +295,7 @@ internal partial class Module1
 
     #region Function delete
 
-    internal static unsafe void delete(void* A_0, void* A_1, bh.__clr_placement_new_t A_2)
+    internal static unsafe void delete(void* pointer, void* place, bh.__clr_placement_new_t tag)
     {
     }
 
@@ -312,7 +312,7 @@ internal partial class Module1
 
     #region Function delete
 
-    internal static unsafe void delete(void* A_0, void* A_1, l.__clr_placement_new_t A_2)
+    internal static unsafe void delete(void* pointer, void* place, l.__clr_placement_new_t tag)
     {
     }
 
@@ -329,7 +329,7 @@ internal partial class Module1
 
     #region Function delete
 
-    internal static unsafe void delete(void* A_0, void* A_1, ba.__clr_placement_new_t A_2)
+    internal static unsafe void delete(void* pointer, void* place, ba.__clr_placement_new_t tag)
     {
     }
 
@@ -366,7 +366,7 @@ internal partial class Module1
 
     #region Function delete
 
-    internal static unsafe void delete(void* A_0, void* A_1, ae.__clr_placement_new_t A_2)
+    internal static unsafe void delete(void* pointer, void* place, ae.__clr_placement_new_t tag)
     {
     }
 
@@ -402,7 +402,7 @@ internal partial class Module1
 
     #region Function delete
 
-    internal static unsafe void delete(void* A_0, void* A_1, ah.__clr_placement_new_t A_2)
+    internal static unsafe void delete(void* pointer, void* place, ah.__clr_placement_new_t tag)
     {
     }
 
@@ -451,12 +451,12 @@ internal partial class Module1
 
     #region Function DestroyGRepHolder
 
-    internal static unsafe void* DestroyGRepHolder(GRepHolder* self, uint A_0)
+    internal static unsafe void* DestroyGRepHolder(GRepHolder* self, uint flags)
     {
-        // Teardown always runs first. Bit 0 of A_0 then decides whether the 48 bytes are released,
-        // so A_0 = 0 only tears down.
+        // Teardown always runs first. Bit 0 of flags then decides whether the 48 bytes are released,
+        // so flags = 0 only tears down.
         uoy(self);
-        if ((A_0 & 1) != 0)
+        if ((flags & 1) != 0)
         {
             delete(self, 48ul);
         }
@@ -467,7 +467,7 @@ internal partial class Module1
 
     #region Function delete
 
-    internal static unsafe void delete(void* A_0, void* A_1, af.__clr_placement_new_t A_2)
+    internal static unsafe void delete(void* pointer, void* place, af.__clr_placement_new_t tag)
     {
     }
 
@@ -484,7 +484,7 @@ internal partial class Module1
 
     #region Function delete
 
-    internal static unsafe void delete(void* A_0, void* A_1, bl.__clr_placement_new_t A_2)
+    internal static unsafe void delete(void* pointer, void* place, bl.__clr_placement_new_t tag)
     {
     }
 
@@ -510,7 +510,7 @@ internal partial class Module1
 
     #region Function delete
 
-    internal static unsafe void delete(void* A_0, void* A_1, bc.__clr_placement_new_t A_2)
+    internal static unsafe void delete(void* pointer, void* place, bc.__clr_placement_new_t tag)
     {
     }
 
@@ -563,7 +563,7 @@ internal partial class Module1
 
     #region Function delete
 
-    internal static unsafe void delete(void* A_0, void* A_1, au.__clr_placement_new_t A_2)
+    internal static unsafe void delete(void* pointer, void* place, au.__clr_placement_new_t tag)
     {
     }
 
@@ -580,7 +580,7 @@ internal partial class Module1
 
     #region Function delete
 
-    internal static unsafe void delete(void* A_0, void* A_1, d.__clr_placement_new_t A_2)
+    internal static unsafe void delete(void* pointer, void* place, d.__clr_placement_new_t tag)
     {
     }
 
@@ -597,7 +597,7 @@ internal partial class Module1
 
     #region Function delete
 
-    internal static unsafe void delete(void* A_0, void* A_1, z.__clr_placement_new_t A_2)
+    internal static unsafe void delete(void* pointer, void* place, z.__clr_placement_new_t tag)
     {
     }
 
@@ -614,7 +614,7 @@ internal partial class Module1
 
     #region Function delete
 
-    internal static unsafe void delete(void* A_0, void* A_1, aa.__clr_placement_new_t A_2)
+    internal static unsafe void delete(void* pointer, void* place, aa.__clr_placement_new_t tag)
     {
     }
 
@@ -661,16 +661,16 @@ internal partial class Module1
 
     #region Function DestroySketchPlane
 
-    internal static unsafe void* DestroySketchPlane(SketchPlane* self, uint A_0)
+    internal static unsafe void* DestroySketchPlane(SketchPlane* self, uint flags)
     {
-        // uqm always runs, and A_0 only decides what happens to the memory afterwards. With bit 0
+        // uqm always runs, and flags only decides what happens to the memory afterwards. With bit 0
         // clear nothing is freed. With bit 0 set, bit 2 (value 4) chooses a 264-byte delete and
-        // otherwise upy runs. So A_0 = 1 calls upy, A_0 = 5 deletes 264 bytes, and A_0 = 4 frees
+        // otherwise upy runs. So flags = 1 calls upy, flags = 5 deletes 264 bytes, and flags = 4 frees
         // nothing.
         uqm(self);
-        if ((A_0 & 1) != 0)
+        if ((flags & 1) != 0)
         {
-            if ((A_0 & 4) == 0)
+            if ((flags & 4) == 0)
             {
                 upy(self);
             }
@@ -905,12 +905,12 @@ internal partial class Module1
 
     #region Function DestroyWeakHandle
 
-    internal static unsafe void* DestroyWeakHandle(NativeWeakHandle* self, uint A_0)
+    internal static unsafe void* DestroyWeakHandle(NativeWeakHandle* self, uint flags)
     {
-        // Same pattern: uku always runs, and bit 0 of A_0 alone decides whether the 8 bytes are
+        // Same pattern: uku always runs, and bit 0 of flags alone decides whether the 8 bytes are
         // released.
         uku((ProxyLink*) self);
-        if ((A_0 & 1) != 0)
+        if ((flags & 1) != 0)
         {
             delete(self, 8ul);
         }
@@ -940,7 +940,7 @@ internal partial class Module1
 
     #region Function delete
 
-    internal static unsafe void delete(void* A_0, void* A_1, u.__clr_placement_new_t A_2)
+    internal static unsafe void delete(void* pointer, void* place, u.__clr_placement_new_t tag)
     {
     }
 
@@ -957,7 +957,7 @@ internal partial class Module1
 
     #region Function delete
 
-    internal static unsafe void delete(void* A_0, void* A_1, k.__clr_placement_new_t A_2)
+    internal static unsafe void delete(void* pointer, void* place, k.__clr_placement_new_t tag)
     {
     }
 
@@ -974,7 +974,7 @@ internal partial class Module1
 
     #region Function delete
 
-    internal static unsafe void delete(void* A_0, void* A_1, bp.__clr_placement_new_t A_2)
+    internal static unsafe void delete(void* pointer, void* place, bp.__clr_placement_new_t tag)
     {
     }
 
@@ -991,7 +991,7 @@ internal partial class Module1
 
     #region Function delete
 
-    internal static unsafe void delete(void* A_0, void* A_1, ai.__clr_placement_new_t A_2)
+    internal static unsafe void delete(void* pointer, void* place, ai.__clr_placement_new_t tag)
     {
     }
 
@@ -1008,7 +1008,7 @@ internal partial class Module1
 
     #region Function delete
 
-    internal static unsafe void delete(void* A_0, void* A_1, be.__clr_placement_new_t A_2)
+    internal static unsafe void delete(void* pointer, void* place, be.__clr_placement_new_t tag)
     {
     }
 
@@ -1025,7 +1025,7 @@ internal partial class Module1
 
     #region Function delete
 
-    internal static unsafe void delete(void* A_0, void* A_1, ax.__clr_placement_new_t A_2)
+    internal static unsafe void delete(void* pointer, void* place, ax.__clr_placement_new_t tag)
     {
     }
 
@@ -1341,7 +1341,7 @@ internal partial class Module1
 
     #region Function CopyContainerBase
 
-    internal static unsafe void CopyContainerBase(std._Container_base0* self, std._Container_base0* A_0)
+    internal static unsafe void CopyContainerBase(std._Container_base0* self, std._Container_base0* other)
     {
     }
 
@@ -1349,7 +1349,7 @@ internal partial class Module1
 
     #region Function AllocContainerProxy
 
-    internal static unsafe void AllocContainerProxy(std._Container_base0* self, std._Fake_allocator* A_0)
+    internal static unsafe void AllocContainerProxy(std._Container_base0* self, std._Fake_allocator* allocator)
     {
     }
 
@@ -1399,7 +1399,7 @@ internal partial class Module1
 
     #region Function CopyReferenceCount
 
-    internal static unsafe ReferenceCount* CopyReferenceCount(ReferenceCount* self, ReferenceCount* A_0)
+    internal static unsafe ReferenceCount* CopyReferenceCount(ReferenceCount* self, ReferenceCount* other)
     {
         *((int*) self) = 0;
         return self;
@@ -1409,7 +1409,7 @@ internal partial class Module1
 
     #region Function CopyPrivateReferenceCount
 
-    internal static unsafe PrivateReferenceCount* CopyPrivateReferenceCount(PrivateReferenceCount* self, PrivateReferenceCount* A_0)
+    internal static unsafe PrivateReferenceCount* CopyPrivateReferenceCount(PrivateReferenceCount* self, PrivateReferenceCount* other)
     {
         *((int*) self) = 0;
         return self;
@@ -1429,7 +1429,7 @@ internal partial class Module1
 
     #region Function CopyThreadSafeReferenceCount
 
-    internal static unsafe ThreadSafeReferenceCount* CopyThreadSafeReferenceCount(ThreadSafeReferenceCount* self, ThreadSafeReferenceCount* A_0)
+    internal static unsafe ThreadSafeReferenceCount* CopyThreadSafeReferenceCount(ThreadSafeReferenceCount* self, ThreadSafeReferenceCount* other)
     {
         *((int*) self) = 0;
         return self;
@@ -1919,7 +1919,7 @@ internal partial class Module1
 
     #region Function CopyAssignBlock
 
-    internal static unsafe bnp* CopyAssignBlock(bnp* self, bnp* A_0)
+    internal static unsafe bnp* CopyAssignBlock(bnp* self, bnp* other)
     {
         // Assignment copies nothing and leaves self unchanged.
         return self;
@@ -1955,7 +1955,7 @@ internal partial class Module1
 
     #region Function ConstructNullHolder
 
-    internal static unsafe std.NativeValueHolder* ConstructNullHolder(std.NativeValueHolder* self, void* A_0)
+    internal static unsafe std.NativeValueHolder* ConstructNullHolder(std.NativeValueHolder* self, void* nullValue)
     {
         *((void**) self) = null;
         return self;
@@ -2074,7 +2074,7 @@ internal partial class Module1
 
     #region Function ConstructEmptyPair
 
-    internal static unsafe std.btk* ConstructEmptyPair(std.btk* self, std._Zero_then_variadic_args_t A_0)
+    internal static unsafe std.btk* ConstructEmptyPair(std.btk* self, std._Zero_then_variadic_args_t tag)
     {
         *((void**) self) = null;
         return self;
