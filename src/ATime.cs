@@ -13,6 +13,6 @@ internal struct ATime
   public static unsafe void ApplyTimeStamp(ATime* time)
   {
     // Passes the pointer through unchanged; the caller must supply a valid struct.
-    Module1.uqz(time);
+    Module1.DestructATime(time);
   }
 }

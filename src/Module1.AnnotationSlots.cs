@@ -542,7 +542,7 @@ internal partial class Module1
     
     internal static unsafe void ReadCustomFieldPropertiesFromNative(ICustomFieldProperties* nativeObj, ref ICustomFieldPropertiesBase managedObj)
     {
-        pve((ICustomFieldPropertyBase*)nativeObj, ref managedObj);
+        ConvertNativeToICustomFieldPropertiesBase((ICustomFieldPropertyBase*)nativeObj, ref managedObj);
     }
     
     internal static unsafe void WriteCustomFieldInformationToNative(ref CustomFieldInformationProxy managedObj, CustomFieldInformation** nativeObj, ManagedProxyToNativeParameter convParam)

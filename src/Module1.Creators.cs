@@ -39,15 +39,15 @@ internal partial class Module1 {
 	}
 
 	/// <summary>
-	/// Clears the native object via wgq, then frees it only when bit 1 of flags is set; bit 4 picks
-	/// a sized delete of 32 bytes instead of uxf. With flags 0 the memory stays allocated and only
-	/// the wgq step runs. The pointer is returned unchanged in every case.
+	/// Clears the native object via RunOrdinateDimSettingDestructor, then frees it only when bit 1 of flags is set; bit 4 picks
+	/// a sized delete of 32 bytes instead of FreeOrdinateDimSettingBlock. With flags 0 the memory stays allocated and only
+	/// the RunOrdinateDimSettingDestructor step runs. The pointer is returned unchanged in every case.
 	/// </summary>
 	internal static unsafe void* DisposeOrdinateDimSetting(OrdinateDimSetting* nativeObj, uint flags) {
-		wgq(nativeObj);
+		RunOrdinateDimSettingDestructor(nativeObj);
 		if ((flags & 1u) != 0u) {
 			if ((flags & 4u) == 0u) {
-				uxf(nativeObj);
+				FreeOrdinateDimSettingBlock(nativeObj);
 			} else {
 				delete(nativeObj, 32ul);
 			}
@@ -76,15 +76,15 @@ internal partial class Module1 {
 	}
 
 	/// <summary>
-	/// Same flag rules as the other dispose helpers: voy always runs first, bit 1 requests release,
-	/// and bit 4 switches from uyq to a sized delete of 112 bytes. For example, flags 5 (1 | 4)
-	/// takes the delete path, while flags 1 calls uyq.
+	/// Same flag rules as the other dispose helpers: DestructParamFormatting always runs first, bit 1 requests release,
+	/// and bit 4 switches from FreeParamFormatting to a sized delete of 112 bytes. For example, flags 5 (1 | 4)
+	/// takes the delete path, while flags 1 calls FreeParamFormatting.
 	/// </summary>
 	internal static unsafe void* DisposeParamFormatting(ParamFormatting* nativeObj, uint flags) {
-		voy(nativeObj);
+		DestructParamFormatting(nativeObj);
 		if ((flags & 1u) != 0u) {
 			if ((flags & 4u) == 0u) {
-				uyq(nativeObj);
+				FreeParamFormatting(nativeObj);
 			} else {
 				delete(nativeObj, 112ul);
 			}
@@ -132,14 +132,14 @@ internal partial class Module1 {
 	}
 
 	/// <summary>
-	/// vmx always runs; memory is released only when bit 1 is set, through uyv unless bit 4 is also
+	/// DestructPointLocationOnCurve always runs; memory is released only when bit 1 is set, through FreePointLocationOnCurve unless bit 4 is also
 	/// set, in which case a 48-byte sized delete is used.
 	/// </summary>
 	internal static unsafe void* DisposePointLocationOnCurve(PointLocationOnCurve* nativeObj, uint flags) {
-		vmx(nativeObj);
+		DestructPointLocationOnCurve(nativeObj);
 		if ((flags & 1u) != 0u) {
 			if ((flags & 4u) == 0u) {
-				uyv(nativeObj);
+				FreePointLocationOnCurve(nativeObj);
 			} else {
 				delete(nativeObj, 48ul);
 			}
@@ -169,10 +169,10 @@ internal partial class Module1 {
 
 	/// <summary>
 	/// Unlike the dispose helpers above, this one ignores bit 4: when bit 1 is set it always uses a
-	/// 32-byte sized delete after uyx.
+	/// 32-byte sized delete after DestructProjectBrowserTabInfo.
 	/// </summary>
 	internal static unsafe void* DeleteProjectBrowserTabInfo(ProjectBrowserTabInfo* nativeObj, uint flags) {
-		uyx(nativeObj);
+		DestructProjectBrowserTabInfo(nativeObj);
 		if ((flags & 1u) != 0u) {
 			delete(nativeObj, 32ul);
 		}
@@ -210,11 +210,11 @@ internal partial class Module1 {
 	}
 
 	/// <summary>
-	/// uza always runs; with bit 1 set the object is freed by a 16-byte sized delete, and no other
+	/// DestructReferenceUtils always runs; with bit 1 set the object is freed by a 16-byte sized delete, and no other
 	/// flag bit changes the path.
 	/// </summary>
 	internal static unsafe void* DisposeReferenceUtils(ReferenceUtils* nativeObj, uint flags) {
-		uza(nativeObj);
+		DestructReferenceUtils(nativeObj);
 		if ((flags & 1u) != 0u) {
 			delete(nativeObj, 16ul);
 		}
@@ -254,11 +254,11 @@ internal partial class Module1 {
 	}
 
 	/// <summary>
-	/// wmu always runs; with bit 1 set the object is freed by a 24-byte sized delete regardless of
+	/// RunSchedulableFieldDestructor always runs; with bit 1 set the object is freed by a 24-byte sized delete regardless of
 	/// bit 4.
 	/// </summary>
 	internal static unsafe void* DisposeSchedulableField(SchedulableField* nativeObj, uint flags) {
-		wmu(nativeObj);
+		RunSchedulableFieldDestructor(nativeObj);
 		if ((flags & 1u) != 0u) {
 			delete(nativeObj, 24ul);
 		}
@@ -266,7 +266,7 @@ internal partial class Module1 {
 	}
 
 	internal static unsafe void NativeToManagedSchedulableField(SchedulableField* nativeObj, ref SchedulableFieldProxy managedObj) {
-		qog(nativeObj, ref managedObj);
+		ConvertNativeToSchedulableField(nativeObj, ref managedObj);
 	}
 
 	/// <summary>
@@ -299,7 +299,7 @@ internal partial class Module1 {
 	}
 
 	internal static unsafe void NativeToManagedTableCellCombinedParameterData(TableCellCombinedParameterData* nativeObj, ref TableCellCombinedParameterDataProxy managedObj) {
-		qol(nativeObj, ref managedObj);
+		ConvertNativeToTableCellCombinedParameterData(nativeObj, ref managedObj);
 	}
 
 	/// <summary>
@@ -341,14 +341,14 @@ internal partial class Module1 {
 	}
 
 	/// <summary>
-	/// vkb always runs; bit 1 requests release, via uwl normally or a 168-byte sized delete when
+	/// DestructScheduleField always runs; bit 1 requests release, via FreeScheduleField normally or a 168-byte sized delete when
 	/// bit 4 is also set.
 	/// </summary>
 	internal static unsafe void* DisposeScheduleField(ScheduleField* nativeObj, uint flags) {
-		vkb(nativeObj);
+		DestructScheduleField(nativeObj);
 		if ((flags & 1u) != 0u) {
 			if ((flags & 4u) == 0u) {
-				uwl(nativeObj);
+				FreeScheduleField(nativeObj);
 			} else {
 				delete(nativeObj, 168ul);
 			}
@@ -362,14 +362,14 @@ internal partial class Module1 {
 	}
 
 	/// <summary>
-	/// vhx always runs; bit 1 requests release, via uwn normally or a 40-byte sized delete when bit
+	/// RunScheduleFilterDestructor always runs; bit 1 requests release, via FreeScheduleFilterBlock normally or a 40-byte sized delete when bit
 	/// 4 is also set.
 	/// </summary>
 	internal static unsafe void* DisposeScheduleFilter(ScheduleFilter* nativeObj, uint flags) {
-		vhx(nativeObj);
+		RunScheduleFilterDestructor(nativeObj);
 		if ((flags & 1u) != 0u) {
 			if ((flags & 4u) == 0u) {
-				uwn(nativeObj);
+				FreeScheduleFilterBlock(nativeObj);
 			} else {
 				delete(nativeObj, 40ul);
 			}
@@ -378,7 +378,7 @@ internal partial class Module1 {
 	}
 
 	internal static unsafe void NativeToManagedScheduleFilter(ScheduleFilter* nativeObj, ref ScheduleFilterProxy managedObj) {
-		qow(nativeObj, ref managedObj);
+		ConvertNativeToScheduleFilter(nativeObj, ref managedObj);
 	}
 
 	/// <summary>
@@ -405,7 +405,7 @@ internal partial class Module1 {
 	}
 
 	internal static unsafe void NativeToManagedScheduleSortGroupField(ScheduleSortGroupField* nativeObj, ref ScheduleSortGroupFieldProxy managedObj) {
-		qpc(nativeObj, ref managedObj);
+		ConvertNativeToScheduleSortGroupField(nativeObj, ref managedObj);
 	}
 
 	/// <summary>
@@ -428,14 +428,14 @@ internal partial class Module1 {
 	}
 
 	/// <summary>
-	/// vgw always runs; bit 1 requests release, via uwu normally or a 224-byte sized delete when
+	/// DestructScheduleSchema always runs; bit 1 requests release, via FreeScheduleSchema normally or a 224-byte sized delete when
 	/// bit 4 is also set.
 	/// </summary>
 	internal static unsafe void* DisposeScheduleSchema(ScheduleSchema* nativeObj, uint flags) {
-		vgw(nativeObj);
+		DestructScheduleSchema(nativeObj);
 		if ((flags & 1u) != 0u) {
 			if ((flags & 4u) == 0u) {
-				uwu(nativeObj);
+				FreeScheduleSchema(nativeObj);
 			} else {
 				delete(nativeObj, 224ul);
 			}
@@ -459,14 +459,14 @@ internal partial class Module1 {
 	}
 
 	/// <summary>
-	/// vet always runs; bit 1 requests release, via uwr normally or a 12-byte sized delete when bit
+	/// RunScheduleSortGroupFieldDestructor always runs; bit 1 requests release, via FreeScheduleSortGroupFieldBlock normally or a 12-byte sized delete when bit
 	/// 4 is also set.
 	/// </summary>
 	internal static unsafe void* DisposeScheduleSortGroupField(ScheduleSortGroupField* nativeObj, uint flags) {
-		vet(nativeObj);
+		RunScheduleSortGroupFieldDestructor(nativeObj);
 		if ((flags & 1u) != 0u) {
 			if ((flags & 4u) == 0u) {
-				uwr(nativeObj);
+				FreeScheduleSortGroupFieldBlock(nativeObj);
 			} else {
 				delete(nativeObj, 12ul);
 			}
@@ -558,10 +558,10 @@ internal partial class Module1 {
 	}
 
 	/// <summary>
-	/// uzh always runs; with bit 1 set the object is freed by a 24-byte sized delete.
+	/// DestructViewScheduleExportOptions always runs; with bit 1 set the object is freed by a 24-byte sized delete.
 	/// </summary>
 	internal static unsafe void* DisposeViewScheduleExportOptions(ViewScheduleExportOptions* nativeObj, uint flags) {
-		uzh(nativeObj);
+		DestructViewScheduleExportOptions(nativeObj);
 		if ((flags & 1u) != 0u) {
 			delete(nativeObj, 24ul);
 		}
@@ -582,7 +582,7 @@ internal partial class Module1 {
 	}
 
 	internal static unsafe void ManagedToNativeXYZ(ref XYZProxy managedObj, XYZUtils.XYZ* nativeObj, ManagedProxyToNativeParameter convParam) {
-		ppo(managedObj, nativeObj, convParam);
+		CopyXYZToNative(managedObj, nativeObj, convParam);
 	}
 
 	/// <summary>
@@ -605,7 +605,7 @@ internal partial class Module1 {
 	}
 
 	internal static unsafe void ManagedToNativeAdvancedLossFactor(ref AdvancedLossFactorProxy managedObj, AdvancedLossFactor** nativeObj, ManagedProxyToNativeParameter convParam) {
-		ppu(managedObj, nativeObj, convParam);
+		ConvertAdvancedLossFactorToNative(managedObj, nativeObj, convParam);
 	}
 
 	/// <summary>
@@ -621,11 +621,11 @@ internal partial class Module1 {
 	}
 
 	internal static unsafe void NativeToManagedAnalyticalAutomationCallback(IAnalyticalAutomationCallback* nativeObj, ref IAnalyticalAutomationCallbackBase managedObj) {
-		ppz(nativeObj, ref managedObj);
+		ConvertNativeToAnalyticalAutomationCallback(nativeObj, ref managedObj);
 	}
 
 	internal static unsafe void ManagedToNativeAnalyticalAutomationCallback(ref IAnalyticalAutomationCallbackBase managedObj, CguNativeObject* nativeObj, ManagedProxyToNativeParameter convParam) {
-		rvb(ref managedObj, nativeObj, convParam, default(_api_proxytype_tag_owner));
+		ConvertAnalyticalAutomationCallbackToOwningSlot(ref managedObj, nativeObj, convParam, default(_api_proxytype_tag_owner));
 	}
 
 	/// <summary>
@@ -648,11 +648,11 @@ internal partial class Module1 {
 	}
 
 	internal static unsafe void NativeToManagedAnalyticalToPhysicalAssociationManager(AnalyticalToPhysicalAssociationManager* nativeObj, ref AnalyticalToPhysicalAssociationManagerProxy managedObj) {
-		pqg(nativeObj, ref managedObj);
+		ConvertNativeToAnalyticalToPhysicalAssociationManager(nativeObj, ref managedObj);
 	}
 
 	internal static unsafe void ManagedToNativeElementId(ref ElementIdProxy managedObj, ElementId* nativeObj, ManagedProxyToNativeParameter convParam) {
-		pqj(managedObj, nativeObj, convParam);
+		CopyElementIdToNative(managedObj, nativeObj, convParam);
 	}
 
 	internal static unsafe void ManagedToNativeDocument(ref DocumentProxy managedObj, ADocument** nativeObj, ManagedProxyToNativeParameter convParam) {
@@ -660,7 +660,7 @@ internal partial class Module1 {
 	}
 
 	internal static unsafe void ManagedToNativeElementIdSet(ref ISet<ElementIdProxy> managedObj, crs_impl.ImplState* nativeObj, ManagedProxyToNativeParameter convParam) {
-		rvf(ref managedObj, nativeObj, convParam, default(_api_proxytype_tag_set));
+		ConvertElementIdSetToNative(ref managedObj, nativeObj, convParam, default(_api_proxytype_tag_set));
 	}
 
 	internal static unsafe void NativeToManagedExternalDataManagerServer(IExternalDataManagerServer* nativeObj, ref Autodesk.Revit.Proxy.UI.IExternalDataManagerServerBase managedObj) {

@@ -15,13 +15,13 @@ partial class Module1
     }
 
     /// <summary>
-    /// Delegates entirely to ptk, which fills managedObj from the native object.
+    /// Delegates entirely to ConvertNativeToFolderItemInfo, which fills managedObj from the native object.
     /// </summary>
     internal static unsafe void ConvertFolderItemInfoToManaged(
       FolderItemInfo* nativeObj,
       ref FolderItemInfoProxy managedObj)
     {
-      ptk(nativeObj, ref managedObj);
+      ConvertNativeToFolderItemInfo(nativeObj, ref managedObj);
     }
 
     /// <summary>
@@ -31,7 +31,7 @@ partial class Module1
     /// </summary>
     internal static unsafe void* ReleaseFolderItemInfo(FolderItemInfo* h, uint flags)
     {
-      uus(h);
+      TearDownFolderItemInfo(h);
       if (((int) flags & 1) != 0)
         @delete((void*) h, 24UL);
       return (void*) h;
@@ -224,7 +224,7 @@ partial class Module1
     /// </summary>
     internal static unsafe void* ReleaseCurveByPointsUtils(CurveByPointsUtils* h, uint flags)
     {
-      uuy(h);
+      DestructCurveByPointsUtils(h);
       if (((int) flags & 1) != 0)
         @delete((void*) h, 16UL);
       return (void*) h;
@@ -295,14 +295,14 @@ partial class Module1
     }
 
     /// <summary>
-    /// Reads the pointer stored in the handle and passes it to pve, which fills managedObj. The
+    /// Reads the pointer stored in the handle and passes it to ConvertNativeToICustomFieldPropertiesBase, which fills managedObj. The
     /// handle itself is left as it is.
     /// </summary>
     internal static unsafe void ConvertNativeToCustomFieldProperties(
       NativeCustomFieldPropertiesHandle* nativeObj,
       ref Autodesk.Revit.Proxy.DB.ICustomFieldPropertiesBase managedObj)
     {
-      pve(*(ICustomFieldPropertyBase**) nativeObj, ref managedObj);
+      ConvertNativeToICustomFieldPropertiesBase(*(ICustomFieldPropertyBase**) nativeObj, ref managedObj);
     }
 
     /// <summary>
@@ -310,7 +310,7 @@ partial class Module1
     /// </summary>
     internal static unsafe void* ReleaseScheduleItem(ScheduleItem* h, uint flags)
     {
-      wrw(h);
+      RunScheduleItemDestructor(h);
       if (((int) flags & 1) != 0)
         @delete((void*) h, 56UL);
       return (void*) h;
@@ -318,16 +318,16 @@ partial class Module1
 
     /// <summary>
     /// Runs the teardown first, then frees memory only when bit 1 of flags is set. Within that
-    /// case, bit 4 selects the sized 152-byte delete, and otherwise the memory goes through uvq.
+    /// case, bit 4 selects the sized 152-byte delete, and otherwise the memory goes through FreeCustomFieldDataBlock.
     /// The pointer is returned unchanged in every case.
     /// </summary>
     internal static unsafe void* ReleaseCustomFieldData(CustomFieldData* h, uint flags)
     {
-      uvr(h);
+      RunCustomFieldDataDestructor(h);
       if (((int) flags & 1) != 0)
       {
         if (((int) flags & 4) == 0)
-          uvq((void*) h);
+          FreeCustomFieldDataBlock((void*) h);
         else
           @delete((void*) h, 152UL);
       }
@@ -525,7 +525,7 @@ partial class Module1
     /// </summary>
     internal static unsafe void* ReleaseCustomFieldInformation(CustomFieldInformation* h, uint flags)
     {
-      uvs(h);
+      RunCustomFieldInformationDestructor(h);
       if (((int) flags & 1) != 0)
         @delete((void*) h, 64UL);
       return (void*) h;
@@ -536,7 +536,7 @@ partial class Module1
     /// </summary>
     internal static unsafe void* ReleaseCustomFieldNecessaryData(CustomFieldNecessaryData* h, uint flags)
     {
-      uvt(h);
+      RunCustomFieldNecessaryDataDestructor(h);
       if (((int) flags & 1) != 0)
         @delete((void*) h, 24UL);
       return (void*) h;
@@ -556,7 +556,7 @@ partial class Module1
     /// </summary>
     internal static unsafe void* ReleaseCustomFieldValue(CustomFieldValue* h, uint flags)
     {
-      uvu(h);
+      RunCustomFieldValueDestructor(h);
       if (((int) flags & 1) != 0)
         @delete((void*) h, 24UL);
       return (void*) h;
@@ -567,7 +567,7 @@ partial class Module1
     /// </summary>
     internal static unsafe void* ReleaseCustomFieldOneRowData(CustomFieldOneRowData* h, uint flags)
     {
-      uvv(h);
+      DestructCustomFieldOneRowData(h);
       if (((int) flags & 1) != 0)
         @delete((void*) h, 232UL);
       return (void*) h;
@@ -578,7 +578,7 @@ partial class Module1
     /// </summary>
     internal static unsafe void* ReleaseCustomFieldGraphics(CustomFieldGraphics* h, uint flags)
     {
-      uvw(h);
+      RunCustomFieldGraphicsDestructor(h);
       if (((int) flags & 1) != 0)
         @delete((void*) h, 16UL);
       return (void*) h;
@@ -855,7 +855,7 @@ partial class Module1
     internal static unsafe void CopyMemoryBlock(void* toObj, void* fromObj, ulong count)
     {
       ulong n = count * 4UL;
-      uid(toObj, n, fromObj, n);
+      CopyBufferChecked(toObj, n, fromObj, n);
     }
 
     /// <summary>

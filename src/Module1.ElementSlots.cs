@@ -767,13 +767,13 @@ internal partial class Module1
         throw new Autodesk.Revit.Proxy.Exceptions.ArgumentNullExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy("NativeListProxyTypeConverter", 0, "NativeListProxyTypeConverter::ManagedToNative"), convParam.ArgName);
       managedObj = Array.Empty<T>();
     }
-    byte* items = (byte*) umk((ulong) managedObj.Count, (ulong) itemSize);
+    byte* items = (byte*) AllocateZeroedArray((ulong) managedObj.Count, (ulong) itemSize);
     for (int i = 0; i < managedObj.Count; i++)
     {
       T managedItem = managedObj[i];
       write(items + itemSize * i, ref managedItem);
     }
-    umj(*(void**) vector);
+    FreeArrayBlock(*(void**) vector);
     ((long*) vector)[0] = (long) items;
     ((long*) vector)[1] = ((long*) vector)[2] = (long) (items + itemSize * managedObj.Count);
   }

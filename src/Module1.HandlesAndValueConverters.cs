@@ -886,7 +886,7 @@ internal partial class Module1
 		}
 		else
 		{
-			pqu(nativeObj, ref managedObj);
+			ConvertOwnedNativeToReference(nativeObj, ref managedObj);
 		}
 	}
 

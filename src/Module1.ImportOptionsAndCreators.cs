@@ -169,7 +169,7 @@ internal partial class Module1
     {
         // This call always runs; the memory itself is released only when bit 1 of flags is set, so
         // with flags 0 the object's storage stays allocated.
-        uwg(self);
+        DestructImageTypeOptions(self);
         // 136 is the byte size passed to the sized delete for this type.
         if ((flags & 1u) != 0u)
             delete(self, 136ul);
@@ -376,14 +376,14 @@ internal partial class Module1
     )
     {
         // This call always runs whatever the flags are.
-        vxe(self);
-        // Bit 1 asks for the memory to be freed; bit 4 then picks how: clear means uyf, set means
+        RunLinkLoadResultDestructor(self);
+        // Bit 1 asks for the memory to be freed; bit 4 then picks how: clear means FreeLinkLoadResultBlock, set means
         // a sized delete of 256 bytes. The returned pointer is the same self that came in, even
         // after it has been freed.
         if ((flags & 1u) != 0u)
         {
             if ((flags & 4u) == 0u)
-                uyf(self);
+                FreeLinkLoadResultBlock(self);
             else
                 delete(self, 256ul);
         }
@@ -522,12 +522,12 @@ internal partial class Module1
     )
     {
         // This call always runs; bits 1 and 4 of flags then decide as in DeleteLinkLoadResult,
-        // here choosing between uxd and a sized delete of 144 bytes.
-        uyg(self);
+        // here choosing between FreeLeaderBlock and a sized delete of 144 bytes.
+        RunLeaderDestructor(self);
         if ((flags & 1u) != 0u)
         {
             if ((flags & 4u) == 0u)
-                uxd(self);
+                FreeLeaderBlock(self);
             else
                 delete(self, 144ul);
         }
@@ -642,7 +642,7 @@ internal partial class Module1
     {
         // This call always runs; a sized delete of 32 bytes follows only when bit 1 of flags is
         // set.
-        vte(self);
+        RunLightFamilyDestructor(self);
         if ((flags & 1u) != 0u)
             delete(self, 32ul);
         return self;
@@ -692,7 +692,7 @@ internal partial class Module1
     )
     {
         // This call always runs; a 24-byte sized delete follows only when bit 1 of flags is set.
-        uyh(self);
+        RunLightGroupManagerDestructor(self);
         if ((flags & 1u) != 0u)
             delete(self, 24ul);
         return self;
@@ -704,7 +704,7 @@ internal partial class Module1
     )
     {
         // This call always runs; a 32-byte sized delete follows only when bit 1 of flags is set.
-        uyi(self);
+        RunLightGroupDestructor(self);
         if ((flags & 1u) != 0u)
             delete(self, 32ul);
         return self;
@@ -768,7 +768,7 @@ internal partial class Module1
     )
     {
         // This call always runs; a 24-byte sized delete follows only when bit 1 of flags is set.
-        vsc(self);
+        RunLightTypeDestructor(self);
         if ((flags & 1u) != 0u)
             delete(self, 24ul);
         return self;
@@ -842,7 +842,7 @@ internal partial class Module1
     )
     {
         // This call always runs; a 136-byte sized delete follows only when bit 1 of flags is set.
-        uyo(self);
+        TearDownMultiReferenceAnnotationOptions(self);
         if ((flags & 1u) != 0u)
             delete(self, 136ul);
         return self;

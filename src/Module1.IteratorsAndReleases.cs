@@ -73,18 +73,18 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// The begin position comes from passing the handle's first word to vba. The matching Copy
+    /// The begin position comes from passing the handle's first word to GetBufferBegin. The matching Copy
     /// method below stores that word without any conversion.
     /// </summary>
     internal static unsafe std70.cyr *ConstructCustomFieldOneRowIterFromHandle(NativeEntryTable *self, std70.cyr *target )
     {
-        *(long *)target = vba(*(long *)self);
+        *(long *)target = GetBufferBegin(*(long *)self);
         return target;
     }
 
     /// <summary>
     /// This stores the handle's first word unchanged, unlike the Construct variant, which passes it
-    /// through vba first.
+    /// through GetBufferBegin first.
     /// </summary>
     internal static unsafe std70.cyr *CopyCustomFieldOneRowIter(NativeEntryTable *self, std70.cyr *target )
     {
@@ -114,7 +114,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe std70.cyt *ConstructCustomFieldValueIterFromHandle(CopyableHandle *self, std70.cyt *target )
     {
-        *(long *)target = vba(*(long *)self);
+        *(long *)target = GetBufferBegin(*(long *)self);
         return target;
     }
 
@@ -130,7 +130,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe std70.cys *ConstructScheduleFieldIterFromHandle(CopyableSetHandle *self, std70.cys *target )
     {
-        *(long *)target = vba(*(long *)self);
+        *(long *)target = GetBufferBegin(*(long *)self);
         return target;
     }
 
@@ -198,7 +198,7 @@ internal partial class Module1
 
     /// <summary>
     /// A zero first word means the buffer is already empty, and nothing happens. Otherwise the
-    /// contents are torn down with txi, the block is freed with umj, and the word is zeroed so that
+    /// contents are torn down with DestructDdoRecord, the block is freed with FreeArrayBlock, and the word is zeroed so that
     /// a second call does nothing.
     /// </summary>
     internal static unsafe void FreeCurveBuffer(NativeTypes.cwf *self )
@@ -220,10 +220,10 @@ internal partial class Module1
         if (num != 0)
         {
             ulong ptr = _Temp;
-            // Teardown must come before the block is freed, because txi still reads through this
+            // Teardown must come before the block is freed, because DestructDdoRecord still reads through this
             // pointer.
-            txi((std.ddo *)ptr);
-            umj((void *)*(long *)self);
+            DestructDdoRecord((std.ddo *)ptr);
+            FreeArrayBlock((void *)*(long *)self);
             *(long *)self = 0;
         }
     }
@@ -290,7 +290,7 @@ internal partial class Module1
 
     internal static unsafe std70.cze *ConstructScheduleFilterIterFromHandle(NativeGroupHandle *self, std70.cze *target )
     {
-        *(long *)target = vba(*(long *)self);
+        *(long *)target = GetBufferBegin(*(long *)self);
         return target;
     }
 
@@ -302,7 +302,7 @@ internal partial class Module1
 
     internal static unsafe std70.czd *ConstructScheduleSortGroupFieldIterFromHandle(NativeSortKeyHandle *self, std70.czd *target )
     {
-        *(long *)target = vba(*(long *)self);
+        *(long *)target = GetBufferBegin(*(long *)self);
         return target;
     }
 
@@ -314,7 +314,7 @@ internal partial class Module1
 
     internal static unsafe std70.czc *ConstructScheduleFieldIdIterFromHandle(NativeSortHandle *self, std70.czc *target )
     {
-        *(long *)target = vba(*(long *)self);
+        *(long *)target = GetBufferBegin(*(long *)self);
         return target;
     }
 
@@ -346,7 +346,7 @@ internal partial class Module1
 
     internal static unsafe std70.czf *ConstructSchedulableFieldIterFromHandle(SchedulableFieldListHandle *self, std70.czf *target )
     {
-        *(long *)target = vba(*(long *)self);
+        *(long *)target = GetBufferBegin(*(long *)self);
         return target;
     }
 
@@ -398,7 +398,7 @@ internal partial class Module1
 
     internal static unsafe std70.cyk *ConstructPlanViewRangeErrorIterFromHandle(NativePlanViewRangeErrorList *self, std70.cyk *target )
     {
-        *(long *)target = vba(*(long *)self);
+        *(long *)target = GetBufferBegin(*(long *)self);
         return target;
     }
 
@@ -427,7 +427,7 @@ internal partial class Module1
 
     internal static unsafe std70.cyi *ConstructCiwIterFromHandle(csf *self, std70.cyi *target )
     {
-        *(long *)target = vba(*(long *)self);
+        *(long *)target = GetBufferBegin(*(long *)self);
         return target;
     }
 
@@ -447,8 +447,8 @@ internal partial class Module1
 
         if (ptr != null)
         {
-            // uvv runs before the block is freed because it still reads through ptr.
-            uvv(ptr);
+            // DestructCustomFieldOneRowData runs before the block is freed because it still reads through ptr.
+            DestructCustomFieldOneRowData(ptr);
             // The 232 passed here is the byte size given to the sized delete for this object.
             delete((void *)ptr, 232uL);
         }
@@ -475,7 +475,7 @@ internal partial class Module1
 
     internal static unsafe std70.czb *ConstructTableCellIterFromHandle(NativeScheduleHandle *self, std70.czb *target )
     {
-        *(long *)target = vba(*(long *)self);
+        *(long *)target = GetBufferBegin(*(long *)self);
         return target;
     }
 
@@ -521,7 +521,7 @@ internal partial class Module1
 
     internal static unsafe std70.cyg *ConstructCurveElemPtrIterFromHandle(NativeCurveElementList *self, std70.cyg *target )
     {
-        *(long *)target = vba(*(long *)self);
+        *(long *)target = GetBufferBegin(*(long *)self);
         return target;
     }
 
@@ -553,7 +553,7 @@ internal partial class Module1
 
     internal static unsafe std70.cyd *ConstructFolderItemInfoIterFromHandle(NativeFolderItemInfoList *self, std70.cyd *target )
     {
-        *(long *)target = vba(*(long *)self);
+        *(long *)target = GetBufferBegin(*(long *)self);
         return target;
     }
 
@@ -582,7 +582,7 @@ internal partial class Module1
 
     internal static unsafe std70.cyl *ConstructKlIterFromHandle(xg *self, std70.cyl *target )
     {
-        *(long *)target = vba(*(long *)self);
+        *(long *)target = GetBufferBegin(*(long *)self);
         return target;
     }
 
@@ -614,7 +614,7 @@ internal partial class Module1
 
     internal static unsafe std70.cyb *ConstructAnnotationCleanupResultIterFromHandle(NativeCleanupResultList *self, std70.cyb *target )
     {
-        *(long *)target = vba(*(long *)self);
+        *(long *)target = GetBufferBegin(*(long *)self);
         return target;
     }
 
@@ -629,7 +629,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// This follows the same pattern as FreeCurveBuffer, using txj for teardown. The pointer is
+    /// This follows the same pattern as FreeCurveBuffer, using DestructDgfRecord for teardown. The pointer is
     /// zeroed after the free so that repeated calls do nothing.
     /// </summary>
     internal static unsafe void FreeAnnotationBuffer(NativeTypes.cxo *self )
@@ -649,8 +649,8 @@ internal partial class Module1
         if (num != 0)
         {
             ulong ptr = _Temp;
-            txj((std.dgf *)ptr);
-            umj((void *)*(long *)self);
+            DestructDgfRecord((std.dgf *)ptr);
+            FreeArrayBlock((void *)*(long *)self);
             *(long *)self = 0;
         }
     }
@@ -677,7 +677,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// This follows the same null-checked teardown as the other buffers, using txq, then umj, then
+    /// This follows the same null-checked teardown as the other buffers, using DestructDaxRecord, then FreeArrayBlock, then
     /// zeroing the pointer.
     /// </summary>
     internal static unsafe void FreeCxpBuffer(NativeTypes.NativeCurveSlot *self )
@@ -697,8 +697,8 @@ internal partial class Module1
         if (num != 0)
         {
             ulong ptr = _Temp;
-            txq((std.dax *)ptr);
-            umj((void *)*(long *)self);
+            DestructDaxRecord((std.dax *)ptr);
+            FreeArrayBlock((void *)*(long *)self);
             *(long *)self = 0;
         }
     }
@@ -732,7 +732,7 @@ internal partial class Module1
 
     internal static unsafe std70.cyf *ConstructVnIterFromHandle(ChmNativeObject *self, std70.cyf *target )
     {
-        *(long *)target = vba(*(long *)self);
+        *(long *)target = GetBufferBegin(*(long *)self);
         return target;
     }
 
@@ -764,7 +764,7 @@ internal partial class Module1
 
     internal static unsafe std70.cym *ConstructDimensionEqualityLabelFormattingIterFromHandle(NativeDimensionEqualityHandle *self, std70.cym *target )
     {
-        *(long *)target = vba(*(long *)self);
+        *(long *)target = GetBufferBegin(*(long *)self);
         return target;
     }
 
@@ -798,7 +798,7 @@ internal partial class Module1
 
     internal static unsafe std70.cyn *ConstructCicIterFromHandle(NativeRecordTable *self, std70.cyn *target )
     {
-        *(long *)target = vba(*(long *)self);
+        *(long *)target = GetBufferBegin(*(long *)self);
         return target;
     }
 
@@ -827,7 +827,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// This is the same null-checked teardown again, using txu, then umj, then zeroing the pointer.
+    /// This is the same null-checked teardown again, using DestructDejRecord, then FreeArrayBlock, then zeroing the pointer.
     /// </summary>
     internal static unsafe void FreeCxvBuffer(NativeTypes.NativeViewSlot *self )
     {
@@ -846,8 +846,8 @@ internal partial class Module1
         if (num != 0)
         {
             ulong ptr = _Temp;
-            txu((std.dej *)ptr);
-            umj((void *)*(long *)self);
+            DestructDejRecord((std.dej *)ptr);
+            FreeArrayBlock((void *)*(long *)self);
             *(long *)self = 0;
         }
     }
@@ -858,7 +858,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe std70.cyh *ConstructCurveIterFromHandle(NativeForgeTypeIdList *self, std70.cyh *target )
     {
-        *(long *)target = vba(*(long *)self);
+        *(long *)target = GetBufferBegin(*(long *)self);
         return target;
     }
 
@@ -896,7 +896,7 @@ internal partial class Module1
 
     internal static unsafe std70.cyq *ConstructCkrIterFromHandle(NativeBoundsHandle *self, std70.cyq *target )
     {
-        *(long *)target = vba(*(long *)self);
+        *(long *)target = GetBufferBegin(*(long *)self);
         return target;
     }
 
@@ -908,7 +908,7 @@ internal partial class Module1
 
     internal static unsafe std70.cyo *ConstructCkqIterFromHandle(NativeRecordHandle *self, std70.cyo *target )
     {
-        *(long *)target = vba(*(long *)self);
+        *(long *)target = GetBufferBegin(*(long *)self);
         return target;
     }
 
@@ -920,7 +920,7 @@ internal partial class Module1
 
     internal static unsafe std70.cyp *ConstructCitIterFromHandle(NativeCell *self, std70.cyp *target )
     {
-        *(long *)target = vba(*(long *)self);
+        *(long *)target = GetBufferBegin(*(long *)self);
         return target;
     }
 
@@ -949,7 +949,7 @@ internal partial class Module1
 
     internal static unsafe std70.cyj *ConstructKeIterFromHandle(ke *self, std70.cyj *target )
     {
-        *(long *)target = vba(*(long *)self);
+        *(long *)target = GetBufferBegin(*(long *)self);
         return target;
     }
 
@@ -995,7 +995,7 @@ internal partial class Module1
 
     internal static unsafe std70.cyx *ConstructPuIterFromHandle(NativeStringListHandle *self, std70.cyx *target )
     {
-        *(long *)target = vba(*(long *)self);
+        *(long *)target = GetBufferBegin(*(long *)self);
         return target;
     }
 
@@ -1007,7 +1007,7 @@ internal partial class Module1
 
     internal static unsafe std70.cxy *ConstructPvIterFromHandle(NativeIdList *self, std70.cxy *target )
     {
-        *(long *)target = vba(*(long *)self);
+        *(long *)target = GetBufferBegin(*(long *)self);
         return target;
     }
 
@@ -1039,7 +1039,7 @@ internal partial class Module1
 
     internal static unsafe std70.cyc *ConstructAemIterFromHandle(NativeXyzList *self, std70.cyc *target )
     {
-        *(long *)target = vba(*(long *)self);
+        *(long *)target = GetBufferBegin(*(long *)self);
         return target;
     }
 
@@ -1051,7 +1051,7 @@ internal partial class Module1
 
     internal static unsafe std70.cye *ConstructAjzIterFromHandle(ValueBuffer *self, std70.cye *target )
     {
-        *(long *)target = vba(*(long *)self);
+        *(long *)target = GetBufferBegin(*(long *)self);
         return target;
     }
 
@@ -1086,19 +1086,19 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// vay always runs. Bit 1 of flags controls whether the memory is also freed: if bit 4 is clear
-    /// it goes to uur, and if bit 4 is set it goes to the sized delete with 40 bytes. With flags
+    /// DestructCurveLoop always runs. Bit 1 of flags controls whether the memory is also freed: if bit 4 is clear
+    /// it goes to FreeCurveLoop, and if bit 4 is set it goes to the sized delete with 40 bytes. With flags
     /// equal to 0, the object is torn down but its memory stays allocated.
     /// </summary>
     internal static unsafe void *DestroyCurveLoopRecord(CurveLoop *self, uint flags )
     {
-        vay(self);
+        DestructCurveLoop(self);
 
         if ((flags & 1) != 0)
         {
             if ((flags & 4) == 0)
             {
-                uur((void *)self);
+                FreeCurveLoop((void *)self);
             }
             else
             {
@@ -1125,11 +1125,11 @@ internal partial class Module1
 
     /// <summary>
     /// The proxyTag argument only selects this overload and is never read. The conversion itself is
-    /// done by pvx.
+    /// done by ConvertNativeToScheduleItem.
     /// </summary>
     internal static unsafe void ProxyScheduleItem(NativeHandle061 *nativeObj, ref Autodesk.Revit.Proxy.DB.ScheduleItemProxy managedObj, _api_proxytype_tag_refclass proxyTag )
     {
-        pvx(nativeObj, ref managedObj);
+        ConvertNativeToScheduleItem(nativeObj, ref managedObj);
     }
 
     /// <summary>
@@ -1143,17 +1143,17 @@ internal partial class Module1
 
     internal static unsafe void ProxyCurve(OwnedPointer *nativeObj, ref Autodesk.Revit.Proxy.DB.CurveProxy managedObj, _api_proxytype_tag_refclass proxyTag )
     {
-        puu(nativeObj, ref managedObj);
+        ConvertNativeToCurve(nativeObj, ref managedObj);
     }
 
     internal static unsafe void ProxyCurveLoop(CurveLoopHandle *nativeObj, ref Autodesk.Revit.Proxy.DB.CurveLoopProxy managedObj, _api_proxytype_tag_refclass proxyTag )
     {
-        psy(nativeObj, ref managedObj);
+        ConvertNativeToCurveLoop(nativeObj, ref managedObj);
     }
 
     internal static unsafe void ProxyToleranceParam(ToleranceParam *nativeObj, ref Autodesk.Revit.Proxy.DB.Structure.ToleranceParamProxy managedObj, _api_proxytype_tag_refclass proxyTag )
     {
-        qdm(nativeObj, ref managedObj);
+        ConvertNativeToToleranceParam(nativeObj, ref managedObj);
     }
 
     internal static unsafe void ProxyCustomFieldOneRow(CustomFieldOneRowDataHandle *nativeObj, ref Autodesk.Revit.Proxy.DB.CustomFieldOneRowDataProxy managedObj, _api_proxytype_tag_refclass proxyTag )
@@ -1162,11 +1162,11 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Only the state argument is used, and it is handed to oqp. The record pointer is ignored.
+    /// Only the state argument is used, and it is handed to DestructNhObject. The record pointer is ignored.
     /// </summary>
     internal static unsafe void ReleaseNgRecord(NativeTypes.ng *self, std.nh *state )
     {
-        oqp(state);
+        DestructNhObject(state);
     }
 
     internal static unsafe std.ajh *PassThroughAjh(std.ajh *_Arg )
@@ -1176,7 +1176,7 @@ internal partial class Module1
 
     internal static unsafe void DeallocateBecRecord(NativeTypes.bec *_Al, std.bdy *_Ptr )
     {
-        twz(_Ptr);
+        DestructBdyRecord(_Ptr);
     }
 
     internal static unsafe CustomFieldGraphics ***PassThroughCustomFieldGraphicsPtr(CustomFieldGraphics ***_Arg )
@@ -1206,78 +1206,78 @@ internal partial class Module1
 
     internal static unsafe void DeallocateDbhRecord(NativeTypes.dbh *_Al, std.dbi *_Ptr )
     {
-        txd((std.dba *)_Ptr);
+        DestructDbaBuffer((std.dba *)_Ptr);
     }
 
     internal static unsafe void DeallocateDbnRecord(NativeTypes.dbn *_Al, std.dbo *_Ptr )
     {
-        txg((std.dcz *)_Ptr);
+        DestructDczBuffer((std.dcz *)_Ptr);
     }
 
     internal static unsafe void DeallocateDbqRecord(NativeTypes.dbq *_Al, std.dbr *_Ptr )
     {
-        txi((std.ddo *)_Ptr);
+        DestructDdoRecord((std.ddo *)_Ptr);
     }
 
     internal static unsafe void DeallocateDciRecord(NativeTypes.dci *_Al, std.dcj *_Ptr )
     {
-        txj((std.dgf *)_Ptr);
+        DestructDgfRecord((std.dgf *)_Ptr);
     }
 
     internal static unsafe void DeallocateDclRecord(NativeTypes.dcl *_Al, std.dcm *_Ptr )
     {
-        txq((std.dax *)_Ptr);
+        DestructDaxRecord((std.dax *)_Ptr);
     }
 
     internal static unsafe void DeallocateDcoRecord(NativeTypes.dco *_Al, std.dcp *_Ptr )
     {
-        txu((std.dej *)_Ptr);
+        DestructDejRecord((std.dej *)_Ptr);
     }
 
     /// <summary>
-    /// _Count is ignored because umj frees the whole block from its base address alone.
+    /// _Count is ignored because FreeArrayBlock frees the whole block from its base address alone.
     /// </summary>
     internal static unsafe void FreeDcoArray(NativeTypes.dco *_Al, std.dcp *_Ptr, ulong _Count )
     {
-        umj((void *)_Ptr);
+        FreeArrayBlock((void *)_Ptr);
     }
 
     internal static unsafe void FreeDclArray(NativeTypes.dcl *_Al, std.dcm *_Ptr, ulong _Count )
     {
-        umj((void *)_Ptr);
+        FreeArrayBlock((void *)_Ptr);
     }
 
     internal static unsafe void FreeDciArray(NativeTypes.dci *_Al, std.dcj *_Ptr, ulong _Count )
     {
-        umj((void *)_Ptr);
+        FreeArrayBlock((void *)_Ptr);
     }
 
     internal static unsafe void FreeDbqArray(NativeTypes.dbq *_Al, std.dbr *_Ptr, ulong _Count )
     {
-        umj((void *)_Ptr);
+        FreeArrayBlock((void *)_Ptr);
     }
 
     internal static unsafe void FreeDbnArray(NativeTypes.dbn *_Al, std.dbo *_Ptr, ulong _Count )
     {
-        umj((void *)_Ptr);
+        FreeArrayBlock((void *)_Ptr);
     }
 
     internal static unsafe void FreeDbhArray(NativeTypes.dbh *_Al, std.dbi *_Ptr, ulong _Count )
     {
-        umj((void *)_Ptr);
+        FreeArrayBlock((void *)_Ptr);
     }
 
     internal static unsafe void FreeBecArray(NativeTypes.bec *_Al, std.bdy *_Ptr, ulong _Count )
     {
-        umj((void *)_Ptr);
+        FreeArrayBlock((void *)_Ptr);
     }
 
     /// <summary>
-    /// The second argument to umk is 16. For example, with _Count set to 3 the call is umk(3, 16).
+    /// The second argument to AllocateZeroedArray is 16. For example, with _Count set to 3 the call is AllocateZeroedArray(3, 16).
     /// </summary>
     internal static unsafe std.bdy *AllocateBdyArray(NativeTypes.bec *_Al, ulong _Count )
     {
-        return (std.bdy *)umk(_Count, 16uL);
+        return (std.bdy *)AllocateZeroedArray(_Count, 16uL);
     }
 
     internal static unsafe ElementId *PassThroughElementId3(ElementId *_Val )

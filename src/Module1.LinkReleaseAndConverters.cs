@@ -18,7 +18,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void* FreeProxyLinkHandle(NativeCustomFieldOneRowDataLink* h, [MarshalAs(UnmanagedType.U4)] uint flags)
 	{
-		uku((ProxyLink*)h);
+		DestructProxyLink((ProxyLink*)h);
 		if ((flags & 1U) != 0U)
 		{
 			delete((void*)h, 8UL);
@@ -32,7 +32,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void* FreeProxyLinkHandleAlt(NativeCustomFieldPropertiesLink* h, [MarshalAs(UnmanagedType.U4)] uint flags)
 	{
-		uku((ProxyLink*)h);
+		DestructProxyLink((ProxyLink*)h);
 		if ((flags & 1U) != 0U)
 		{
 			delete((void*)h, 8UL);
@@ -45,7 +45,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void* FreeProxyLinkHandleB(NativeCustomFieldDataLink* h, [MarshalAs(UnmanagedType.U4)] uint flags)
 	{
-		uku((ProxyLink*)h);
+		DestructProxyLink((ProxyLink*)h);
 		if ((flags & 1U) != 0U)
 		{
 			delete((void*)h, 8UL);
@@ -58,7 +58,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void* FreeProxyLinkHandleC(CurveByPointsUtilsHandle* h, [MarshalAs(UnmanagedType.U4)] uint flags)
 	{
-		uku((ProxyLink*)h);
+		DestructProxyLink((ProxyLink*)h);
 		if ((flags & 1U) != 0U)
 		{
 			delete((void*)h, 8UL);
@@ -71,7 +71,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void* FreeProxyLinkHandleD(InitialColorHandle* h, [MarshalAs(UnmanagedType.U4)] uint flags)
 	{
-		uku((ProxyLink*)h);
+		DestructProxyLink((ProxyLink*)h);
 		if ((flags & 1U) != 0U)
 		{
 			delete((void*)h, 8UL);
@@ -84,7 +84,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void* FreeProxyLinkHandleE(LightShapeHandle* h, [MarshalAs(UnmanagedType.U4)] uint flags)
 	{
-		uku((ProxyLink*)h);
+		DestructProxyLink((ProxyLink*)h);
 		if ((flags & 1U) != 0U)
 		{
 			delete((void*)h, 8UL);
@@ -97,7 +97,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void* FreeProxyLinkHandleF(BoundaryValidationHandle* h, [MarshalAs(UnmanagedType.U4)] uint flags)
 	{
-		uku((ProxyLink*)h);
+		DestructProxyLink((ProxyLink*)h);
 		if ((flags & 1U) != 0U)
 		{
 			delete((void*)h, 8UL);
@@ -110,7 +110,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void* FreeProxyLinkHandleG(NativeCurveLoopOptionsLink* h, [MarshalAs(UnmanagedType.U4)] uint flags)
 	{
-		uku((ProxyLink*)h);
+		DestructProxyLink((ProxyLink*)h);
 		if ((flags & 1U) != 0U)
 		{
 			delete((void*)h, 8UL);
@@ -123,7 +123,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void* FreeProxyLinkHandleH(NativeBoundaryLineLink* h, [MarshalAs(UnmanagedType.U4)] uint flags)
 	{
-		uku((ProxyLink*)h);
+		DestructProxyLink((ProxyLink*)h);
 		if ((flags & 1U) != 0U)
 		{
 			delete((void*)h, 8UL);
@@ -136,7 +136,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void* FreeProxyLinkHandleI(NativeCleanupResultsLink* h, [MarshalAs(UnmanagedType.U4)] uint flags)
 	{
-		uku((ProxyLink*)h);
+		DestructProxyLink((ProxyLink*)h);
 		if ((flags & 1U) != 0U)
 		{
 			delete((void*)h, 8UL);
@@ -149,7 +149,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void* FreeProxyLinkHandleJ(NativeCleanupOptionsLink* h, [MarshalAs(UnmanagedType.U4)] uint flags)
 	{
-		uku((ProxyLink*)h);
+		DestructProxyLink((ProxyLink*)h);
 		if ((flags & 1U) != 0U)
 		{
 			delete((void*)h, 8UL);
@@ -162,7 +162,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void* FreeProxyLinkHandleK(GeometryOptionsWeakHandle* h, [MarshalAs(UnmanagedType.U4)] uint flags)
 	{
-		uku((ProxyLink*)h);
+		DestructProxyLink((ProxyLink*)h);
 		if ((flags & 1U) != 0U)
 		{
 			delete((void*)h, 8UL);
@@ -179,10 +179,10 @@ internal partial class Module1
 		GLine* w = (GLine*)(*(long*)h);
 		if (w != null)
 		{
-			// vac runs before uuk; keep this order, because uuk receives the same address after
-			// vac has finished with it.
-			vac(w);
-			uuk((void*)w);
+			// RunGLineDestructor runs before FreeGLineBlock; keep this order, because FreeGLineBlock receives the same address after
+			// RunGLineDestructor has finished with it.
+			RunGLineDestructor(w);
+			FreeGLineBlock((void*)w);
 		}
 		*(long*)h = 0L;
 		// The slot is zeroed before the optional free. A second call on a handle that was not
@@ -203,8 +203,8 @@ internal partial class Module1
 		Pick* w = (Pick*)(*(long*)h);
 		if (w != null)
 		{
-			vae(w);
-			utt((void*)w);
+			RunPickDestructor(w);
+			FreePickBlock((void*)w);
 		}
 		*(long*)h = 0L;
 		if ((flags & 1U) != 0U)
@@ -215,7 +215,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Same owned-slot pattern for a CurveLoop: vay runs before uur, the slot is cleared
+	/// Same owned-slot pattern for a CurveLoop: DestructCurveLoop runs before FreeCurveLoop, the slot is cleared
 	/// afterwards, and bit 0 of flags controls freeing the block.
 	/// </summary>
 	internal unsafe static void* FreeCurveLoopHandle([In] [Out] CurveLoopHandle* h, [MarshalAs(UnmanagedType.U4)] uint flags)
@@ -223,8 +223,8 @@ internal partial class Module1
 		CurveLoop* w = (CurveLoop*)(*(long*)h);
 		if (w != null)
 		{
-			vay(w);
-			uur((void*)w);
+			DestructCurveLoop(w);
+			FreeCurveLoop((void*)w);
 		}
 		*(long*)h = 0L;
 		if ((flags & 1U) != 0U)
@@ -239,7 +239,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void* FreeProxyLinkHandleL(CallbackWeakHandle* h, [MarshalAs(UnmanagedType.U4)] uint flags)
 	{
-		uku((ProxyLink*)h);
+		DestructProxyLink((ProxyLink*)h);
 		if ((flags & 1U) != 0U)
 		{
 			delete((void*)h, 8UL);
@@ -252,7 +252,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void* FreeProxyLinkHandleM(ClientManagerWeakHandle* h, [MarshalAs(UnmanagedType.U4)] uint flags)
 	{
-		uku((ProxyLink*)h);
+		DestructProxyLink((ProxyLink*)h);
 		if ((flags & 1U) != 0U)
 		{
 			delete((void*)h, 8UL);
@@ -265,7 +265,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void* FreeProxyLinkHandleN(NativeTrackedHandle* h, [MarshalAs(UnmanagedType.U4)] uint flags)
 	{
-		uku((ProxyLink*)h);
+		DestructProxyLink((ProxyLink*)h);
 		if ((flags & 1U) != 0U)
 		{
 			delete((void*)h, 8UL);
@@ -279,82 +279,82 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void ReleaseProxyLinkA(NativeReferenceUtilsLink* h)
 	{
-		uku((ProxyLink*)h);
+		DestructProxyLink((ProxyLink*)h);
 	}
 
 	internal unsafe static void ReleaseProxyLinkB(NativeProjectBrowserTabLink* h)
 	{
-		uku((ProxyLink*)h);
+		DestructProxyLink((ProxyLink*)h);
 	}
 
 	internal unsafe static void ReleaseProxyLinkC(NativeLightGroupLink* h)
 	{
-		uku((ProxyLink*)h);
+		DestructProxyLink((ProxyLink*)h);
 	}
 
 	internal unsafe static void ReleaseProxyLinkD(NativeLightGroupManagerLink* h)
 	{
-		uku((ProxyLink*)h);
+		DestructProxyLink((ProxyLink*)h);
 	}
 
 	internal unsafe static void ReleaseProxyLinkE(NativeLightTypeLink* h)
 	{
-		uku((ProxyLink*)h);
+		DestructProxyLink((ProxyLink*)h);
 	}
 
 	internal unsafe static void ReleaseProxyLinkF(NativeLightFamilyLink* h)
 	{
-		uku((ProxyLink*)h);
+		DestructProxyLink((ProxyLink*)h);
 	}
 
 	internal unsafe static void ReleaseProxyLinkG(NativeAuxHandleR* h)
 	{
-		uku((ProxyLink*)h);
+		DestructProxyLink((ProxyLink*)h);
 	}
 
 	internal unsafe static void ReleaseProxyLinkH(NativeAuxHandleQ* h)
 	{
-		uku((ProxyLink*)h);
+		DestructProxyLink((ProxyLink*)h);
 	}
 
 	internal unsafe static void ReleaseProxyLinkI(NativeScheduleFieldLink* h)
 	{
-		uku((ProxyLink*)h);
+		DestructProxyLink((ProxyLink*)h);
 	}
 
 	internal unsafe static void ReleaseProxyLinkJ(NativeHandleW* h)
 	{
-		uku((ProxyLink*)h);
+		DestructProxyLink((ProxyLink*)h);
 	}
 
 	internal unsafe static void ReleaseProxyLinkK(NativeHandleV* h)
 	{
-		uku((ProxyLink*)h);
+		DestructProxyLink((ProxyLink*)h);
 	}
 
 	internal unsafe static void ReleaseProxyLinkL(NativeHandleU* h)
 	{
-		uku((ProxyLink*)h);
+		DestructProxyLink((ProxyLink*)h);
 	}
 
 	internal unsafe static void ReleaseProxyLinkM(NativeHandleT* h)
 	{
-		uku((ProxyLink*)h);
+		DestructProxyLink((ProxyLink*)h);
 	}
 
 	internal unsafe static void ReleaseProxyLinkN(NativeScheduleSchemaLink* h)
 	{
-		uku((ProxyLink*)h);
+		DestructProxyLink((ProxyLink*)h);
 	}
 
 	internal unsafe static void ReleaseProxyLinkO(NativeScheduleHeightsLink* h)
 	{
-		uku((ProxyLink*)h);
+		DestructProxyLink((ProxyLink*)h);
 	}
 
 	internal unsafe static void ReleaseProxyLinkP(ImageTypeOptionsNative* h)
 	{
-		uku((ProxyLink*)h);
+		DestructProxyLink((ProxyLink*)h);
 	}
 
 	/// <summary>
@@ -363,77 +363,77 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void ReleaseCustomFieldOneRowDataLink(NativeCustomFieldOneRowDataLink* h)
 	{
-		uku((ProxyLink*)h);
+		DestructProxyLink((ProxyLink*)h);
 	}
 
 	internal unsafe static void ReleaseCustomFieldPropertiesLink(NativeCustomFieldPropertiesLink* h)
 	{
-		uku((ProxyLink*)h);
+		DestructProxyLink((ProxyLink*)h);
 	}
 
 	internal unsafe static void ReleaseCustomFieldDataLink(NativeCustomFieldDataLink* h)
 	{
-		uku((ProxyLink*)h);
+		DestructProxyLink((ProxyLink*)h);
 	}
 
 	internal unsafe static void ReleaseCurveByPointsUtilsHandle(CurveByPointsUtilsHandle* h)
 	{
-		uku((ProxyLink*)h);
+		DestructProxyLink((ProxyLink*)h);
 	}
 
 	internal unsafe static void ReleaseInitialColorHandle(InitialColorHandle* h)
 	{
-		uku((ProxyLink*)h);
+		DestructProxyLink((ProxyLink*)h);
 	}
 
 	internal unsafe static void ReleaseLightShapeHandle(LightShapeHandle* h)
 	{
-		uku((ProxyLink*)h);
+		DestructProxyLink((ProxyLink*)h);
 	}
 
 	internal unsafe static void ReleaseBoundaryValidationHandle(BoundaryValidationHandle* h)
 	{
-		uku((ProxyLink*)h);
+		DestructProxyLink((ProxyLink*)h);
 	}
 
 	internal unsafe static void ReleaseCurveLoopOptionsLink(NativeCurveLoopOptionsLink* h)
 	{
-		uku((ProxyLink*)h);
+		DestructProxyLink((ProxyLink*)h);
 	}
 
 	internal unsafe static void ReleaseBoundaryLineLink(NativeBoundaryLineLink* h)
 	{
-		uku((ProxyLink*)h);
+		DestructProxyLink((ProxyLink*)h);
 	}
 
 	internal unsafe static void ReleaseCleanupResultsLink(NativeCleanupResultsLink* h)
 	{
-		uku((ProxyLink*)h);
+		DestructProxyLink((ProxyLink*)h);
 	}
 
 	internal unsafe static void ReleaseCleanupOptionsLink(NativeCleanupOptionsLink* h)
 	{
-		uku((ProxyLink*)h);
+		DestructProxyLink((ProxyLink*)h);
 	}
 
 	internal unsafe static void ReleaseGeometryOptionsWeakHandle(GeometryOptionsWeakHandle* h)
 	{
-		uku((ProxyLink*)h);
+		DestructProxyLink((ProxyLink*)h);
 	}
 
 	internal unsafe static void ReleaseCallbackWeakHandle(CallbackWeakHandle* h)
 	{
-		uku((ProxyLink*)h);
+		DestructProxyLink((ProxyLink*)h);
 	}
 
 	internal unsafe static void ReleaseClientManagerWeakHandle(ClientManagerWeakHandle* h)
 	{
-		uku((ProxyLink*)h);
+		DestructProxyLink((ProxyLink*)h);
 	}
 
 	internal unsafe static void ReleaseTrackedHandle(NativeTrackedHandle* h)
 	{
-		uku((ProxyLink*)h);
+		DestructProxyLink((ProxyLink*)h);
 	}
 
 	internal unsafe static void ConvertAdvancedGeolocationLinkInfoToManaged(CgpNativeObject* nativeObj, [In] [Out] ref AdvancedGeolocationLinkInfoProxy managedObj, _api_proxytype_tag_refclass _param1)
@@ -447,7 +447,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void ConvertAnalyticalAutomationCallbackToNative([In] [Out] ref IAnalyticalAutomationCallbackBase managedObj, IAnalyticalAutomationCallback** nativeObj, [In] [Out] ManagedProxyToNativeParameter convParam, _api_proxytype_tag_interface _param2)
 	{
-		pqa(managedObj, nativeObj, convParam);
+		ConvertIAnalyticalAutomationCallbackBaseToNative(managedObj, nativeObj, convParam);
 	}
 
 	/// <summary>
@@ -475,12 +475,12 @@ internal partial class Module1
 
 	internal unsafe static void ConvertAnnotationCleanupResultToManaged(AnnotationCleanupResult* nativeObj, [In] [Out] ref AnnotationCleanupResultProxy managedObj, _api_proxytype_tag_refclass _param1)
 	{
-		prx(nativeObj, ref managedObj);
+		ConvertNativeToAnnotationCleanupResult(nativeObj, ref managedObj);
 	}
 
 	internal unsafe static void ConvertFolderItemInfoToManaged(FolderItemInfo* nativeObj, [In] [Out] ref FolderItemInfoProxy managedObj, _api_proxytype_tag_refclass _param1)
 	{
-		ptk(nativeObj, ref managedObj);
+		ConvertNativeToFolderItemInfo(nativeObj, ref managedObj);
 	}
 
 	internal unsafe static double* PassThroughDouble([In] [Out] double* t)
@@ -490,7 +490,7 @@ internal partial class Module1
 
 	internal unsafe static void ConvertReferenceToManaged(NativeHandle021* nativeObj, [In] [Out] ref ReferenceProxy managedObj, _api_proxytype_tag_refclass _param1)
 	{
-		pqu(nativeObj, ref managedObj);
+		ConvertOwnedNativeToReference(nativeObj, ref managedObj);
 	}
 
 	internal unsafe static GCurve* PassThroughGCurve([In] [Out] GCurve* t)
@@ -523,7 +523,7 @@ internal partial class Module1
 
 	internal unsafe static void ConvertForgeTypeIdToManaged([In] [Out] ForgeTypeId* nativeObj, [In] [Out] ref ForgeTypeIdProxy managedObj, _api_proxytype_tag_refclass _param2)
 	{
-		ppk(nativeObj, ref managedObj);
+		ConvertNativeToForgeTypeId(nativeObj, ref managedObj);
 	}
 
 	internal unsafe static void ConvertScheduleItemToManaged(NativeHandle061* nativeObj, [In] [Out] ref ScheduleItemProxy managedObj, _api_proxytype_tag_owner _param2)
@@ -535,7 +535,7 @@ internal partial class Module1
 			managedObj = null;
 			return;
 		}
-		pvx(nativeObj, ref managedObj);
+		ConvertNativeToScheduleItem(nativeObj, ref managedObj);
 	}
 
 	internal unsafe static void ConvertGeometryObjectToNative([In] [Out] ref GeometryObjectProxy managedObj, GNode** nativeObj, [In] [Out] ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass _param3)
@@ -552,7 +552,7 @@ internal partial class Module1
 
 	internal unsafe static void ConvertBoundingBoxXYZToManaged(BoundedSpaceHandle* nativeObj, [In] [Out] ref BoundingBoxXYZProxy managedObj, _api_proxytype_tag_refclass _param1)
 	{
-		pww(nativeObj, ref managedObj);
+		ConvertNativeToBoundingBoxXYZ(nativeObj, ref managedObj);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -582,18 +582,18 @@ internal partial class Module1
 	internal unsafe static void ConvertCurveToManaged([In] [Out] OwnedPointer* nativeObj, [In] [Out] ref CurveProxy managedObj, _api_proxytype_tag_owner _param2)
 	{
 		// An empty slot gives a null CurveProxy. ConvertGCurveToManaged below passes its pointer
-		// to the same puu without such a check.
+		// to the same ConvertNativeToCurve without such a check.
 		if (*(long*)nativeObj == 0L)
 		{
 			managedObj = null;
 			return;
 		}
-		puu(nativeObj, ref managedObj);
+		ConvertNativeToCurve(nativeObj, ref managedObj);
 	}
 
 	internal unsafe static void ConvertLeaderToManaged([In] [Out] LeaderHandle* nativeObj, [In] [Out] ref LeaderProxy managedObj, _api_proxytype_tag_refclass _param2)
 	{
-		pyv(nativeObj, ref managedObj);
+		ConvertNativeToLeader(nativeObj, ref managedObj);
 	}
 
 	internal unsafe static void ConvertLineToNative([In] [Out] ref LineProxy managedObj, GLine** nativeObj, [In] [Out] ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass _param3)
@@ -603,7 +603,7 @@ internal partial class Module1
 
 	internal unsafe static void ConvertLinearDimensionOptionsToManaged([In] [Out] LinearDimensionGeometryOptionsHandle* nativeObj, [In] [Out] ref LinearDimensionGeometryOptionsProxy managedObj, _api_proxytype_tag_refclass _param2)
 	{
-		pzp(nativeObj, ref managedObj);
+		ConvertNativeToLinearDimensionGeometryOptions(nativeObj, ref managedObj);
 	}
 
 	internal unsafe static void ConvertArcToNative([In] [Out] ref ArcProxy managedObj, GArc** nativeObj, [In] [Out] ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass _param3)
@@ -613,32 +613,32 @@ internal partial class Module1
 
 	internal unsafe static void ConvertAngularDimensionOptionsToManaged([In] [Out] AngularDimensionGeometryOptionsHandle* nativeObj, [In] [Out] ref AngularDimensionGeometryOptionsProxy managedObj, _api_proxytype_tag_refclass _param2)
 	{
-		prd(nativeObj, ref managedObj);
+		ConvertNativeToAngularDimensionGeometryOptions(nativeObj, ref managedObj);
 	}
 
 	internal unsafe static void ConvertRadialDimensionOptionsToManaged([In] [Out] NativeHandle040* nativeObj, [In] [Out] ref RadialDimensionGeometryOptionsProxy managedObj, _api_proxytype_tag_refclass _param2)
 	{
-		pzq(nativeObj, ref managedObj);
+		ConvertNativeToRadialDimensionGeometryOptions(nativeObj, ref managedObj);
 	}
 
 	internal unsafe static void ConvertDiameterDimensionOptionsToManaged([In] [Out] DiameterDimensionGeometryOptionsHandle* nativeObj, [In] [Out] ref DiameterDimensionGeometryOptionsProxy managedObj, _api_proxytype_tag_refclass _param2)
 	{
-		pzc(nativeObj, ref managedObj);
+		ConvertNativeToDiameterDimensionGeometryOptions(nativeObj, ref managedObj);
 	}
 
 	internal unsafe static void ConvertArcLengthDimensionOptionsToManaged([In] [Out] ArcLengthDimensionGeometryOptionsHandle* nativeObj, [In] [Out] ref ArcLengthDimensionGeometryOptionsProxy managedObj, _api_proxytype_tag_refclass _param2)
 	{
-		psi(nativeObj, ref managedObj);
+		ConvertNativeToArcLengthDimensionGeometryOptions(nativeObj, ref managedObj);
 	}
 
 	internal unsafe static void ConvertGeometryObjectToManaged(NativeGeometryHandle* nativeObj, [In] [Out] ref GeometryObjectProxy managedObj, _api_proxytype_tag_refclass _param1)
 	{
-		pvv(nativeObj, ref managedObj);
+		ConvertNativeToGeometryObject(nativeObj, ref managedObj);
 	}
 
 	internal unsafe static void ConvertDimensionLabelFormattingToManaged([In] [Out] DimensionEqualityLabelFormatting* nativeObj, [In] [Out] ref DimensionEqualityLabelFormattingProxy managedObj, _api_proxytype_tag_refclass _param1)
 	{
-		pzk(nativeObj, ref managedObj);
+		ConvertNativeToDimensionEqualityLabelFormatting(nativeObj, ref managedObj);
 	}
 
 	internal unsafe static void ConvertDimensionLabelFormattingToNative([In] [Out] ref DimensionEqualityLabelFormattingProxy managedObj, [In] [Out] DimensionEqualityLabelFormatting** nativeObj, [In] [Out] ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass _param3)
@@ -653,28 +653,28 @@ internal partial class Module1
 
 	internal unsafe static void ConvertTransformToManaged([In] [Out] NativeHandle098* nativeObj, [In] [Out] ref TransformProxy managedObj, _api_proxytype_tag_refclass _param1)
 	{
-		pri(nativeObj, ref managedObj);
+		ConvertOwnedNativeToTransform(nativeObj, ref managedObj);
 	}
 
 	internal unsafe static void ConvertCurveLoopToManaged(CurveLoopHandle* nativeObj, [In] [Out] ref CurveLoopProxy managedObj, _api_proxytype_tag_owner _param2)
 	{
-		// An empty slot gives a null CurveLoopProxy, and psy is skipped.
+		// An empty slot gives a null CurveLoopProxy, and ConvertNativeToCurveLoop is skipped.
 		if (*(long*)nativeObj == 0L)
 		{
 			managedObj = null;
 			return;
 		}
-		psy(nativeObj, ref managedObj);
+		ConvertNativeToCurveLoop(nativeObj, ref managedObj);
 	}
 
 	internal unsafe static void ConvertGeolocationBaseToManaged(GeolocationBaseHandle* nativeObj, [In] [Out] ref GeolocationBaseProxy managedObj, _api_proxytype_tag_refclass _param2)
 	{
-		qcj(nativeObj, ref managedObj);
+		ConvertNativeToGeolocationBase(nativeObj, ref managedObj);
 	}
 
 	internal unsafe static void ConvertToleranceParamToManaged(ToleranceParam* nativeObj, [In] [Out] ref ToleranceParamProxy managedObj, _api_proxytype_tag_refclass _param1)
 	{
-		qdm(nativeObj, ref managedObj);
+		ConvertNativeToToleranceParam(nativeObj, ref managedObj);
 	}
 
 	internal unsafe static void ConvertToleranceParamToNative([In] [Out] ref ToleranceParamProxy managedObj, [In] [Out] ToleranceParam** nativeObj, [In] [Out] ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass _param3)
@@ -689,7 +689,7 @@ internal partial class Module1
 
 	internal unsafe static void ConvertGCurveToManaged(GCurve* nativeObj, [In] [Out] ref CurveProxy managedObj, _api_proxytype_tag_refclass _param1)
 	{
-		puu(nativeObj, ref managedObj);
+		ConvertNativeToCurve(nativeObj, ref managedObj);
 	}
 
 	internal unsafe static ToleranceParam* PassThroughToleranceParamAlt( ToleranceParam* t)
@@ -699,7 +699,7 @@ internal partial class Module1
 
 	internal unsafe static void ConvertToleranceParamToManagedAlt(ToleranceParam* nativeObj, [In] [Out] ref ToleranceParamProxy managedObj, _api_proxytype_tag_refclass _param1)
 	{
-		qdm(nativeObj, ref managedObj);
+		ConvertNativeToToleranceParam(nativeObj, ref managedObj);
 	}
 
 	internal unsafe static void ConvertCustomFieldOneRowDataToManaged([In] [Out] CustomFieldOneRowDataHandle* nativeObj, [In] [Out] ref CustomFieldOneRowDataProxy managedObj, _api_proxytype_tag_owner _param2)
@@ -740,12 +740,12 @@ internal partial class Module1
 
 	internal unsafe static void ConvertCustomFieldValueToManaged([In] [Out] CustomFieldValue* nativeObj, [In] [Out] ref CustomFieldValueProxy managedObj, _api_proxytype_tag_refclass _param1)
 	{
-		pwp(nativeObj, ref managedObj);
+		ConvertNativeToCustomFieldValue(nativeObj, ref managedObj);
 	}
 
 	internal unsafe static void ConvertCustomFieldGraphicsToManaged([In] [Out] CustomFieldGraphics* nativeObj, [In] [Out] ref CustomFieldGraphicsProxy managedObj, _api_proxytype_tag_refclass _param1)
 	{
-		pvk(nativeObj, ref managedObj);
+		ConvertNativeToCustomFieldGraphics(nativeObj, ref managedObj);
 	}
 
 	internal unsafe static void ConvertGeometryObjectToNativeAlt([In] [Out] ref GeometryObjectProxy managedObj, GNode** nativeObj, [In] [Out] ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass _param3)
@@ -770,27 +770,27 @@ internal partial class Module1
 
 	internal unsafe static void ConvertLinkLoadResultToManaged(LinkLoadResultHandle* nativeObj, [In] [Out] ref LinkLoadResultProxy managedObj, _api_proxytype_tag_refclass _param1)
 	{
-		qgy(nativeObj, ref managedObj);
+		ConvertNativeToLinkLoadResult(nativeObj, ref managedObj);
 	}
 
 	internal unsafe static void ConvertLinkElementIdToManaged(HostOrLinkElementId* nativeObj, [In] [Out] ref LinkElementIdProxy managedObj, _api_proxytype_tag_hostorlinkelementid _param1)
 	{
-		qhi(nativeObj, ref managedObj);
+		ConvertNativeToLinkElementId(nativeObj, ref managedObj);
 	}
 
 	internal unsafe static void ConvertInitialColorToManaged(InitialColorHandle2* nativeObj, [In] [Out] ref InitialColorProxy managedObj, _api_proxytype_tag_refclass _param1)
 	{
-		qho(nativeObj, ref managedObj);
+		ConvertNativeToInitialColor(nativeObj, ref managedObj);
 	}
 
 	internal unsafe static void ConvertInitialIntensityToManaged(InitialIntensityHandle* nativeObj, [In] [Out] ref InitialIntensityProxy managedObj, _api_proxytype_tag_refclass _param1)
 	{
-		qib(nativeObj, ref managedObj);
+		ConvertNativeToInitialIntensity(nativeObj, ref managedObj);
 	}
 
 	internal unsafe static void ConvertLightDistributionToManaged(LightDistributionHandle* nativeObj, [In] [Out] ref LightDistributionProxy managedObj, _api_proxytype_tag_refclass _param1)
 	{
-		qjd(nativeObj, ref managedObj);
+		ConvertNativeToLightDistribution(nativeObj, ref managedObj);
 	}
 
 	internal unsafe static void ConvertLightFamilyToManaged(LightFamilyHandle* nativeObj, [In] [Out] ref LightFamilyProxy managedObj, _api_proxytype_tag_refclass _param1)
@@ -815,27 +815,27 @@ internal partial class Module1
 
 	internal unsafe static void ConvertLightShapeToManaged(LightShapeHandle2* nativeObj, [In] [Out] ref LightShapeProxy managedObj, _api_proxytype_tag_refclass _param1)
 	{
-		qjv(nativeObj, ref managedObj);
+		ConvertNativeToLightShape(nativeObj, ref managedObj);
 	}
 
 	internal unsafe static void ConvertLossFactorToManaged(LossFactorHandle* nativeObj, [In] [Out] ref LossFactorProxy managedObj, _api_proxytype_tag_refclass _param1)
 	{
-		qka(nativeObj, ref managedObj);
+		ConvertNativeToLossFactor(nativeObj, ref managedObj);
 	}
 
 	internal unsafe static void ConvertPointCollectionToManaged(NativeHandle029* nativeObj, [In] [Out] ref PointCollectionProxy managedObj, _api_proxytype_tag_refclass _param1)
 	{
-		qlx(nativeObj, ref managedObj);
+		ConvertNativeToPointCollection(nativeObj, ref managedObj);
 	}
 
 	internal unsafe static void ConvertModelPathToManaged(ModelPathHandle* nativeObj, [In] [Out] ref ModelPathProxy managedObj, _api_proxytype_tag_refclass _param1)
 	{
-		qmb(nativeObj, ref managedObj);
+		ConvertNativeToModelPath(nativeObj, ref managedObj);
 	}
 
 	internal unsafe static void ConvertPlaneToManaged(NativeHandle023* nativeObj, [In] [Out] ref PlaneProxy managedObj, _api_proxytype_tag_refclass _param1)
 	{
-		qbg(nativeObj, ref managedObj);
+		ConvertNativeToPlane(nativeObj, ref managedObj);
 	}
 
 	internal unsafe static int* PassThroughInt([In] [Out] int* t)
@@ -874,7 +874,7 @@ internal partial class Module1
 
 	internal unsafe static void ConvertTableCellCombinedParameterToManaged(TableCellCombinedParameterData* nativeObj, [In] [Out] ref TableCellCombinedParameterDataProxy managedObj, _api_proxytype_tag_refclass _param2)
 	{
-		qol(nativeObj, ref managedObj);
+		ConvertNativeToTableCellCombinedParameterData(nativeObj, ref managedObj);
 	}
 
 	/// <summary>
@@ -893,7 +893,7 @@ internal partial class Module1
 
 	internal unsafe static void ConvertScheduleSortGroupFieldToManaged(ScheduleSortGroupField* nativeObj, [In] [Out] ref ScheduleSortGroupFieldProxy managedObj, _api_proxytype_tag_refclass _param1)
 	{
-		qpc(nativeObj, ref managedObj);
+		ConvertNativeToScheduleSortGroupField(nativeObj, ref managedObj);
 	}
 
 	internal unsafe static ScheduleSortGroupField* PassThroughScheduleSortGroupField([In] [Out] ScheduleSortGroupField* t)
@@ -903,7 +903,7 @@ internal partial class Module1
 
 	internal unsafe static void ConvertScheduleFilterToManaged(ScheduleFilter* nativeObj, [In] [Out] ref ScheduleFilterProxy managedObj, _api_proxytype_tag_refclass _param1)
 	{
-		qow(nativeObj, ref managedObj);
+		ConvertNativeToScheduleFilter(nativeObj, ref managedObj);
 	}
 
 	internal unsafe static ScheduleFilter* PassThroughScheduleFilter([In] [Out] ScheduleFilter* t)
@@ -913,12 +913,12 @@ internal partial class Module1
 
 	internal unsafe static void ConvertSchedulableFieldToManaged(SchedulableField* nativeObj, [In] [Out] ref SchedulableFieldProxy managedObj, _api_proxytype_tag_refclass _param1)
 	{
-		qog(nativeObj, ref managedObj);
+		ConvertNativeToSchedulableField(nativeObj, ref managedObj);
 	}
 
 	internal unsafe static void DestroyStdNode([In] [Out] NativeTypes.ng* _Al, [In] [Out] std.nh* _Ptr)
 	{
-		oqp(_Ptr);
+		DestructNhObject(_Ptr);
 	}
 
 	internal unsafe static NativeTypes.CoreSlotQ* PassThroughCrsAlq([In] [Out] NativeTypes.CoreSlotQ* _Arg)
@@ -964,30 +964,30 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool AreEqualCzr([In] NativeTypes.czr* h, [In] [Out] NativeTypes.czs* x)
 	{
-		// The result is the negation of tkw, so true means tkw returned false. Keep the negation
-		// if tkw is replaced.
-		return !tkw(h, x);
+		// The result is the negation of AreNotEqualCzr, so true means AreNotEqualCzr returned false. Keep the negation
+		// if AreNotEqualCzr is replaced.
+		return !AreNotEqualCzr(h, x);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool AreEqualCzu([In] NativeTypes.czu* h, [In] [Out] NativeTypes.czv* x)
 	{
-		// The result is the negation of tlb.
-		return !tlb(h, x);
+		// The result is the negation of AreNotEqualCzu.
+		return !AreNotEqualCzu(h, x);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool AreEqualCzw([In] NativeTypes.czw* h, [In] [Out] NativeTypes.czx* x)
 	{
-		// The result is the negation of tle.
-		return !tle(h, x);
+		// The result is the negation of AreNotEqualCzw.
+		return !AreNotEqualCzw(h, x);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool AreEqualCzy([In] NativeTypes.czy* h, [In] [Out] NativeTypes.czz* x)
 	{
-		// The result is the negation of tlh.
-		return !tlh(h, x);
+		// The result is the negation of AreNotEqualCzy.
+		return !AreNotEqualCzy(h, x);
 	}
 
 	internal unsafe static std.bdy* GetBdxTarget([In] NativeTypes.bdx* h)
@@ -1026,10 +1026,10 @@ internal partial class Module1
 		// cleared slot and does nothing.
 		if (*(long*)h != 0L)
 		{
-			// txd runs before umj on the same address. The slot is cleared only after both calls,
+			// DestructDbaBuffer runs before FreeArrayBlock on the same address. The slot is cleared only after both calls,
 			// so no cleared slot points at a half-released buffer.
-			txd(*(long*)h);
-			umj(*(long*)h);
+			DestructDbaBuffer(*(long*)h);
+			FreeArrayBlock(*(long*)h);
 			*(long*)h = 0L;
 		}
 	}
@@ -1037,7 +1037,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool AreEqualAly(NativeTypes.aly* h, NativeTypes.CoreSlotW* x)
 	{
-		return !tlw(h, x);
+		return !AreNotEqualAly(h, x);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -1063,7 +1063,7 @@ internal partial class Module1
 
 	internal unsafe static std70.cyy* IteratorFromHandle([In] [Out] NativeProjectBrowserTabListHandle* h, std70.cyy* n)
 	{
-		*(long*)n = (long)vba(*(long*)h);
+		*(long*)n = (long)GetBufferBegin(*(long*)h);
 		return n;
 	}
 
@@ -1094,7 +1094,7 @@ internal partial class Module1
 
 	internal unsafe static std70.cyw* IteratorFromHandleAlt([In] [Out] crm* h, std70.cyw* n)
 	{
-		*(long*)n = (long)vba(*(long*)h);
+		*(long*)n = (long)GetBufferBegin(*(long*)h);
 		return n;
 	}
 
@@ -1118,11 +1118,11 @@ internal partial class Module1
 
 	internal unsafe static void ReleaseCvwBuffer(NativeTypes.cvw* h)
 	{
-		// Same idempotent release as ReleaseCvsBuffer, except that txg runs before umj.
+		// Same idempotent release as ReleaseCvsBuffer, except that DestructDczBuffer runs before FreeArrayBlock.
 		if (*(long*)h != 0L)
 		{
-			txg(*(long*)h);
-			umj(*(long*)h);
+			DestructDczBuffer(*(long*)h);
+			FreeArrayBlock(*(long*)h);
 			*(long*)h = 0L;
 		}
 	}

@@ -105,7 +105,7 @@ internal partial class Module1
     }
     internal static unsafe void IndependentTagToManaged(IndependentTag* nativeObj, ref Autodesk.Revit.Proxy.DB.IndependentTagProxy managedObj, _api_proxytype_tag_refclass tag)
     {
-        qhj(nativeObj, ref managedObj);
+        ConvertNativeToIndependentTag(nativeObj, ref managedObj);
     }
     internal static unsafe void TagHeadPositionOptionsFromNative(TagHeadPositionOptions.Enum* nativeObj, ref Autodesk.Revit.Proxy.DB.TagHeadPositionOptionsProxy managedObj, _api_proxytype_tag_enum tag)
     {
@@ -128,7 +128,7 @@ internal partial class Module1
         {
             // The call has no tag argument, so it binds to a different overload and does not
             // recurse. Adding a tag argument here would make the method call itself endlessly.
-            qho(nativeObj, ref managedObj);
+            ConvertNativeToInitialColor(nativeObj, ref managedObj);
         }
     }
     /// <summary>
@@ -137,11 +137,11 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void InitialFluxIntensityToNative(ref Autodesk.Revit.Proxy.DB.Lighting.InitialFluxIntensityProxy managedObj, InitialFluxIntensity** nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass tag)
     {
-        qht(managedObj, nativeObj, convParam);
+        ConvertInitialFluxIntensityToNative(managedObj, nativeObj, convParam);
     }
     internal static unsafe void InitialIlluminanceIntensityToNative(ref Autodesk.Revit.Proxy.DB.Lighting.InitialIlluminanceIntensityProxy managedObj, InitialIlluminanceIntensity** nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass tag)
     {
-        qhx(managedObj, nativeObj, convParam);
+        ConvertInitialIlluminanceIntensityToNative(managedObj, nativeObj, convParam);
     }
     /// <summary>
     /// Same null-handle rule as the other owner-tagged conversions: an empty handle yields null,
@@ -155,16 +155,16 @@ internal partial class Module1
         }
         else
         {
-            qib(nativeObj, ref managedObj);
+            ConvertNativeToInitialIntensity(nativeObj, ref managedObj);
         }
     }
     internal static unsafe void InitialLuminousIntensityToNative(ref Autodesk.Revit.Proxy.DB.Lighting.InitialLuminousIntensityProxy managedObj, InitialLuminousIntensity** nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass tag)
     {
-        qig(managedObj, nativeObj, convParam);
+        ConvertInitialLuminousIntensityToNative(managedObj, nativeObj, convParam);
     }
     internal static unsafe void InitialWattageIntensityToNative(ref Autodesk.Revit.Proxy.DB.Lighting.InitialWattageIntensityProxy managedObj, InitialWattageIntensity** nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass tag)
     {
-        qik(managedObj, nativeObj, convParam);
+        ConvertInitialWattageIntensityToNative(managedObj, nativeObj, convParam);
     }
     /// <summary>
     /// Leader shape only converts from native in this class. The raw int cast means new native
@@ -176,11 +176,11 @@ internal partial class Module1
     }
     internal static unsafe void LevelAssociationDataToManaged(LevelAssociationCell* nativeObj, ref Autodesk.Revit.Proxy.DB.LevelAssociationDataProxy managedObj, _api_proxytype_tag_refclass tag)
     {
-        qiv(nativeObj, ref managedObj);
+        ConvertNativeToLevelAssociationData(nativeObj, ref managedObj);
     }
     internal static unsafe void LevelToManaged(Level* nativeObj, ref Autodesk.Revit.Proxy.DB.LevelProxy managedObj, _api_proxytype_tag_refclass tag)
     {
-        qja(nativeObj, ref managedObj);
+        ConvertNativeToLevel(nativeObj, ref managedObj);
     }
     /// <summary>
     /// Owner-tagged conversions all share one shape. The handle is tested for zero before anything
@@ -195,7 +195,7 @@ internal partial class Module1
         }
         else
         {
-            qjd(nativeObj, ref managedObj);
+            ConvertNativeToLightDistribution(nativeObj, ref managedObj);
         }
     }
     internal static unsafe void LightFamilyFromNative(LightFamilyHandle* nativeObj, ref Autodesk.Revit.Proxy.DB.Lighting.LightFamilyProxy managedObj, _api_proxytype_tag_owner tag)
@@ -266,7 +266,7 @@ internal partial class Module1
         }
         else
         {
-            qjv(nativeObj, ref managedObj);
+            ConvertNativeToLightShape(nativeObj, ref managedObj);
         }
     }
     /// <summary>
@@ -310,7 +310,7 @@ internal partial class Module1
         }
         else
         {
-            qka(nativeObj, ref managedObj);
+            ConvertNativeToLossFactor(nativeObj, ref managedObj);
         }
     }
     /// <summary>
@@ -323,7 +323,7 @@ internal partial class Module1
     }
     internal static unsafe void LineLightShapeToNative(ref Autodesk.Revit.Proxy.DB.Lighting.LineLightShapeProxy managedObj, LineLightShape** nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass tag)
     {
-        qkg(managedObj, nativeObj, convParam);
+        ConvertLineLightShapeToNative(managedObj, nativeObj, convParam);
     }
     /// <summary>
     /// Linear dimensions arrive as a LinearDimString pointer, and radial ones below as RadialDim.
@@ -331,7 +331,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void LinearDimensionToManaged(LinearDimString* nativeObj, ref Autodesk.Revit.Proxy.DB.LinearDimensionProxy managedObj, _api_proxytype_tag_refclass tag)
     {
-        qkk(nativeObj, ref managedObj);
+        ConvertNativeToLinearDimension(nativeObj, ref managedObj);
     }
     /// <summary>
     /// Multi-reference annotation type converts both ways through separate forwarding overloads.
@@ -344,7 +344,7 @@ internal partial class Module1
     }
     internal static unsafe void MultiReferenceAnnotationTypeToManaged(MultiReferenceAnnotationType* nativeObj, ref Autodesk.Revit.Proxy.DB.MultiReferenceAnnotationTypeProxy managedObj, _api_proxytype_tag_refclass tag)
     {
-        qkr(nativeObj, ref managedObj);
+        ConvertNativeToMultiReferenceAnnotationType(nativeObj, ref managedObj);
     }
     internal static unsafe void DimensionStyleTypeToNative(ref Autodesk.Revit.Proxy.DB.DimensionStyleTypeProxy managedObj, DimensionStyleType.Enum* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_enum tag)
     {
@@ -356,11 +356,11 @@ internal partial class Module1
     }
     internal static unsafe void MultiReferenceAnnotationToManaged(MultiReferenceAnnotation* nativeObj, ref Autodesk.Revit.Proxy.DB.MultiReferenceAnnotationProxy managedObj, _api_proxytype_tag_refclass tag)
     {
-        qky(nativeObj, ref managedObj);
+        ConvertNativeToMultiReferenceAnnotation(nativeObj, ref managedObj);
     }
     internal static unsafe void MultiReferenceAnnotationOptionsToManaged(MultiReferenceAnnotationOptions* nativeObj, ref Autodesk.Revit.Proxy.DB.MultiReferenceAnnotationOptionsProxy managedObj, _api_proxytype_tag_refclass tag)
     {
-        qkv(nativeObj, ref managedObj);
+        ConvertNativeToMultiReferenceAnnotationOptions(nativeObj, ref managedObj);
     }
     /// <summary>
     /// Ordinate dimension enums copy raw integers in both directions, so the order of members in
@@ -410,11 +410,11 @@ internal partial class Module1
     }
     internal static unsafe void InternalDefinitionToManaged(ParamDef* nativeObj, ref Autodesk.Revit.Proxy.DB.InternalDefinitionProxy managedObj, _api_proxytype_tag_refclass tag)
     {
-        qlj(nativeObj, ref managedObj);
+        ConvertNativeToInternalDefinition(nativeObj, ref managedObj);
     }
     internal static unsafe void PhotometricWebLightDistributionToNative(ref Autodesk.Revit.Proxy.DB.Lighting.PhotometricWebLightDistributionProxy managedObj, PhotometricWebLightDistribution** nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass tag)
     {
-        qlq(managedObj, nativeObj, convParam);
+        ConvertPhotometricWebLightDistributionToNative(managedObj, nativeObj, convParam);
     }
     internal static unsafe void PlanViewPlaneToNative(ref Autodesk.Revit.Proxy.DB.PlanViewPlaneProxy managedObj, PlanViewPlane.Enum* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_enum tag)
     {
@@ -434,7 +434,7 @@ internal partial class Module1
     }
     internal static unsafe void PointCloudFilterToManaged(PointCloudFilter* nativeObj, ref Autodesk.Revit.Proxy.DB.PointClouds.PointCloudFilterProxy managedObj, _api_proxytype_tag_refclass tag)
     {
-        qlu(nativeObj, ref managedObj);
+        ConvertNativeToPointCloudFilter(nativeObj, ref managedObj);
     }
     internal static unsafe void PointCloudFilterToNative(ref Autodesk.Revit.Proxy.DB.PointClouds.PointCloudFilterProxy managedObj, PointCloudFilter** nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass tag)
     {
@@ -444,7 +444,7 @@ internal partial class Module1
     }
     internal static unsafe void PointCloudInstanceToManaged(PointCloudInstance* nativeObj, ref Autodesk.Revit.Proxy.DB.PointCloudInstanceProxy managedObj, _api_proxytype_tag_refclass tag)
     {
-        qlw(nativeObj, ref managedObj);
+        ConvertNativeToPointCloudInstance(nativeObj, ref managedObj);
     }
     /// <summary>
     /// The handle type for point collections is NativeHandle029. Its layout is assumed to begin
@@ -458,7 +458,7 @@ internal partial class Module1
         }
         else
         {
-            qlx(nativeObj, ref managedObj);
+            ConvertNativeToPointCollection(nativeObj, ref managedObj);
         }
     }
     /// <summary>
@@ -475,7 +475,7 @@ internal partial class Module1
     }
     internal static unsafe void PointCloudTypeToManaged(PointCloudType* nativeObj, ref Autodesk.Revit.Proxy.DB.PointCloudTypeProxy managedObj, _api_proxytype_tag_refclass tag)
     {
-        qmc(nativeObj, ref managedObj);
+        ConvertNativeToPointCloudType(nativeObj, ref managedObj);
     }
     /// <summary>
     /// A model path that comes back with an empty handle becomes null, so callers must treat a
@@ -489,12 +489,12 @@ internal partial class Module1
         }
         else
         {
-            qmb(nativeObj, ref managedObj);
+            ConvertNativeToModelPath(nativeObj, ref managedObj);
         }
     }
     internal static unsafe void PointLightShapeToNative(ref Autodesk.Revit.Proxy.DB.Lighting.PointLightShapeProxy managedObj, PointLightShape** nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass tag)
     {
-        qmg(managedObj, nativeObj, convParam);
+        ConvertPointLightShapeToNative(managedObj, nativeObj, convParam);
     }
     internal static unsafe void PointOnCurveMeasurementTypeToNative(ref Autodesk.Revit.Proxy.DB.PointOnCurveMeasurementTypeProxy managedObj, PointOnCurveMeasurementType.Enum* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_enum tag)
     {
@@ -522,7 +522,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void PresetInitialColorToNative(ref Autodesk.Revit.Proxy.DB.Lighting.PresetInitialColorProxy managedObj, PresetInitialColor** nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass tag)
     {
-        qmo(managedObj, nativeObj, convParam);
+        ConvertPresetInitialColorToNative(managedObj, nativeObj, convParam);
     }
     /// <summary>
     /// Color preset enum values cross unchanged. ColorPresetToNative above is the inverse, and the
@@ -561,11 +561,11 @@ internal partial class Module1
     }
     internal static unsafe void RadialDimensionToManaged(RadialDim* nativeObj, ref Autodesk.Revit.Proxy.DB.RadialDimensionProxy managedObj, _api_proxytype_tag_refclass tag)
     {
-        qna(nativeObj, ref managedObj);
+        ConvertNativeToRadialDimension(nativeObj, ref managedObj);
     }
     internal static unsafe void RectangleLightShapeToNative(ref Autodesk.Revit.Proxy.DB.Lighting.RectangleLightShapeProxy managedObj, RectangleLightShape** nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass tag)
     {
-        qnf(managedObj, nativeObj, convParam);
+        ConvertRectangleLightShapeToNative(managedObj, nativeObj, convParam);
     }
     /// <summary>
     /// Plane conversion follows the owner-handle rule. NativeHandle023 must begin with the 8-byte
@@ -579,16 +579,16 @@ internal partial class Module1
         }
         else
         {
-            qbg(nativeObj, ref managedObj);
+            ConvertNativeToPlane(nativeObj, ref managedObj);
         }
     }
     internal static unsafe void RevisionCloudToManaged(RevisionCloud* nativeObj, ref Autodesk.Revit.Proxy.DB.RevisionCloudProxy managedObj, _api_proxytype_tag_refclass tag)
     {
-        qnq(nativeObj, ref managedObj);
+        ConvertNativeToRevisionCloud(nativeObj, ref managedObj);
     }
     internal static unsafe void RevitLinkInstanceToManaged(RvtLinkInstance* nativeObj, ref Autodesk.Revit.Proxy.DB.RevitLinkInstanceProxy managedObj, _api_proxytype_tag_refclass tag)
     {
-        qoa(nativeObj, ref managedObj);
+        ConvertNativeToRevitLinkInstance(nativeObj, ref managedObj);
     }
     /// <summary>
     /// Import placement and schedule field type only convert toward native in this file. Reading

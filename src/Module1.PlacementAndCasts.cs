@@ -153,9 +153,9 @@ internal partial class Module1
     internal static unsafe std.NativeNode* AllocateNode(std.NativeHandle* self, ElementId* _Val)
     {
         long head = *(long*) self;
-        // The first 8 bytes of the handle are read as head, then passed to osr together with the
+        // The first 8 bytes of the handle are read as head, then passed to NewElementIdTreeNode together with the
         // same handle viewed as an allocator.
-        return osr((NativeAllocator*) self, head, _Val);
+        return NewElementIdTreeNode((NativeAllocator*) self, head, _Val);
     }
 
     #endregion
@@ -348,9 +348,9 @@ internal partial class Module1
 
     internal static unsafe Text3dElem* CastToText3dElem(AObject* pObject)
     {
-        // A null object, or one und does not match against uov's runtime class, yields null rather
+        // A null object, or one IsKindOf does not match against GetText3dElemRuntimeClass's runtime class, yields null rather
         // than a cast.
-        return pObject != null && und(pObject, uov()) ? ((Text3dElem*) pObject) : ((Text3dElem*) null);
+        return pObject != null && IsKindOf(pObject, GetText3dElemRuntimeClass()) ? ((Text3dElem*) pObject) : ((Text3dElem*) null);
     }
 
     #endregion
@@ -359,7 +359,7 @@ internal partial class Module1
 
     internal static unsafe ARuntimeClass* Text3dElemRuntimeClass()
     {
-        return uov();
+        return GetText3dElemRuntimeClass();
     }
 
     #endregion
@@ -385,8 +385,8 @@ internal partial class Module1
 
     internal static unsafe SpotElevation* CastToSpotElevation(AObject* pObject)
     {
-        // The check has the same shape as the other casts here, using umu's runtime class.
-        return pObject != null && und(pObject, umu()) ? ((SpotElevation*) pObject) : ((SpotElevation*) null);
+        // The check has the same shape as the other casts here, using GetSpotElevationRuntimeClass's runtime class.
+        return pObject != null && IsKindOf(pObject, GetSpotElevationRuntimeClass()) ? ((SpotElevation*) pObject) : ((SpotElevation*) null);
     }
 
     #endregion
@@ -395,7 +395,7 @@ internal partial class Module1
 
     internal static unsafe ARuntimeClass* SpotElevationRuntimeClass()
     {
-        return umu();
+        return GetSpotElevationRuntimeClass();
     }
 
     #endregion
@@ -421,9 +421,9 @@ internal partial class Module1
 
     internal static unsafe void ReleaseProxyLink(ProxyLinkRecord* self)
     {
-        // uku receives the record viewed as a ProxyLink, as DestroyWeakHandle does with its
+        // DestructProxyLink receives the record viewed as a ProxyLink, as DestroyWeakHandle does with its
         // handle, so both layouts must begin like a ProxyLink.
-        uku((ProxyLink*) self);
+        DestructProxyLink((ProxyLink*) self);
     }
 
     #endregion
@@ -432,7 +432,7 @@ internal partial class Module1
 
     internal static unsafe bool CheckProxyLink(ProxyLinkRecord* self)
     {
-        return otr(self);
+        return IsProxyLinkRecordAlive(self);
     }
 
     #endregion
@@ -455,7 +455,7 @@ internal partial class Module1
     {
         // Teardown always runs first. Bit 0 of flags then decides whether the 48 bytes are released,
         // so flags = 0 only tears down.
-        uoy(self);
+        DestructGRepHolder(self);
         if ((flags & 1) != 0)
         {
             delete(self, 48ul);
@@ -663,16 +663,16 @@ internal partial class Module1
 
     internal static unsafe void* DestroySketchPlane(SketchPlane* self, uint flags)
     {
-        // uqm always runs, and flags only decides what happens to the memory afterwards. With bit 0
+        // DestructSketchPlane always runs, and flags only decides what happens to the memory afterwards. With bit 0
         // clear nothing is freed. With bit 0 set, bit 2 (value 4) chooses a 264-byte delete and
-        // otherwise upy runs. So flags = 1 calls upy, flags = 5 deletes 264 bytes, and flags = 4 frees
+        // otherwise FreeSketchPlane runs. So flags = 1 calls FreeSketchPlane, flags = 5 deletes 264 bytes, and flags = 4 frees
         // nothing.
-        uqm(self);
+        DestructSketchPlane(self);
         if ((flags & 1) != 0)
         {
             if ((flags & 4) == 0)
             {
-                upy(self);
+                FreeSketchPlane(self);
             }
             else
             {
@@ -690,8 +690,8 @@ internal partial class Module1
 
     internal static unsafe SketchPlane* CastToSketchPlane(AObject* pObject)
     {
-        // A null object, or one und does not match against uqc's runtime class, yields null.
-        return pObject != null && und(pObject, uqc()) ? ((SketchPlane*) pObject) : ((SketchPlane*) null);
+        // A null object, or one IsKindOf does not match against GetSketchPlaneRuntimeClass's runtime class, yields null.
+        return pObject != null && IsKindOf(pObject, GetSketchPlaneRuntimeClass()) ? ((SketchPlane*) pObject) : ((SketchPlane*) null);
     }
 
     #endregion
@@ -700,7 +700,7 @@ internal partial class Module1
 
     internal static unsafe void ConvertUV(ref Autodesk.Revit.Proxy.DB.UVProxy managedObj, UVUtils.UV* nativeObj, ManagedProxyToNativeParameter convParam)
     {
-        ouf(managedObj, nativeObj, convParam);
+        CopyUVToNative(managedObj, nativeObj, convParam);
     }
 
     #endregion
@@ -709,9 +709,9 @@ internal partial class Module1
 
     internal static unsafe SketchPlane* AsSketchPlane(AObject* pObject)
     {
-        // This is the same test against uqc as CastToSketchPlane, so the two give identical
+        // This is the same test against GetSketchPlaneRuntimeClass as CastToSketchPlane, so the two give identical
         // results.
-        return pObject != null && und(pObject, uqc()) ? ((SketchPlane*) pObject) : ((SketchPlane*) null);
+        return pObject != null && IsKindOf(pObject, GetSketchPlaneRuntimeClass()) ? ((SketchPlane*) pObject) : ((SketchPlane*) null);
     }
 
     #endregion
@@ -720,8 +720,8 @@ internal partial class Module1
 
     internal static unsafe CurveElem* CastToCurveElem(AObject* pObject)
     {
-        // A null object, or one und does not match against uqb's runtime class, yields null.
-        return pObject != null && und(pObject, uqb()) ? ((CurveElem*) pObject) : ((CurveElem*) null);
+        // A null object, or one IsKindOf does not match against GetCurveElemRuntimeClass's runtime class, yields null.
+        return pObject != null && IsKindOf(pObject, GetCurveElemRuntimeClass()) ? ((CurveElem*) pObject) : ((CurveElem*) null);
     }
 
     #endregion
@@ -730,8 +730,8 @@ internal partial class Module1
 
     internal static unsafe GCurve* CastToGCurve(AObject* pObject)
     {
-        // The test uses uqa's runtime class. A null object or a mismatch gives null.
-        return pObject != null && und(pObject, uqa()) ? ((GCurve*) pObject) : ((GCurve*) null);
+        // The test uses GetGCurveRuntimeClass's runtime class. A null object or a mismatch gives null.
+        return pObject != null && IsKindOf(pObject, GetGCurveRuntimeClass()) ? ((GCurve*) pObject) : ((GCurve*) null);
     }
 
     #endregion
@@ -740,8 +740,8 @@ internal partial class Module1
 
     internal static unsafe Edge* CastToEdge(AObject* pObject)
     {
-        // The test uses upz's runtime class. A null object or a mismatch gives null.
-        return pObject != null && und(pObject, upz()) ? ((Edge*) pObject) : ((Edge*) null);
+        // The test uses GetEdgeRuntimeClass's runtime class. A null object or a mismatch gives null.
+        return pObject != null && IsKindOf(pObject, GetEdgeRuntimeClass()) ? ((Edge*) pObject) : ((Edge*) null);
     }
 
     #endregion
@@ -788,10 +788,10 @@ internal partial class Module1
         SketchPlane* plane = *((SketchPlane**) self);
         if (plane != null)
         {
-            // uqm runs before upy, the same order DestroySketchPlane follows when bit 0 is set and
+            // DestructSketchPlane runs before FreeSketchPlane, the same order DestroySketchPlane follows when bit 0 is set and
             // bit 2 is clear.
-            uqm(plane);
-            upy(plane);
+            DestructSketchPlane(plane);
+            FreeSketchPlane(plane);
         }
         *((SketchPlane**) self) = null;
     }
@@ -852,7 +852,7 @@ internal partial class Module1
 
     internal static unsafe ARuntimeClass* SketchPlaneRuntimeClass()
     {
-        return uqc();
+        return GetSketchPlaneRuntimeClass();
     }
 
     #endregion
@@ -861,7 +861,7 @@ internal partial class Module1
 
     internal static unsafe void ConvertUVTagged(Autodesk.Revit.Proxy.DB.UVProxy managedObj, UVUtils.UV* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_uv __unnamed003)
     {
-        ouf(managedObj, nativeObj, convParam);
+        CopyUVToNative(managedObj, nativeObj, convParam);
     }
 
     #endregion
@@ -870,7 +870,7 @@ internal partial class Module1
 
     internal static unsafe ARuntimeClass* CurveElemRuntimeClass()
     {
-        return uqb();
+        return GetCurveElemRuntimeClass();
     }
 
     #endregion
@@ -879,7 +879,7 @@ internal partial class Module1
 
     internal static unsafe ARuntimeClass* GCurveRuntimeClass()
     {
-        return uqa();
+        return GetGCurveRuntimeClass();
     }
 
     #endregion
@@ -888,7 +888,7 @@ internal partial class Module1
 
     internal static unsafe ARuntimeClass* EdgeRuntimeClass()
     {
-        return upz();
+        return GetEdgeRuntimeClass();
     }
 
     #endregion
@@ -907,9 +907,9 @@ internal partial class Module1
 
     internal static unsafe void* DestroyWeakHandle(NativeWeakHandle* self, uint flags)
     {
-        // Same pattern: uku always runs, and bit 0 of flags alone decides whether the 8 bytes are
+        // Same pattern: DestructProxyLink always runs, and bit 0 of flags alone decides whether the 8 bytes are
         // released.
-        uku((ProxyLink*) self);
+        DestructProxyLink((ProxyLink*) self);
         if ((flags & 1) != 0)
         {
             delete(self, 8ul);
@@ -923,7 +923,7 @@ internal partial class Module1
 
     internal static unsafe void ReleaseWeakHandle(NativeWeakHandle* self)
     {
-        uku((ProxyLink*) self);
+        DestructProxyLink((ProxyLink*) self);
     }
 
     #endregion
@@ -1045,7 +1045,7 @@ internal partial class Module1
     internal static unsafe AString* InitAString(AString* self, string pString)
     {
         *((void**) self) = null;
-        ovx(((ATL.bhh*) self), pString);
+        ConstructAStringFromManaged(((ATL.bhh*) self), pString);
         return self;
     }
 
@@ -1131,9 +1131,9 @@ internal partial class Module1
     internal static unsafe int InitCriticalSection(ATL.CComCriticalSection* self)
     {
         int hr = 0;
-        // usb returns zero on failure. GetLastError has to be read right here, before any other
+        // InitializeCriticalSectionEx returns zero on failure. GetLastError has to be read right here, before any other
         // call can overwrite the thread's last-error value.
-        if (0 == usb(((_RTL_CRITICAL_SECTION*) self), 0, 0))
+        if (0 == InitializeCriticalSectionEx(((_RTL_CRITICAL_SECTION*) self), 0, 0))
         {
             uint lastError = GetLastError();
             // This is the same mapping as HRESULT_FROM_WIN32, written inline, so keep the two in
@@ -1286,8 +1286,8 @@ internal partial class Module1
 
     internal static unsafe void RegisterExitHandler()
     {
-        // ozv is registered with the managed at-exit list through _atexit_m.
-        _atexit_m(&ozv);
+        // ReleaseStringManagerAtExit is registered with the managed at-exit list through _atexit_m.
+        _atexit_m(&ReleaseStringManagerAtExit);
     }
 
     #endregion
@@ -1305,8 +1305,8 @@ internal partial class Module1
 
     internal static unsafe ATL.ATLImplementationDetails.CAtlStringMgrStaticInitializer* ConstructStringMgrInitializer(ATL.ATLImplementationDetails.CAtlStringMgrStaticInitializer* self)
     {
-        // InitStringMgr runs the same pad, and the initializer returns itself unchanged.
-        pad();
+        // InitStringMgr runs the same InitializeStringManager, and the initializer returns itself unchanged.
+        InitializeStringManager();
         return self;
     }
 
@@ -1325,7 +1325,7 @@ internal partial class Module1
 
     internal static unsafe void InitStringMgr()
     {
-        pad();
+        InitializeStringManager();
     }
 
     #endregion
@@ -1380,7 +1380,7 @@ internal partial class Module1
         *((std._Stop_state**) self) = _Other_state;
         if (_Other_state != null)
         {
-            usm(((std.bqr*) _Other_state), 1, std.memory_order.memory_order_relaxed);
+            AtomicFetchAddStopStateCount(((std.bqr*) _Other_state), 1, std.memory_order.memory_order_relaxed);
         }
         return self;
     }
@@ -1503,9 +1503,9 @@ internal partial class Module1
 
     internal static unsafe void DestroyRevitServerNativeException(RevitServerNativeException* self)
     {
-        // Each Destroy function for these exception types only runs unf on the
+        // Each Destroy function for these exception types only runs DestructApplicationException on the
         // ApplicationException base and adds no teardown of its own.
-        unf(((ApplicationException*) self));
+        DestructApplicationException(((ApplicationException*) self));
     }
 
     #endregion
@@ -1523,7 +1523,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyRevitServerCommunicationNativeException(RevitServerCommunicationNativeException* self)
     {
-        unf(((ApplicationException*) self));
+        DestructApplicationException(((ApplicationException*) self));
     }
 
     #endregion
@@ -1532,7 +1532,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyRevitServerInternalNativeException(RevitServerInternalNativeException* self)
     {
-        unf(((ApplicationException*) self));
+        DestructApplicationException(((ApplicationException*) self));
     }
 
     #endregion
@@ -1550,7 +1550,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyRevitServerLowDiskSpaceNativeException(RevitServerLowDiskSpaceNativeException* self)
     {
-        unf(((ApplicationException*) self));
+        DestructApplicationException(((ApplicationException*) self));
     }
 
     #endregion
@@ -1568,7 +1568,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyRevitServerUnauthorizedNativeException(RevitServerUnauthorizedNativeException* self)
     {
-        unf(((ApplicationException*) self));
+        DestructApplicationException(((ApplicationException*) self));
     }
 
     #endregion
@@ -1586,7 +1586,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyRevitServerUnauthenticatedUserNativeException(RevitServerUnauthenticatedUserNativeException* self)
     {
-        unf(((ApplicationException*) self));
+        DestructApplicationException(((ApplicationException*) self));
     }
 
     #endregion
@@ -1604,7 +1604,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyRevitServerCollaborationNotAvailableNativeException(RevitServerCollaborationNotAvailableNativeException* self)
     {
-        unf(((ApplicationException*) self));
+        DestructApplicationException(((ApplicationException*) self));
     }
 
     #endregion
@@ -1624,7 +1624,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyRevitServerModelAlreadyExistsNativeException(RevitServerModelAlreadyExistsNativeException* self)
     {
-        unf(((ApplicationException*) self));
+        DestructApplicationException(((ApplicationException*) self));
     }
 
     #endregion
@@ -1642,7 +1642,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyRevitServerModelNameBreaksConventionNativeException(RevitServerModelNameBreaksConventionNativeException* self)
     {
-        unf(((ApplicationException*) self));
+        DestructApplicationException(((ApplicationException*) self));
     }
 
     #endregion
@@ -1660,7 +1660,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyCentralModelException(CentralModelException* self)
     {
-        unf(((ApplicationException*) self));
+        DestructApplicationException(((ApplicationException*) self));
     }
 
     #endregion
@@ -1678,7 +1678,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyServerModelCorruptedException(ServerModelCorruptedException* self)
     {
-        unf(((ApplicationException*) self));
+        DestructApplicationException(((ApplicationException*) self));
     }
 
     #endregion
@@ -1696,7 +1696,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyCentralFileCommunicationException(CentralFileCommunicationException* self)
     {
-        unf(((ApplicationException*) self));
+        DestructApplicationException(((ApplicationException*) self));
     }
 
     #endregion
@@ -1714,7 +1714,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyCentralModelAccessDeniedException(CentralModelAccessDeniedException* self)
     {
-        unf(((ApplicationException*) self));
+        DestructApplicationException(((ApplicationException*) self));
     }
 
     #endregion
@@ -1732,7 +1732,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyCentralModelIncompatibleRollbackException(CentralModelIncompatibleRollbackException* self)
     {
-        unf(((ApplicationException*) self));
+        DestructApplicationException(((ApplicationException*) self));
     }
 
     #endregion
@@ -1741,7 +1741,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyCentralModelIncompatibleException(CentralModelIncompatibleException* self)
     {
-        unf(((ApplicationException*) self));
+        DestructApplicationException(((ApplicationException*) self));
     }
 
     #endregion
@@ -1750,7 +1750,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyCentralModelIncompatibleRelinquishException(CentralModelIncompatibleRelinquishException* self)
     {
-        unf(((ApplicationException*) self));
+        DestructApplicationException(((ApplicationException*) self));
     }
 
     #endregion
@@ -1759,7 +1759,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyCentralModelVersionArchivedException(CentralModelVersionArchivedException* self)
     {
-        unf(((ApplicationException*) self));
+        DestructApplicationException(((ApplicationException*) self));
     }
 
     #endregion
@@ -1768,7 +1768,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyCentralModelVersionArchivedOnCheckoutElementsException(CentralModelVersionArchivedOnCheckoutElementsException* self)
     {
-        unf(((ApplicationException*) self));
+        DestructApplicationException(((ApplicationException*) self));
     }
 
     #endregion
@@ -1777,7 +1777,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyCentralModelVersionArchivedOnCheckoutWorksetsException(CentralModelVersionArchivedOnCheckoutWorksetsException* self)
     {
-        unf(((ApplicationException*) self));
+        DestructApplicationException(((ApplicationException*) self));
     }
 
     #endregion
@@ -1795,7 +1795,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyCheckoutElementsRequestTooLargeException(CheckoutElementsRequestTooLargeException* self)
     {
-        unf(((ApplicationException*) self));
+        DestructApplicationException(((ApplicationException*) self));
     }
 
     #endregion
@@ -1804,7 +1804,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyCentralModelIncompatibleSTCWithoutSaveException(CentralModelIncompatibleSTCWithoutSaveException* self)
     {
-        unf(((ApplicationException*) self));
+        DestructApplicationException(((ApplicationException*) self));
     }
 
     #endregion
@@ -1822,7 +1822,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyCentralModelIncompatibleOverwrittenException(CentralModelIncompatibleOverwrittenException* self)
     {
-        unf(((ApplicationException*) self));
+        DestructApplicationException(((ApplicationException*) self));
     }
 
     #endregion
@@ -1831,7 +1831,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyCentralModelIncompatibleMergeException(CentralModelIncompatibleMergeException* self)
     {
-        unf(((ApplicationException*) self));
+        DestructApplicationException(((ApplicationException*) self));
     }
 
     #endregion
@@ -1849,7 +1849,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyCentralModelIsOldVersionException(CentralModelIsOldVersionException* self)
     {
-        unf(((ApplicationException*) self));
+        DestructApplicationException(((ApplicationException*) self));
     }
 
     #endregion
@@ -1867,7 +1867,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyCentralModelMissingException(CentralModelMissingException* self)
     {
-        unf(((ApplicationException*) self));
+        DestructApplicationException(((ApplicationException*) self));
     }
 
     #endregion
@@ -1876,7 +1876,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyOutdatedDirectlyOpenedCentralException(OutdatedDirectlyOpenedCentralException* self)
     {
-        unf(((ApplicationException*) self));
+        DestructApplicationException(((ApplicationException*) self));
     }
 
     #endregion
@@ -1894,7 +1894,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyCentralModelHasNewVersionException(CentralModelHasNewVersionException* self)
     {
-        unf(((ApplicationException*) self));
+        DestructApplicationException(((ApplicationException*) self));
     }
 
     #endregion
@@ -1912,7 +1912,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyCentralModelAlreadyExistsException(CentralModelAlreadyExistsException* self)
     {
-        unf(((ApplicationException*) self));
+        DestructApplicationException(((ApplicationException*) self));
     }
 
     #endregion
@@ -1967,7 +1967,7 @@ internal partial class Module1
 
     internal static unsafe void ReleaseAtlBlock(ATL.bos* self)
     {
-        pkq(self);
+        DestructBosObject(self);
     }
 
     #endregion

@@ -109,11 +109,11 @@ internal static unsafe partial class Module1
     {
         *(long*)_Capacity = *(long*)_Capacity + 1L;
         ulong count = (ulong)(*(long*)_Capacity);
-        // Counts above long.MaxValue would overflow when doubled to a byte size, so pba is called
+        // Counts above long.MaxValue would overflow when doubled to a byte size, so ThrowLengthError is called
         // before any allocation is attempted.
         if (count > 9223372036854775807ul)
         {
-            pba();
+            ThrowLengthError();
         }
         // For example, a count of 11 gives 22 bytes; a count of zero cannot reach this line,
         // because the increment above makes it at least one.
@@ -219,7 +219,7 @@ internal static unsafe partial class Module1
     /// </summary>
     internal static unsafe void DeallocateCharBuffer(CharAllocator* _Al, char* _Old_ptr, ulong _Capacity)
     {
-        poq(_Old_ptr, (_Capacity + 1ul) * 2ul);
+        FreeSizedBlock(_Old_ptr, (_Capacity + 1ul) * 2ul);
     }
     internal static unsafe void SwapDrPointers(ObjectHandle* self, ObjectHandle* _Right)
     {
@@ -230,7 +230,7 @@ internal static unsafe partial class Module1
     /// </summary>
     internal static unsafe void DeallocateSbyteBuffer(NativeAllocator* _Al, sbyte* _Old_ptr, ulong _Capacity)
     {
-        poq(_Old_ptr, _Capacity + 1ul);
+        FreeSizedBlock(_Old_ptr, _Capacity + 1ul);
     }
     internal static unsafe void CopySbyteValue(sbyte* _Left, sbyte* _Right)
     {
@@ -267,11 +267,11 @@ internal static unsafe partial class Module1
     internal static unsafe char* AllocateCharArray(CharAllocator* _Al, ulong* _Count)
     {
         ulong count = (ulong)(*(long*)_Count);
-        // As above, counts above long.MaxValue call pba because doubling them to bytes would
+        // As above, counts above long.MaxValue call ThrowLengthError because doubling them to bytes would
         // overflow.
         if (count > 9223372036854775807ul)
         {
-            pba();
+            ThrowLengthError();
         }
         return (char*)AllocateBytes(count * 2ul);
     }
@@ -330,7 +330,7 @@ internal static unsafe partial class Module1
     /// </summary>
     internal static unsafe void DeallocateCharArray(CharAllocator* allocator, char* _Ptr, ulong _Count)
     {
-        poq(_Ptr, _Count * 2ul);
+        FreeSizedBlock(_Ptr, _Count * 2ul);
     }
     /// <summary>
     /// Frees exactly count bytes, so it pairs with AllocateSbyteArray or AllocateSbyteCount, not
@@ -338,7 +338,7 @@ internal static unsafe partial class Module1
     /// </summary>
     internal static unsafe void DeallocateSbyteArray(NativeAllocator* allocator, sbyte* _Ptr, ulong _Count)
     {
-        poq(_Ptr, _Count);
+        FreeSizedBlock(_Ptr, _Count);
     }
     /// <summary>
     /// Allocates through one of two paths depending on size; a request of zero bytes returns null
@@ -350,23 +350,23 @@ internal static unsafe partial class Module1
         {
             return default(void*);
         }
-        // Requests of 4096 bytes or more go through ppd, and smaller ones through @new, so a block
+        // Requests of 4096 bytes or more go through AllocateLargeBlock, and smaller ones through @new, so a block
         // must be released through the path that matches its size.
         if (_Bytes >= 4096ul)
         {
-            return ppd(_Bytes);
+            return AllocateLargeBlock(_Bytes);
         }
         return @new(_Bytes);
     }
     /// <summary>
     /// Allocates count two-byte characters with no extra element; counts above long.MaxValue call
-    /// pba before the byte size is computed.
+    /// ThrowLengthError before the byte size is computed.
     /// </summary>
     internal static unsafe char* AllocateCharCount(CharAllocator* allocator, ulong _Count)
     {
         if (_Count > 9223372036854775807ul)
         {
-            pba();
+            ThrowLengthError();
         }
         return (char*)AllocateBytes(_Count * 2ul);
     }
@@ -376,13 +376,13 @@ internal static unsafe partial class Module1
     }
     /// <summary>
     /// Converts a character count to a byte count, so a count of 8 gives 16 bytes; counts that
-    /// would overflow when doubled call pba first.
+    /// would overflow when doubled call ThrowLengthError first.
     /// </summary>
     internal static ulong ComputeWideCharBytes(ulong _Count)
     {
         if (_Count > 9223372036854775807ul)
         {
-            pba();
+            ThrowLengthError();
         }
         return _Count * 2ul;
     }
@@ -436,7 +436,7 @@ internal static unsafe partial class Module1
     }
     internal static unsafe void FromNativeForgeTypeId(ForgeTypeId* nativeObj, ref Autodesk.Revit.Proxy.DB.ForgeTypeIdProxy managedObj)
     {
-        ppk(nativeObj, ref managedObj);
+        ConvertNativeToForgeTypeId(nativeObj, ref managedObj);
     }
     /// <summary>
     /// Follows the same null rules as the other ToNative converters: DefaultWhenNull yields a null
@@ -505,12 +505,12 @@ internal static unsafe partial class Module1
         managedObj = new Autodesk.Revit.Proxy.DB.Structure.AnalyticalAutomationClientManagerProxy(nativeObj, false);
     }
     /// <summary>
-    /// Destroys the object through utq. Bit 0 of flags also frees its 24-byte storage; with that
+    /// Destroys the object through DestructAnalyticalAutomationClientManager. Bit 0 of flags also frees its 24-byte storage; with that
     /// bit clear, only the destruction runs and the memory stays allocated.
     /// </summary>
     internal static unsafe void* DeleteAnalyticalAutomationClientManager(AnalyticalAutomationClientManager* self, uint flags)
     {
-        utq(self);
+        DestructAnalyticalAutomationClientManager(self);
         if ((flags & 1u) != 0u)
         {
             delete((void*)self, 24ul);
@@ -779,12 +779,12 @@ internal static unsafe partial class Module1
         }
     }
     /// <summary>
-    /// Uses the same flag rule: uul always runs, and the 104-byte block is freed only when bit 0 is
+    /// Uses the same flag rule: RunAnnotationCleanupImageDataDestructor always runs, and the 104-byte block is freed only when bit 0 is
     /// set.
     /// </summary>
     internal static unsafe void* DeleteAnnotationCleanupImageData(AnnotationCleanupImageData* self, uint flags)
     {
-        uul(self);
+        RunAnnotationCleanupImageDataDestructor(self);
         if ((flags & 1u) != 0u)
         {
             delete((void*)self, 104ul);
@@ -792,11 +792,11 @@ internal static unsafe partial class Module1
         return (void*)self;
     }
     /// <summary>
-    /// uum always runs, and the 56-byte block is freed only when bit 0 of flags is set.
+    /// DestructAnnotationCleanupOptions always runs, and the 56-byte block is freed only when bit 0 of flags is set.
     /// </summary>
     internal static unsafe void* DeleteAnnotationCleanupOptions(AnnotationCleanupOptions* self, uint flags)
     {
-        uum(self);
+        DestructAnnotationCleanupOptions(self);
         if ((flags & 1u) != 0u)
         {
             delete((void*)self, 56ul);
@@ -829,11 +829,11 @@ internal static unsafe partial class Module1
         }
     }
     /// <summary>
-    /// uun always runs, and the 32-byte block is freed only when bit 0 of flags is set.
+    /// RunAnnotationCleanupResultDestructor always runs, and the 32-byte block is freed only when bit 0 of flags is set.
     /// </summary>
     internal static unsafe void* DeleteAnnotationCleanupResult(AnnotationCleanupResult* self, uint flags)
     {
-        uun(self);
+        RunAnnotationCleanupResultDestructor(self);
         if ((flags & 1u) != 0u)
         {
             delete((void*)self, 32ul);
@@ -842,14 +842,14 @@ internal static unsafe partial class Module1
     }
     internal static unsafe void FromNativeAnnotationCleanupResult(AnnotationCleanupResult* nativeObj, ref Autodesk.Revit.Proxy.DB.AnnotationCleanupResultProxy managedObj)
     {
-        prx(nativeObj, ref managedObj);
+        ConvertNativeToAnnotationCleanupResult(nativeObj, ref managedObj);
     }
     /// <summary>
-    /// uuo always runs, and the 16-byte block is freed only when bit 0 of flags is set.
+    /// DestructAnnotationCleanupResultsStore always runs, and the 16-byte block is freed only when bit 0 of flags is set.
     /// </summary>
     internal static unsafe void* DeleteAnnotationCleanupResultsStore(AnnotationCleanupResultsStore* self, uint flags)
     {
-        uuo(self);
+        DestructAnnotationCleanupResultsStore(self);
         if ((flags & 1u) != 0u)
         {
             delete((void*)self, 16ul);
@@ -875,11 +875,11 @@ internal static unsafe partial class Module1
         return new Autodesk.Revit.Proxy.DB.ArcLengthDimensionGeometryOptionsProxy(pNativeObj, owned);
     }
     /// <summary>
-    /// uup always runs, and the 32-byte block is freed only when bit 0 of flags is set.
+    /// RunAreaBasedLoadBoundaryLineDataAccessorDestructor always runs, and the 32-byte block is freed only when bit 0 of flags is set.
     /// </summary>
     internal static unsafe void* DeleteAreaBasedLoadBoundaryLineDataAccessor(AreaBasedLoadBoundaryLineDataAccessor* self, uint flags)
     {
-        uup(self);
+        RunAreaBasedLoadBoundaryLineDataAccessorDestructor(self);
         if ((flags & 1u) != 0u)
         {
             delete((void*)self, 32ul);
@@ -955,11 +955,11 @@ internal static unsafe partial class Module1
         }
     }
     /// <summary>
-    /// wvh always runs, and the 24-byte block is freed only when bit 0 of flags is set.
+    /// DestructValidateCurveLoopsOptions always runs, and the 24-byte block is freed only when bit 0 of flags is set.
     /// </summary>
     internal static unsafe void* DeleteValidateCurveLoopsOptions(ValidateCurveLoopsOptions* self, uint flags)
     {
-        wvh(self);
+        DestructValidateCurveLoopsOptions(self);
         if ((flags & 1u) != 0u)
         {
             delete((void*)self, 24ul);
@@ -967,11 +967,11 @@ internal static unsafe partial class Module1
         return (void*)self;
     }
     /// <summary>
-    /// wvg always runs, and the 16-byte block is freed only when bit 0 of flags is set.
+    /// DestructBoundaryValidation always runs, and the 16-byte block is freed only when bit 0 of flags is set.
     /// </summary>
     internal static unsafe void* DeleteBoundaryValidation(BoundaryValidation* self, uint flags)
     {
-        wvg(self);
+        DestructBoundaryValidation(self);
         if ((flags & 1u) != 0u)
         {
             delete((void*)self, 16ul);

@@ -47,7 +47,7 @@ internal partial class Module1
         ManagedProxyToNativeParameter convParam,
         _api_proxytype_tag_schedulefieldid tag)
     {
-        qok(managedObj, nativeObj, convParam);
+        ConvertScheduleFieldIdToNative(managedObj, nativeObj, convParam);
     }
 
     internal unsafe static void ToManagedScheduleFieldDisplayType(ScheduleFieldDisplayType.Enum* nativeObj,
@@ -149,7 +149,7 @@ internal partial class Module1
         ref Autodesk.Revit.Proxy.DB.TableCellStyleProxy managedObj,
         _api_proxytype_tag_refclass tag)
     {
-        qoo(nativeObj, ref managedObj);
+        ConvertNativeToTableCellStyle(nativeObj, ref managedObj);
     }
 
     internal unsafe static void ToNativeTableCellStyle(ref Autodesk.Revit.Proxy.DB.TableCellStyleProxy managedObj,
@@ -164,7 +164,7 @@ internal partial class Module1
         ref Autodesk.Revit.Proxy.DB.SchedulableFieldProxy managedObj,
         _api_proxytype_tag_refclass tag)
     {
-        qog(nativeObj, ref managedObj);
+        ConvertNativeToSchedulableField(nativeObj, ref managedObj);
     }
 
     /// <summary>
@@ -229,7 +229,7 @@ internal partial class Module1
         ref Autodesk.Revit.Proxy.DB.ScheduleSheetInstanceProxy managedObj,
         _api_proxytype_tag_refclass tag)
     {
-        qoz(nativeObj, ref managedObj);
+        ConvertNativeToScheduleSheetInstance(nativeObj, ref managedObj);
     }
 
     internal unsafe static void ToNativeSchedulableField(ref Autodesk.Revit.Proxy.DB.SchedulableFieldProxy managedObj,
@@ -269,7 +269,7 @@ internal partial class Module1
         ref Autodesk.Revit.Proxy.DB.ScheduleSortGroupFieldProxy managedObj,
         _api_proxytype_tag_refclass tag)
     {
-        qpc(nativeObj, ref managedObj);
+        ConvertNativeToScheduleSortGroupField(nativeObj, ref managedObj);
     }
 
     /// <summary>
@@ -312,7 +312,7 @@ internal partial class Module1
         ref Autodesk.Revit.Proxy.DB.ScheduleFilterProxy managedObj,
         _api_proxytype_tag_refclass tag)
     {
-        qow(nativeObj, ref managedObj);
+        ConvertNativeToScheduleFilter(nativeObj, ref managedObj);
     }
 
     /// <summary>
@@ -349,14 +349,14 @@ internal partial class Module1
         ref Autodesk.Revit.Proxy.DB.SheetCollectionProxy managedObj,
         _api_proxytype_tag_refclass tag)
     {
-        qpp(nativeObj, ref managedObj);
+        ConvertNativeToSheetCollection(nativeObj, ref managedObj);
     }
 
     internal unsafe static void ToManagedSketchPlane(SketchPlane* nativeObj,
         ref Autodesk.Revit.Proxy.DB.SketchPlaneProxy managedObj,
         _api_proxytype_tag_refclass tag)
     {
-        pta(nativeObj, ref managedObj);
+        ConvertNativeToSketchPlane(nativeObj, ref managedObj);
     }
 
     internal unsafe static void ToNativeSphericalLightDistribution(ref Autodesk.Revit.Proxy.DB.Lighting.SphericalLightDistributionProxy managedObj,
@@ -364,14 +364,14 @@ internal partial class Module1
         ManagedProxyToNativeParameter convParam,
         _api_proxytype_tag_refclass tag)
     {
-        qqf(managedObj, nativeObj, convParam);
+        ConvertSphericalLightDistributionToNative(managedObj, nativeObj, convParam);
     }
 
     internal unsafe static void ToManagedSpotDimensionType(SpotElevationStyle* nativeObj,
         ref Autodesk.Revit.Proxy.DB.SpotDimensionTypeProxy managedObj,
         _api_proxytype_tag_refclass tag)
     {
-        qqk(nativeObj, ref managedObj);
+        ConvertNativeToSpotDimensionType(nativeObj, ref managedObj);
     }
 
     internal unsafe static void ToNativeSpotDimensionType(ref Autodesk.Revit.Proxy.DB.SpotDimensionTypeProxy managedObj,
@@ -386,7 +386,7 @@ internal partial class Module1
         ref Autodesk.Revit.Proxy.DB.SpotDimensionProxy managedObj,
         _api_proxytype_tag_refclass tag)
     {
-        qqj(nativeObj, ref managedObj);
+        ConvertNativeToSpotDimension(nativeObj, ref managedObj);
     }
 
     internal unsafe static void ToNativeSpotLightDistribution(ref Autodesk.Revit.Proxy.DB.Lighting.SpotLightDistributionProxy managedObj,
@@ -394,7 +394,7 @@ internal partial class Module1
         ManagedProxyToNativeParameter convParam,
         _api_proxytype_tag_refclass tag)
     {
-        qqq(managedObj, nativeObj, convParam);
+        ConvertSpotLightDistributionToNative(managedObj, nativeObj, convParam);
     }
 
     internal unsafe static void ToManagedExportTextQualifier(ExportTextQualifier.Enum* nativeObj,
@@ -478,11 +478,11 @@ internal partial class Module1
 
     internal unsafe static ReferenceUtils* GetReferenceUtilsFromLink(NativeReferenceUtilsLink* h)
     {
-        return (ReferenceUtils*)uki((ProxyLink*)h);
+        return (ReferenceUtils*)GetProxyLinkTarget((ProxyLink*)h);
     }
 
     /// <summary>
-    /// A null pointer is passed straight through as a null value so the link is cleared; ukj is
+    /// A null pointer is passed straight through as a null value so the link is cleared; GetReferenceableClass is
     /// only called on a non-null pointer. The same handle is returned for chaining.
     /// </summary>
     internal unsafe static NativeReferenceUtilsLink* SetReferenceUtilsOnLink(NativeReferenceUtilsLink* h, ReferenceUtils* ptr)
@@ -490,13 +490,13 @@ internal partial class Module1
         ReferenceableClass* value;
         if (ptr != null)
         {
-            value = ukj((ReferenceableClass*)ptr);
+            value = GetReferenceableClass((ReferenceableClass*)ptr);
         }
         else
         {
             value = null;
         }
-        ukk((ProxyLink*)h, value);
+        SetProxyLinkTarget((ProxyLink*)h, value);
         return h;
     }
 
@@ -506,7 +506,7 @@ internal partial class Module1
 
     internal unsafe static ProjectBrowserTabInfo* GetProjectBrowserTabFromLink(NativeProjectBrowserTabLink* h)
     {
-        return (ProjectBrowserTabInfo*)uki((ProxyLink*)h);
+        return (ProjectBrowserTabInfo*)GetProxyLinkTarget((ProxyLink*)h);
     }
 
     internal unsafe static NativeProjectBrowserTabLink* SetProjectBrowserTabOnLink(NativeProjectBrowserTabLink* h, ProjectBrowserTabInfo* ptr)
@@ -514,19 +514,19 @@ internal partial class Module1
         ReferenceableClass* value;
         if (ptr != null)
         {
-            value = ukj((ReferenceableClass*)ptr);
+            value = GetReferenceableClass((ReferenceableClass*)ptr);
         }
         else
         {
             value = null;
         }
-        ukk((ProxyLink*)h, value);
+        SetProxyLinkTarget((ProxyLink*)h, value);
         return h;
     }
 
     internal unsafe static LightGroupProxy* GetLightGroupFromLink(NativeLightGroupLink* h)
     {
-        return (LightGroupProxy*)uki((ProxyLink*)h);
+        return (LightGroupProxy*)GetProxyLinkTarget((ProxyLink*)h);
     }
 
     internal unsafe static NativeLightGroupLink* SetLightGroupOnLink(NativeLightGroupLink* h, LightGroupProxy* ptr)
@@ -534,19 +534,19 @@ internal partial class Module1
         ReferenceableClass* value;
         if (ptr != null)
         {
-            value = ukj((ReferenceableClass*)ptr);
+            value = GetReferenceableClass((ReferenceableClass*)ptr);
         }
         else
         {
             value = null;
         }
-        ukk((ProxyLink*)h, value);
+        SetProxyLinkTarget((ProxyLink*)h, value);
         return h;
     }
 
     internal unsafe static LightGroupManager* GetLightGroupManagerFromLink(NativeLightGroupManagerLink* h)
     {
-        return (LightGroupManager*)uki((ProxyLink*)h);
+        return (LightGroupManager*)GetProxyLinkTarget((ProxyLink*)h);
     }
 
     internal unsafe static NativeLightGroupManagerLink* SetLightGroupManagerOnLink(NativeLightGroupManagerLink* h, LightGroupManager* ptr)
@@ -554,19 +554,19 @@ internal partial class Module1
         ReferenceableClass* value;
         if (ptr != null)
         {
-            value = ukj((ReferenceableClass*)ptr);
+            value = GetReferenceableClass((ReferenceableClass*)ptr);
         }
         else
         {
             value = null;
         }
-        ukk((ProxyLink*)h, value);
+        SetProxyLinkTarget((ProxyLink*)h, value);
         return h;
     }
 
     internal unsafe static LightType* GetLightTypeFromLink(NativeLightTypeLink* h)
     {
-        return (LightType*)uki((ProxyLink*)h);
+        return (LightType*)GetProxyLinkTarget((ProxyLink*)h);
     }
 
     internal unsafe static NativeLightTypeLink* SetLightTypeOnLink(NativeLightTypeLink* h, LightType* ptr)
@@ -574,19 +574,19 @@ internal partial class Module1
         ReferenceableClass* value;
         if (ptr != null)
         {
-            value = ukj((ReferenceableClass*)ptr);
+            value = GetReferenceableClass((ReferenceableClass*)ptr);
         }
         else
         {
             value = null;
         }
-        ukk((ProxyLink*)h, value);
+        SetProxyLinkTarget((ProxyLink*)h, value);
         return h;
     }
 
     internal unsafe static LightFamily* GetLightFamilyFromLink(NativeLightFamilyLink* h)
     {
-        return (LightFamily*)uki((ProxyLink*)h);
+        return (LightFamily*)GetProxyLinkTarget((ProxyLink*)h);
     }
 
     internal unsafe static NativeLightFamilyLink* SetLightFamilyOnLink(NativeLightFamilyLink* h, LightFamily* ptr)
@@ -594,13 +594,13 @@ internal partial class Module1
         ReferenceableClass* value;
         if (ptr != null)
         {
-            value = ukj((ReferenceableClass*)ptr);
+            value = GetReferenceableClass((ReferenceableClass*)ptr);
         }
         else
         {
             value = null;
         }
-        ukk((ProxyLink*)h, value);
+        SetProxyLinkTarget((ProxyLink*)h, value);
         return h;
     }
 
@@ -630,7 +630,7 @@ internal partial class Module1
 
     internal unsafe static ScheduleField* GetScheduleFieldFromLink(NativeScheduleFieldLink* h)
     {
-        return (ScheduleField*)uki((ProxyLink*)h);
+        return (ScheduleField*)GetProxyLinkTarget((ProxyLink*)h);
     }
 
     internal unsafe static NativeScheduleFieldLink* SetScheduleFieldOnLink(NativeScheduleFieldLink* h, ScheduleField* ptr)
@@ -638,13 +638,13 @@ internal partial class Module1
         ReferenceableClass* value;
         if (ptr != null)
         {
-            value = ukj((ReferenceableClass*)ptr);
+            value = GetReferenceableClass((ReferenceableClass*)ptr);
         }
         else
         {
             value = null;
         }
-        ukk((ProxyLink*)h, value);
+        SetProxyLinkTarget((ProxyLink*)h, value);
         return h;
     }
 
@@ -658,7 +658,7 @@ internal partial class Module1
 
     internal unsafe static ScheduleSchema* GetScheduleSchemaFromLink(NativeScheduleSchemaLink* h)
     {
-        return (ScheduleSchema*)uki((ProxyLink*)h);
+        return (ScheduleSchema*)GetProxyLinkTarget((ProxyLink*)h);
     }
 
     internal unsafe static NativeScheduleSchemaLink* SetScheduleSchemaOnLink(NativeScheduleSchemaLink* h, ScheduleSchema* ptr)
@@ -666,19 +666,19 @@ internal partial class Module1
         ReferenceableClass* value;
         if (ptr != null)
         {
-            value = ukj((ReferenceableClass*)ptr);
+            value = GetReferenceableClass((ReferenceableClass*)ptr);
         }
         else
         {
             value = null;
         }
-        ukk((ProxyLink*)h, value);
+        SetProxyLinkTarget((ProxyLink*)h, value);
         return h;
     }
 
     internal unsafe static ScheduleHeightsOnSheet* GetScheduleHeightsFromLink(NativeScheduleHeightsLink* h)
     {
-        return (ScheduleHeightsOnSheet*)uki((ProxyLink*)h);
+        return (ScheduleHeightsOnSheet*)GetProxyLinkTarget((ProxyLink*)h);
     }
 
     internal unsafe static NativeScheduleHeightsLink* SetScheduleHeightsOnLink(NativeScheduleHeightsLink* h, ScheduleHeightsOnSheet* ptr)
@@ -686,19 +686,19 @@ internal partial class Module1
         ReferenceableClass* value;
         if (ptr != null)
         {
-            value = ukj((ReferenceableClass*)ptr);
+            value = GetReferenceableClass((ReferenceableClass*)ptr);
         }
         else
         {
             value = null;
         }
-        ukk((ProxyLink*)h, value);
+        SetProxyLinkTarget((ProxyLink*)h, value);
         return h;
     }
 
     internal unsafe static ImageTypeOptions* GetImageTypeOptionsFromLink(ImageTypeOptionsNative* h)
     {
-        return (ImageTypeOptions*)uki((ProxyLink*)h);
+        return (ImageTypeOptions*)GetProxyLinkTarget((ProxyLink*)h);
     }
 
     internal unsafe static ImageTypeOptionsNative* SetImageTypeOptionsOnLink(ImageTypeOptionsNative* h, ImageTypeOptions* ptr)
@@ -706,13 +706,13 @@ internal partial class Module1
         ReferenceableClass* value;
         if (ptr != null)
         {
-            value = ukj((ReferenceableClass*)ptr);
+            value = GetReferenceableClass((ReferenceableClass*)ptr);
         }
         else
         {
             value = null;
         }
-        ukk((ProxyLink*)h, value);
+        SetProxyLinkTarget((ProxyLink*)h, value);
         return h;
     }
 
@@ -734,7 +734,7 @@ internal partial class Module1
 
     internal unsafe static CustomFieldOneRowData* GetCustomFieldOneRowFromLink(NativeCustomFieldOneRowDataLink* h)
     {
-        return (CustomFieldOneRowData*)uki((ProxyLink*)h);
+        return (CustomFieldOneRowData*)GetProxyLinkTarget((ProxyLink*)h);
     }
 
     internal unsafe static NativeCustomFieldOneRowDataLink* SetCustomFieldOneRowOnLink(NativeCustomFieldOneRowDataLink* h, CustomFieldOneRowData* ptr)
@@ -742,13 +742,13 @@ internal partial class Module1
         ReferenceableClass* value;
         if (ptr != null)
         {
-            value = ukj((ReferenceableClass*)ptr);
+            value = GetReferenceableClass((ReferenceableClass*)ptr);
         }
         else
         {
             value = null;
         }
-        ukk((ProxyLink*)h, value);
+        SetProxyLinkTarget((ProxyLink*)h, value);
         return h;
     }
 
@@ -779,7 +779,7 @@ internal partial class Module1
 
     internal unsafe static ICustomFieldProperties* GetCustomFieldPropertiesFromLink(NativeCustomFieldPropertiesLink* h)
     {
-        return (ICustomFieldProperties*)uki((ProxyLink*)h);
+        return (ICustomFieldProperties*)GetProxyLinkTarget((ProxyLink*)h);
     }
 
     internal unsafe static NativeCustomFieldPropertiesLink* SetCustomFieldPropertiesOnLink(NativeCustomFieldPropertiesLink* h, ICustomFieldProperties* ptr)
@@ -787,19 +787,19 @@ internal partial class Module1
         ReferenceableClass* value;
         if (ptr != null)
         {
-            value = ukj((ReferenceableClass*)ptr);
+            value = GetReferenceableClass((ReferenceableClass*)ptr);
         }
         else
         {
             value = null;
         }
-        ukk((ProxyLink*)h, value);
+        SetProxyLinkTarget((ProxyLink*)h, value);
         return h;
     }
 
     internal unsafe static CustomFieldData* GetCustomFieldDataFromLink(NativeCustomFieldDataLink* h)
     {
-        return (CustomFieldData*)uki((ProxyLink*)h);
+        return (CustomFieldData*)GetProxyLinkTarget((ProxyLink*)h);
     }
 
     internal unsafe static NativeCustomFieldDataLink* SetCustomFieldDataOnLink(NativeCustomFieldDataLink* h, CustomFieldData* ptr)
@@ -807,13 +807,13 @@ internal partial class Module1
         ReferenceableClass* value;
         if (ptr != null)
         {
-            value = ukj((ReferenceableClass*)ptr);
+            value = GetReferenceableClass((ReferenceableClass*)ptr);
         }
         else
         {
             value = null;
         }
-        ukk((ProxyLink*)h, value);
+        SetProxyLinkTarget((ProxyLink*)h, value);
         return h;
     }
 
@@ -827,7 +827,7 @@ internal partial class Module1
 
     internal unsafe static CurveByPointsUtils* GetCurveByPointsUtilsFromLink(CurveByPointsUtilsHandle* h)
     {
-        return (CurveByPointsUtils*)uki((ProxyLink*)h);
+        return (CurveByPointsUtils*)GetProxyLinkTarget((ProxyLink*)h);
     }
 
     internal unsafe static CurveByPointsUtilsHandle* SetCurveByPointsUtilsOnLink(CurveByPointsUtilsHandle* h, CurveByPointsUtils* ptr)
@@ -835,13 +835,13 @@ internal partial class Module1
         ReferenceableClass* value;
         if (ptr != null)
         {
-            value = ukj((ReferenceableClass*)ptr);
+            value = GetReferenceableClass((ReferenceableClass*)ptr);
         }
         else
         {
             value = null;
         }
-        ukk((ProxyLink*)h, value);
+        SetProxyLinkTarget((ProxyLink*)h, value);
         return h;
     }
 
@@ -851,7 +851,7 @@ internal partial class Module1
 
     internal unsafe static BoundaryValidation* GetBoundaryValidationFromLink(BoundaryValidationHandle* h)
     {
-        return (BoundaryValidation*)uki((ProxyLink*)h);
+        return (BoundaryValidation*)GetProxyLinkTarget((ProxyLink*)h);
     }
 
     internal unsafe static BoundaryValidationHandle* SetBoundaryValidationOnLink(BoundaryValidationHandle* h, BoundaryValidation* ptr)
@@ -859,19 +859,19 @@ internal partial class Module1
         ReferenceableClass* value;
         if (ptr != null)
         {
-            value = ukj((ReferenceableClass*)ptr);
+            value = GetReferenceableClass((ReferenceableClass*)ptr);
         }
         else
         {
             value = null;
         }
-        ukk((ProxyLink*)h, value);
+        SetProxyLinkTarget((ProxyLink*)h, value);
         return h;
     }
 
     internal unsafe static ValidateCurveLoopsOptions* GetCurveLoopOptionsFromLink(NativeCurveLoopOptionsLink* h)
     {
-        return (ValidateCurveLoopsOptions*)uki((ProxyLink*)h);
+        return (ValidateCurveLoopsOptions*)GetProxyLinkTarget((ProxyLink*)h);
     }
 
     internal unsafe static NativeCurveLoopOptionsLink* SetCurveLoopOptionsOnLink(NativeCurveLoopOptionsLink* h, ValidateCurveLoopsOptions* ptr)
@@ -879,19 +879,19 @@ internal partial class Module1
         ReferenceableClass* value;
         if (ptr != null)
         {
-            value = ukj((ReferenceableClass*)ptr);
+            value = GetReferenceableClass((ReferenceableClass*)ptr);
         }
         else
         {
             value = null;
         }
-        ukk((ProxyLink*)h, value);
+        SetProxyLinkTarget((ProxyLink*)h, value);
         return h;
     }
 
     internal unsafe static AreaBasedLoadBoundaryLineDataAccessor* GetBoundaryLineAccessorFromLink(NativeBoundaryLineLink* h)
     {
-        return (AreaBasedLoadBoundaryLineDataAccessor*)uki((ProxyLink*)h);
+        return (AreaBasedLoadBoundaryLineDataAccessor*)GetProxyLinkTarget((ProxyLink*)h);
     }
 
     internal unsafe static NativeBoundaryLineLink* SetBoundaryLineAccessorOnLink(NativeBoundaryLineLink* h, AreaBasedLoadBoundaryLineDataAccessor* ptr)
@@ -899,13 +899,13 @@ internal partial class Module1
         ReferenceableClass* value;
         if (ptr != null)
         {
-            value = ukj((ReferenceableClass*)ptr);
+            value = GetReferenceableClass((ReferenceableClass*)ptr);
         }
         else
         {
             value = null;
         }
-        ukk((ProxyLink*)h, value);
+        SetProxyLinkTarget((ProxyLink*)h, value);
         return h;
     }
 
@@ -918,7 +918,7 @@ internal partial class Module1
 
     internal unsafe static AnnotationCleanupResultsStore* GetCleanupResultsStoreFromLink(NativeCleanupResultsLink* h)
     {
-        return (AnnotationCleanupResultsStore*)uki((ProxyLink*)h);
+        return (AnnotationCleanupResultsStore*)GetProxyLinkTarget((ProxyLink*)h);
     }
 
     internal unsafe static NativeCleanupResultsLink* SetCleanupResultsStoreOnLink(NativeCleanupResultsLink* h, AnnotationCleanupResultsStore* ptr)
@@ -926,13 +926,13 @@ internal partial class Module1
         ReferenceableClass* value;
         if (ptr != null)
         {
-            value = ukj((ReferenceableClass*)ptr);
+            value = GetReferenceableClass((ReferenceableClass*)ptr);
         }
         else
         {
             value = null;
         }
-        ukk((ProxyLink*)h, value);
+        SetProxyLinkTarget((ProxyLink*)h, value);
         return h;
     }
 
@@ -944,7 +944,7 @@ internal partial class Module1
 
     internal unsafe static AnnotationCleanupOptions* GetCleanupOptionsFromLink(NativeCleanupOptionsLink* h)
     {
-        return (AnnotationCleanupOptions*)uki((ProxyLink*)h);
+        return (AnnotationCleanupOptions*)GetProxyLinkTarget((ProxyLink*)h);
     }
 
     internal unsafe static NativeCleanupOptionsLink* SetCleanupOptionsOnLink(NativeCleanupOptionsLink* h, AnnotationCleanupOptions* ptr)
@@ -952,13 +952,13 @@ internal partial class Module1
         ReferenceableClass* value;
         if (ptr != null)
         {
-            value = ukj((ReferenceableClass*)ptr);
+            value = GetReferenceableClass((ReferenceableClass*)ptr);
         }
         else
         {
             value = null;
         }
-        ukk((ProxyLink*)h, value);
+        SetProxyLinkTarget((ProxyLink*)h, value);
         return h;
     }
 
@@ -1029,7 +1029,7 @@ internal partial class Module1
 
     internal unsafe static IAnalyticalAutomationCallback* GetAnalyticalAutomationCallbackFromLink(CallbackWeakHandle* h)
     {
-        return (IAnalyticalAutomationCallback*)uki((ProxyLink*)h);
+        return (IAnalyticalAutomationCallback*)GetProxyLinkTarget((ProxyLink*)h);
     }
 
     internal unsafe static CallbackWeakHandle* SetAnalyticalAutomationCallbackOnLink(CallbackWeakHandle* h, IAnalyticalAutomationCallback* ptr)
@@ -1037,19 +1037,19 @@ internal partial class Module1
         ReferenceableClass* value;
         if (ptr != null)
         {
-            value = ukj((ReferenceableClass*)ptr);
+            value = GetReferenceableClass((ReferenceableClass*)ptr);
         }
         else
         {
             value = null;
         }
-        ukk((ProxyLink*)h, value);
+        SetProxyLinkTarget((ProxyLink*)h, value);
         return h;
     }
 
     internal unsafe static AnalyticalAutomationClientManager* GetAnalyticalClientManagerFromLink(ClientManagerWeakHandle* h)
     {
-        return (AnalyticalAutomationClientManager*)uki((ProxyLink*)h);
+        return (AnalyticalAutomationClientManager*)GetProxyLinkTarget((ProxyLink*)h);
     }
 
     internal unsafe static ClientManagerWeakHandle* SetAnalyticalClientManagerOnLink(ClientManagerWeakHandle* h, AnalyticalAutomationClientManager* ptr)
@@ -1057,13 +1057,13 @@ internal partial class Module1
         ReferenceableClass* value;
         if (ptr != null)
         {
-            value = ukj((ReferenceableClass*)ptr);
+            value = GetReferenceableClass((ReferenceableClass*)ptr);
         }
         else
         {
             value = null;
         }
-        ukk((ProxyLink*)h, value);
+        SetProxyLinkTarget((ProxyLink*)h, value);
         return h;
     }
 
@@ -1097,7 +1097,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void* DestroyReferenceUtilsLink(NativeReferenceUtilsLink* h, System.UInt32 flags)
     {
-        uku((ProxyLink*)h);
+        DestructProxyLink((ProxyLink*)h);
         if ((flags & 1) != 0)
         {
             delete(h, (System.UInt64)8);
@@ -1107,7 +1107,7 @@ internal partial class Module1
 
     internal unsafe static void* DestroyProjectBrowserTabLink(NativeProjectBrowserTabLink* h, System.UInt32 flags)
     {
-        uku((ProxyLink*)h);
+        DestructProxyLink((ProxyLink*)h);
         if ((flags & 1) != 0)
         {
             delete(h, (System.UInt64)8);
@@ -1126,7 +1126,7 @@ internal partial class Module1
         LightGroupProxy* n = (LightGroupProxy*)*(long*)h;
         if (n != null)
         {
-            uyi(n);
+            RunLightGroupDestructor(n);
             delete(n, (System.UInt64)32);
         }
         *(long*)h = 0;
@@ -1139,7 +1139,7 @@ internal partial class Module1
 
     internal unsafe static void* DestroyLightGroupLink(NativeLightGroupLink* h, System.UInt32 flags)
     {
-        uku((ProxyLink*)h);
+        DestructProxyLink((ProxyLink*)h);
         if ((flags & 1) != 0)
         {
             delete(h, (System.UInt64)8);
@@ -1149,7 +1149,7 @@ internal partial class Module1
 
     internal unsafe static void* DestroyLightGroupManagerLink(NativeLightGroupManagerLink* h, System.UInt32 flags)
     {
-        uku((ProxyLink*)h);
+        DestructProxyLink((ProxyLink*)h);
         if ((flags & 1) != 0)
         {
             delete(h, (System.UInt64)8);
@@ -1159,7 +1159,7 @@ internal partial class Module1
 
     internal unsafe static void* DestroyLightTypeLink(NativeLightTypeLink* h, System.UInt32 flags)
     {
-        uku((ProxyLink*)h);
+        DestructProxyLink((ProxyLink*)h);
         if ((flags & 1) != 0)
         {
             delete(h, (System.UInt64)8);
@@ -1169,7 +1169,7 @@ internal partial class Module1
 
     internal unsafe static void* DestroyLightFamilyLink(NativeLightFamilyLink* h, System.UInt32 flags)
     {
-        uku((ProxyLink*)h);
+        DestructProxyLink((ProxyLink*)h);
         if ((flags & 1) != 0)
         {
             delete(h, (System.UInt64)8);
@@ -1179,7 +1179,7 @@ internal partial class Module1
 
     internal unsafe static void* DestroyAuxHandleR(NativeAuxHandleR* h, System.UInt32 flags)
     {
-        uku((ProxyLink*)h);
+        DestructProxyLink((ProxyLink*)h);
         if ((flags & 1) != 0)
         {
             delete(h, (System.UInt64)8);
@@ -1189,7 +1189,7 @@ internal partial class Module1
 
     internal unsafe static void* DestroyAuxHandleQ(NativeAuxHandleQ* h, System.UInt32 flags)
     {
-        uku((ProxyLink*)h);
+        DestructProxyLink((ProxyLink*)h);
         if ((flags & 1) != 0)
         {
             delete(h, (System.UInt64)8);
@@ -1207,7 +1207,7 @@ internal partial class Module1
         CustomFieldOneRowData* n = (CustomFieldOneRowData*)*(long*)h;
         if (n != null)
         {
-            uvv(n);
+            DestructCustomFieldOneRowData(n);
             delete(n, (System.UInt64)232);
         }
         *(long*)h = 0;
@@ -1220,7 +1220,7 @@ internal partial class Module1
 
     internal unsafe static void* DestroyScheduleFieldLink(NativeScheduleFieldLink* h, System.UInt32 flags)
     {
-        uku((ProxyLink*)h);
+        DestructProxyLink((ProxyLink*)h);
         if ((flags & 1) != 0)
         {
             delete(h, (System.UInt64)8);
@@ -1230,7 +1230,7 @@ internal partial class Module1
 
     internal unsafe static void* DestroyHandleW(NativeHandleW* h, System.UInt32 flags)
     {
-        uku((ProxyLink*)h);
+        DestructProxyLink((ProxyLink*)h);
         if ((flags & 1) != 0)
         {
             delete(h, (System.UInt64)8);
@@ -1240,7 +1240,7 @@ internal partial class Module1
 
     internal unsafe static void* DestroyHandleV(NativeHandleV* h, System.UInt32 flags)
     {
-        uku((ProxyLink*)h);
+        DestructProxyLink((ProxyLink*)h);
         if ((flags & 1) != 0)
         {
             delete(h, (System.UInt64)8);
@@ -1250,7 +1250,7 @@ internal partial class Module1
 
     internal unsafe static void* DestroyHandleU(NativeHandleU* h, System.UInt32 flags)
     {
-        uku((ProxyLink*)h);
+        DestructProxyLink((ProxyLink*)h);
         if ((flags & 1) != 0)
         {
             delete(h, (System.UInt64)8);
@@ -1260,7 +1260,7 @@ internal partial class Module1
 
     internal unsafe static void* DestroyHandleT(NativeHandleT* h, System.UInt32 flags)
     {
-        uku((ProxyLink*)h);
+        DestructProxyLink((ProxyLink*)h);
         if ((flags & 1) != 0)
         {
             delete(h, (System.UInt64)8);
@@ -1270,7 +1270,7 @@ internal partial class Module1
 
     internal unsafe static void* DestroyScheduleSchemaLink(NativeScheduleSchemaLink* h, System.UInt32 flags)
     {
-        uku((ProxyLink*)h);
+        DestructProxyLink((ProxyLink*)h);
         if ((flags & 1) != 0)
         {
             delete(h, (System.UInt64)8);
@@ -1280,7 +1280,7 @@ internal partial class Module1
 
     internal unsafe static void* DestroyScheduleHeightsLink(NativeScheduleHeightsLink* h, System.UInt32 flags)
     {
-        uku((ProxyLink*)h);
+        DestructProxyLink((ProxyLink*)h);
         if ((flags & 1) != 0)
         {
             delete(h, (System.UInt64)8);
@@ -1290,7 +1290,7 @@ internal partial class Module1
 
     internal unsafe static void* DestroyImageTypeOptionsLink(ImageTypeOptionsNative* h, System.UInt32 flags)
     {
-        uku((ProxyLink*)h);
+        DestructProxyLink((ProxyLink*)h);
         if ((flags & 1) != 0)
         {
             delete(h, (System.UInt64)8);
@@ -1308,7 +1308,7 @@ internal partial class Module1
         ScheduleItem* n = (ScheduleItem*)*(long*)h;
         if (n != null)
         {
-            wrw(n);
+            RunScheduleItemDestructor(n);
             delete(n, (System.UInt64)56);
         }
         *(long*)h = 0;

@@ -128,7 +128,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ToManagedTableCellStyle(TableCellStyle* nativeObj, ref TableCellStyleProxy managedObj)
     {
-        qoo(nativeObj, ref managedObj);
+        ConvertNativeToTableCellStyle(nativeObj, ref managedObj);
     }
 
     /// <summary>
@@ -176,7 +176,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ToManagedScheduleSheetInstance(ScheduleInstance* nativeObj, ref ScheduleSheetInstanceProxy managedObj)
     {
-        qoz(nativeObj, ref managedObj);
+        ConvertNativeToScheduleSheetInstance(nativeObj, ref managedObj);
     }
 
     internal static unsafe void ToNativeSchedulableField(ref SchedulableFieldProxy managedObj, SchedulableField** nativeObj, ManagedProxyToNativeParameter convParam)
@@ -275,17 +275,17 @@ internal partial class Module1
 
     internal static unsafe void ToManagedSheetCollection(SheetCollection* nativeObj, ref SheetCollectionProxy managedObj)
     {
-        qpp(nativeObj, ref managedObj);
+        ConvertNativeToSheetCollection(nativeObj, ref managedObj);
     }
 
     internal static unsafe void ToManagedSketchPlane(SketchPlane* nativeObj, ref SketchPlaneProxy managedObj)
     {
-        pta(nativeObj, ref managedObj);
+        ConvertNativeToSketchPlane(nativeObj, ref managedObj);
     }
 
     internal static unsafe void ToNativeSphericalLightDistribution(ref SphericalLightDistributionProxy managedObj, SphericalLightDistribution** nativeObj, ManagedProxyToNativeParameter convParam)
     {
-        qqf(managedObj, nativeObj, convParam);
+        ConvertSphericalLightDistributionToNative(managedObj, nativeObj, convParam);
     }
 
     /// <summary>
@@ -294,7 +294,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ToManagedSpotDimensionType(SpotElevationStyle* nativeObj, ref SpotDimensionTypeProxy managedObj)
     {
-        qqk(nativeObj, ref managedObj);
+        ConvertNativeToSpotDimensionType(nativeObj, ref managedObj);
     }
 
     internal static unsafe void ToNativeSpotDimensionType(ref SpotDimensionTypeProxy managedObj, SpotElevationStyle** nativeObj, ManagedProxyToNativeParameter convParam)
@@ -304,12 +304,12 @@ internal partial class Module1
 
     internal static unsafe void ToManagedSpotDimension(SpotElevation* nativeObj, ref SpotDimensionProxy managedObj)
     {
-        qqj(nativeObj, ref managedObj);
+        ConvertNativeToSpotDimension(nativeObj, ref managedObj);
     }
 
     internal static unsafe void ToNativeSpotLightDistribution(ref SpotLightDistributionProxy managedObj, SpotLightDistribution** nativeObj, ManagedProxyToNativeParameter convParam)
     {
-        qqq(managedObj, nativeObj, convParam);
+        ConvertSpotLightDistributionToNative(managedObj, nativeObj, convParam);
     }
 
     internal static unsafe void ToManagedExportTextQualifier(ExportTextQualifier.Enum* nativeObj, ref ExportTextQualifierProxy managedObj)

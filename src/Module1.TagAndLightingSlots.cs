@@ -65,7 +65,7 @@ internal static unsafe void ReadIndependentTag(IndependentTag* nativeObj, ref Au
 {
     // This reader and the other non-handle element readers pass the pointer straight on with no
     // null test of their own, so callers must supply a valid native object.
-    qhj(nativeObj, ref managedObj);
+    ConvertNativeToIndependentTag(nativeObj, ref managedObj);
 }
 
 internal static unsafe void ReadLinkElementIds(crs_impl.NativeLinkElementIdListHandle* nativeObj, ref System.Collections.Generic.ICollection<Autodesk.Revit.Proxy.DB.LinkElementIdProxy> managedObj)
@@ -73,13 +73,13 @@ internal static unsafe void ReadLinkElementIds(crs_impl.NativeLinkElementIdListH
     // The empty tag struct carries no data. Its type selects the list conversion, and the set tag
     // used here fills an ICollection rather than an IList.
     _api_proxytype_tag_set h25 = new _api_proxytype_tag_set {  };
-    sbr(nativeObj, ref managedObj, h25);
+    ConvertNativeToLinkElementIdSet(nativeObj, ref managedObj, h25);
 }
 
 internal static unsafe void ReadElements(crs_impl.NativeElementListHandle* nativeObj, ref System.Collections.Generic.ICollection<Autodesk.Revit.Proxy.DB.ElementProxy> managedObj)
 {
     _api_proxytype_tag_set h27 = new _api_proxytype_tag_set {  };
-    sbs(nativeObj, ref managedObj, h27);
+    ConvertNativeToElementSet(nativeObj, ref managedObj, h27);
 }
 
 internal static unsafe void ReadTagHeadPositionOptions(TagHeadPositionOptions.Enum* nativeObj, ref Autodesk.Revit.Proxy.DB.TagHeadPositionOptionsProxy managedObj)
@@ -107,7 +107,7 @@ internal static unsafe void ReadInitialColor(InitialColorHandle2* nativeObj, ref
     if ((*(long*)nativeObj) == 0)
         managedObj = null;
     else
-        qho(nativeObj, ref managedObj);
+        ConvertNativeToInitialColor(nativeObj, ref managedObj);
 }
 
 /// <summary>
@@ -116,12 +116,12 @@ internal static unsafe void ReadInitialColor(InitialColorHandle2* nativeObj, ref
 /// </summary>
 internal static unsafe void WriteInitialFluxIntensity(ref Autodesk.Revit.Proxy.DB.Lighting.InitialFluxIntensityProxy managedObj, InitialFluxIntensity** nativeObj, ManagedProxyToNativeParameter convParam)
 {
-    qht(managedObj, nativeObj, convParam);
+    ConvertInitialFluxIntensityToNative(managedObj, nativeObj, convParam);
 }
 
 internal static unsafe void WriteInitialIlluminanceIntensity(ref Autodesk.Revit.Proxy.DB.Lighting.InitialIlluminanceIntensityProxy managedObj, InitialIlluminanceIntensity** nativeObj, ManagedProxyToNativeParameter convParam)
 {
-    qhx(managedObj, nativeObj, convParam);
+    ConvertInitialIlluminanceIntensityToNative(managedObj, nativeObj, convParam);
 }
 
 internal static unsafe bool IsNullInitialIntensityHandle(InitialIntensityHandle* x, void* reserved)
@@ -134,17 +134,17 @@ internal static unsafe void ReadInitialIntensity(InitialIntensityHandle* nativeO
     if ((*(long*)nativeObj) == 0)
         managedObj = null;
     else
-        qib(nativeObj, ref managedObj);
+        ConvertNativeToInitialIntensity(nativeObj, ref managedObj);
 }
 
 internal static unsafe void WriteInitialLuminousIntensity(ref Autodesk.Revit.Proxy.DB.Lighting.InitialLuminousIntensityProxy managedObj, InitialLuminousIntensity** nativeObj, ManagedProxyToNativeParameter convParam)
 {
-    qig(managedObj, nativeObj, convParam);
+    ConvertInitialLuminousIntensityToNative(managedObj, nativeObj, convParam);
 }
 
 internal static unsafe void WriteInitialWattageIntensity(ref Autodesk.Revit.Proxy.DB.Lighting.InitialWattageIntensityProxy managedObj, InitialWattageIntensity** nativeObj, ManagedProxyToNativeParameter convParam)
 {
-    qik(managedObj, nativeObj, convParam);
+    ConvertInitialWattageIntensityToNative(managedObj, nativeObj, convParam);
 }
 
 internal static unsafe void ReadLeaderShape(LeaderShape.Enum* nativeObj, ref Autodesk.Revit.Proxy.DB.LeaderShapeProxy managedObj)
@@ -154,12 +154,12 @@ internal static unsafe void ReadLeaderShape(LeaderShape.Enum* nativeObj, ref Aut
 
 internal static unsafe void ReadLevelAssociationData(LevelAssociationCell* nativeObj, ref Autodesk.Revit.Proxy.DB.LevelAssociationDataProxy managedObj)
 {
-    qiv(nativeObj, ref managedObj);
+    ConvertNativeToLevelAssociationData(nativeObj, ref managedObj);
 }
 
 internal static unsafe void ReadLevel(Level* nativeObj, ref Autodesk.Revit.Proxy.DB.LevelProxy managedObj)
 {
-    qja(nativeObj, ref managedObj);
+    ConvertNativeToLevel(nativeObj, ref managedObj);
 }
 
 internal static unsafe bool IsNullLightDistributionHandle(LightDistributionHandle* x, void* reserved)
@@ -172,7 +172,7 @@ internal static unsafe void ReadLightDistribution(LightDistributionHandle* nativ
     if ((*(long*)nativeObj) == 0)
         managedObj = null;
     else
-        qjd(nativeObj, ref managedObj);
+        ConvertNativeToLightDistribution(nativeObj, ref managedObj);
 }
 
 internal static unsafe bool IsNullLightFamilyHandle(LightFamilyHandle* x, void* reserved)
@@ -261,7 +261,7 @@ internal static unsafe void ReadLightGroups(NativeHandle137* nativeObj, ref Syst
     // The ownerarr tag marks this list conversion as distinct from the plain arr tag used for the
     // string list and the tab type list.
     _api_proxytype_tag_ownerarr h29 = new _api_proxytype_tag_ownerarr {  };
-    scl(nativeObj, ref managedObj, h29);
+    ConvertNativeToLightGroupList(nativeObj, ref managedObj, h29);
 }
 
 internal static unsafe bool IsNullLightShapeHandle(LightShapeHandle2* x, void* reserved)
@@ -274,7 +274,7 @@ internal static unsafe void ReadLightShape(LightShapeHandle2* nativeObj, ref Aut
     if ((*(long*)nativeObj) == 0)
         managedObj = null;
     else
-        qjv(nativeObj, ref managedObj);
+        ConvertNativeToLightShape(nativeObj, ref managedObj);
 }
 
 internal static unsafe bool IsNullLossFactorHandle(LossFactorHandle* x, void* reserved)
@@ -324,7 +324,7 @@ internal static unsafe void ReadLossFactor(LossFactorHandle* nativeObj, ref Auto
     if ((*(long*)nativeObj) == 0)
         managedObj = null;
     else
-        qka(nativeObj, ref managedObj);
+        ConvertNativeToLossFactor(nativeObj, ref managedObj);
 }
 
 internal static unsafe void WriteLossFactor(ref Autodesk.Revit.Proxy.DB.Lighting.LossFactorProxy managedObj, LossFactor** nativeObj, ManagedProxyToNativeParameter convParam)
@@ -334,12 +334,12 @@ internal static unsafe void WriteLossFactor(ref Autodesk.Revit.Proxy.DB.Lighting
 
 internal static unsafe void WriteLineLightShape(ref Autodesk.Revit.Proxy.DB.Lighting.LineLightShapeProxy managedObj, LineLightShape** nativeObj, ManagedProxyToNativeParameter convParam)
 {
-    qkg(managedObj, nativeObj, convParam);
+    ConvertLineLightShapeToNative(managedObj, nativeObj, convParam);
 }
 
 internal static unsafe void ReadLinearDimension(LinearDimString* nativeObj, ref Autodesk.Revit.Proxy.DB.LinearDimensionProxy managedObj)
 {
-    qkk(nativeObj, ref managedObj);
+    ConvertNativeToLinearDimension(nativeObj, ref managedObj);
 }
 
 internal static unsafe void WriteMultiReferenceAnnotationType(ref Autodesk.Revit.Proxy.DB.MultiReferenceAnnotationTypeProxy managedObj, MultiReferenceAnnotationType** nativeObj, ManagedProxyToNativeParameter convParam)
@@ -349,7 +349,7 @@ internal static unsafe void WriteMultiReferenceAnnotationType(ref Autodesk.Revit
 
 internal static unsafe void ReadMultiReferenceAnnotationType(MultiReferenceAnnotationType* nativeObj, ref Autodesk.Revit.Proxy.DB.MultiReferenceAnnotationTypeProxy managedObj)
 {
-    qkr(nativeObj, ref managedObj);
+    ConvertNativeToMultiReferenceAnnotationType(nativeObj, ref managedObj);
 }
 
 internal static unsafe void WriteDimensionStyleType(ref Autodesk.Revit.Proxy.DB.DimensionStyleTypeProxy managedObj, DimensionStyleType.Enum* nativeObj, ManagedProxyToNativeParameter convParam)
@@ -364,12 +364,12 @@ internal static unsafe void WriteMultiReferenceAnnotationOptions(ref Autodesk.Re
 
 internal static unsafe void ReadMultiReferenceAnnotation(MultiReferenceAnnotation* nativeObj, ref Autodesk.Revit.Proxy.DB.MultiReferenceAnnotationProxy managedObj)
 {
-    qky(nativeObj, ref managedObj);
+    ConvertNativeToMultiReferenceAnnotation(nativeObj, ref managedObj);
 }
 
 internal static unsafe void ReadMultiReferenceAnnotationOptions(MultiReferenceAnnotationOptions* nativeObj, ref Autodesk.Revit.Proxy.DB.MultiReferenceAnnotationOptionsProxy managedObj)
 {
-    qkv(nativeObj, ref managedObj);
+    ConvertNativeToMultiReferenceAnnotationOptions(nativeObj, ref managedObj);
 }
 
 internal static unsafe void ReadOrdinateDimensionLineStyle(OrdinateDimLineStyle.Enum* nativeObj, ref Autodesk.Revit.Proxy.DB.OrdinateDimensionLineStyleProxy managedObj)
@@ -432,12 +432,12 @@ internal static unsafe void WriteInternalDefinition(ref Autodesk.Revit.Proxy.DB.
 
 internal static unsafe void ReadInternalDefinition(ParamDef* nativeObj, ref Autodesk.Revit.Proxy.DB.InternalDefinitionProxy managedObj)
 {
-    qlj(nativeObj, ref managedObj);
+    ConvertNativeToInternalDefinition(nativeObj, ref managedObj);
 }
 
 internal static unsafe void WritePhotometricWebLightDistribution(ref Autodesk.Revit.Proxy.DB.Lighting.PhotometricWebLightDistributionProxy managedObj, PhotometricWebLightDistribution** nativeObj, ManagedProxyToNativeParameter convParam)
 {
-    qlq(managedObj, nativeObj, convParam);
+    ConvertPhotometricWebLightDistributionToNative(managedObj, nativeObj, convParam);
 }
 
 internal static unsafe void WritePlanViewPlane(ref Autodesk.Revit.Proxy.DB.PlanViewPlaneProxy managedObj, PlanViewPlane.Enum* nativeObj, ManagedProxyToNativeParameter convParam)
@@ -470,12 +470,12 @@ internal static unsafe void WriteSelectionFilterAction(ref Autodesk.Revit.Proxy.
 internal static unsafe void ReadStringList(NativeStringListHandle* nativeObj, ref System.Collections.Generic.IList<string> managedObj)
 {
     _api_proxytype_tag_arr h30 = new _api_proxytype_tag_arr {  };
-    qsr(nativeObj, ref managedObj, h30);
+    ConvertNativeToStringList(nativeObj, ref managedObj, h30);
 }
 
 internal static unsafe void ReadPointCloudFilter(PointCloudFilter* nativeObj, ref Autodesk.Revit.Proxy.DB.PointClouds.PointCloudFilterProxy managedObj)
 {
-    qlu(nativeObj, ref managedObj);
+    ConvertNativeToPointCloudFilter(nativeObj, ref managedObj);
 }
 
 internal static unsafe void WritePointCloudFilter(ref Autodesk.Revit.Proxy.DB.PointClouds.PointCloudFilterProxy managedObj, PointCloudFilter** nativeObj, ManagedProxyToNativeParameter convParam)
@@ -485,7 +485,7 @@ internal static unsafe void WritePointCloudFilter(ref Autodesk.Revit.Proxy.DB.Po
 
 internal static unsafe void ReadPointCloudInstance(PointCloudInstance* nativeObj, ref Autodesk.Revit.Proxy.DB.PointCloudInstanceProxy managedObj)
 {
-    qlw(nativeObj, ref managedObj);
+    ConvertNativeToPointCloudInstance(nativeObj, ref managedObj);
 }
 
 internal static unsafe void ReadPointCollection(NativeHandle029* nativeObj, ref Autodesk.Revit.Proxy.DB.PointClouds.PointCollectionProxy managedObj)
@@ -493,7 +493,7 @@ internal static unsafe void ReadPointCollection(NativeHandle029* nativeObj, ref 
     if ((*(long*)nativeObj) == 0)
         managedObj = null;
     else
-        qlx(nativeObj, ref managedObj);
+        ConvertNativeToPointCollection(nativeObj, ref managedObj);
 }
 
 internal static unsafe bool IsNullModelPathHandle(ModelPathHandle* x, void* reserved)
@@ -513,7 +513,7 @@ internal static unsafe void ReadPointCloudFoundStatus(PointCloudFoundStatus.Enum
 
 internal static unsafe void ReadPointCloudType(PointCloudType* nativeObj, ref Autodesk.Revit.Proxy.DB.PointCloudTypeProxy managedObj)
 {
-    qmc(nativeObj, ref managedObj);
+    ConvertNativeToPointCloudType(nativeObj, ref managedObj);
 }
 
 internal static unsafe void ReadModelPath(ModelPathHandle* nativeObj, ref Autodesk.Revit.Proxy.DB.ModelPathProxy managedObj)
@@ -521,12 +521,12 @@ internal static unsafe void ReadModelPath(ModelPathHandle* nativeObj, ref Autode
     if ((*(long*)nativeObj) == 0)
         managedObj = null;
     else
-        qmb(nativeObj, ref managedObj);
+        ConvertNativeToModelPath(nativeObj, ref managedObj);
 }
 
 internal static unsafe void WritePointLightShape(ref Autodesk.Revit.Proxy.DB.Lighting.PointLightShapeProxy managedObj, PointLightShape** nativeObj, ManagedProxyToNativeParameter convParam)
 {
-    qmg(managedObj, nativeObj, convParam);
+    ConvertPointLightShapeToNative(managedObj, nativeObj, convParam);
 }
 
 internal static unsafe void WritePointOnCurveMeasurementType(ref Autodesk.Revit.Proxy.DB.PointOnCurveMeasurementTypeProxy managedObj, PointOnCurveMeasurementType.Enum* nativeObj, ManagedProxyToNativeParameter convParam)
@@ -559,7 +559,7 @@ internal static unsafe void WriteColorPreset(
 
 internal static unsafe void WritePresetInitialColor(ref Autodesk.Revit.Proxy.DB.Lighting.PresetInitialColorProxy managedObj, PresetInitialColor** nativeObj, ManagedProxyToNativeParameter convParam)
 {
-    qmo(managedObj, nativeObj, convParam);
+    ConvertPresetInitialColorToNative(managedObj, nativeObj, convParam);
 }
 
 internal static unsafe void ReadColorPreset(ColorPreset.Enum* nativeObj, ref Autodesk.Revit.Proxy.DB.Lighting.ColorPresetProxy managedObj)
@@ -587,7 +587,7 @@ internal static unsafe void WriteProjectBrowserTabType(
 internal static unsafe void ReadProjectBrowserTabTypes(NativeProjectBrowserTabListHandle* nativeObj, ref System.Collections.Generic.IList<Autodesk.Revit.Proxy.DB.ProjectBrowserTabTypeProxy> managedObj)
 {
     _api_proxytype_tag_arr h34 = new _api_proxytype_tag_arr {  };
-    rjc(nativeObj, ref managedObj, h34);
+    ConvertNativeToProjectBrowserTabTypeList(nativeObj, ref managedObj, h34);
 }
 
 internal static unsafe void ReadProjectBrowserTabInfo(ProjectBrowserTabInfo* nativeObj, ref Autodesk.Revit.Proxy.DB.ProjectBrowserTabInfoProxy managedObj)
@@ -602,12 +602,12 @@ internal static unsafe void ReadProjectBrowserTabInfo(ProjectBrowserTabInfo* nat
 
 internal static unsafe void ReadRadialDimension(RadialDim* nativeObj, ref Autodesk.Revit.Proxy.DB.RadialDimensionProxy managedObj)
 {
-    qna(nativeObj, ref managedObj);
+    ConvertNativeToRadialDimension(nativeObj, ref managedObj);
 }
 
 internal static unsafe void WriteRectangleLightShape(ref Autodesk.Revit.Proxy.DB.Lighting.RectangleLightShapeProxy managedObj, RectangleLightShape** nativeObj, ManagedProxyToNativeParameter convParam)
 {
-    qnf(managedObj, nativeObj, convParam);
+    ConvertRectangleLightShapeToNative(managedObj, nativeObj, convParam);
 }
 
 /// <summary>
@@ -619,7 +619,7 @@ internal static unsafe void ReadPlane(NativeHandle023* nativeObj, ref Autodesk.R
     if ((*(long*)nativeObj) == 0)
         managedObj = null;
     else
-        qbg(nativeObj, ref managedObj);
+        ConvertNativeToPlane(nativeObj, ref managedObj);
 }
 
 internal static unsafe void WriteDimensionMap(ref System.Collections.Generic.IDictionary<int, int> managedObj, NativeTypes.NativeDimensionMapHandle* nativeObj, ManagedProxyToNativeParameter convParam)
@@ -627,13 +627,13 @@ internal static unsafe void WriteDimensionMap(ref System.Collections.Generic.IDi
     // The map tag picks the dictionary conversion. Here the managed int-to-int map is written into
     // a native dimension map handle.
     _api_proxytype_tag_map h31 = new _api_proxytype_tag_map {  };
-    sed(ref managedObj, nativeObj, convParam, h31);
+    ConvertDimensionMapToNative(ref managedObj, nativeObj, convParam, h31);
 }
 
 internal static unsafe void ReadElementIdMap(NativeTypes.NativeElementIdMapHandle* nativeObj, ref System.Collections.Generic.IDictionary<Autodesk.Revit.Proxy.DB.ElementIdProxy, int> managedObj)
 {
     _api_proxytype_tag_map h32 = new _api_proxytype_tag_map {  };
-    see(nativeObj, ref managedObj, h32);
+    ConvertNativeToElementIdMap(nativeObj, ref managedObj, h32);
 }
 
 internal static unsafe void WriteCurveList(ref System.Collections.Generic.IList<Autodesk.Revit.Proxy.DB.CurveProxy> managedObj, NativeRecordH* nativeObj, ManagedProxyToNativeParameter convParam)
@@ -641,17 +641,17 @@ internal static unsafe void WriteCurveList(ref System.Collections.Generic.IList<
     // The ownerarrref tag selects the write path for a list of curve proxies, unlike the plain
     // ownerarr tag used for reading light groups.
     _api_proxytype_tag_ownerarrref h35 = new _api_proxytype_tag_ownerarrref {  };
-    sef(ref managedObj, nativeObj, convParam, h35);
+    ConvertCurveArrayToNative(ref managedObj, nativeObj, convParam, h35);
 }
 
 internal static unsafe void ReadRevisionCloud(RevisionCloud* nativeObj, ref Autodesk.Revit.Proxy.DB.RevisionCloudProxy managedObj)
 {
-    qnq(nativeObj, ref managedObj);
+    ConvertNativeToRevisionCloud(nativeObj, ref managedObj);
 }
 
 internal static unsafe void ReadRevitLinkInstance(RvtLinkInstance* nativeObj, ref Autodesk.Revit.Proxy.DB.RevitLinkInstanceProxy managedObj)
 {
-    qoa(nativeObj, ref managedObj);
+    ConvertNativeToRevitLinkInstance(nativeObj, ref managedObj);
 }
 
 internal static unsafe void WriteImportPlacement(ref Autodesk.Revit.Proxy.DB.ImportPlacementProxy managedObj, ImportPlacement.Enum* nativeObj, ManagedProxyToNativeParameter convParam)
@@ -702,7 +702,7 @@ internal static unsafe void ReadScheduleFieldId(NativeSortHandle* nativeObj, ref
 /// </summary>
 internal static unsafe void WriteScheduleFieldId(ref Autodesk.Revit.Proxy.DB.ScheduleFieldIdProxy managedObj, ScheduleFieldId* nativeObj, ManagedProxyToNativeParameter convParam)
 {
-    qok(managedObj, nativeObj, convParam);
+    ConvertScheduleFieldIdToNative(managedObj, nativeObj, convParam);
 }
 
 /// <summary>

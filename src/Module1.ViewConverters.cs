@@ -43,7 +43,7 @@ internal unsafe partial class Module1
 		}
 		else
 		{
-			pww(nativeObj, ref managedObj);
+			ConvertNativeToBoundingBoxXYZ(nativeObj, ref managedObj);
 		}
 	}
 
@@ -307,7 +307,7 @@ internal unsafe partial class Module1
 		}
 		else
 		{
-			pyv(nativeObj, ref managedObj);
+			ConvertNativeToLeader(nativeObj, ref managedObj);
 		}
 	}
 
@@ -350,7 +350,7 @@ internal unsafe partial class Module1
 			managedObj = null;
 			return;
 		}
-		pzp(nativeObj, ref managedObj);
+		ConvertNativeToLinearDimensionGeometryOptions(nativeObj, ref managedObj);
 	}
 
 	/// <summary>
@@ -363,7 +363,7 @@ internal unsafe partial class Module1
 			managedObj = null;
 			return;
 		}
-		prd(nativeObj, ref managedObj);
+		ConvertNativeToAngularDimensionGeometryOptions(nativeObj, ref managedObj);
 	}
 
 	/// <summary>
@@ -377,7 +377,7 @@ internal unsafe partial class Module1
 			managedObj = null;
 			return;
 		}
-		pzq(nativeObj, ref managedObj);
+		ConvertNativeToRadialDimensionGeometryOptions(nativeObj, ref managedObj);
 	}
 
 	/// <summary>
@@ -390,7 +390,7 @@ internal unsafe partial class Module1
 			managedObj = null;
 			return;
 		}
-		pzc(nativeObj, ref managedObj);
+		ConvertNativeToDiameterDimensionGeometryOptions(nativeObj, ref managedObj);
 	}
 
 	/// <summary>
@@ -405,7 +405,7 @@ internal unsafe partial class Module1
 		}
 		else
 		{
-			psi(nativeObj, ref managedObj);
+			ConvertNativeToArcLengthDimensionGeometryOptions(nativeObj, ref managedObj);
 		}
 	}
 
@@ -427,7 +427,7 @@ internal unsafe partial class Module1
 		}
 		else
 		{
-			pvv(nativeObj, ref managedObj);
+			ConvertNativeToGeometryObject(nativeObj, ref managedObj);
 		}
 	}
 
@@ -533,7 +533,7 @@ internal unsafe partial class Module1
 		}
 		else
 		{
-			pri(nativeObj, ref managedObj);
+			ConvertOwnedNativeToTransform(nativeObj, ref managedObj);
 		}
 	}
 
@@ -620,7 +620,7 @@ internal unsafe partial class Module1
 		}
 		else
 		{
-			qcj(nativeObj, ref managedObj);
+			ConvertNativeToGeolocationBase(nativeObj, ref managedObj);
 		}
 	}
 
@@ -758,7 +758,7 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static unsafe void CustomFieldPropertiesFromNative(ICustomFieldProperties* nativeObj, ref ICustomFieldPropertiesBase managedObj, _api_proxytype_tag_interface tag)
 	{
-		pve((ICustomFieldPropertyBase*)nativeObj, ref managedObj);
+		ConvertNativeToICustomFieldPropertiesBase((ICustomFieldPropertyBase*)nativeObj, ref managedObj);
 	}
 
 	internal static unsafe void CustomFieldInformationToNative(ref CustomFieldInformationProxy managedObj, CustomFieldInformation** nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass tag)
@@ -973,7 +973,7 @@ internal unsafe partial class Module1
 		}
 		else
 		{
-			qgy(nativeObj, ref managedObj);
+			ConvertNativeToLinkLoadResult(nativeObj, ref managedObj);
 		}
 	}
 }

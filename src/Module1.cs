@@ -79,12 +79,12 @@ internal partial class Module1
 
 	internal static unsafe mb* ToMbPointer(je* self)
 	{
-		return (mb*)uki((ProxyLink*)self);
+		return (mb*)GetProxyLinkTarget((ProxyLink*)self);
 	}
 
 	internal static unsafe md* ToMdPointer(jd* self)
 	{
-		return (md*)uki((ProxyLink*)self);
+		return (md*)GetProxyLinkTarget((ProxyLink*)self);
 	}
 
 	/// <summary>
@@ -110,23 +110,23 @@ internal partial class Module1
 
 	internal static unsafe void ReleaseWrHandle(ProxyLinkHandleA* self)
 	{
-		uku((ProxyLink*)self);
+		DestructProxyLink((ProxyLink*)self);
 	}
 
 	internal static unsafe void ReleaseWsHandle(ProxyLinkHandleB* self)
 	{
-		uku((ProxyLink*)self);
+		DestructProxyLink((ProxyLink*)self);
 	}
 
 	internal static unsafe ProxyLinkHandleB* AssignWsHandle(ProxyLinkHandleB* self, ProxyLinkHandleB* other)
 	{
-		ock((ProxyLinkHandleA*)self, (ProxyLinkHandleA*)other);
+		AssignProxyLinkHandleA((ProxyLinkHandleA*)self, (ProxyLinkHandleA*)other);
 		return self;
 	}
 
 	internal static unsafe void DestroyXd(std.xd* self)
 	{
-		ocw(self);
+		DestructXdObject(self);
 	}
 
 	/// <summary>
@@ -155,7 +155,7 @@ internal partial class Module1
 
 	/// <summary>
 	/// A null slot skips destruction. The slot is zeroed in both cases, so calling this twice only
-	/// destroys the object once. Destruction runs uks first and then returns 184 bytes through
+	/// destroys the object once. Destruction runs DestructFailureMessage first and then returns 184 bytes through
 	/// sized delete.
 	/// </summary>
 	internal static unsafe void ReleaseFailureMessage(FailureMessageHandle* self)
@@ -163,7 +163,7 @@ internal partial class Module1
 		FailureMessage* ptr = *(FailureMessage**)self;
 		if (ptr != null)
 		{
-			uks(ptr);
+			DestructFailureMessage(ptr);
 			@delete((void*)ptr, 184uL);
 		}
 		*(long*)self = 0L;
@@ -182,17 +182,17 @@ internal partial class Module1
 
 	internal static unsafe ProxyLinkHandleB* AssignWsOperator(ProxyLinkHandleB* self, ProxyLinkHandleB* other)
 	{
-		ock((ProxyLinkHandleA*)self, (ProxyLinkHandleA*)other);
+		AssignProxyLinkHandleA((ProxyLinkHandleA*)self, (ProxyLinkHandleA*)other);
 		return self;
 	}
 
 	/// <summary>
-	/// Destructor entry point. uks always runs. Bit 1 of flags also frees the 184-byte block. The
+	/// Destructor entry point. DestructFailureMessage always runs. Bit 1 of flags also frees the 184-byte block. The
 	/// returned pointer is the original address even when that memory has been freed.
 	/// </summary>
 	internal static unsafe void* DeleteFailureMessage(FailureMessage* self, uint flags)
 	{
-		uks(self);
+		DestructFailureMessage(self);
 		if ((flags & 1) != 0)
 		{
 			@delete((void*)self, 184uL);
@@ -203,7 +203,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool HasWrValue(ProxyLinkHandleA* self)
 	{
-		return odb(self);
+		return IsProxyLinkHandleAAlive(self);
 	}
 
 	/// <summary>
@@ -254,7 +254,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Null-tolerant and idempotent. ule destroys the object and ula frees it, in that order. The
+	/// Null-tolerant and idempotent. DestructSpecialParameterValue destroys the object and FreeSpecialParameterValue frees it, in that order. The
 	/// slot is zeroed whether or not it held an object.
 	/// </summary>
 	internal static unsafe void ReleaseSpecialParameter(NativeHandle075* self)
@@ -262,38 +262,38 @@ internal partial class Module1
 		SpecialParameterValue* ptr = *(SpecialParameterValue**)self;
 		if (ptr != null)
 		{
-			ule(ptr);
-			ula((void*)ptr);
+			DestructSpecialParameterValue(ptr);
+			FreeSpecialParameterValue((void*)ptr);
 		}
 		*(long*)self = 0L;
 	}
 
 	/// <summary>
-	/// Same pattern as ReleaseSpecialParameter, using ulf to destroy and ukw to free.
+	/// Same pattern as ReleaseSpecialParameter, using DestructDoubleParameterValue to destroy and FreeDoubleParameterValue to free.
 	/// </summary>
 	internal static unsafe void ReleaseDoubleParameter(aax* self)
 	{
 		DoubleParameterValue* ptr = *(DoubleParameterValue**)self;
 		if (ptr != null)
 		{
-			ulf(ptr);
-			ukw((void*)ptr);
+			DestructDoubleParameterValue(ptr);
+			FreeDoubleParameterValue((void*)ptr);
 		}
 		*(long*)self = 0L;
 	}
 
 	/// <summary>
-	/// ulf always runs. The memory is freed only when bit 1 is set. Bit 4 then chooses between a
-	/// 32-byte sized delete (set) and ukw (clear).
+	/// DestructDoubleParameterValue always runs. The memory is freed only when bit 1 is set. Bit 4 then chooses between a
+	/// 32-byte sized delete (set) and FreeDoubleParameterValue (clear).
 	/// </summary>
 	internal static unsafe void* DeleteDoubleParameter(DoubleParameterValue* self, uint flags)
 	{
-		ulf(self);
+		DestructDoubleParameterValue(self);
 		if ((flags & 1) != 0)
 		{
 			if ((flags & 4) == 0)
 			{
-				ukw((void*)self);
+				FreeDoubleParameterValue((void*)self);
 			}
 			else
 			{
@@ -304,16 +304,16 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Same flag rules as DeleteDoubleParameter, with ule to destroy and ula to free.
+	/// Same flag rules as DeleteDoubleParameter, with DestructSpecialParameterValue to destroy and FreeSpecialParameterValue to free.
 	/// </summary>
 	internal static unsafe void* DeleteSpecialParameter(SpecialParameterValue* self, uint flags)
 	{
-		ule(self);
+		DestructSpecialParameterValue(self);
 		if ((flags & 1) != 0)
 		{
 			if ((flags & 4) == 0)
 			{
-				ula((void*)self);
+				FreeSpecialParameterValue((void*)self);
 			}
 			else
 			{
@@ -475,29 +475,29 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// _Count is ignored, and the whole block goes back through umj.
+	/// _Count is ignored, and the whole block goes back through FreeArrayBlock.
 	/// </summary>
 	internal static unsafe void DeallocateAgsArray(NativeTypes.ahn* _Al, std.ags* _Ptr, ulong _Count)
 	{
-		umj((void*)_Ptr);
+		FreeArrayBlock((void*)_Ptr);
 	}
 
 	/// <summary>
-	/// umk receives the element count together with 16.
+	/// AllocateZeroedArray receives the element count together with 16.
 	/// </summary>
 	internal static unsafe std.ags* AllocateAgsArray(NativeTypes.ahn* _Al, ulong _Count)
 	{
-		return (std.ags*)umk(_Count, 16uL);
+		return (std.ags*)AllocateZeroedArray(_Count, 16uL);
 	}
 
 	internal static unsafe void DeallocateAgpArray(NativeTypes.ahk* _Al, std.agp* _Ptr, ulong _Count)
 	{
-		umj((void*)_Ptr);
+		FreeArrayBlock((void*)_Ptr);
 	}
 
 	internal static unsafe std.agp* AllocateAgpArray(NativeTypes.ahk* _Al, ulong _Count)
 	{
-		return (std.agp*)umk(_Count, 16uL);
+		return (std.agp*)AllocateZeroedArray(_Count, 16uL);
 	}
 
 	internal static unsafe void NoOpAhs(NativeTypes.ahs* self)
@@ -540,7 +540,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Only a non-null buffer is torn down. oje runs on it before umj returns the memory, and the
+	/// Only a non-null buffer is torn down. DestructElementIdPlusIndexTree runs on it before FreeArrayBlock returns the memory, and the
 	/// slot is then cleared so a second call does nothing.
 	/// </summary>
 	internal static unsafe void ReleaseAgdBuffer(NativeTypes.agd* self)
@@ -548,8 +548,8 @@ internal partial class Module1
 		long pointer = *(long*)self;
 		if (pointer != 0L)
 		{
-			oje((std.agn*)pointer);
-			umj((void*)(*(long*)self));
+			DestructElementIdPlusIndexTree((std.agn*)pointer);
+			FreeArrayBlock((void*)(*(long*)self));
 			*(long*)self = 0L;
 		}
 	}
@@ -594,15 +594,15 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Same order as ReleaseAgdBuffer, with oji in place of oje.
+	/// Same order as ReleaseAgdBuffer, with DestructIndexPlusElementIdTree in place of DestructElementIdPlusIndexTree.
 	/// </summary>
 	internal static unsafe void ReleaseAgbBuffer(NativeTypes.agb* self)
 	{
 		long pointer = *(long*)self;
 		if (pointer != 0L)
 		{
-			oji((std.agq*)pointer);
-			umj((void*)(*(long*)self));
+			DestructIndexPlusElementIdTree((std.agq*)pointer);
+			FreeArrayBlock((void*)(*(long*)self));
 			*(long*)self = 0L;
 		}
 	}
@@ -636,11 +636,11 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Only runs oje on the element. The memory itself is freed elsewhere.
+	/// Only runs DestructElementIdPlusIndexTree on the element. The memory itself is freed elsewhere.
 	/// </summary>
 	internal static unsafe void DeallocateAgpSingle(NativeTypes.ahk* _Al, std.agp* _Ptr)
 	{
-		oje((std.agn*)_Ptr);
+		DestructElementIdPlusIndexTree((std.agn*)_Ptr);
 	}
 
 	internal static unsafe std.ahg* ForwardAhg(std.ahg* _Val)
@@ -655,7 +655,7 @@ internal partial class Module1
 
 	internal static unsafe void DeallocateAgsSingle(NativeTypes.ahn* _Al, std.ags* _Ptr)
 	{
-		oji((std.agq*)_Ptr);
+		DestructIndexPlusElementIdTree((std.agq*)_Ptr);
 	}
 
 	internal static unsafe ahp* AsAhpFromAic(std.aic* self)
@@ -670,12 +670,12 @@ internal partial class Module1
 
 	internal static unsafe void DeallocateRawAhk(NativeTypes.ahk* self, void* p, ulong count)
 	{
-		umj(p);
+		FreeArrayBlock(p);
 	}
 
 	internal static unsafe std.agp* AllocateRawAhk(NativeTypes.ahk* self, ulong nObjects)
 	{
-		return (std.agp*)umk(nObjects, 16uL);
+		return (std.agp*)AllocateZeroedArray(nObjects, 16uL);
 	}
 
 	internal static unsafe ahq* AsAhqFromAif(std.aif* self)
@@ -690,12 +690,12 @@ internal partial class Module1
 
 	internal static unsafe void DeallocateRawAhn(NativeTypes.ahn* self, void* p, ulong count)
 	{
-		umj(p);
+		FreeArrayBlock(p);
 	}
 
 	internal static unsafe std.ags* AllocateRawAhn(NativeTypes.ahn* self, ulong nObjects)
 	{
-		return (std.ags*)umk(nObjects, 16uL);
+		return (std.ags*)AllocateZeroedArray(nObjects, 16uL);
 	}
 
 	internal static unsafe std.ahc** ForwardAhcPointerPointer(std.ahc** _Arg)
@@ -738,12 +738,12 @@ internal partial class Module1
 
 	internal static unsafe void DeallocateAgpFromAhk(NativeTypes.ahk* self, std.agp* p)
 	{
-		oje((std.agn*)p);
+		DestructElementIdPlusIndexTree((std.agn*)p);
 	}
 
 	internal static unsafe void DeallocateAgsFromAhn(NativeTypes.ahn* self, std.ags* p)
 	{
-		oji((std.agq*)p);
+		DestructIndexPlusElementIdTree((std.agq*)p);
 	}
 
 	/// <summary>
@@ -782,12 +782,12 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// oje always runs. Bit 1 of flags also frees the 16-byte block. The return value is only the
+	/// DestructElementIdPlusIndexTree always runs. Bit 1 of flags also frees the 16-byte block. The return value is only the
 	/// original address.
 	/// </summary>
 	internal static unsafe void* DeleteAgpObject(std.agp* self, uint flags)
 	{
-		oje((std.agn*)self);
+		DestructElementIdPlusIndexTree((std.agn*)self);
 		if ((flags & 1) != 0)
 		{
 			@delete((void*)self, 16uL);
@@ -797,15 +797,15 @@ internal partial class Module1
 
 	internal static unsafe void DestroyAgp(std.agp* self)
 	{
-		oje((std.agn*)self);
+		DestructElementIdPlusIndexTree((std.agn*)self);
 	}
 
 	/// <summary>
-	/// oji always runs. Bit 1 of flags also frees the 16-byte block.
+	/// DestructIndexPlusElementIdTree always runs. Bit 1 of flags also frees the 16-byte block.
 	/// </summary>
 	internal static unsafe void* DeleteAgsObject(std.ags* self, uint flags)
 	{
-		oji((std.agq*)self);
+		DestructIndexPlusElementIdTree((std.agq*)self);
 		if ((flags & 1) != 0)
 		{
 			@delete((void*)self, 16uL);
@@ -815,7 +815,7 @@ internal partial class Module1
 
 	internal static unsafe void DestroyAgs(std.ags* self)
 	{
-		oji((std.agq*)self);
+		DestructIndexPlusElementIdTree((std.agq*)self);
 	}
 
 	internal static unsafe std.ahc** ForwardAhcPointerAlt(std.ahc** _Val)
@@ -944,22 +944,22 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The current head pointer, read from the first 8 bytes of self, is passed to olf together
+	/// The current head pointer, read from the first 8 bytes of self, is passed to NewElementIdPlusIndexTreeNode together
 	/// with the value.
 	/// </summary>
 	internal static unsafe std.ahc* InsertElementIdImpl(std.agn* self, ElementIdPlusIndex* n)
 	{
 		long head = *(long*)self;
-		return olf((ahp*)self, head, n);
+		return NewElementIdPlusIndexTreeNode((ahp*)self, head, n);
 	}
 
 	/// <summary>
-	/// Same as InsertElementIdImpl, using olh.
+	/// Same as InsertElementIdImpl, using NewIndexPlusElementIdTreeNode.
 	/// </summary>
 	internal static unsafe std.ahf* InsertIndexPlusIdImpl(std.agq* self, IndexPlusElementId* n)
 	{
 		long head = *(long*)self;
-		return olh((ahq*)self, head, n);
+		return NewIndexPlusElementIdTreeNode((ahq*)self, head, n);
 	}
 
 	internal static unsafe std.ahf** ForwardAhfPointerThird(std.ahf** _Arg)
@@ -996,22 +996,22 @@ internal partial class Module1
 
 	internal static unsafe void ConstructElementId(ahp* _Al, ElementIdPlusIndex* _Ptr, ElementIdPlusIndex* source)
 	{
-		umg(_Ptr, source);
+		CopyConstructElementIdPlusIndex(_Ptr, source);
 	}
 
 	internal static unsafe void ConstructIndexPlusId(ahq* _Al, IndexPlusElementId* _Ptr, IndexPlusElementId* source)
 	{
-		umf(_Ptr, source);
+		CopyConstructIndexPlusElementId(_Ptr, source);
 	}
 
 	internal static unsafe void ConstructElementIdAlt(ahp* self, ElementIdPlusIndex* p, ElementIdPlusIndex* n)
 	{
-		umg(p, n);
+		CopyConstructElementIdPlusIndex(p, n);
 	}
 
 	internal static unsafe void ConstructIndexPlusIdAlt(ahq* self, IndexPlusElementId* p, IndexPlusElementId* n)
 	{
-		umf(p, n);
+		CopyConstructIndexPlusElementId(p, n);
 	}
 
 	internal static unsafe void @delete(void* pointer, void* place, g.__clr_placement_new_t tag)
@@ -1081,7 +1081,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe double* vecCopy2dInline(double* from, double* to)
 	{
-		ooj((void*)to, 16uL, (void*)from, 16uL);
+		CopyBytesChecked((void*)to, 16uL, (void*)from, 16uL);
 		return to;
 	}
 
@@ -1106,8 +1106,8 @@ internal partial class Module1
 	{
 		if (pObject != null)
 		{
-			ARuntimeClass* runtimeClass = umx();
-			if (und(pObject, runtimeClass))
+			ARuntimeClass* runtimeClass = DimensionRuntimeClass();
+			if (IsKindOf(pObject, runtimeClass))
 			{
 				return (Dimension*)pObject;
 			}
@@ -1117,31 +1117,31 @@ internal partial class Module1
 
 	internal static unsafe GTransformStack.GTransformData* GetGTransformData(ake* self)
 	{
-		// unb is given the 8-byte value stored in self, not the address of self.
-		return (GTransformStack.GTransformData*)unb(*(long*)self);
+		// GetGTransformStackData is given the 8-byte value stored in self, not the address of self.
+		return (GTransformStack.GTransformData*)GetGTransformStackData(*(long*)self);
 	}
 
 	/// <summary>
-	/// Self is zeroed before onh copies, so onh never sees leftover bits in self.
+	/// Self is zeroed before CopyConstructValueBuffer copies, so CopyConstructValueBuffer never sees leftover bits in self.
 	/// </summary>
 	internal static unsafe ValueBuffer* CopyAjz(ValueBuffer* self, ValueBuffer* other)
 	{
 		*(long*)self = 0L;
-		onh(self, other);
+		CopyConstructValueBuffer(self, other);
 		return self;
 	}
 
 	internal static unsafe ARuntimeClass* GetAruntimeClassDimension()
 	{
-		return umx();
+		return DimensionRuntimeClass();
 	}
 
 	internal static unsafe SpotElevation* AsSpotElevation(AObject* pObject)
 	{
 		if (pObject != null)
 		{
-			ARuntimeClass* runtimeClass = umu();
-			if (und(pObject, runtimeClass))
+			ARuntimeClass* runtimeClass = GetSpotElevationRuntimeClass();
+			if (IsKindOf(pObject, runtimeClass))
 			{
 				return (SpotElevation*)pObject;
 			}
@@ -1153,8 +1153,8 @@ internal partial class Module1
 	{
 		if (pObject != null)
 		{
-			ARuntimeClass* runtimeClass = umt();
-			if (und(pObject, runtimeClass))
+			ARuntimeClass* runtimeClass = RadialDimRuntimeClass();
+			if (IsKindOf(pObject, runtimeClass))
 			{
 				return (RadialDim*)pObject;
 			}
@@ -1206,16 +1206,16 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// ums always runs. With bit 1 set, bit 4 chooses a 40-byte sized delete (set) or umr (clear).
+	/// DestructUniformTextFragment always runs. With bit 1 set, bit 4 chooses a 40-byte sized delete (set) or FreeUniformTextFragment (clear).
 	/// </summary>
 	internal static unsafe void* DeleteUniformTextFragment(UniformTextFragment* self, uint flags)
 	{
-		ums(self);
+		DestructUniformTextFragment(self);
 		if ((flags & 1) != 0)
 		{
 			if ((flags & 4) == 0)
 			{
-				umr((void*)self);
+				FreeUniformTextFragment((void*)self);
 			}
 			else
 			{
@@ -1227,12 +1227,12 @@ internal partial class Module1
 
 	internal static unsafe ARuntimeClass* GetDimensionClass()
 	{
-		return umx();
+		return DimensionRuntimeClass();
 	}
 
 	internal static unsafe ARuntimeClass* GetRadialDimClass()
 	{
-		return umt();
+		return RadialDimRuntimeClass();
 	}
 
 	/// <summary>
@@ -1268,7 +1268,7 @@ internal partial class Module1
 	internal static unsafe void CopyEightByteBlock(void* toObj, void* fromObj, ulong count)
 	{
 		ulong num = count * 8;
-		ooj(toObj, num, fromObj, num);
+		CopyBytesChecked(toObj, num, fromObj, num);
 	}
 
 	internal static unsafe void NoOpSizedBuffer(ulong count, void* buffer)
@@ -1290,11 +1290,11 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// ooo always runs. Bit 1 of flags also frees the 40-byte block.
+	/// DestructRaObject always runs. Bit 1 of flags also frees the 40-byte block.
 	/// </summary>
 	internal static unsafe void* DeleteRaObject(std.ra* self, uint flags)
 	{
-		ooo(self);
+		DestructRaObject(self);
 		if ((flags & 1) != 0)
 		{
 			@delete((void*)self, 40uL);
@@ -1345,12 +1345,12 @@ internal partial class Module1
 
 	/// <summary>
 	/// The byte size is count * 4, so count = 4 copies 16 bytes. Unlike CopyEightByteBlock, this
-	/// goes through opl.
+	/// goes through CopyMemoryChecked.
 	/// </summary>
 	internal static unsafe void CopyFourByteBlock(void* toObj, void* fromObj, ulong count)
 	{
 		ulong num = count * 4;
-		opl(toObj, num, fromObj, num);
+		CopyMemoryChecked(toObj, num, fromObj, num);
 	}
 
 	internal static unsafe void NoOpFourByteBuffer(ulong count, void* buffer)
@@ -1368,7 +1368,7 @@ internal partial class Module1
 
 	internal static unsafe void DestroyAss(std.ass* self)
 	{
-		opr(self);
+		DestructAssObject(self);
 	}
 
 	internal static unsafe std.nh* GetNhPointer(NativeTypes.NativeMappedHandle* self)
@@ -1401,12 +1401,12 @@ internal partial class Module1
 
 	internal static unsafe void DeallocateNhArray(NativeTypes.ng* _Al, std.nh* _Ptr, ulong _Count)
 	{
-		umj((void*)_Ptr);
+		FreeArrayBlock((void*)_Ptr);
 	}
 
 	internal static unsafe std.nh* AllocateNhArray(NativeTypes.ng* _Al, ulong _Count)
 	{
-		return (std.nh*)umk(_Count, 16uL);
+		return (std.nh*)AllocateZeroedArray(_Count, 16uL);
 	}
 
 	internal static unsafe void NoOpMy(NativeTypes.my* self)
@@ -1435,7 +1435,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Same order as ReleaseAgdBuffer, with oqv tearing down the contents before umj frees the
+	/// Same order as ReleaseAgdBuffer, with DestructNtObject tearing down the contents before FreeArrayBlock frees the
 	/// block.
 	/// </summary>
 	internal static unsafe void ReleaseMmBuffer(NativeTypes.NativeMappedHandle* self)
@@ -1443,41 +1443,41 @@ internal partial class Module1
 		long pointer = *(long*)self;
 		if (pointer != 0L)
 		{
-			oqv((std.nt*)pointer);
-			umj((void*)(*(long*)self));
+			DestructNtObject((std.nt*)pointer);
+			FreeArrayBlock((void*)(*(long*)self));
 			*(long*)self = 0L;
 		}
 	}
 
 	/// <summary>
-	/// Only runs oqv. No memory is released here.
+	/// Only runs DestructNtObject. No memory is released here.
 	/// </summary>
 	internal static unsafe void DeallocateNhSingle(NativeTypes.ng* _Al, std.nh* _Ptr)
 	{
-		oqv((std.nt*)_Ptr);
+		DestructNtObject((std.nt*)_Ptr);
 	}
 
 	internal static unsafe void DeallocateRawNg(NativeTypes.ng* self, void* p, ulong count)
 	{
-		umj(p);
+		FreeArrayBlock(p);
 	}
 
 	internal static unsafe std.nh* AllocateRawNg(NativeTypes.ng* self, ulong nObjects)
 	{
-		return (std.nh*)umk(nObjects, 16uL);
+		return (std.nh*)AllocateZeroedArray(nObjects, 16uL);
 	}
 
 	internal static unsafe void DeallocateNhFromNg(NativeTypes.ng* self, std.nh* p)
 	{
-		oqv((std.nt*)p);
+		DestructNtObject((std.nt*)p);
 	}
 
 	/// <summary>
-	/// oqv always runs. Bit 1 of flags also frees the 16-byte block.
+	/// DestructNtObject always runs. Bit 1 of flags also frees the 16-byte block.
 	/// </summary>
 	internal static unsafe void* DeleteNhObject(std.nh* self, uint flags)
 	{
-		oqv((std.nt*)self);
+		DestructNtObject((std.nt*)self);
 		if ((flags & 1) != 0)
 		{
 			@delete((void*)self, 16uL);
@@ -1487,7 +1487,7 @@ internal partial class Module1
 
 	internal static unsafe void DestroyNh(std.nh* self)
 	{
-		oqv((std.nt*)self);
+		DestructNtObject((std.nt*)self);
 	}
 
 	internal static unsafe nv* ForwardNvAllocator(nv* self, nv* _Al)

@@ -13,6 +13,6 @@ internal struct ProxyLinkRecord
   public static unsafe void ApplyProxyLink(ProxyLinkRecord* record)
   {
     // The record is reinterpreted as a ProxyLink pointer, so the two layouts must agree.
-    Module1.uku((ProxyLink*)record);
+    Module1.DestructProxyLink((ProxyLink*)record);
   }
 }

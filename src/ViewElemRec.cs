@@ -14,7 +14,7 @@ internal struct ViewElemRec
 
   public static unsafe void ApplyViewUpdate(ViewElemRec* record)
   {
-    Module1.upd(record);
+    Module1.DestructViewElemRec(record);
   }
 
   /// <summary>

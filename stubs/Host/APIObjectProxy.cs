@@ -46,10 +46,10 @@ namespace Autodesk.Revit.Proxy.DB
         {
             if (m_owned)
             {
-                DiscardedObjectsHospice** holder = Module1.wzf();
+                DiscardedObjectsHospice** holder = Module1.FindDiscardedObjectsHospiceHolder();
                 if (holder != null)
                 {
-                    Module1.Discard(Module1.usy(holder), m_pNativeObject);
+                    Module1.Discard(Module1.GetDiscardedObjectsHospiceFromHolder(holder), m_pNativeObject);
                 }
                 else
                 {

@@ -35,7 +35,7 @@ internal unsafe partial class Module1
 {
     // ---- values ----
 
-    internal static void ppo(XYZProxy managedObj, XYZUtils.XYZ* nativeObj, ManagedProxyToNativeParameter convParam)
+    internal static void CopyXYZToNative(XYZProxy managedObj, XYZUtils.XYZ* nativeObj, ManagedProxyToNativeParameter convParam)
     {
         if (!IsNullValueProxy(managedObj, convParam, "XYZ"))
         {
@@ -45,7 +45,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void ouf(UVProxy managedObj, UVUtils.UV* nativeObj, ManagedProxyToNativeParameter convParam)
+    internal static void CopyUVToNative(UVProxy managedObj, UVUtils.UV* nativeObj, ManagedProxyToNativeParameter convParam)
     {
         if (!IsNullValueProxy(managedObj, convParam, "UV"))
         {
@@ -54,7 +54,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void pqj(ElementIdProxy managedObj, ElementId* nativeObj, ManagedProxyToNativeParameter convParam)
+    internal static void CopyElementIdToNative(ElementIdProxy managedObj, ElementId* nativeObj, ManagedProxyToNativeParameter convParam)
     {
         if (!IsNullValueProxy(managedObj, convParam, "ElementId"))
         {
@@ -88,7 +88,7 @@ internal unsafe partial class Module1
 
     // ---- objects ----
 
-    internal static void ppu(AdvancedLossFactorProxy managedObj, AdvancedLossFactor** nativeObj, ManagedProxyToNativeParameter convParam)
+    internal static void ConvertAdvancedLossFactorToNative(AdvancedLossFactorProxy managedObj, AdvancedLossFactor** nativeObj, ManagedProxyToNativeParameter convParam)
     {
         if (!WriteNullProxy(managedObj, (void**)nativeObj, convParam, "AdvancedLossFactor"))
         {
@@ -96,14 +96,14 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void pqg(AnalyticalToPhysicalAssociationManager* nativeObj, ref AnalyticalToPhysicalAssociationManagerProxy managedObj)
+    internal static void ConvertNativeToAnalyticalToPhysicalAssociationManager(AnalyticalToPhysicalAssociationManager* nativeObj, ref AnalyticalToPhysicalAssociationManagerProxy managedObj)
     {
         managedObj = nativeObj == null ? null : (AnalyticalToPhysicalAssociationManagerProxy)AnalyticalToPhysicalAssociationManagerProxy_AnalyticalToPhysicalAssociationManager_Creator(nativeObj, false);
     }
 
     /// <summary>A native bridge gives back the managed callback it calls; any other native callback is
     /// wrapped without being owned.</summary>
-    internal static void ppz(IAnalyticalAutomationCallback* nativeObj, ref IAnalyticalAutomationCallbackBase managedObj)
+    internal static void ConvertNativeToAnalyticalAutomationCallback(IAnalyticalAutomationCallback* nativeObj, ref IAnalyticalAutomationCallbackBase managedObj)
     {
         if (nativeObj == null)
         {
@@ -119,14 +119,14 @@ internal unsafe partial class Module1
         }
     }
 
-    /// <summary>The owning slot receives the callback's native object, as pqa writes it.</summary>
-    internal static void rvb(ref IAnalyticalAutomationCallbackBase managedObj, CguNativeObject* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_owner tag)
+    /// <summary>The owning slot receives the callback's native object, as ConvertIAnalyticalAutomationCallbackBaseToNative writes it.</summary>
+    internal static void ConvertAnalyticalAutomationCallbackToOwningSlot(ref IAnalyticalAutomationCallbackBase managedObj, CguNativeObject* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_owner tag)
     {
-        pqa(managedObj, (IAnalyticalAutomationCallback**)nativeObj, convParam);
+        ConvertIAnalyticalAutomationCallbackBaseToNative(managedObj, (IAnalyticalAutomationCallback**)nativeObj, convParam);
     }
 
     /// <summary>The handle's set receives the ids of the managed set; an empty handle gets a new set.</summary>
-    internal static void rvf(ref ISet<ElementIdProxy> managedObj, crs_impl.ImplState* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_set tag)
+    internal static void ConvertElementIdSetToNative(ref ISet<ElementIdProxy> managedObj, crs_impl.ImplState* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_set tag)
     {
         if (WriteNullProxy(managedObj, (void**)nativeObj, convParam, "ElementIdSet"))
         {
@@ -147,7 +147,7 @@ internal unsafe partial class Module1
     internal static void ConvertElementIdCollectionToNative(ref ICollection<ElementIdProxy> managedObj, crs_impl.ImplState* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_set tag)
     {
         ISet<ElementIdProxy> ids = managedObj == null ? null : new HashSet<ElementIdProxy>(managedObj);
-        rvf(ref ids, nativeObj, convParam, tag);
+        ConvertElementIdSetToNative(ref ids, nativeObj, convParam, tag);
     }
 
     /// <summary>The ids of the handle's set, in order; an empty handle gives an empty set.</summary>

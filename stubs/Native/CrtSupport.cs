@@ -26,7 +26,7 @@ internal unsafe partial class Module1
     /// Checked copy of count bytes into a destination of destinationSize bytes; 0 on success. A
     /// null source or a too small destination clears the destination and returns the error.
     /// </summary>
-    internal static int ooj(void* destination, ulong destinationSize, void* source, ulong count)
+    internal static int CopyBytesChecked(void* destination, ulong destinationSize, void* source, ulong count)
     {
         if (count == 0)
         {
@@ -45,19 +45,19 @@ internal unsafe partial class Module1
         return 0;
     }
 
-    internal static int opl(void* destination, ulong destinationSize, void* source, ulong count)
+    internal static int CopyMemoryChecked(void* destination, ulong destinationSize, void* source, ulong count)
     {
-        return ooj(destination, destinationSize, source, count);
+        return CopyBytesChecked(destination, destinationSize, source, count);
     }
 
     /// <summary>Atomically adds to the 32-bit count; returns the count before the add.</summary>
-    internal static uint usm(std.bqr* counter, uint value, std.memory_order order)
+    internal static uint AtomicFetchAddStopStateCount(std.bqr* counter, uint value, std.memory_order order)
     {
         return (uint)Interlocked.Add(ref *(int*)counter, (int)value) - value;
     }
 
     /// <summary>Makes sure the process's string manager exists before any string uses it.</summary>
-    internal static void pad()
+    internal static void InitializeStringManager()
     {
         AfxGetStringManager();
     }
@@ -66,19 +66,19 @@ internal unsafe partial class Module1
     /// Builds the native string from a managed one (null gives an empty string): the string's first
     /// 8 bytes receive the address of its NUL-terminated UTF-16 characters.
     /// </summary>
-    internal static void ovx(ATL.bhh* self, string value)
+    internal static void ConstructAStringFromManaged(ATL.bhh* self, string value)
     {
         *(char**)self = NewNativeChars(value ?? string.Empty);
     }
 
     /// <summary>The transform data of the stack at that address.</summary>
-    internal static GTransformStack.GTransformData* unb(long stack)
+    internal static GTransformStack.GTransformData* GetGTransformStackData(long stack)
     {
         return NativeObjects.State<GTransformStackState>((void*)stack).Data;
     }
 
     /// <summary>Copy-constructs a value buffer: the copy gets its own values; an empty buffer copies as empty.</summary>
-    internal static void onh(ValueBuffer* self, ValueBuffer* other)
+    internal static void CopyConstructValueBuffer(ValueBuffer* self, ValueBuffer* other)
     {
         void* values = *(void**)other;
         if (values == null)

@@ -60,7 +60,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static Dimension* NewDimension(ADocument* doc, XYZUtils.XYZ origin, bool leadersFixed, DimSegValueTextFields*[] segmentTextFields)
     {
-        Dimension* element = AddElement<Dimension>(doc, origin, umx());
+        Dimension* element = AddElement<Dimension>(doc, origin, DimensionRuntimeClass());
         var state = new DimensionState { SegmentTextFields = new nint[segmentTextFields.Length], LeadersFixed = leadersFixed };
         for (int i = 0; i < segmentTextFields.Length; i++)
         {

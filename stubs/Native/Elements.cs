@@ -44,12 +44,12 @@ internal unsafe partial class Module1
 
     internal static Text3dElem* NewText3dElem(ADocument* doc, XYZUtils.XYZ position)
     {
-        return AddElement<Text3dElem>(doc, position, uov());
+        return AddElement<Text3dElem>(doc, position, GetText3dElemRuntimeClass());
     }
 
     internal static SpotElevation* NewSpotElevation(ADocument* doc, XYZUtils.XYZ origin)
     {
-        return AddElement<SpotElevation>(doc, origin, umu());
+        return AddElement<SpotElevation>(doc, origin, GetSpotElevationRuntimeClass());
     }
 
     private static readonly ARuntimeClass* s_plainElementClass = NewRuntimeClass(null);

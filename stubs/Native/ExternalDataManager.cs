@@ -62,13 +62,13 @@ internal unsafe partial class Module1
     // Block sizes are the ones the proxies free them with. The library has no converter of its own for
     // command ids, commands, data items or tools: a null argument meets the host's null rule, naming it.
 
-    internal static ExternalDataManagerCommand* ofn(Autodesk.Revit.Proxy.UI.ExternalDataManagerCommandIdProxy id)
+    internal static ExternalDataManagerCommand* CreateExternalDataManagerCommand(Autodesk.Revit.Proxy.UI.ExternalDataManagerCommandIdProxy id)
     {
         IsNullValueProxy(id, Argument("id"), "ExternalDataManagerCommandId");
         return NewExternalDataManagerCommand(id.Guid);
     }
 
-    internal static ExternalDataManagerCommand* ofn(Autodesk.Revit.Proxy.UI.ExternalDataManagerCommandProxy other)
+    internal static ExternalDataManagerCommand* CreateExternalDataManagerCommand(Autodesk.Revit.Proxy.UI.ExternalDataManagerCommandProxy other)
     {
         IsNullValueProxy(other, Argument("other"), "ExternalDataManagerCommand");
         ExternalDataManagerCommand* source = other.getNativeObjectAsExternalDataManagerCommand();
@@ -80,24 +80,24 @@ internal unsafe partial class Module1
         return (ExternalDataManagerCommand*)NativeObjects.Create(40, new ExternalDataManagerCommandState { CommandId = commandId });
     }
 
-    internal static ExternalDataManagerDataItem* ofp(long id)
+    internal static ExternalDataManagerDataItem* NewExternalDataManagerDataItem(long id)
     {
         return (ExternalDataManagerDataItem*)NativeObjects.Create(96, new ExternalDataManagerDataItemState { Id = id });
     }
 
-    internal static ExternalDataManagerDataItem* ofp(Autodesk.Revit.Proxy.UI.ExternalDataManagerDataItemProxy other)
+    internal static ExternalDataManagerDataItem* NewExternalDataManagerDataItem(Autodesk.Revit.Proxy.UI.ExternalDataManagerDataItemProxy other)
     {
         IsNullValueProxy(other, Argument("other"), "ExternalDataManagerDataItem");
-        return ofp(NativeObjects.State<ExternalDataManagerDataItemState>(other.getNativeObjectAsExternalDataManagerDataItem()).Id);
+        return NewExternalDataManagerDataItem(NativeObjects.State<ExternalDataManagerDataItemState>(other.getNativeObjectAsExternalDataManagerDataItem()).Id);
     }
 
-    internal static ExternalDataManagerTool* ofr(Autodesk.Revit.Proxy.UI.ExternalDataManagerCommandIdProxy commandId)
+    internal static ExternalDataManagerTool* CreateExternalDataManagerTool(Autodesk.Revit.Proxy.UI.ExternalDataManagerCommandIdProxy commandId)
     {
         IsNullValueProxy(commandId, Argument("commandId"), "ExternalDataManagerCommandId");
         return NewExternalDataManagerTool(commandId.Guid);
     }
 
-    internal static ExternalDataManagerTool* ofr(Autodesk.Revit.Proxy.UI.ExternalDataManagerToolProxy other)
+    internal static ExternalDataManagerTool* CreateExternalDataManagerTool(Autodesk.Revit.Proxy.UI.ExternalDataManagerToolProxy other)
     {
         IsNullValueProxy(other, Argument("other"), "ExternalDataManagerTool");
         ExternalDataManagerTool* source = other.getNativeObjectAsExternalDataManagerTool();
@@ -111,17 +111,17 @@ internal unsafe partial class Module1
 
     // ---- destructors: the proxies free the block afterwards ----
 
-    internal static void sno(ExternalDataManagerCommand* p) => NativeObjects.Destruct(p);
-    internal static void snp(ExternalDataManagerDataItem* p) => NativeObjects.Destruct(p);
-    internal static void snq(ExternalDataManagerTool* p) => NativeObjects.Destruct(p);
-    internal static void sns(ExternalDataManagerUtils* p) => NativeObjects.Destruct(p);
+    internal static void DestructExternalDataManagerCommand(ExternalDataManagerCommand* p) => NativeObjects.Destruct(p);
+    internal static void DestructExternalDataManagerDataItem(ExternalDataManagerDataItem* p) => NativeObjects.Destruct(p);
+    internal static void DestructExternalDataManagerTool(ExternalDataManagerTool* p) => NativeObjects.Destruct(p);
+    internal static void DestructExternalDataManagerUtils(ExternalDataManagerUtils* p) => NativeObjects.Destruct(p);
 
     // ---- hospice ----
 
-    internal static void pwm(DiscardedObjectsHospice* hospice, ExternalDataManagerCommand* p) => Discard(hospice, p);
-    internal static void pwq(DiscardedObjectsHospice* hospice, ExternalDataManagerDataItem* p) => Discard(hospice, p);
-    internal static void pww(DiscardedObjectsHospice* hospice, ExternalDataManagerTool* p) => Discard(hospice, p);
-    internal static void pxa(DiscardedObjectsHospice* hospice, ExternalDataManagerUtils* p) => Discard(hospice, p);
+    internal static void DiscardExternalDataManagerCommand(DiscardedObjectsHospice* hospice, ExternalDataManagerCommand* p) => Discard(hospice, p);
+    internal static void DiscardExternalDataManagerDataItem(DiscardedObjectsHospice* hospice, ExternalDataManagerDataItem* p) => Discard(hospice, p);
+    internal static void DiscardExternalDataManagerTool(DiscardedObjectsHospice* hospice, ExternalDataManagerTool* p) => Discard(hospice, p);
+    internal static void DiscardExternalDataManagerUtils(DiscardedObjectsHospice* hospice, ExternalDataManagerUtils* p) => Discard(hospice, p);
 
     // ---- IExternalDataManagerServer: a native bridge passes each call to the managed server it holds ----
 
@@ -153,7 +153,7 @@ internal unsafe partial class Module1
         var addresses = new long[items.Count];
         for (int i = 0; i < addresses.Length; i++)
         {
-            addresses[i] = (long)ofp(items[i]);
+            addresses[i] = (long)NewExternalDataManagerDataItem(items[i]);
         }
         fixed (long* first = addresses)
         {
@@ -204,7 +204,7 @@ internal unsafe partial class Module1
         var addresses = new long[tools.Count];
         for (int i = 0; i < addresses.Length; i++)
         {
-            addresses[i] = (long)ofr(tools[i]);
+            addresses[i] = (long)CreateExternalDataManagerTool(tools[i]);
         }
         fixed (long* first = addresses)
         {

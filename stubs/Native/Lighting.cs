@@ -96,21 +96,21 @@ internal unsafe partial class Module1
 {
     // ---- emitting shapes ----
 
-    internal static CircleLightShape* ptz()
+    internal static CircleLightShape* NewCircleLightShape()
     {
         return NativeObjects.Create<CircleLightShape>(8, new CircleLightShapeState());
     }
 
-    internal static CircleLightShape* ptz(double emitDiameter)
+    internal static CircleLightShape* NewCircleLightShape(double emitDiameter)
     {
         return NativeObjects.Create<CircleLightShape>(8, new CircleLightShapeState { EmitDiameter = emitDiameter });
     }
 
-    internal static CircleLightShape* ptz(Autodesk.Revit.Proxy.DB.Lighting.CircleLightShapeProxy other)
+    internal static CircleLightShape* NewCircleLightShape(Autodesk.Revit.Proxy.DB.Lighting.CircleLightShapeProxy other)
     {
         CircleLightShape* native = null;
         ConvertCircleLightShapeToNative(ref other, &native, Argument("other"), default(_api_proxytype_tag_refclass));
-        return ptz(NativeObjects.State<CircleLightShapeState>(native).EmitDiameter);
+        return NewCircleLightShape(NativeObjects.State<CircleLightShapeState>(native).EmitDiameter);
     }
 
     internal static PointLightShape* PointLightShape_PointLightShape()
@@ -146,70 +146,70 @@ internal unsafe partial class Module1
         return RectangleLightShape_RectangleLightShape(source.EmitLength, source.EmitWidth);
     }
 
-    internal static LineLightShape* qkh()
+    internal static LineLightShape* NewLineLightShape()
     {
         return NativeObjects.Create<LineLightShape>(8, new LineLightShapeState());
     }
 
-    internal static LineLightShape* qkh(double emitLength)
+    internal static LineLightShape* NewLineLightShape(double emitLength)
     {
         return NativeObjects.Create<LineLightShape>(8, new LineLightShapeState { EmitLength = emitLength });
     }
 
-    internal static LineLightShape* qkh(Autodesk.Revit.Proxy.DB.Lighting.LineLightShapeProxy other)
+    internal static LineLightShape* NewLineLightShape(Autodesk.Revit.Proxy.DB.Lighting.LineLightShapeProxy other)
     {
         LineLightShape* native = null;
         LineLightShapeToNative(ref other, &native, Argument("other"), default(_api_proxytype_tag_refclass));
-        return qkh(NativeObjects.State<LineLightShapeState>(native).EmitLength);
+        return NewLineLightShape(NativeObjects.State<LineLightShapeState>(native).EmitLength);
     }
 
     // ---- photometric distributions ----
 
-    internal static HemisphericalLightDistribution* qdi()
+    internal static HemisphericalLightDistribution* NewHemisphericalLightDistribution()
     {
         return NativeObjects.Create<HemisphericalLightDistribution>(8, new HemisphericalLightDistributionState());
     }
 
-    internal static HemisphericalLightDistribution* qdi(Autodesk.Revit.Proxy.DB.Lighting.HemisphericalLightDistributionProxy other)
+    internal static HemisphericalLightDistribution* NewHemisphericalLightDistribution(Autodesk.Revit.Proxy.DB.Lighting.HemisphericalLightDistributionProxy other)
     {
         HemisphericalLightDistribution* native = null;
         HemisphericalLightDistributionToNative(ref other, &native, Argument("other"), default(_api_proxytype_tag_refclass));
         // A copy has no values to take over; the source must still be a live object of this kind.
         NativeObjects.State<HemisphericalLightDistributionState>(native);
-        return qdi();
+        return NewHemisphericalLightDistribution();
     }
 
-    internal static SphericalLightDistribution* qqg()
+    internal static SphericalLightDistribution* NewSphericalLightDistribution()
     {
         return NativeObjects.Create<SphericalLightDistribution>(8, new SphericalLightDistributionState());
     }
 
-    internal static SphericalLightDistribution* qqg(Autodesk.Revit.Proxy.DB.Lighting.SphericalLightDistributionProxy other)
+    internal static SphericalLightDistribution* NewSphericalLightDistribution(Autodesk.Revit.Proxy.DB.Lighting.SphericalLightDistributionProxy other)
     {
         SphericalLightDistribution* native = null;
         ToNativeSphericalLightDistribution(ref other, &native, Argument("other"));
         // A copy has no values to take over; the source must still be a live object of this kind.
         NativeObjects.State<SphericalLightDistributionState>(native);
-        return qqg();
+        return NewSphericalLightDistribution();
     }
 
-    internal static SpotLightDistribution* qqr()
+    internal static SpotLightDistribution* NewSpotLightDistribution()
     {
         return NativeObjects.Create<SpotLightDistribution>(8, new SpotLightDistributionState());
     }
 
-    internal static SpotLightDistribution* qqr(double spotBeamAngle, double spotFieldAngle, double tiltAngle)
+    internal static SpotLightDistribution* NewSpotLightDistribution(double spotBeamAngle, double spotFieldAngle, double tiltAngle)
     {
         var state = new SpotLightDistributionState { SpotBeamAngle = spotBeamAngle, SpotFieldAngle = spotFieldAngle, TiltAngle = tiltAngle };
         return NativeObjects.Create<SpotLightDistribution>(8, state);
     }
 
-    internal static SpotLightDistribution* qqr(Autodesk.Revit.Proxy.DB.Lighting.SpotLightDistributionProxy other)
+    internal static SpotLightDistribution* NewSpotLightDistribution(Autodesk.Revit.Proxy.DB.Lighting.SpotLightDistributionProxy other)
     {
         SpotLightDistribution* native = null;
         ToNativeSpotLightDistribution(ref other, &native, Argument("other"));
         SpotLightDistributionState source = NativeObjects.State<SpotLightDistributionState>(native);
-        return qqr(source.SpotBeamAngle, source.SpotFieldAngle, source.TiltAngle);
+        return NewSpotLightDistribution(source.SpotBeamAngle, source.SpotFieldAngle, source.TiltAngle);
     }
 
     internal static PhotometricWebLightDistribution* PhotometricWebLightDistribution_PhotometricWebLightDistribution(string photometricWebFile, double tiltAngle)
@@ -245,12 +245,12 @@ internal unsafe partial class Module1
         return NewBasicLossFactor(NativeObjects.State<BasicLossFactorState>(native).LossFactor);
     }
 
-    internal static AdvancedLossFactor* ppv()
+    internal static AdvancedLossFactor* NewAdvancedLossFactor()
     {
         return NativeObjects.Create<AdvancedLossFactor>(8, new AdvancedLossFactorState());
     }
 
-    internal static AdvancedLossFactor* ppv(double ballastLossFactor, double lampLumenDepreciation, double lampTiltLossFactor, double luminaireDirtDepreciation, double surfaceDepreciationLossFactor, double temperatureLossFactor, double voltageLossFactor)
+    internal static AdvancedLossFactor* NewAdvancedLossFactor(double ballastLossFactor, double lampLumenDepreciation, double lampTiltLossFactor, double luminaireDirtDepreciation, double surfaceDepreciationLossFactor, double temperatureLossFactor, double voltageLossFactor)
     {
         var state = new AdvancedLossFactorState
         {
@@ -265,12 +265,12 @@ internal unsafe partial class Module1
         return NativeObjects.Create<AdvancedLossFactor>(8, state);
     }
 
-    internal static AdvancedLossFactor* ppv(Autodesk.Revit.Proxy.DB.Lighting.AdvancedLossFactorProxy other)
+    internal static AdvancedLossFactor* NewAdvancedLossFactor(Autodesk.Revit.Proxy.DB.Lighting.AdvancedLossFactorProxy other)
     {
         AdvancedLossFactor* native = null;
         ConvertLossFactorToNative(ref other, &native, Argument("other"), default(_api_proxytype_tag_refclass));
         AdvancedLossFactorState s = NativeObjects.State<AdvancedLossFactorState>(native);
-        return ppv(s.BallastLossFactor, s.LampLumenDepreciation, s.LampTiltLossFactor, s.LuminaireDirtDepreciation, s.SurfaceDepreciationLossFactor, s.TemperatureLossFactor, s.VoltageLossFactor);
+        return NewAdvancedLossFactor(s.BallastLossFactor, s.LampLumenDepreciation, s.LampTiltLossFactor, s.LuminaireDirtDepreciation, s.SurfaceDepreciationLossFactor, s.TemperatureLossFactor, s.VoltageLossFactor);
     }
 
     // ---- initial colors ----
@@ -287,71 +287,71 @@ internal unsafe partial class Module1
         return NewCustomInitialColor(NativeObjects.State<CustomInitialColorState>(native).Temperature);
     }
 
-    internal static PresetInitialColor* qmp(Autodesk.Revit.Proxy.DB.Lighting.ColorPresetProxy preset)
+    internal static PresetInitialColor* NewPresetInitialColor(Autodesk.Revit.Proxy.DB.Lighting.ColorPresetProxy preset)
     {
         return NativeObjects.Create<PresetInitialColor>(8, new PresetInitialColorState { Preset = (ColorPreset.Enum)(int)preset });
     }
 
-    internal static PresetInitialColor* qmp(Autodesk.Revit.Proxy.DB.Lighting.PresetInitialColorProxy other)
+    internal static PresetInitialColor* NewPresetInitialColor(Autodesk.Revit.Proxy.DB.Lighting.PresetInitialColorProxy other)
     {
         PresetInitialColor* native = null;
         PresetInitialColorToNative(ref other, &native, Argument("other"), default(_api_proxytype_tag_refclass));
         ColorPreset.Enum preset = NativeObjects.State<PresetInitialColorState>(native).Preset;
-        return qmp((Autodesk.Revit.Proxy.DB.Lighting.ColorPresetProxy)(int)preset);
+        return NewPresetInitialColor((Autodesk.Revit.Proxy.DB.Lighting.ColorPresetProxy)(int)preset);
     }
 
     // ---- initial intensities ----
 
-    internal static InitialFluxIntensity* qhu(double flux)
+    internal static InitialFluxIntensity* NewInitialFluxIntensity(double flux)
     {
         return NativeObjects.Create<InitialFluxIntensity>(8, new InitialFluxIntensityState { Flux = flux });
     }
 
-    internal static InitialFluxIntensity* qhu(Autodesk.Revit.Proxy.DB.Lighting.InitialFluxIntensityProxy other)
+    internal static InitialFluxIntensity* NewInitialFluxIntensity(Autodesk.Revit.Proxy.DB.Lighting.InitialFluxIntensityProxy other)
     {
         InitialFluxIntensity* native = null;
         InitialFluxIntensityToNative(ref other, &native, Argument("other"), default(_api_proxytype_tag_refclass));
-        return qhu(NativeObjects.State<InitialFluxIntensityState>(native).Flux);
+        return NewInitialFluxIntensity(NativeObjects.State<InitialFluxIntensityState>(native).Flux);
     }
 
-    internal static InitialIlluminanceIntensity* qhy(double distance, double illuminance)
+    internal static InitialIlluminanceIntensity* NewInitialIlluminanceIntensity(double distance, double illuminance)
     {
         var state = new InitialIlluminanceIntensityState { Distance = distance, Illuminance = illuminance };
         return NativeObjects.Create<InitialIlluminanceIntensity>(8, state);
     }
 
-    internal static InitialIlluminanceIntensity* qhy(Autodesk.Revit.Proxy.DB.Lighting.InitialIlluminanceIntensityProxy other)
+    internal static InitialIlluminanceIntensity* NewInitialIlluminanceIntensity(Autodesk.Revit.Proxy.DB.Lighting.InitialIlluminanceIntensityProxy other)
     {
         InitialIlluminanceIntensity* native = null;
         InitialIlluminanceIntensityToNative(ref other, &native, Argument("other"), default(_api_proxytype_tag_refclass));
         InitialIlluminanceIntensityState source = NativeObjects.State<InitialIlluminanceIntensityState>(native);
-        return qhy(source.Distance, source.Illuminance);
+        return NewInitialIlluminanceIntensity(source.Distance, source.Illuminance);
     }
 
-    internal static InitialLuminousIntensity* qih(double luminosity)
+    internal static InitialLuminousIntensity* NewInitialLuminousIntensity(double luminosity)
     {
         return NativeObjects.Create<InitialLuminousIntensity>(8, new InitialLuminousIntensityState { Luminosity = luminosity });
     }
 
-    internal static InitialLuminousIntensity* qih(Autodesk.Revit.Proxy.DB.Lighting.InitialLuminousIntensityProxy other)
+    internal static InitialLuminousIntensity* NewInitialLuminousIntensity(Autodesk.Revit.Proxy.DB.Lighting.InitialLuminousIntensityProxy other)
     {
         InitialLuminousIntensity* native = null;
         InitialLuminousIntensityToNative(ref other, &native, Argument("other"), default(_api_proxytype_tag_refclass));
-        return qih(NativeObjects.State<InitialLuminousIntensityState>(native).Luminosity);
+        return NewInitialLuminousIntensity(NativeObjects.State<InitialLuminousIntensityState>(native).Luminosity);
     }
 
-    internal static InitialWattageIntensity* qil(double efficacy, double wattage)
+    internal static InitialWattageIntensity* NewInitialWattageIntensity(double efficacy, double wattage)
     {
         var state = new InitialWattageIntensityState { Efficacy = efficacy, Wattage = wattage };
         return NativeObjects.Create<InitialWattageIntensity>(8, state);
     }
 
-    internal static InitialWattageIntensity* qil(Autodesk.Revit.Proxy.DB.Lighting.InitialWattageIntensityProxy other)
+    internal static InitialWattageIntensity* NewInitialWattageIntensity(Autodesk.Revit.Proxy.DB.Lighting.InitialWattageIntensityProxy other)
     {
         InitialWattageIntensity* native = null;
         InitialWattageIntensityToNative(ref other, &native, Argument("other"), default(_api_proxytype_tag_refclass));
         InitialWattageIntensityState source = NativeObjects.State<InitialWattageIntensityState>(native);
-        return qil(source.Efficacy, source.Wattage);
+        return NewInitialWattageIntensity(source.Efficacy, source.Wattage);
     }
 
     // ---- shapes, distributions, loss factors, colors and intensities: deletion through the
@@ -371,13 +371,13 @@ internal unsafe partial class Module1
 
     // ---- light family, type, group manager and group: destructors and hospice discards ----
 
-    internal static void vte(LightFamily* p) => DestructLightFamily(p);
-    internal static void vsc(LightType* p) => DestructLightType(p);
-    internal static void uyh(LightGroupManager* p) => DestructLightGroupManager(p);
-    internal static void uyi(LightGroupProxy* p) => DestructLightGroup(p);
+    internal static void RunLightFamilyDestructor(LightFamily* p) => DestructLightFamily(p);
+    internal static void RunLightTypeDestructor(LightType* p) => DestructLightType(p);
+    internal static void RunLightGroupManagerDestructor(LightGroupManager* p) => DestructLightGroupManager(p);
+    internal static void RunLightGroupDestructor(LightGroupProxy* p) => DestructLightGroup(p);
 
-    internal static void rfu(DiscardedObjectsHospice* hospice, LightFamily* p) => Discard(hospice, p);
-    internal static void rgo(DiscardedObjectsHospice* hospice, LightType* p) => Discard(hospice, p);
-    internal static void rgd(DiscardedObjectsHospice* hospice, LightGroupManager* p) => Discard(hospice, p);
-    internal static void rgh(DiscardedObjectsHospice* hospice, LightGroupProxy* p) => Discard(hospice, p);
+    internal static void DiscardLightFamily(DiscardedObjectsHospice* hospice, LightFamily* p) => Discard(hospice, p);
+    internal static void DiscardLightType(DiscardedObjectsHospice* hospice, LightType* p) => Discard(hospice, p);
+    internal static void DiscardLightGroupManager(DiscardedObjectsHospice* hospice, LightGroupManager* p) => Discard(hospice, p);
+    internal static void DiscardLightGroup(DiscardedObjectsHospice* hospice, LightGroupProxy* p) => Discard(hospice, p);
 }

@@ -40,35 +40,35 @@ internal unsafe partial class Module1
     // ---- native to managed ----
     // The id and element sets hold the addresses of their items; the other lists hold their items inline.
 
-    internal static void sbr(crs_impl.NativeLinkElementIdListHandle* nativeObj, ref ICollection<LinkElementIdProxy> managedObj, _api_proxytype_tag_set tag)
+    internal static void ConvertNativeToLinkElementIdSet(crs_impl.NativeLinkElementIdListHandle* nativeObj, ref ICollection<LinkElementIdProxy> managedObj, _api_proxytype_tag_set tag)
     {
-        managedObj = ReadNativeList(nativeObj, 8, (byte* item, ref LinkElementIdProxy id) => qhi(*(HostOrLinkElementId**)item, ref id));
+        managedObj = ReadNativeList(nativeObj, 8, (byte* item, ref LinkElementIdProxy id) => ConvertNativeToLinkElementId(*(HostOrLinkElementId**)item, ref id));
     }
 
     /// <summary>The elements are wrapped without ownership: they stay with their document.</summary>
-    internal static void sbs(crs_impl.NativeElementListHandle* nativeObj, ref ICollection<ElementProxy> managedObj, _api_proxytype_tag_set tag)
+    internal static void ConvertNativeToElementSet(crs_impl.NativeElementListHandle* nativeObj, ref ICollection<ElementProxy> managedObj, _api_proxytype_tag_set tag)
     {
         managedObj = ReadNativeList(nativeObj, 8, (byte* item, ref ElementProxy element) => element = *(Element**)item == null ? null : new ElementProxy(*(Element**)item, false));
     }
 
     /// <summary>Each light group leaves its owning slot for the proxy, which then owns it.</summary>
-    internal static void scl(NativeHandle137* nativeObj, ref IList<Autodesk.Revit.Proxy.DB.Lighting.LightGroupProxy> managedObj, _api_proxytype_tag_ownerarr tag)
+    internal static void ConvertNativeToLightGroupList(NativeHandle137* nativeObj, ref IList<Autodesk.Revit.Proxy.DB.Lighting.LightGroupProxy> managedObj, _api_proxytype_tag_ownerarr tag)
     {
         managedObj = ReadNativeList(nativeObj, 8, (byte* slot, ref Autodesk.Revit.Proxy.DB.Lighting.LightGroupProxy group) => LightGroupFromNative((LightGroupHandle*)slot, ref group));
     }
 
     /// <summary>Each native string keeps in its first word the address of its NUL-terminated characters.</summary>
-    internal static void qsr(NativeStringListHandle* nativeObj, ref IList<string> managedObj, _api_proxytype_tag_arr tag)
+    internal static void ConvertNativeToStringList(NativeStringListHandle* nativeObj, ref IList<string> managedObj, _api_proxytype_tag_arr tag)
     {
         managedObj = ReadNativeList(nativeObj, 8, (byte* item, ref string chars) => chars = *(char**)item == null ? string.Empty : new string(*(char**)item));
     }
 
-    internal static void rjc(NativeProjectBrowserTabListHandle* nativeObj, ref IList<ProjectBrowserTabTypeProxy> managedObj, _api_proxytype_tag_arr tag)
+    internal static void ConvertNativeToProjectBrowserTabTypeList(NativeProjectBrowserTabListHandle* nativeObj, ref IList<ProjectBrowserTabTypeProxy> managedObj, _api_proxytype_tag_arr tag)
     {
         managedObj = ReadNativeList(nativeObj, 4, (byte* item, ref ProjectBrowserTabTypeProxy type) => type = (ProjectBrowserTabTypeProxy)(*(int*)item));
     }
 
-    internal static void see(NativeTypes.NativeElementIdMapHandle* nativeObj, ref IDictionary<ElementIdProxy, int> managedObj, _api_proxytype_tag_map tag)
+    internal static void ConvertNativeToElementIdMap(NativeTypes.NativeElementIdMapHandle* nativeObj, ref IDictionary<ElementIdProxy, int> managedObj, _api_proxytype_tag_map tag)
     {
         var entries = new Dictionary<ElementIdProxy, int>();
         void* map = *(void**)nativeObj;
@@ -84,7 +84,7 @@ internal unsafe partial class Module1
 
     // ---- managed to native ----
 
-    internal static void sed(ref IDictionary<int, int> managedObj, NativeTypes.NativeDimensionMapHandle* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_map tag)
+    internal static void ConvertDimensionMapToNative(ref IDictionary<int, int> managedObj, NativeTypes.NativeDimensionMapHandle* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_map tag)
     {
         if (IsNullValueProxy(managedObj, convParam, "DimensionMap"))
         {
@@ -101,7 +101,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>The vector refers to the curves of the proxies; a null curve in the list fails.</summary>
-    internal static void sef(ref IList<CurveProxy> managedObj, NativeRecordH* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_ownerarrref tag)
+    internal static void ConvertCurveArrayToNative(ref IList<CurveProxy> managedObj, NativeRecordH* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_ownerarrref tag)
     {
         if (IsNullValueProxy(managedObj, convParam, "CurveArray"))
         {

@@ -4,7 +4,7 @@
 
 internal unsafe partial class Module1
 {
-    internal static void pzk(DimensionEqualityLabelFormatting* nativeObj, ref Autodesk.Revit.Proxy.DB.DimensionEqualityLabelFormattingProxy managedObj)
+    internal static void ConvertNativeToDimensionEqualityLabelFormatting(DimensionEqualityLabelFormatting* nativeObj, ref Autodesk.Revit.Proxy.DB.DimensionEqualityLabelFormattingProxy managedObj)
     {
         DimensionEqualityLabelFormattingState source = NativeObjects.State<DimensionEqualityLabelFormattingState>(nativeObj);
         var copy = new DimensionEqualityLabelFormattingState
@@ -18,7 +18,7 @@ internal unsafe partial class Module1
         managedObj = new Autodesk.Revit.Proxy.DB.DimensionEqualityLabelFormattingProxy((DimensionEqualityLabelFormatting*)NativeObjects.Create(80, copy));
     }
 
-    internal static void qdm(ToleranceParam* nativeObj, ref Autodesk.Revit.Proxy.DB.Structure.ToleranceParamProxy managedObj)
+    internal static void ConvertNativeToToleranceParam(ToleranceParam* nativeObj, ref Autodesk.Revit.Proxy.DB.Structure.ToleranceParamProxy managedObj)
     {
         ToleranceParamState source = NativeObjects.State<ToleranceParamState>(nativeObj);
         var copy = new ToleranceParamState { Value = source.Value, Min = source.Min, Max = source.Max, Type = source.Type };
@@ -26,7 +26,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>An empty slot gives null; otherwise the proxy takes the box over and the slot is emptied.</summary>
-    internal static void pww(BoundedSpaceHandle* nativeObj, ref Autodesk.Revit.Proxy.DB.BoundingBoxXYZProxy managedObj)
+    internal static void ConvertNativeToBoundingBoxXYZ(BoundedSpaceHandle* nativeObj, ref Autodesk.Revit.Proxy.DB.BoundingBoxXYZProxy managedObj)
     {
         var box = *(BoundedSpace**)nativeObj;
         if (box == null)

@@ -6,31 +6,31 @@ internal unsafe partial class Module1
 {
     // ---- destructors ----
 
-    internal static void ocw(std.xd* p) => NativeObjects.Destruct(p);
-    internal static void ooo(std.ra* p) => NativeObjects.Destruct(p);
-    internal static void opr(std.ass* p) => NativeObjects.Destruct(p);
-    internal static void oqv(std.nt* p) => NativeObjects.Destruct(p);
-    internal static void pkq(ATL.bos* p) => NativeObjects.Destruct(p);
-    internal static void uks(FailureMessage* p) => NativeObjects.Destruct(p);
-    internal static void ule(SpecialParameterValue* p) => NativeObjects.Destruct(p);
-    internal static void ulf(DoubleParameterValue* p) => NativeObjects.Destruct(p);
-    internal static void ums(UniformTextFragment* p) => NativeObjects.Destruct(p);
-    internal static void uoy(GRepHolder* p) => NativeObjects.Destruct(p);
-    internal static void uqm(SketchPlane* p) => NativeObjects.Destruct(p);
-    internal static void wgq(OrdinateDimSetting* p) => NativeObjects.Destruct(p);
-    internal static void voy(ParamFormatting* p) => NativeObjects.Destruct(p);
-    internal static void uyx(ProjectBrowserTabInfo* p) => NativeObjects.Destruct(p);
-    internal static void uza(ReferenceUtils* p) => NativeObjects.Destruct(p);
-    internal static void vgw(ScheduleSchema* p) => NativeObjects.Destruct(p);
-    internal static void uzh(ViewScheduleExportOptions* p) => NativeObjects.Destruct(p);
+    internal static void DestructXdObject(std.xd* p) => NativeObjects.Destruct(p);
+    internal static void DestructRaObject(std.ra* p) => NativeObjects.Destruct(p);
+    internal static void DestructAssObject(std.ass* p) => NativeObjects.Destruct(p);
+    internal static void DestructNtObject(std.nt* p) => NativeObjects.Destruct(p);
+    internal static void DestructBosObject(ATL.bos* p) => NativeObjects.Destruct(p);
+    internal static void DestructFailureMessage(FailureMessage* p) => NativeObjects.Destruct(p);
+    internal static void DestructSpecialParameterValue(SpecialParameterValue* p) => NativeObjects.Destruct(p);
+    internal static void DestructDoubleParameterValue(DoubleParameterValue* p) => NativeObjects.Destruct(p);
+    internal static void DestructUniformTextFragment(UniformTextFragment* p) => NativeObjects.Destruct(p);
+    internal static void DestructGRepHolder(GRepHolder* p) => NativeObjects.Destruct(p);
+    internal static void DestructSketchPlane(SketchPlane* p) => NativeObjects.Destruct(p);
+    internal static void RunOrdinateDimSettingDestructor(OrdinateDimSetting* p) => NativeObjects.Destruct(p);
+    internal static void DestructParamFormatting(ParamFormatting* p) => NativeObjects.Destruct(p);
+    internal static void DestructProjectBrowserTabInfo(ProjectBrowserTabInfo* p) => NativeObjects.Destruct(p);
+    internal static void DestructReferenceUtils(ReferenceUtils* p) => NativeObjects.Destruct(p);
+    internal static void DestructScheduleSchema(ScheduleSchema* p) => NativeObjects.Destruct(p);
+    internal static void DestructViewScheduleExportOptions(ViewScheduleExportOptions* p) => NativeObjects.Destruct(p);
 
     // ---- free routines ----
 
-    internal static void ula(void* p) => NativeObjects.Free(p);
-    internal static void ukw(void* p) => NativeObjects.Free(p);
-    internal static void umr(void* p) => NativeObjects.Free(p);
-    internal static void upy(SketchPlane* p) => NativeObjects.Free(p);
-    internal static void uxf(OrdinateDimSetting* p) => NativeObjects.Free(p);
-    internal static void uyq(ParamFormatting* p) => NativeObjects.Free(p);
-    internal static void uwu(ScheduleSchema* p) => NativeObjects.Free(p);
+    internal static void FreeSpecialParameterValue(void* p) => NativeObjects.Free(p);
+    internal static void FreeDoubleParameterValue(void* p) => NativeObjects.Free(p);
+    internal static void FreeUniformTextFragment(void* p) => NativeObjects.Free(p);
+    internal static void FreeSketchPlane(SketchPlane* p) => NativeObjects.Free(p);
+    internal static void FreeOrdinateDimSettingBlock(OrdinateDimSetting* p) => NativeObjects.Free(p);
+    internal static void FreeParamFormatting(ParamFormatting* p) => NativeObjects.Free(p);
+    internal static void FreeScheduleSchema(ScheduleSchema* p) => NativeObjects.Free(p);
 }

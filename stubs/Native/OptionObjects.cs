@@ -28,7 +28,7 @@ internal unsafe partial class Module1
 {
     // ---- ImagePlacementOptions (32-byte block) ----
 
-    internal static ImagePlacementOptions* qgg(XYZProxy location, BoxPlacementProxy placementPoint)
+    internal static ImagePlacementOptions* NewImagePlacementOptions(XYZProxy location, BoxPlacementProxy placementPoint)
     {
         var state = new ImagePlacementOptionsState
         {
@@ -39,17 +39,17 @@ internal unsafe partial class Module1
     }
 
     /// <summary>Default options: at the origin, placed by the image's center.</summary>
-    internal static ImagePlacementOptions* qgg()
+    internal static ImagePlacementOptions* NewImagePlacementOptions()
     {
         var state = new ImagePlacementOptionsState { PlacementPoint = (BoxPlacement.Enum)(int)BoxPlacementProxy.Center };
         return (ImagePlacementOptions*)NativeObjects.Create(32, state);
     }
 
-    internal static void rde(DiscardedObjectsHospice* hospice, ImagePlacementOptions* options) => Discard(hospice, options);
+    internal static void DiscardImagePlacementOptions(DiscardedObjectsHospice* hospice, ImagePlacementOptions* options) => Discard(hospice, options);
 
     // ---- MultiReferenceAnnotationOptions (136-byte block) ----
 
-    internal static MultiReferenceAnnotationOptions* qku(MultiReferenceAnnotationTypeProxy multiReferenceAnnotationType)
+    internal static MultiReferenceAnnotationOptions* NewMultiReferenceAnnotationOptions(MultiReferenceAnnotationTypeProxy multiReferenceAnnotationType)
     {
         MultiReferenceAnnotationType* type = null;
         MultiReferenceAnnotationTypeToNative(multiReferenceAnnotationType, &type, Argument("multiReferenceAnnotationType"));
@@ -57,27 +57,27 @@ internal unsafe partial class Module1
         return (MultiReferenceAnnotationOptions*)NativeObjects.Create(136, state);
     }
 
-    internal static void uyo(MultiReferenceAnnotationOptions* options) => NativeObjects.Destruct(options);
-    internal static void rhc(DiscardedObjectsHospice* hospice, MultiReferenceAnnotationOptions* options) => Discard(hospice, options);
+    internal static void TearDownMultiReferenceAnnotationOptions(MultiReferenceAnnotationOptions* options) => NativeObjects.Destruct(options);
+    internal static void DiscardMultiReferenceAnnotationOptions(DiscardedObjectsHospice* hospice, MultiReferenceAnnotationOptions* options) => Discard(hospice, options);
 
     // ---- TagByExampleOptions (an empty, 1-byte object) ----
 
-    internal static TagByExampleOptions* qra()
+    internal static TagByExampleOptions* NewTagByExampleOptions()
     {
         return (TagByExampleOptions*)NativeObjects.Create(1, "TagByExampleOptions");
     }
 
-    internal static void rly(DiscardedObjectsHospice* hospice, TagByExampleOptions* options) => Discard(hospice, options);
+    internal static void DiscardTagByExampleOptions(DiscardedObjectsHospice* hospice, TagByExampleOptions* options) => Discard(hospice, options);
 
     // ---- ToleranceParam (32-byte block) ----
 
-    internal static ToleranceParam* qdq(double value, double min, double max, ToleranceTypeProxy type)
+    internal static ToleranceParam* NewToleranceParam(double value, double min, double max, ToleranceTypeProxy type)
     {
         var state = new ToleranceParamState { Value = value, Min = min, Max = max, Type = (ToleranceType.Enum)(int)type };
         return (ToleranceParam*)NativeObjects.Create(32, state);
     }
 
-    internal static void rbv(DiscardedObjectsHospice* hospice, ToleranceParam* tolerance) => Discard(hospice, tolerance);
+    internal static void DiscardToleranceParam(DiscardedObjectsHospice* hospice, ToleranceParam* tolerance) => Discard(hospice, tolerance);
 
     // ---- IAnalyticalAutomationCallback: a native bridge passes each call to the managed callback it holds ----
 
@@ -132,17 +132,17 @@ internal unsafe partial class Module1
 
     // ---- teardown and hospice hand-over of other option objects ----
 
-    internal static void wvh(ValidateCurveLoopsOptions* options) => NativeObjects.Destruct(options);
-    internal static void qty(DiscardedObjectsHospice* hospice, ValidateCurveLoopsOptions* options) => Discard(hospice, options);
+    internal static void DestructValidateCurveLoopsOptions(ValidateCurveLoopsOptions* options) => NativeObjects.Destruct(options);
+    internal static void DiscardValidateCurveLoopsOptions(DiscardedObjectsHospice* hospice, ValidateCurveLoopsOptions* options) => Discard(hospice, options);
 
     internal static void destroyImageTypeOptions(ImageTypeOptions* options) => NativeObjects.Destruct(options);
     internal static void discardImageTypeOptions(DiscardedObjectsHospice* hospice, ImageTypeOptions* options) => Discard(hospice, options);
 
-    internal static void uus(FolderItemInfo* info) => NativeObjects.Destruct(info);
-    internal static void qud(DiscardedObjectsHospice* hospice, FolderItemInfo* info) => Discard(hospice, info);
+    internal static void TearDownFolderItemInfo(FolderItemInfo* info) => NativeObjects.Destruct(info);
+    internal static void DiscardFolderItemInfo(DiscardedObjectsHospice* hospice, FolderItemInfo* info) => Discard(hospice, info);
 
-    internal static void utq(AnalyticalAutomationClientManager* manager) => NativeObjects.Destruct(manager);
-    internal static void qrq(DiscardedObjectsHospice* hospice, AnalyticalAutomationClientManager* manager) => Discard(hospice, manager);
+    internal static void DestructAnalyticalAutomationClientManager(AnalyticalAutomationClientManager* manager) => NativeObjects.Destruct(manager);
+    internal static void DiscardAnalyticalAutomationClientManager(DiscardedObjectsHospice* hospice, AnalyticalAutomationClientManager* manager) => Discard(hospice, manager);
 
     internal static void DeleterADE2E50A(AnnotationCleanupOptions* options) => NativeObjects.Destruct(options);
     internal static void Deallocation29F22E9A(DiscardedObjectsHospice* hospice, AnnotationCleanupOptions* options) => Discard(hospice, options);

@@ -44,133 +44,133 @@ internal unsafe partial class Module1
 
     // ---- owning slots: the proxy takes the object over ----
 
-    internal static void prd(AngularDimensionGeometryOptionsHandle* nativeObj, ref AngularDimensionGeometryOptionsProxy managedObj)
+    internal static void ConvertNativeToAngularDimensionGeometryOptions(AngularDimensionGeometryOptionsHandle* nativeObj, ref AngularDimensionGeometryOptionsProxy managedObj)
     {
         var p = ReleaseAngularDimensionGeometryOptions(nativeObj);
         managedObj = p == null ? null : (AngularDimensionGeometryOptionsProxy)AngularDimensionGeometryOptionsProxy_AngularDimensionGeometryOptions_Creator(p, true);
     }
 
-    internal static void psi(ArcLengthDimensionGeometryOptionsHandle* nativeObj, ref ArcLengthDimensionGeometryOptionsProxy managedObj)
+    internal static void ConvertNativeToArcLengthDimensionGeometryOptions(ArcLengthDimensionGeometryOptionsHandle* nativeObj, ref ArcLengthDimensionGeometryOptionsProxy managedObj)
     {
         var p = ReleaseArcLengthDimensionGeometryOptions(nativeObj);
         managedObj = p == null ? null : (ArcLengthDimensionGeometryOptionsProxy)ArcLengthDimensionGeometryOptionsProxy_ArcLengthDimensionGeometryOptions_Creator(p, true);
     }
 
-    internal static void pzc(DiameterDimensionGeometryOptionsHandle* nativeObj, ref DiameterDimensionGeometryOptionsProxy managedObj)
+    internal static void ConvertNativeToDiameterDimensionGeometryOptions(DiameterDimensionGeometryOptionsHandle* nativeObj, ref DiameterDimensionGeometryOptionsProxy managedObj)
     {
         var p = ReleaseDiameterDimensionGeometryOptions(nativeObj);
         managedObj = p == null ? null : (DiameterDimensionGeometryOptionsProxy)DiameterDimensionGeometryOptionsProxy_DiameterDimensionGeometryOptions_Creator(p, true);
     }
 
-    internal static void pzp(LinearDimensionGeometryOptionsHandle* nativeObj, ref LinearDimensionGeometryOptionsProxy managedObj)
+    internal static void ConvertNativeToLinearDimensionGeometryOptions(LinearDimensionGeometryOptionsHandle* nativeObj, ref LinearDimensionGeometryOptionsProxy managedObj)
     {
         var p = ReleaseLinearDimensionGeometryOptions(nativeObj);
         managedObj = p == null ? null : new LinearDimensionGeometryOptionsProxy(p, true);
     }
 
-    internal static void pzq(NativeHandle040* nativeObj, ref RadialDimensionGeometryOptionsProxy managedObj)
+    internal static void ConvertNativeToRadialDimensionGeometryOptions(NativeHandle040* nativeObj, ref RadialDimensionGeometryOptionsProxy managedObj)
     {
         var p = ReleaseRadialDimensionGeometryOptions(nativeObj);
         managedObj = p == null ? null : (RadialDimensionGeometryOptionsProxy)RadialDimensionGeometryOptionsProxy_RadialDimensionGeometryOptions_Creator(p, true);
     }
 
-    internal static void pyv(LeaderHandle* nativeObj, ref LeaderProxy managedObj)
+    internal static void ConvertNativeToLeader(LeaderHandle* nativeObj, ref LeaderProxy managedObj)
     {
         var p = ReleaseLeader(nativeObj);
         managedObj = p == null ? null : (LeaderProxy)LeaderProxy_Leader_Creator(p, true);
     }
 
-    internal static void qho(InitialColorHandle2* nativeObj, ref InitialColorProxy managedObj)
+    internal static void ConvertNativeToInitialColor(InitialColorHandle2* nativeObj, ref InitialColorProxy managedObj)
     {
         var p = ReleaseInitialColor(nativeObj);
         managedObj = p == null ? null : (InitialColorProxy)MapOfProxyCreators.create(p, true);
     }
 
-    internal static void qib(InitialIntensityHandle* nativeObj, ref InitialIntensityProxy managedObj)
+    internal static void ConvertNativeToInitialIntensity(InitialIntensityHandle* nativeObj, ref InitialIntensityProxy managedObj)
     {
         var p = ReleaseInitialIntensity(nativeObj);
         managedObj = p == null ? null : (InitialIntensityProxy)MapOfProxyCreators.create(p, true);
     }
 
-    internal static void qjd(LightDistributionHandle* nativeObj, ref LightDistributionProxy managedObj)
+    internal static void ConvertNativeToLightDistribution(LightDistributionHandle* nativeObj, ref LightDistributionProxy managedObj)
     {
         var p = ReleaseLightDistribution(nativeObj);
         managedObj = p == null ? null : (LightDistributionProxy)MapOfProxyCreators.create(p, true);
     }
 
-    internal static void qjv(LightShapeHandle2* nativeObj, ref LightShapeProxy managedObj)
+    internal static void ConvertNativeToLightShape(LightShapeHandle2* nativeObj, ref LightShapeProxy managedObj)
     {
         var p = ReleaseLightShape(nativeObj);
         managedObj = p == null ? null : (LightShapeProxy)MapOfProxyCreators.create(p, true);
     }
 
-    internal static void qka(LossFactorHandle* nativeObj, ref LossFactorProxy managedObj)
+    internal static void ConvertNativeToLossFactor(LossFactorHandle* nativeObj, ref LossFactorProxy managedObj)
     {
         var p = TakeLossFactor(nativeObj);
         managedObj = p == null ? null : (LossFactorProxy)MapOfProxyCreators.create(p, true);
     }
 
-    internal static void qbg(NativeHandle023* nativeObj, ref PlaneProxy managedObj)
+    internal static void ConvertNativeToPlane(NativeHandle023* nativeObj, ref PlaneProxy managedObj)
     {
         var p = ReleasePlane(nativeObj);
         managedObj = p == null ? null : new PlaneProxy(p, true);
     }
 
-    internal static void qlx(NativeHandle029* nativeObj, ref PointCollectionProxy managedObj)
+    internal static void ConvertNativeToPointCollection(NativeHandle029* nativeObj, ref PointCollectionProxy managedObj)
     {
         var p = ReleasePointCollection(nativeObj);
         managedObj = p == null ? null : new PointCollectionProxy(p, true);
     }
 
-    internal static void qmb(ModelPathHandle* nativeObj, ref ModelPathProxy managedObj)
+    internal static void ConvertNativeToModelPath(ModelPathHandle* nativeObj, ref ModelPathProxy managedObj)
     {
         var p = TakeModelPath(nativeObj);
         managedObj = p == null ? null : new ModelPathProxy(p, true);
     }
 
-    internal static void qcj(GeolocationBaseHandle* nativeObj, ref GeolocationBaseProxy managedObj)
+    internal static void ConvertNativeToGeolocationBase(GeolocationBaseHandle* nativeObj, ref GeolocationBaseProxy managedObj)
     {
         var p = ReleaseGeolocationBase(nativeObj);
         managedObj = p == null ? null : new GeolocationBaseProxy(p, true);
     }
 
-    internal static void qgy(LinkLoadResultHandle* nativeObj, ref LinkLoadResultProxy managedObj)
+    internal static void ConvertNativeToLinkLoadResult(LinkLoadResultHandle* nativeObj, ref LinkLoadResultProxy managedObj)
     {
         var p = ReleaseLinkLoadResult(nativeObj);
         managedObj = p == null ? null : new LinkLoadResultProxy(p, true);
     }
 
-    internal static void pri(NativeHandle098* nativeObj, ref TransformProxy managedObj)
+    internal static void ConvertOwnedNativeToTransform(NativeHandle098* nativeObj, ref TransformProxy managedObj)
     {
         var p = TakeTransform(nativeObj);
         managedObj = p == null ? null : new TransformProxy(p, true);
     }
 
-    internal static void pqu(NativeHandle021* nativeObj, ref ReferenceProxy managedObj)
+    internal static void ConvertOwnedNativeToReference(NativeHandle021* nativeObj, ref ReferenceProxy managedObj)
     {
         var p = TakePick(nativeObj);
         managedObj = p == null ? null : new ReferenceProxy(p, true);
     }
 
-    internal static void pvv(NativeGeometryHandle* nativeObj, ref GeometryObjectProxy managedObj)
+    internal static void ConvertNativeToGeometryObject(NativeGeometryHandle* nativeObj, ref GeometryObjectProxy managedObj)
     {
         var p = TakeNode(nativeObj);
         managedObj = p == null ? null : new GeometryObjectProxy(p, true);
     }
 
-    internal static void psy(CurveLoopHandle* nativeObj, ref CurveLoopProxy managedObj)
+    internal static void ConvertNativeToCurveLoop(CurveLoopHandle* nativeObj, ref CurveLoopProxy managedObj)
     {
         var p = ReleaseCurveLoop(nativeObj);
         managedObj = p == null ? null : new CurveLoopProxy(p, true);
     }
 
-    internal static void puu(OwnedPointer* nativeObj, ref CurveProxy managedObj)
+    internal static void ConvertNativeToCurve(OwnedPointer* nativeObj, ref CurveProxy managedObj)
     {
         var p = TakeGCurve(nativeObj);
         managedObj = p == null ? null : new CurveProxy(p, true);
     }
 
-    internal static void pvx(NativeHandle061* nativeObj, ref ScheduleItemProxy managedObj)
+    internal static void ConvertNativeToScheduleItem(NativeHandle061* nativeObj, ref ScheduleItemProxy managedObj)
     {
         var p = ReleaseScheduleItem(nativeObj);
         managedObj = p == null ? null : new ScheduleItemProxy(p, true);
@@ -178,74 +178,74 @@ internal unsafe partial class Module1
 
     // ---- plain pointers: wrapped, not owned ----
 
-    internal static void puu(GCurve* nativeObj, ref CurveProxy managedObj)
+    internal static void ConvertNativeToCurve(GCurve* nativeObj, ref CurveProxy managedObj)
     {
         managedObj = nativeObj == null ? null : new CurveProxy(nativeObj, false);
     }
 
-    internal static void ppk(ForgeTypeId* nativeObj, ref ForgeTypeIdProxy managedObj)
+    internal static void ConvertNativeToForgeTypeId(ForgeTypeId* nativeObj, ref ForgeTypeIdProxy managedObj)
     {
         managedObj = nativeObj == null ? null : new ForgeTypeIdProxy(nativeObj, false);
     }
 
-    internal static void qhi(HostOrLinkElementId* nativeObj, ref LinkElementIdProxy managedObj)
+    internal static void ConvertNativeToLinkElementId(HostOrLinkElementId* nativeObj, ref LinkElementIdProxy managedObj)
     {
         managedObj = nativeObj == null ? null : new LinkElementIdProxy(nativeObj, false);
     }
 
-    internal static void qoo(TableCellStyle* nativeObj, ref TableCellStyleProxy managedObj)
+    internal static void ConvertNativeToTableCellStyle(TableCellStyle* nativeObj, ref TableCellStyleProxy managedObj)
     {
         managedObj = nativeObj == null ? null : new TableCellStyleProxy(nativeObj, false);
     }
 
-    internal static void qol(TableCellCombinedParameterData* nativeObj, ref TableCellCombinedParameterDataProxy managedObj)
+    internal static void ConvertNativeToTableCellCombinedParameterData(TableCellCombinedParameterData* nativeObj, ref TableCellCombinedParameterDataProxy managedObj)
     {
         managedObj = nativeObj == null ? null : new TableCellCombinedParameterDataProxy(nativeObj, false);
     }
 
-    internal static void pta(SketchPlane* nativeObj, ref SketchPlaneProxy managedObj)
+    internal static void ConvertNativeToSketchPlane(SketchPlane* nativeObj, ref SketchPlaneProxy managedObj)
     {
         managedObj = nativeObj == null ? null : (SketchPlaneProxy)SketchPlaneProxy_SketchPlane_Creator(nativeObj, false);
     }
 
-    internal static void qoz(ScheduleInstance* nativeObj, ref ScheduleSheetInstanceProxy managedObj)
+    internal static void ConvertNativeToScheduleSheetInstance(ScheduleInstance* nativeObj, ref ScheduleSheetInstanceProxy managedObj)
     {
         managedObj = nativeObj == null ? null : (ScheduleSheetInstanceProxy)ScheduleSheetInstanceProxy_ScheduleInstance_Creator(nativeObj, false);
     }
 
-    internal static void qpp(SheetCollection* nativeObj, ref SheetCollectionProxy managedObj)
+    internal static void ConvertNativeToSheetCollection(SheetCollection* nativeObj, ref SheetCollectionProxy managedObj)
     {
         managedObj = nativeObj == null ? null : (SheetCollectionProxy)SheetCollectionProxy_SheetCollection_Creator(nativeObj, false);
     }
 
-    internal static void qqj(SpotElevation* nativeObj, ref SpotDimensionProxy managedObj)
+    internal static void ConvertNativeToSpotDimension(SpotElevation* nativeObj, ref SpotDimensionProxy managedObj)
     {
         managedObj = nativeObj == null ? null : (SpotDimensionProxy)SpotDimensionProxy_SpotElevation_Creator(nativeObj, false);
     }
 
-    internal static void qqk(SpotElevationStyle* nativeObj, ref SpotDimensionTypeProxy managedObj)
+    internal static void ConvertNativeToSpotDimensionType(SpotElevationStyle* nativeObj, ref SpotDimensionTypeProxy managedObj)
     {
         managedObj = nativeObj == null ? null : (SpotDimensionTypeProxy)SpotDimensionTypeProxy_SpotElevationStyle_Creator(nativeObj, false);
     }
 
     // ---- plain pointers to proxies that can only own: the proxy gets a copy ----
 
-    internal static void prx(AnnotationCleanupResult* nativeObj, ref AnnotationCleanupResultProxy managedObj)
+    internal static void ConvertNativeToAnnotationCleanupResult(AnnotationCleanupResult* nativeObj, ref AnnotationCleanupResultProxy managedObj)
     {
         managedObj = nativeObj == null ? null : new AnnotationCleanupResultProxy((AnnotationCleanupResult*)CopyNativeObject(nativeObj, 32));
     }
 
-    internal static void ptk(FolderItemInfo* nativeObj, ref FolderItemInfoProxy managedObj)
+    internal static void ConvertNativeToFolderItemInfo(FolderItemInfo* nativeObj, ref FolderItemInfoProxy managedObj)
     {
         managedObj = nativeObj == null ? null : new FolderItemInfoProxy((FolderItemInfo*)CopyNativeObject(nativeObj, 24));
     }
 
-    internal static void pvk(CustomFieldGraphics* nativeObj, ref CustomFieldGraphicsProxy managedObj)
+    internal static void ConvertNativeToCustomFieldGraphics(CustomFieldGraphics* nativeObj, ref CustomFieldGraphicsProxy managedObj)
     {
         managedObj = nativeObj == null ? null : new CustomFieldGraphicsProxy((CustomFieldGraphics*)CopyNativeObject(nativeObj, 16));
     }
 
-    internal static void pwp(CustomFieldValue* nativeObj, ref CustomFieldValueProxy managedObj)
+    internal static void ConvertNativeToCustomFieldValue(CustomFieldValue* nativeObj, ref CustomFieldValueProxy managedObj)
     {
         managedObj = nativeObj == null ? null : new CustomFieldValueProxy((CustomFieldValue*)CopyNativeObject(nativeObj, 24));
     }
@@ -285,24 +285,24 @@ internal unsafe partial class Module1
         managedObj = nativeObj == null ? null : new CustomFieldNecessaryDataProxy((CustomFieldNecessaryData*)CopyNativeObject(nativeObj, 24));
     }
 
-    internal static void qog(SchedulableField* nativeObj, ref SchedulableFieldProxy managedObj)
+    internal static void ConvertNativeToSchedulableField(SchedulableField* nativeObj, ref SchedulableFieldProxy managedObj)
     {
         managedObj = nativeObj == null ? null : new SchedulableFieldProxy((SchedulableField*)CopyNativeObject(nativeObj, 24));
     }
 
-    internal static void qow(ScheduleFilter* nativeObj, ref ScheduleFilterProxy managedObj)
+    internal static void ConvertNativeToScheduleFilter(ScheduleFilter* nativeObj, ref ScheduleFilterProxy managedObj)
     {
         managedObj = nativeObj == null ? null : new ScheduleFilterProxy((ScheduleFilter*)CopyNativeObject(nativeObj, 40));
     }
 
-    internal static void qpc(ScheduleSortGroupField* nativeObj, ref ScheduleSortGroupFieldProxy managedObj)
+    internal static void ConvertNativeToScheduleSortGroupField(ScheduleSortGroupField* nativeObj, ref ScheduleSortGroupFieldProxy managedObj)
     {
         managedObj = nativeObj == null ? null : new ScheduleSortGroupFieldProxy((ScheduleSortGroupField*)CopyNativeObject(nativeObj, 12));
     }
 
     // ---- managed to native ----
 
-    internal static void qqf(SphericalLightDistributionProxy managedObj, SphericalLightDistribution** nativeObj, ManagedProxyToNativeParameter convParam)
+    internal static void ConvertSphericalLightDistributionToNative(SphericalLightDistributionProxy managedObj, SphericalLightDistribution** nativeObj, ManagedProxyToNativeParameter convParam)
     {
         if (!WriteNullProxy(managedObj, (void**)nativeObj, convParam, "SphericalLightDistribution"))
         {
@@ -310,7 +310,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void qqq(SpotLightDistributionProxy managedObj, SpotLightDistribution** nativeObj, ManagedProxyToNativeParameter convParam)
+    internal static void ConvertSpotLightDistributionToNative(SpotLightDistributionProxy managedObj, SpotLightDistribution** nativeObj, ManagedProxyToNativeParameter convParam)
     {
         if (!WriteNullProxy(managedObj, (void**)nativeObj, convParam, "SpotLightDistribution"))
         {
@@ -320,7 +320,7 @@ internal unsafe partial class Module1
 
     /// <summary>A callback that wraps a native one gives that object; any other implementation gets a new
     /// native bridge that calls it, once a bridge creator is registered for the interface.</summary>
-    internal static void pqa(IAnalyticalAutomationCallbackBase managedObj, IAnalyticalAutomationCallback** nativeObj, ManagedProxyToNativeParameter convParam)
+    internal static void ConvertIAnalyticalAutomationCallbackBaseToNative(IAnalyticalAutomationCallbackBase managedObj, IAnalyticalAutomationCallback** nativeObj, ManagedProxyToNativeParameter convParam)
     {
         if (WriteNullProxy(managedObj, (void**)nativeObj, convParam, "IAnalyticalAutomationCallback"))
         {
@@ -350,7 +350,7 @@ internal unsafe partial class Module1
 
     /// <summary>A schedule field id travels by value: its integer is written. A null proxy leaves the id
     /// alone where no parameter is given or the option allows it.</summary>
-    internal static void qok(ScheduleFieldIdProxy managedObj, ScheduleFieldId* nativeObj, ManagedProxyToNativeParameter convParam)
+    internal static void ConvertScheduleFieldIdToNative(ScheduleFieldIdProxy managedObj, ScheduleFieldId* nativeObj, ManagedProxyToNativeParameter convParam)
     {
         if (managedObj != null)
         {

@@ -61,20 +61,20 @@ internal unsafe partial class Module1
 {
     // ---- ProjectPosition (32-byte block) ----
 
-    internal static ProjectPosition* qmy(double ew, double ns, double elevation, double angle)
+    internal static ProjectPosition* NewProjectPosition(double ew, double ns, double elevation, double angle)
     {
         var state = new ProjectPositionState { EastWest = ew, NorthSouth = ns, Elevation = elevation, Angle = angle };
         return (ProjectPosition*)NativeObjects.Create(32, state);
     }
 
-    internal static ProjectPosition* qmy(ProjectPositionProxy other)
+    internal static ProjectPosition* NewProjectPosition(ProjectPositionProxy other)
     {
         ProjectPosition* source = null;
         ConvertProjectPositionToNative(other, &source, Argument("other"));
         return (ProjectPosition*)NativeObjects.Create(32, NativeObjects.State<ProjectPositionState>(source).Copy());
     }
 
-    internal static void rjg(DiscardedObjectsHospice* hospice, ProjectPosition* position) => Discard(hospice, position);
+    internal static void DiscardProjectPosition(DiscardedObjectsHospice* hospice, ProjectPosition* position) => Discard(hospice, position);
 
     // ---- ViewOrientation3D (72-byte block) ----
 
@@ -105,9 +105,9 @@ internal unsafe partial class Module1
 
     // ---- PointLocationOnCurve ----
 
-    internal static void vmx(PointLocationOnCurve* location) => NativeObjects.Destruct(location);
-    internal static void uyv(void* location) => NativeObjects.Free(location);
-    internal static void rit(DiscardedObjectsHospice* hospice, PointLocationOnCurve* location) => Discard(hospice, location);
+    internal static void DestructPointLocationOnCurve(PointLocationOnCurve* location) => NativeObjects.Destruct(location);
+    internal static void FreePointLocationOnCurve(void* location) => NativeObjects.Free(location);
+    internal static void DiscardPointLocationOnCurve(DiscardedObjectsHospice* hospice, PointLocationOnCurve* location) => Discard(hospice, location);
 
     // ---- LevelAssociationCell ----
 
@@ -191,13 +191,13 @@ internal unsafe partial class Module1
 
     // ---- AdvancedGeolocationLinkInfo ----
 
-    internal static void qri(DiscardedObjectsHospice* hospice, AdvancedGeolocationLinkInfo* info) => Discard(hospice, info);
+    internal static void DiscardAdvancedGeolocationLinkInfo(DiscardedObjectsHospice* hospice, AdvancedGeolocationLinkInfo* info) => Discard(hospice, info);
 
     // ---- City ----
 
     /// <summary>The time zone of a place, in hours from UTC, from its longitude in degrees: one hour per
     /// 15 degrees, rounded to the nearest hour.</summary>
-    internal static double uqy(double latitude, double longitude)
+    internal static double GetCityTimeZone(double latitude, double longitude)
     {
         return Math.Round(longitude / 15.0, MidpointRounding.AwayFromZero);
     }

@@ -9,73 +9,73 @@ internal unsafe partial class Module1
     // Objects owned by a document (elements, types, settings) are wrapped without ownership through the
     // proxy's creator; a null native object gives a null proxy.
 
-    internal static void qhj(IndependentTag* nativeObj, ref IndependentTagProxy managedObj)
+    internal static void ConvertNativeToIndependentTag(IndependentTag* nativeObj, ref IndependentTagProxy managedObj)
     {
         managedObj = nativeObj == null ? null : (IndependentTagProxy)IndependentTagProxy_IndependentTag_Creator(nativeObj, false);
     }
 
-    internal static void qiv(LevelAssociationCell* nativeObj, ref LevelAssociationDataProxy managedObj)
+    internal static void ConvertNativeToLevelAssociationData(LevelAssociationCell* nativeObj, ref LevelAssociationDataProxy managedObj)
     {
         managedObj = nativeObj == null ? null : (LevelAssociationDataProxy)LevelAssociationDataProxy_LevelAssociationCell_Creator(nativeObj, false);
     }
 
-    internal static void qja(Level* nativeObj, ref LevelProxy managedObj)
+    internal static void ConvertNativeToLevel(Level* nativeObj, ref LevelProxy managedObj)
     {
         managedObj = nativeObj == null ? null : (LevelProxy)LevelProxy_Level_Creator(nativeObj, false);
     }
 
-    internal static void qkk(LinearDimString* nativeObj, ref LinearDimensionProxy managedObj)
+    internal static void ConvertNativeToLinearDimension(LinearDimString* nativeObj, ref LinearDimensionProxy managedObj)
     {
         managedObj = nativeObj == null ? null : (LinearDimensionProxy)LinearDimensionProxy_LinearDimString_Creator(nativeObj, false);
     }
 
-    internal static void qkr(MultiReferenceAnnotationType* nativeObj, ref MultiReferenceAnnotationTypeProxy managedObj)
+    internal static void ConvertNativeToMultiReferenceAnnotationType(MultiReferenceAnnotationType* nativeObj, ref MultiReferenceAnnotationTypeProxy managedObj)
     {
         managedObj = nativeObj == null ? null : (MultiReferenceAnnotationTypeProxy)MultiReferenceAnnotationTypeProxy_MultiReferenceAnnotationType_Creator(nativeObj, false);
     }
 
-    internal static void qky(MultiReferenceAnnotation* nativeObj, ref MultiReferenceAnnotationProxy managedObj)
+    internal static void ConvertNativeToMultiReferenceAnnotation(MultiReferenceAnnotation* nativeObj, ref MultiReferenceAnnotationProxy managedObj)
     {
         managedObj = nativeObj == null ? null : (MultiReferenceAnnotationProxy)MultiReferenceAnnotationProxy_MultiReferenceAnnotation_Creator(nativeObj, false);
     }
 
     /// <summary>The options proxy always owns its native object: it takes over the options it is given.</summary>
-    internal static void qkv(MultiReferenceAnnotationOptions* nativeObj, ref MultiReferenceAnnotationOptionsProxy managedObj)
+    internal static void ConvertNativeToMultiReferenceAnnotationOptions(MultiReferenceAnnotationOptions* nativeObj, ref MultiReferenceAnnotationOptionsProxy managedObj)
     {
         managedObj = nativeObj == null ? null : new MultiReferenceAnnotationOptionsProxy(nativeObj);
     }
 
-    internal static void qlj(ParamDef* nativeObj, ref InternalDefinitionProxy managedObj)
+    internal static void ConvertNativeToInternalDefinition(ParamDef* nativeObj, ref InternalDefinitionProxy managedObj)
     {
         managedObj = nativeObj == null ? null : new InternalDefinitionProxy(nativeObj, false);
     }
 
-    internal static void qlu(PointCloudFilter* nativeObj, ref PointCloudFilterProxy managedObj)
+    internal static void ConvertNativeToPointCloudFilter(PointCloudFilter* nativeObj, ref PointCloudFilterProxy managedObj)
     {
         managedObj = nativeObj == null ? null : new PointCloudFilterProxy(nativeObj, false);
     }
 
-    internal static void qlw(PointCloudInstance* nativeObj, ref PointCloudInstanceProxy managedObj)
+    internal static void ConvertNativeToPointCloudInstance(PointCloudInstance* nativeObj, ref PointCloudInstanceProxy managedObj)
     {
         managedObj = nativeObj == null ? null : (PointCloudInstanceProxy)PointCloudInstanceProxy_PointCloudInstance_Creator(nativeObj, false);
     }
 
-    internal static void qmc(PointCloudType* nativeObj, ref PointCloudTypeProxy managedObj)
+    internal static void ConvertNativeToPointCloudType(PointCloudType* nativeObj, ref PointCloudTypeProxy managedObj)
     {
         managedObj = nativeObj == null ? null : (PointCloudTypeProxy)PointCloudTypeProxy_PointCloudType_Creator(nativeObj, false);
     }
 
-    internal static void qna(RadialDim* nativeObj, ref RadialDimensionProxy managedObj)
+    internal static void ConvertNativeToRadialDimension(RadialDim* nativeObj, ref RadialDimensionProxy managedObj)
     {
         managedObj = nativeObj == null ? null : (RadialDimensionProxy)RadialDimensionProxy_RadialDim_Creator(nativeObj, false);
     }
 
-    internal static void qnq(RevisionCloud* nativeObj, ref RevisionCloudProxy managedObj)
+    internal static void ConvertNativeToRevisionCloud(RevisionCloud* nativeObj, ref RevisionCloudProxy managedObj)
     {
         managedObj = nativeObj == null ? null : (RevisionCloudProxy)RevisionCloudProxy_RevisionCloud_Creator(nativeObj, false);
     }
 
-    internal static void qoa(RvtLinkInstance* nativeObj, ref RevitLinkInstanceProxy managedObj)
+    internal static void ConvertNativeToRevitLinkInstance(RvtLinkInstance* nativeObj, ref RevitLinkInstanceProxy managedObj)
     {
         managedObj = nativeObj == null ? null : (RevitLinkInstanceProxy)RevitLinkInstanceProxy_RvtLinkInstance_Creator(nativeObj, false);
     }
@@ -84,7 +84,7 @@ internal unsafe partial class Module1
     /// A native bridge gives back the managed properties it calls; any other native custom-field-properties
     /// object reaches managed code through the native wrapper, which refers to it without owning it.
     /// </summary>
-    internal static void pve(ICustomFieldPropertyBase* nativeObj, ref ICustomFieldPropertiesBase managedObj)
+    internal static void ConvertNativeToICustomFieldPropertiesBase(ICustomFieldPropertyBase* nativeObj, ref ICustomFieldPropertiesBase managedObj)
     {
         if (nativeObj == null)
         {
@@ -103,7 +103,7 @@ internal unsafe partial class Module1
     // ---- managed to native ----
     // The slot receives the proxy's own native object, seen as the derived native type.
 
-    internal static void qht(InitialFluxIntensityProxy managedObj, InitialFluxIntensity** nativeObj, ManagedProxyToNativeParameter convParam)
+    internal static void ConvertInitialFluxIntensityToNative(InitialFluxIntensityProxy managedObj, InitialFluxIntensity** nativeObj, ManagedProxyToNativeParameter convParam)
     {
         if (!WriteNullProxy(managedObj, (void**)nativeObj, convParam, "InitialFluxIntensity"))
         {
@@ -111,7 +111,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void qhx(InitialIlluminanceIntensityProxy managedObj, InitialIlluminanceIntensity** nativeObj, ManagedProxyToNativeParameter convParam)
+    internal static void ConvertInitialIlluminanceIntensityToNative(InitialIlluminanceIntensityProxy managedObj, InitialIlluminanceIntensity** nativeObj, ManagedProxyToNativeParameter convParam)
     {
         if (!WriteNullProxy(managedObj, (void**)nativeObj, convParam, "InitialIlluminanceIntensity"))
         {
@@ -119,7 +119,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void qig(InitialLuminousIntensityProxy managedObj, InitialLuminousIntensity** nativeObj, ManagedProxyToNativeParameter convParam)
+    internal static void ConvertInitialLuminousIntensityToNative(InitialLuminousIntensityProxy managedObj, InitialLuminousIntensity** nativeObj, ManagedProxyToNativeParameter convParam)
     {
         if (!WriteNullProxy(managedObj, (void**)nativeObj, convParam, "InitialLuminousIntensity"))
         {
@@ -127,7 +127,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void qik(InitialWattageIntensityProxy managedObj, InitialWattageIntensity** nativeObj, ManagedProxyToNativeParameter convParam)
+    internal static void ConvertInitialWattageIntensityToNative(InitialWattageIntensityProxy managedObj, InitialWattageIntensity** nativeObj, ManagedProxyToNativeParameter convParam)
     {
         if (!WriteNullProxy(managedObj, (void**)nativeObj, convParam, "InitialWattageIntensity"))
         {
@@ -135,7 +135,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void qkg(LineLightShapeProxy managedObj, LineLightShape** nativeObj, ManagedProxyToNativeParameter convParam)
+    internal static void ConvertLineLightShapeToNative(LineLightShapeProxy managedObj, LineLightShape** nativeObj, ManagedProxyToNativeParameter convParam)
     {
         if (!WriteNullProxy(managedObj, (void**)nativeObj, convParam, "LineLightShape"))
         {
@@ -143,7 +143,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void qmg(PointLightShapeProxy managedObj, PointLightShape** nativeObj, ManagedProxyToNativeParameter convParam)
+    internal static void ConvertPointLightShapeToNative(PointLightShapeProxy managedObj, PointLightShape** nativeObj, ManagedProxyToNativeParameter convParam)
     {
         if (!WriteNullProxy(managedObj, (void**)nativeObj, convParam, "PointLightShape"))
         {
@@ -151,7 +151,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void qnf(RectangleLightShapeProxy managedObj, RectangleLightShape** nativeObj, ManagedProxyToNativeParameter convParam)
+    internal static void ConvertRectangleLightShapeToNative(RectangleLightShapeProxy managedObj, RectangleLightShape** nativeObj, ManagedProxyToNativeParameter convParam)
     {
         if (!WriteNullProxy(managedObj, (void**)nativeObj, convParam, "RectangleLightShape"))
         {
@@ -159,7 +159,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void qlq(PhotometricWebLightDistributionProxy managedObj, PhotometricWebLightDistribution** nativeObj, ManagedProxyToNativeParameter convParam)
+    internal static void ConvertPhotometricWebLightDistributionToNative(PhotometricWebLightDistributionProxy managedObj, PhotometricWebLightDistribution** nativeObj, ManagedProxyToNativeParameter convParam)
     {
         if (!WriteNullProxy(managedObj, (void**)nativeObj, convParam, "PhotometricWebLightDistribution"))
         {
@@ -167,7 +167,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void qmo(PresetInitialColorProxy managedObj, PresetInitialColor** nativeObj, ManagedProxyToNativeParameter convParam)
+    internal static void ConvertPresetInitialColorToNative(PresetInitialColorProxy managedObj, PresetInitialColor** nativeObj, ManagedProxyToNativeParameter convParam)
     {
         if (!WriteNullProxy(managedObj, (void**)nativeObj, convParam, "PresetInitialColor"))
         {

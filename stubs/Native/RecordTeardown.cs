@@ -3,18 +3,18 @@
 
 internal unsafe partial class Module1
 {
-    internal static void uul(AnnotationCleanupImageData* p) => NativeObjects.Destruct(p);
-    internal static void uum(AnnotationCleanupOptions* p) => NativeObjects.Destruct(p);
-    internal static void uun(AnnotationCleanupResult* p) => NativeObjects.Destruct(p);
-    internal static void uuo(AnnotationCleanupResultsStore* p) => NativeObjects.Destruct(p);
-    internal static void uup(AreaBasedLoadBoundaryLineDataAccessor* p) => NativeObjects.Destruct(p);
-    internal static void uuy(CurveByPointsUtils* p) => NativeObjects.Destruct(p);
-    internal static void uvr(CustomFieldData* p) => NativeObjects.Destruct(p);
-    internal static void uvs(CustomFieldInformation* p) => NativeObjects.Destruct(p);
-    internal static void uvt(CustomFieldNecessaryData* p) => NativeObjects.Destruct(p);
-    internal static void uvu(CustomFieldValue* p) => NativeObjects.Destruct(p);
-    internal static void uvw(CustomFieldGraphics* p) => NativeObjects.Destruct(p);
+    internal static void RunAnnotationCleanupImageDataDestructor(AnnotationCleanupImageData* p) => NativeObjects.Destruct(p);
+    internal static void DestructAnnotationCleanupOptions(AnnotationCleanupOptions* p) => NativeObjects.Destruct(p);
+    internal static void RunAnnotationCleanupResultDestructor(AnnotationCleanupResult* p) => NativeObjects.Destruct(p);
+    internal static void DestructAnnotationCleanupResultsStore(AnnotationCleanupResultsStore* p) => NativeObjects.Destruct(p);
+    internal static void RunAreaBasedLoadBoundaryLineDataAccessorDestructor(AreaBasedLoadBoundaryLineDataAccessor* p) => NativeObjects.Destruct(p);
+    internal static void DestructCurveByPointsUtils(CurveByPointsUtils* p) => NativeObjects.Destruct(p);
+    internal static void RunCustomFieldDataDestructor(CustomFieldData* p) => NativeObjects.Destruct(p);
+    internal static void RunCustomFieldInformationDestructor(CustomFieldInformation* p) => NativeObjects.Destruct(p);
+    internal static void RunCustomFieldNecessaryDataDestructor(CustomFieldNecessaryData* p) => NativeObjects.Destruct(p);
+    internal static void RunCustomFieldValueDestructor(CustomFieldValue* p) => NativeObjects.Destruct(p);
+    internal static void RunCustomFieldGraphicsDestructor(CustomFieldGraphics* p) => NativeObjects.Destruct(p);
 
     /// <summary>Frees the block of a custom-field data record (its own free routine).</summary>
-    internal static void uvq(void* p) => NativeObjects.Free(p);
+    internal static void FreeCustomFieldDataBlock(void* p) => NativeObjects.Free(p);
 }

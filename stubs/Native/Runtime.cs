@@ -35,7 +35,7 @@ internal unsafe partial class Module1
     // ---- weak proxy links: an 8-byte slot holding the target's address ----
 
     /// <summary>The link's target while it lives; null once it is destroyed or the link is empty.</summary>
-    internal static ReferenceableClass* uki(ProxyLink* link)
+    internal static ReferenceableClass* GetProxyLinkTarget(ProxyLink* link)
     {
         void* target = link == null ? null : *(void**)link;
         return NativeObjects.IsLive(target) ? (ReferenceableClass*)target : null;
@@ -43,40 +43,40 @@ internal unsafe partial class Module1
 
     internal static ReferenceableClass* CPPProxyLink_getBackingObject(ProxyLink* link)
     {
-        return uki(link);
+        return GetProxyLinkTarget(link);
     }
 
     /// <summary>The referenceable part of an object: here the object itself.</summary>
-    internal static ReferenceableClass* ukj(ReferenceableClass* obj)
+    internal static ReferenceableClass* GetReferenceableClass(ReferenceableClass* obj)
     {
         return obj;
     }
 
     /// <summary>Points the link at a target (null empties it).</summary>
-    internal static void ukk(ProxyLink* link, ReferenceableClass* target)
+    internal static void SetProxyLinkTarget(ProxyLink* link, ReferenceableClass* target)
     {
         *(void**)link = target;
     }
 
     /// <summary>Releases the link: the slot no longer refers to anything.</summary>
-    internal static void uku(ProxyLink* link)
+    internal static void DestructProxyLink(ProxyLink* link)
     {
         *(void**)link = null;
     }
 
     /// <summary>True while the link refers to a live target.</summary>
-    internal static bool otr(ProxyLinkRecord* link)
+    internal static bool IsProxyLinkRecordAlive(ProxyLinkRecord* link)
     {
-        return uki((ProxyLink*)link) != null;
+        return GetProxyLinkTarget((ProxyLink*)link) != null;
     }
 
-    internal static bool odb(ProxyLinkHandleA* link)
+    internal static bool IsProxyLinkHandleAAlive(ProxyLinkHandleA* link)
     {
-        return uki((ProxyLink*)link) != null;
+        return GetProxyLinkTarget((ProxyLink*)link) != null;
     }
 
     /// <summary>Makes the link refer to what the other link refers to.</summary>
-    internal static void ock(ProxyLinkHandleA* link, ProxyLinkHandleA* other)
+    internal static void AssignProxyLinkHandleA(ProxyLinkHandleA* link, ProxyLinkHandleA* other)
     {
         *(void**)link = *(void**)other;
     }
@@ -115,18 +115,18 @@ internal unsafe partial class Module1
         return holder;
     }
 
-    internal static DiscardedObjectsHospice** wzf()
+    internal static DiscardedObjectsHospice** FindDiscardedObjectsHospiceHolder()
     {
         return *s_hospiceHolder != null ? s_hospiceHolder : null;
     }
 
-    internal static DiscardedObjectsHospice* usy(DiscardedObjectsHospice** holder)
+    internal static DiscardedObjectsHospice* GetDiscardedObjectsHospiceFromHolder(DiscardedObjectsHospice** holder)
     {
         return *holder;
     }
 
     /// <summary>True once the host is finalized: finalizers may then delete native objects.</summary>
-    internal static bool wze()
+    internal static bool IsHostFinalized()
     {
         return *s_hospiceHolder == null;
     }
@@ -141,26 +141,26 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static DiscardedObjectsHospice** GetDiscardedObjectsHospice() => wzf();
-    internal static DiscardedObjectsHospice* ResolveHospice(DiscardedObjectsHospice** holder) => usy(holder);
+    internal static DiscardedObjectsHospice** GetDiscardedObjectsHospice() => FindDiscardedObjectsHospiceHolder();
+    internal static DiscardedObjectsHospice* ResolveHospice(DiscardedObjectsHospice** holder) => GetDiscardedObjectsHospiceFromHolder(holder);
     internal static void AddForDeletion(DiscardedObjectsHospice* hospice, void* obj) => Discard(hospice, obj);
-    internal static bool GetdeleteChainingToLateFinalizer() => wze();
-    internal static DiscardedObjectsHospice** theDiscardedObjectsHospice() => wzf();
-    internal static DiscardedObjectsHospice* getRawPointer(DiscardedObjectsHospice** holder) => usy(holder);
-    internal static bool isAppDomainClearing() => wze();
+    internal static bool GetdeleteChainingToLateFinalizer() => IsHostFinalized();
+    internal static DiscardedObjectsHospice** theDiscardedObjectsHospice() => FindDiscardedObjectsHospiceHolder();
+    internal static DiscardedObjectsHospice* getRawPointer(DiscardedObjectsHospice** holder) => GetDiscardedObjectsHospiceFromHolder(holder);
+    internal static bool isAppDomainClearing() => IsHostFinalized();
     internal static void discardUnmanagedObjectPointer(DiscardedObjectsHospice* hospice, void* obj) => Discard(hospice, obj);
-    internal static DiscardedObjectsHospice** getDiscardedObjectsHospiceHolder() => wzf();
-    internal static DiscardedObjectsHospice* getDiscardedObjectsHospice(DiscardedObjectsHospice** holder) => usy(holder);
-    internal static bool isRevitFinalized() => wze();
-    internal static DiscardedObjectsHospice** RevitContext_GetCurrent() => wzf();
-    internal static DiscardedObjectsHospice* RevitContext_GetDiscardedObjectsHospice(DiscardedObjectsHospice** holder) => usy(holder);
-    internal static bool checkAdoptionPolicy() => wze();
-    internal static DiscardedObjectsHospice** GetActiveAddInId() => wzf();
-    internal static DiscardedObjectsHospice* Init5827E1AB(DiscardedObjectsHospice** holder) => usy(holder);
-    internal static bool checkInitializedDelete() => wze();
-    internal static DiscardedObjectsHospice** uoj() => wzf();
-    internal static DiscardedObjectsHospice* sjr(DiscardedObjectsHospice** holder) => usy(holder);
-    internal static bool uoi() => wze();
+    internal static DiscardedObjectsHospice** getDiscardedObjectsHospiceHolder() => FindDiscardedObjectsHospiceHolder();
+    internal static DiscardedObjectsHospice* getDiscardedObjectsHospice(DiscardedObjectsHospice** holder) => GetDiscardedObjectsHospiceFromHolder(holder);
+    internal static bool isRevitFinalized() => IsHostFinalized();
+    internal static DiscardedObjectsHospice** RevitContext_GetCurrent() => FindDiscardedObjectsHospiceHolder();
+    internal static DiscardedObjectsHospice* RevitContext_GetDiscardedObjectsHospice(DiscardedObjectsHospice** holder) => GetDiscardedObjectsHospiceFromHolder(holder);
+    internal static bool checkAdoptionPolicy() => IsHostFinalized();
+    internal static DiscardedObjectsHospice** GetActiveAddInId() => FindDiscardedObjectsHospiceHolder();
+    internal static DiscardedObjectsHospice* Init5827E1AB(DiscardedObjectsHospice** holder) => GetDiscardedObjectsHospiceFromHolder(holder);
+    internal static bool checkInitializedDelete() => IsHostFinalized();
+    internal static DiscardedObjectsHospice** GetCurrentDiscardedObjectsHospiceHolder() => FindDiscardedObjectsHospiceHolder();
+    internal static DiscardedObjectsHospice* DereferenceDiscardedObjectsHospiceHolder(DiscardedObjectsHospice** holder) => GetDiscardedObjectsHospiceFromHolder(holder);
+    internal static bool IsFinalizerDeletionAllowed() => IsHostFinalized();
 
     // ---- platform calls ----
 
@@ -170,7 +170,7 @@ internal unsafe partial class Module1
     private static uint s_lastError;
 
     /// <summary>Initializes a critical section in place; nonzero on success.</summary>
-    internal static int usb(_RTL_CRITICAL_SECTION* cs, uint spinCount, uint flags)
+    internal static int InitializeCriticalSectionEx(_RTL_CRITICAL_SECTION* cs, uint spinCount, uint flags)
     {
         lock (s_criticalSections)
         {
@@ -281,7 +281,7 @@ internal unsafe partial class Module1
 
     /// <summary>The at-exit handler the string-manager initializer registers; the stand-in's string
     /// manager holds nothing to release.</summary>
-    internal static void ozv()
+    internal static void ReleaseStringManagerAtExit()
     {
     }
 

@@ -40,19 +40,19 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static ARuntimeClass* umx() => s_dimensionClass;
-    internal static ARuntimeClass* umu() => s_spotElevationClass;
-    internal static ARuntimeClass* umt() => s_radialDimClass;
-    internal static ARuntimeClass* uov() => s_text3dElemClass;
-    internal static ARuntimeClass* uqc() => s_sketchPlaneClass;
-    internal static ARuntimeClass* uqb() => s_curveElemClass;
-    internal static ARuntimeClass* uqa() => s_gCurveClass;
-    internal static ARuntimeClass* upz() => s_edgeClass;
+    internal static ARuntimeClass* DimensionRuntimeClass() => s_dimensionClass;
+    internal static ARuntimeClass* GetSpotElevationRuntimeClass() => s_spotElevationClass;
+    internal static ARuntimeClass* RadialDimRuntimeClass() => s_radialDimClass;
+    internal static ARuntimeClass* GetText3dElemRuntimeClass() => s_text3dElemClass;
+    internal static ARuntimeClass* GetSketchPlaneRuntimeClass() => s_sketchPlaneClass;
+    internal static ARuntimeClass* GetCurveElemRuntimeClass() => s_curveElemClass;
+    internal static ARuntimeClass* GetGCurveRuntimeClass() => s_gCurveClass;
+    internal static ARuntimeClass* GetEdgeRuntimeClass() => s_edgeClass;
 
     /// <summary>
     /// True when the live object was created as the class or as a class derived from it.
     /// </summary>
-    internal static bool und(AObject* obj, ARuntimeClass* runtimeClass)
+    internal static bool IsKindOf(AObject* obj, ARuntimeClass* runtimeClass)
     {
         RuntimeClassState wanted = NativeObjects.State<RuntimeClassState>(runtimeClass);
         if (!NativeObjects.IsLive(obj))

@@ -55,39 +55,39 @@ internal unsafe partial class Module1
         return (ScheduleFilter*)NativeObjects.Create(40, new ScheduleFilterState { FieldId = fieldId, FilterType = filterType, Value = value });
     }
 
-    internal static ScheduleFilter* qov(ScheduleFieldIdProxy fieldId, ScheduleFilterTypeProxy filterType, ElementIdProxy value)
+    internal static ScheduleFilter* CreateScheduleFilter(ScheduleFieldIdProxy fieldId, ScheduleFilterTypeProxy filterType, ElementIdProxy value)
     {
         return NewScheduleFilter(FieldIdValue(fieldId), (ScheduleFilterType.Enum)(int)filterType, ElementIdValue(value, "value"));
     }
 
-    internal static ScheduleFilter* qov(ScheduleFieldIdProxy fieldId, ScheduleFilterTypeProxy filterType, string value)
+    internal static ScheduleFilter* CreateScheduleFilter(ScheduleFieldIdProxy fieldId, ScheduleFilterTypeProxy filterType, string value)
     {
         return NewScheduleFilter(FieldIdValue(fieldId), (ScheduleFilterType.Enum)(int)filterType, value);
     }
 
-    internal static ScheduleFilter* qov(ScheduleFieldIdProxy fieldId, ScheduleFilterTypeProxy filterType, double value)
+    internal static ScheduleFilter* CreateScheduleFilter(ScheduleFieldIdProxy fieldId, ScheduleFilterTypeProxy filterType, double value)
     {
         return NewScheduleFilter(FieldIdValue(fieldId), (ScheduleFilterType.Enum)(int)filterType, value);
     }
 
-    internal static ScheduleFilter* qov(ScheduleFieldIdProxy fieldId, ScheduleFilterTypeProxy filterType, int value)
+    internal static ScheduleFilter* CreateScheduleFilter(ScheduleFieldIdProxy fieldId, ScheduleFilterTypeProxy filterType, int value)
     {
         return NewScheduleFilter(FieldIdValue(fieldId), (ScheduleFilterType.Enum)(int)filterType, value);
     }
 
-    internal static ScheduleFilter* qov(ScheduleFieldIdProxy fieldId, ScheduleFilterTypeProxy filterType)
+    internal static ScheduleFilter* CreateScheduleFilter(ScheduleFieldIdProxy fieldId, ScheduleFilterTypeProxy filterType)
     {
         return NewScheduleFilter(FieldIdValue(fieldId), (ScheduleFilterType.Enum)(int)filterType, null);
     }
 
-    internal static ScheduleFilter* qov()
+    internal static ScheduleFilter* CreateScheduleFilter()
     {
         return NewScheduleFilter(InvalidScheduleFieldId, default, null);
     }
 
-    internal static void vhx(ScheduleFilter* filter) => NativeObjects.Destruct(filter);
-    internal static void uwn(ScheduleFilter* filter) => NativeObjects.Free(filter);
-    internal static void rkq(DiscardedObjectsHospice* hospice, ScheduleFilter* filter) => Discard(hospice, filter);
+    internal static void RunScheduleFilterDestructor(ScheduleFilter* filter) => NativeObjects.Destruct(filter);
+    internal static void FreeScheduleFilterBlock(ScheduleFilter* filter) => NativeObjects.Free(filter);
+    internal static void DiscardScheduleFilter(DiscardedObjectsHospice* hospice, ScheduleFilter* filter) => Discard(hospice, filter);
 
     // ---- ScheduleSortGroupField (12-byte block) ----
 
@@ -96,24 +96,24 @@ internal unsafe partial class Module1
         return (ScheduleSortGroupField*)NativeObjects.Create(12, new ScheduleSortGroupFieldState { FieldId = fieldId, SortOrder = sortOrder });
     }
 
-    internal static ScheduleSortGroupField* qpo(ScheduleFieldIdProxy fieldId, ScheduleSortOrderProxy sortOrder)
+    internal static ScheduleSortGroupField* CreateScheduleSortGroupField(ScheduleFieldIdProxy fieldId, ScheduleSortOrderProxy sortOrder)
     {
         return NewScheduleSortGroupField(FieldIdValue(fieldId), (ScheduleSortOrder.Enum)(int)sortOrder);
     }
 
-    internal static ScheduleSortGroupField* qpo(ScheduleFieldIdProxy fieldId)
+    internal static ScheduleSortGroupField* CreateScheduleSortGroupField(ScheduleFieldIdProxy fieldId)
     {
         return NewScheduleSortGroupField(FieldIdValue(fieldId), (ScheduleSortOrder.Enum)(int)ScheduleSortOrderProxy.Ascending);
     }
 
-    internal static ScheduleSortGroupField* qpo()
+    internal static ScheduleSortGroupField* CreateScheduleSortGroupField()
     {
         return NewScheduleSortGroupField(InvalidScheduleFieldId, (ScheduleSortOrder.Enum)(int)ScheduleSortOrderProxy.Ascending);
     }
 
-    internal static void vet(ScheduleSortGroupField* field) => NativeObjects.Destruct(field);
-    internal static void uwr(ScheduleSortGroupField* field) => NativeObjects.Free(field);
-    internal static void rll(DiscardedObjectsHospice* hospice, ScheduleSortGroupField* field) => Discard(hospice, field);
+    internal static void RunScheduleSortGroupFieldDestructor(ScheduleSortGroupField* field) => NativeObjects.Destruct(field);
+    internal static void FreeScheduleSortGroupFieldBlock(ScheduleSortGroupField* field) => NativeObjects.Free(field);
+    internal static void DiscardScheduleSortGroupField(DiscardedObjectsHospice* hospice, ScheduleSortGroupField* field) => Discard(hospice, field);
 
     // ---- SchedulableField (24-byte block) ----
 
@@ -124,38 +124,38 @@ internal unsafe partial class Module1
         return (SchedulableField*)NativeObjects.Create(24, state);
     }
 
-    internal static SchedulableField* qoe(Guid customFieldId)
+    internal static SchedulableField* CreateSchedulableField(Guid customFieldId)
     {
         return NewSchedulableField(default, InvalidElementIdValue, customFieldId);
     }
 
-    internal static SchedulableField* qoe(ScheduleFieldTypeProxy fieldType, ElementIdProxy parameterId)
+    internal static SchedulableField* CreateSchedulableField(ScheduleFieldTypeProxy fieldType, ElementIdProxy parameterId)
     {
         return NewSchedulableField((ScheduleFieldType.Enum)(int)fieldType, ElementIdValue(parameterId, "parameterId").m_id, Guid.Empty);
     }
 
-    internal static SchedulableField* qoe(ScheduleFieldTypeProxy fieldType)
+    internal static SchedulableField* CreateSchedulableField(ScheduleFieldTypeProxy fieldType)
     {
         return NewSchedulableField((ScheduleFieldType.Enum)(int)fieldType, InvalidElementIdValue, Guid.Empty);
     }
 
-    internal static SchedulableField* qoe()
+    internal static SchedulableField* CreateSchedulableField()
     {
         return NewSchedulableField(default, InvalidElementIdValue, Guid.Empty);
     }
 
-    internal static void wmu(SchedulableField* field) => NativeObjects.Destruct(field);
-    internal static void rju(DiscardedObjectsHospice* hospice, SchedulableField* field) => Discard(hospice, field);
+    internal static void RunSchedulableFieldDestructor(SchedulableField* field) => NativeObjects.Destruct(field);
+    internal static void DiscardSchedulableField(DiscardedObjectsHospice* hospice, SchedulableField* field) => Discard(hospice, field);
 
     /// <summary>Two schedulable fields are equal when type, parameter id and custom field id match.</summary>
-    internal static bool uqw(SchedulableField* first, SchedulableField* second)
+    internal static bool AreSchedulableFieldsEqual(SchedulableField* first, SchedulableField* second)
     {
         SchedulableFieldState a = NativeObjects.State<SchedulableFieldState>(first);
         SchedulableFieldState b = NativeObjects.State<SchedulableFieldState>(second);
         return a.FieldType == b.FieldType && a.ParameterId.m_id == b.ParameterId.m_id && a.CustomFieldId == b.CustomFieldId;
     }
 
-    internal static int uqx(SchedulableField* field)
+    internal static int GetSchedulableFieldHashCode(SchedulableField* field)
     {
         SchedulableFieldState state = NativeObjects.State<SchedulableFieldState>(field);
         return HashCode.Combine(state.FieldType, state.ParameterId.m_id, state.CustomFieldId);

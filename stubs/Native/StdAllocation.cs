@@ -4,7 +4,7 @@ using System;
 internal unsafe partial class Module1
 {
     /// <summary>Allocates a zeroed array of count elements of the given size; an impossible size fails as the allocator does.</summary>
-    internal static void* umk(ulong count, ulong elementSize)
+    internal static void* AllocateZeroedArray(ulong count, ulong elementSize)
     {
         ulong size;
         try
@@ -21,9 +21,9 @@ internal unsafe partial class Module1
     // In-place destructors of the records these buffers hold: the record ends, its memory stays
     // for the deallocation that follows.
 
-    internal static void txi(std.ddo* p) => NativeObjects.Destruct(p);
-    internal static void txj(std.dgf* p) => NativeObjects.Destruct(p);
-    internal static void txq(std.dax* p) => NativeObjects.Destruct(p);
-    internal static void txu(std.dej* p) => NativeObjects.Destruct(p);
-    internal static void twz(std.bdy* p) => NativeObjects.Destruct(p);
+    internal static void DestructDdoRecord(std.ddo* p) => NativeObjects.Destruct(p);
+    internal static void DestructDgfRecord(std.dgf* p) => NativeObjects.Destruct(p);
+    internal static void DestructDaxRecord(std.dax* p) => NativeObjects.Destruct(p);
+    internal static void DestructDejRecord(std.dej* p) => NativeObjects.Destruct(p);
+    internal static void DestructBdyRecord(std.bdy* p) => NativeObjects.Destruct(p);
 }

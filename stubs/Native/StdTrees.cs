@@ -25,21 +25,21 @@ internal unsafe partial class Module1
         return node;
     }
 
-    internal static std.ahc* olf(ahp* allocator, long head, ElementIdPlusIndex* value)
+    internal static std.ahc* NewElementIdPlusIndexTreeNode(ahp* allocator, long head, ElementIdPlusIndex* value)
     {
         byte* node = BuyTreeNode(head, (ulong)sizeof(ElementIdPlusIndex));
-        umg((ElementIdPlusIndex*)(node + TreeNodeValueOffset), value);
+        CopyConstructElementIdPlusIndex((ElementIdPlusIndex*)(node + TreeNodeValueOffset), value);
         return (std.ahc*)node;
     }
 
-    internal static std.ahf* olh(ahq* allocator, long head, IndexPlusElementId* value)
+    internal static std.ahf* NewIndexPlusElementIdTreeNode(ahq* allocator, long head, IndexPlusElementId* value)
     {
         byte* node = BuyTreeNode(head, (ulong)sizeof(IndexPlusElementId));
-        umf((IndexPlusElementId*)(node + TreeNodeValueOffset), value);
+        CopyConstructIndexPlusElementId((IndexPlusElementId*)(node + TreeNodeValueOffset), value);
         return (std.ahf*)node;
     }
 
-    internal static std.NativeNode* osr(NativeAllocator* allocator, long head, ElementId* value)
+    internal static std.NativeNode* NewElementIdTreeNode(NativeAllocator* allocator, long head, ElementId* value)
     {
         byte* node = BuyTreeNode(head, (ulong)sizeof(ElementId));
         *(ElementId*)(node + TreeNodeValueOffset) = *value;
@@ -47,13 +47,13 @@ internal unsafe partial class Module1
     }
 
     /// <summary>Copy-constructs the value in place.</summary>
-    internal static void umg(ElementIdPlusIndex* p, ElementIdPlusIndex* source) => *p = *source;
+    internal static void CopyConstructElementIdPlusIndex(ElementIdPlusIndex* p, ElementIdPlusIndex* source) => *p = *source;
 
-    internal static void umf(IndexPlusElementId* p, IndexPlusElementId* source) => *p = *source;
+    internal static void CopyConstructIndexPlusElementId(IndexPlusElementId* p, IndexPlusElementId* source) => *p = *source;
 
-    internal static void oje(std.agn* tree) => DestroyTree(tree);
+    internal static void DestructElementIdPlusIndexTree(std.agn* tree) => DestroyTree(tree);
 
-    internal static void oji(std.agq* tree) => DestroyTree(tree);
+    internal static void DestructIndexPlusElementIdTree(std.agq* tree) => DestroyTree(tree);
 
     /// <summary>Frees every node under the root (the head's parent link), then the head itself.</summary>
     private static void DestroyTree(void* tree)

@@ -7,26 +7,26 @@ internal unsafe partial class Module1
 {
     // ---- destructors: the object ends, its block stays allocated ----
 
-    internal static void wvg(BoundaryValidation* p) => NativeObjects.Destruct(p);
-    internal static void vkb(ScheduleField* p) => NativeObjects.Destruct(p);
-    internal static void uxb(ScheduleHeightsOnSheet* p) => DestructScheduleHeightsOnSheet(p);
-    internal static void uxc(DatasmithRevitExporterOptions* p) => NativeObjects.Destruct(p);
-    internal static void uxn(FormaConnectedClientOptions* p) => NativeObjects.Destruct(p);
-    internal static void wis(DimensionEqualityLabelFormatting* p) => DestructDimensionEqualityLabelFormatting(p);
-    internal static void upi(Plane* p) => DestructPlane(p);
-    internal static void slp(std.DisposableHandle* h) => DestructDisposableHandle(h);
-    internal static void unf(global::ApplicationException* p) => NativeObjects.Destruct(p);
-    internal static void uqz(ATime* p) => NativeObjects.Destruct(p);
-    internal static void upd(ViewElemRec* p) => NativeObjects.Destruct(p);
+    internal static void DestructBoundaryValidation(BoundaryValidation* p) => NativeObjects.Destruct(p);
+    internal static void DestructScheduleField(ScheduleField* p) => NativeObjects.Destruct(p);
+    internal static void RunScheduleHeightsOnSheetDestructor(ScheduleHeightsOnSheet* p) => DestructScheduleHeightsOnSheet(p);
+    internal static void DestructDatasmithExporterOptions(DatasmithRevitExporterOptions* p) => NativeObjects.Destruct(p);
+    internal static void DestructFormaConnectedClientOptions(FormaConnectedClientOptions* p) => NativeObjects.Destruct(p);
+    internal static void RunDimensionEqualityLabelFormattingDestructor(DimensionEqualityLabelFormatting* p) => DestructDimensionEqualityLabelFormatting(p);
+    internal static void RunPlaneDestructor(Plane* p) => DestructPlane(p);
+    internal static void RunDisposableHandleDestructor(std.DisposableHandle* h) => DestructDisposableHandle(h);
+    internal static void DestructApplicationException(global::ApplicationException* p) => NativeObjects.Destruct(p);
+    internal static void DestructATime(ATime* p) => NativeObjects.Destruct(p);
+    internal static void DestructViewElemRec(ViewElemRec* p) => NativeObjects.Destruct(p);
 
     // ---- free routines: the block goes back to the heap ----
 
-    internal static void uwl(ScheduleField* p) => NativeObjects.Free(p);
-    internal static void uug(DimensionEqualityLabelFormatting* p) => FreeDimensionEqualityLabelFormatting(p);
-    internal static void uxl(Plane* p) => FreePlane(p);
+    internal static void FreeScheduleField(ScheduleField* p) => NativeObjects.Free(p);
+    internal static void FreeDimensionEqualityLabelFormattingBlock(DimensionEqualityLabelFormatting* p) => FreeDimensionEqualityLabelFormatting(p);
+    internal static void FreePlaneBlock(Plane* p) => FreePlane(p);
 
     // ---- hospice discards ----
 
-    internal static void qtz(DiscardedObjectsHospice* hospice, BoundaryValidation* p) => Discard(hospice, p);
-    internal static void rjy(DiscardedObjectsHospice* hospice, ScheduleField* p) => Discard(hospice, p);
+    internal static void DiscardBoundaryValidation(DiscardedObjectsHospice* hospice, BoundaryValidation* p) => Discard(hospice, p);
+    internal static void DiscardScheduleField(DiscardedObjectsHospice* hospice, ScheduleField* p) => Discard(hospice, p);
 }

@@ -40,7 +40,7 @@ namespace EssentialsDBAPI.Tests
             TagByExampleOptions* madeNative = made.getNativeObjectAsTagByExampleOptions();
             Assert.True(NativeObjects.IsLive(madeNative));
 
-            TagByExampleOptions* given = Module1.qra();
+            TagByExampleOptions* given = Module1.NewTagByExampleOptions();
             var adopted = new TagByExampleOptionsProxy(given);
             Assert.True(adopted.getNativeObjectAsTagByExampleOptions() == given);
 

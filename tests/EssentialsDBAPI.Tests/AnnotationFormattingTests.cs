@@ -31,7 +31,7 @@ namespace EssentialsDBAPI.Tests
                 AnnotationCleanupTests.AssertDisposed("MultiReferenceAnnotationOptions", () => options.getNativeObjectAsMultiReferenceAnnotationOptions());
             }
 
-            MultiReferenceAnnotationOptions* hostOptions = Module1.qku(second);
+            MultiReferenceAnnotationOptions* hostOptions = Module1.NewMultiReferenceAnnotationOptions(second);
             MultiReferenceAnnotationOptionsProxy read = null;
             Module1.ReadMultiReferenceAnnotationOptions(hostOptions, ref read);
             Assert.True(read.getNativeObjectAsMultiReferenceAnnotationOptions() == hostOptions);

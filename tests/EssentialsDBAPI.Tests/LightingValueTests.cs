@@ -150,13 +150,13 @@ namespace EssentialsDBAPI.Tests
         public void OwningSlotIsWrappedAsTheSubclassOfItsKind()
         {
             MapOfProxyCreators.addAll(typeof(Module1));
-            void* slot = Module1.qhy(2, 300);
+            void* slot = Module1.NewInitialIlluminanceIntensity(2, 300);
             InitialIntensityProxy intensity = null;
             Module1.InitialIntensityFromNative((InitialIntensityHandle*)&slot, ref intensity, default(_api_proxytype_tag_owner));
             Assert.IsType<InitialIlluminanceIntensityProxy>(intensity);
             Assert.True(slot == null);
 
-            slot = Module1.qil(90, 7);
+            slot = Module1.NewInitialWattageIntensity(90, 7);
             Module1.InitialIntensityFromNative((InitialIntensityHandle*)&slot, ref intensity, default(_api_proxytype_tag_owner));
             Assert.IsType<InitialWattageIntensityProxy>(intensity);
 
@@ -166,17 +166,17 @@ namespace EssentialsDBAPI.Tests
             Assert.IsType<CustomInitialColorProxy>(color);
 
             LightShapeProxy shape = null;
-            slot = Module1.qkh(3);
+            slot = Module1.NewLineLightShape(3);
             Module1.LightShapeFromNative((LightShapeHandle2*)&slot, ref shape, default(_api_proxytype_tag_owner));
             Assert.IsType<LineLightShapeProxy>(shape);
 
             LightDistributionProxy distribution = null;
-            slot = Module1.qqg();
+            slot = Module1.NewSphericalLightDistribution();
             Module1.LightDistributionFromNative((LightDistributionHandle*)&slot, ref distribution, default(_api_proxytype_tag_owner));
             Assert.IsType<SphericalLightDistributionProxy>(distribution);
 
             LossFactorProxy loss = null;
-            slot = Module1.ppv(1, 1, 1, 1, 1, 1, 1);
+            slot = Module1.NewAdvancedLossFactor(1, 1, 1, 1, 1, 1, 1);
             Module1.LossFactorFromNative((LossFactorHandle*)&slot, ref loss, default(_api_proxytype_tag_owner));
             Assert.IsType<AdvancedLossFactorProxy>(loss);
 
@@ -188,7 +188,7 @@ namespace EssentialsDBAPI.Tests
         [Fact]
         public void BorrowedValueIsReachedWhileItsObjectLives()
         {
-            CircleLightShape* circle = Module1.ptz(0.4);
+            CircleLightShape* circle = Module1.NewCircleLightShape(0.4);
             var shape = (CircleLightShapeProxy)Module1.CircleLightShapeProxy_CircleLightShape_Creator(circle, false);
             BasicLossFactor* basic = Module1.NewBasicLossFactor(0.9);
             var loss = (BasicLossFactorProxy)Module1.BasicLossFactorProxy_BasicLossFactor_Creator(basic, false);

@@ -79,7 +79,7 @@ namespace EssentialsDBAPI.Tests
             GC.Collect();
             GC.WaitForPendingFinalizers();
 
-            Assert.Contains((nint)point, NativeObjects.State<HospiceState>(Module1.usy(Module1.wzf())).Discarded);
+            Assert.Contains((nint)point, NativeObjects.State<HospiceState>(Module1.GetDiscardedObjectsHospiceFromHolder(Module1.FindDiscardedObjectsHospiceHolder())).Discarded);
             Assert.True(NativeObjects.IsLive(point));
         }
 
@@ -101,7 +101,7 @@ namespace EssentialsDBAPI.Tests
         [Fact]
         public void UndisposedOwnersOfSelfDisposingProxiesReachTheHospiceOnce()
         {
-            List<nint> discarded = NativeObjects.State<HospiceState>(Module1.usy(Module1.wzf())).Discarded;
+            List<nint> discarded = NativeObjects.State<HospiceState>(Module1.GetDiscardedObjectsHospiceFromHolder(Module1.FindDiscardedObjectsHospiceHolder())).Discarded;
             GC.Collect();
             GC.WaitForPendingFinalizers();
             int before = discarded.Count;

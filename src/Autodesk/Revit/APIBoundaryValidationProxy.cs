@@ -27,7 +27,7 @@ namespace Autodesk.Revit
     internal unsafe global::BoundaryValidation* getValidPtr()
     {
       global::Module1.validateManagedInstance(m_weakPtr);
-      global::BoundaryValidation* pResult = (global::BoundaryValidation*)global::Module1.uki((global::ProxyLink*)m_weakPtr);
+      global::BoundaryValidation* pResult = (global::BoundaryValidation*)global::Module1.GetProxyLinkTarget((global::ProxyLink*)m_weakPtr);
       global::Module1.validateNativeInstance(pResult);
       GC.KeepAlive(this);
       return pResult;
@@ -49,7 +49,7 @@ namespace Autodesk.Revit
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe bool isValid()
     {
-      bool result = m_weakPtr != null && global::Module1.uki((global::ProxyLink*)m_weakPtr) != null;
+      bool result = m_weakPtr != null && global::Module1.GetProxyLinkTarget((global::ProxyLink*)m_weakPtr) != null;
       GC.KeepAlive(this);
       return result;
     }
@@ -140,21 +140,21 @@ namespace Autodesk.Revit.Proxy.DB
         if (disposing)
         {
           global::BoundaryValidation* pObject = m_pOwnedObject;
-          global::Module1.wvg (pObject);
+          global::Module1.DestructBoundaryValidation (pObject);
           global::Module1.delete(pObject, 16);
         }
-        else if (global::Module1.wzf() != null)
+        else if (global::Module1.FindDiscardedObjectsHospiceHolder() != null)
         {
           // Queued in the hospice instead of being deleted on the finalizer thread.
-          pHospice = global::Module1.usy(global::Module1.wzf());
-          global::Module1.qtz (pHospice, m_pOwnedObject);
+          pHospice = global::Module1.GetDiscardedObjectsHospiceFromHolder(global::Module1.FindDiscardedObjectsHospiceHolder());
+          global::Module1.DiscardBoundaryValidation (pHospice, m_pOwnedObject);
         }
-        else if (global::Module1.wze())
+        else if (global::Module1.IsHostFinalized())
         {
           global::BoundaryValidation* pObject = m_pOwnedObject;
           if (pObject != null)
           {
-            global::Module1.wvg (pObject);
+            global::Module1.DestructBoundaryValidation (pObject);
             global::Module1.delete(pObject, 16);
           }
         }

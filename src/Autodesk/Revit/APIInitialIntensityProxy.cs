@@ -50,14 +50,14 @@ namespace Autodesk.Revit
       {
          deleteWeakPointer();
          global::NativeAuxHandleQ* pPtr = (global::NativeAuxHandleQ*)global::Module1.@new(8);
-         global::Module1.ukk((global::ProxyLink*)pPtr, p != null ? global::Module1.ukj((global::ReferenceableClass*)p) : null);
+         global::Module1.SetProxyLinkTarget((global::ProxyLink*)pPtr, p != null ? global::Module1.GetReferenceableClass((global::ReferenceableClass*)p) : null);
          m_weakPtr = pPtr;
       }
 
       [return: MarshalAs(UnmanagedType.U1)]
       internal unsafe bool    isValid()
       {
-         bool isValid = m_weakPtr != null && global::Module1.uki((global::ProxyLink*)m_weakPtr) != null;
+         bool isValid = m_weakPtr != null && global::Module1.GetProxyLinkTarget((global::ProxyLink*)m_weakPtr) != null;
          System.GC.KeepAlive(this);
          return isValid;
       }
@@ -65,7 +65,7 @@ namespace Autodesk.Revit
       internal unsafe global::InitialIntensity* getValidPtr()
       {
          global::Module1.validateManagedInstance(m_weakPtr);
-         global::InitialIntensity* pObj = (global::InitialIntensity*)global::Module1.uki((global::ProxyLink*)m_weakPtr);
+         global::InitialIntensity* pObj = (global::InitialIntensity*)global::Module1.GetProxyLinkTarget((global::ProxyLink*)m_weakPtr);
          global::Module1.validateNativeInstance(pObj);
          System.GC.KeepAlive(this);
          return pObj;
@@ -140,7 +140,7 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
 
       /// <summary>
       /// Explicit disposal deletes the owned intensity; finalization hands it to the hospice when
-      /// there is one, else deletes it only if Module1.wze() allows. The pointer is cleared on
+      /// there is one, else deletes it only if Module1.IsHostFinalized() allows. The pointer is cleared on
       /// every path.
       /// </summary>
       internal virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
@@ -150,9 +150,9 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
          {
             if (disposing)
                global::Module1.DeleteInitialIntensity(pObj);
-            else if (global::Module1.wzf() != null)
-               global::Module1.DiscardInitialIntensity(global::Module1.usy(global::Module1.wzf()), pObj);
-            else if (global::Module1.wze())
+            else if (global::Module1.FindDiscardedObjectsHospiceHolder() != null)
+               global::Module1.DiscardInitialIntensity(global::Module1.GetDiscardedObjectsHospiceFromHolder(global::Module1.FindDiscardedObjectsHospiceHolder()), pObj);
+            else if (global::Module1.IsHostFinalized())
                global::Module1.DeleteInitialIntensity(pObj);
             m_pOwnedObject = null;
          }
@@ -257,7 +257,7 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
       /// <summary>
       /// A copy makes a new native intensity that this wrapper owns, so it is independent of other.
       /// </summary>
-      internal unsafe InitialFluxIntensityProxy(InitialFluxIntensityProxy other) : base((global::InitialIntensity*) global::Module1.qhu(other), true) {
+      internal unsafe InitialFluxIntensityProxy(InitialFluxIntensityProxy other) : base((global::InitialIntensity*) global::Module1.NewInitialFluxIntensity(other), true) {
          System.GC.KeepAlive(other);
       }
 
@@ -265,7 +265,7 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
       /// Built from a flux value; the result is owned (true) and freed when this wrapper is
       /// disposed.
       /// </summary>
-      internal unsafe InitialFluxIntensityProxy(double flux) : base((global::InitialIntensity*) global::Module1.qhu(flux), true) {
+      internal unsafe InitialFluxIntensityProxy(double flux) : base((global::InitialIntensity*) global::Module1.NewInitialFluxIntensity(flux), true) {
       }
 
       private void dispose()
@@ -322,7 +322,7 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
       internal unsafe InitialIlluminanceIntensityProxy(global::InitialIlluminanceIntensity* @object) : base((global::InitialIntensity*) @object) {
       }
 
-      internal unsafe InitialIlluminanceIntensityProxy(InitialIlluminanceIntensityProxy other) : base((global::InitialIntensity*) global::Module1.qhy(other), true) {
+      internal unsafe InitialIlluminanceIntensityProxy(InitialIlluminanceIntensityProxy other) : base((global::InitialIntensity*) global::Module1.NewInitialIlluminanceIntensity(other), true) {
          System.GC.KeepAlive(other);
       }
 
@@ -330,7 +330,7 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
       /// Built from a distance and an illuminance value; the new native object is owned by the
       /// wrapper.
       /// </summary>
-      internal unsafe InitialIlluminanceIntensityProxy(double distance, double illuminance) : base((global::InitialIntensity*) global::Module1.qhy(distance, illuminance), true) {
+      internal unsafe InitialIlluminanceIntensityProxy(double distance, double illuminance) : base((global::InitialIntensity*) global::Module1.NewInitialIlluminanceIntensity(distance, illuminance), true) {
       }
 
       private void dispose()
@@ -383,14 +383,14 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
       internal unsafe InitialLuminousIntensityProxy(global::InitialLuminousIntensity* @object) : base((global::InitialIntensity*) @object) {
       }
 
-      internal unsafe InitialLuminousIntensityProxy(InitialLuminousIntensityProxy other) : base((global::InitialIntensity*) global::Module1.qih(other), true) {
+      internal unsafe InitialLuminousIntensityProxy(InitialLuminousIntensityProxy other) : base((global::InitialIntensity*) global::Module1.NewInitialLuminousIntensity(other), true) {
          System.GC.KeepAlive(other);
       }
 
       /// <summary>
       /// Built from a luminosity value; the wrapper owns the new object.
       /// </summary>
-      internal unsafe InitialLuminousIntensityProxy(double luminosity) : base((global::InitialIntensity*) global::Module1.qih(luminosity), true) {
+      internal unsafe InitialLuminousIntensityProxy(double luminosity) : base((global::InitialIntensity*) global::Module1.NewInitialLuminousIntensity(luminosity), true) {
       }
 
       private void dispose()
@@ -443,14 +443,14 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
       internal unsafe InitialWattageIntensityProxy(global::InitialWattageIntensity* @object) : base((global::InitialIntensity*) @object) {
       }
 
-      internal unsafe InitialWattageIntensityProxy(InitialWattageIntensityProxy other) : base((global::InitialIntensity*) global::Module1.qil(other), true) {
+      internal unsafe InitialWattageIntensityProxy(InitialWattageIntensityProxy other) : base((global::InitialIntensity*) global::Module1.NewInitialWattageIntensity(other), true) {
          System.GC.KeepAlive(other);
       }
 
       /// <summary>
       /// Built from efficacy and wattage values; the wrapper owns the new object.
       /// </summary>
-      internal unsafe InitialWattageIntensityProxy(double efficacy, double wattage) : base((global::InitialIntensity*) global::Module1.qil(efficacy, wattage), true) {
+      internal unsafe InitialWattageIntensityProxy(double efficacy, double wattage) : base((global::InitialIntensity*) global::Module1.NewInitialWattageIntensity(efficacy, wattage), true) {
       }
 
       private void dispose()

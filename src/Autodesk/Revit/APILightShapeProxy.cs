@@ -44,14 +44,14 @@ namespace Autodesk.Revit
     {
       deleteWeakPointer();
       global::LightShapeHandle* pWeak = (global::LightShapeHandle*)global::Module1.@new(8);
-      global::Module1.ukk((global::ProxyLink*)pWeak, p != null ? global::Module1.ukj((global::ReferenceableClass*)p) : null);
+      global::Module1.SetProxyLinkTarget((global::ProxyLink*)pWeak, p != null ? global::Module1.GetReferenceableClass((global::ReferenceableClass*)p) : null);
       m_weakPtr = pWeak;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe bool isValid()
     {
-      bool result = m_weakPtr != null && global::Module1.uki((global::ProxyLink*)m_weakPtr) != null;
+      bool result = m_weakPtr != null && global::Module1.GetProxyLinkTarget((global::ProxyLink*)m_weakPtr) != null;
       GC.KeepAlive(this);
       return result;
     }
@@ -59,7 +59,7 @@ namespace Autodesk.Revit
     internal unsafe global::LightShape* getValidPtr()
     {
       global::Module1.validateManagedInstance(m_weakPtr);
-      global::LightShape* pResult = (global::LightShape*)global::Module1.uki((global::ProxyLink*)m_weakPtr);
+      global::LightShape* pResult = (global::LightShape*)global::Module1.GetProxyLinkTarget((global::ProxyLink*)m_weakPtr);
       global::Module1.validateNativeInstance(pResult);
       GC.KeepAlive(this);
       return pResult;
@@ -126,7 +126,7 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
 
     /// <summary>
     /// Explicit disposal deletes the owned shape; finalization hands it to the hospice
-    /// when there is one, else deletes it only if Module1.wze() allows. The pointer is cleared on
+    /// when there is one, else deletes it only if Module1.IsHostFinalized() allows. The pointer is cleared on
     /// every path.
     /// </summary>
     internal virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing )
@@ -136,9 +136,9 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
       {
         if (disposing)
           global::Module1.DeleteLightShape(pObj);
-        else if (global::Module1.wzf() != null)
-          global::Module1.DiscardLightShape(global::Module1.usy(global::Module1.wzf()), pObj);
-        else if (global::Module1.wze())
+        else if (global::Module1.FindDiscardedObjectsHospiceHolder() != null)
+          global::Module1.DiscardLightShape(global::Module1.GetDiscardedObjectsHospiceFromHolder(global::Module1.FindDiscardedObjectsHospiceHolder()), pObj);
+        else if (global::Module1.IsHostFinalized())
           global::Module1.DeleteLightShape(pObj);
         m_pOwnedObject = null;
       }
@@ -241,7 +241,7 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
     /// The copy is a new native object that this proxy owns, hence the owned flag is true.
     /// </summary>
     internal unsafe CircleLightShapeProxy( CircleLightShapeProxy other )
-      : base((global::LightShape*)global::Module1.ptz( other ), true)
+      : base((global::LightShape*)global::Module1.NewCircleLightShape( other ), true)
     {
     }
 
@@ -249,7 +249,7 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
     /// A newly created native shape, so the proxy owns it and frees it on disposal.
     /// </summary>
     internal unsafe CircleLightShapeProxy( double emitDiameter )
-      : base((global::LightShape*)global::Module1.ptz(emitDiameter), true)
+      : base((global::LightShape*)global::Module1.NewCircleLightShape(emitDiameter), true)
     {
     }
 
@@ -257,7 +257,7 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
     /// Default native shape, created and owned by this proxy.
     /// </summary>
     internal unsafe CircleLightShapeProxy()
-      : base((global::LightShape*)global::Module1.ptz(), true)
+      : base((global::LightShape*)global::Module1.NewCircleLightShape(), true)
     {
     }
 

@@ -44,14 +44,14 @@ namespace Autodesk.Revit
     {
       deleteWeakPointer();
       global::InitialColorHandle* pWeak = (global::InitialColorHandle*)global::Module1.@new(8);
-      global::Module1.ukk((global::ProxyLink*)pWeak, p != null ? global::Module1.ukj((global::ReferenceableClass*)p) : null);
+      global::Module1.SetProxyLinkTarget((global::ProxyLink*)pWeak, p != null ? global::Module1.GetReferenceableClass((global::ReferenceableClass*)p) : null);
       m_weakPtr = pWeak;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe bool isValid()
     {
-      bool result = m_weakPtr != null && global::Module1.uki((global::ProxyLink*)m_weakPtr) != null;
+      bool result = m_weakPtr != null && global::Module1.GetProxyLinkTarget((global::ProxyLink*)m_weakPtr) != null;
       GC.KeepAlive(this);
       return result;
     }
@@ -59,7 +59,7 @@ namespace Autodesk.Revit
     internal unsafe global::InitialColor* getValidPtr()
     {
       global::Module1.validateManagedInstance(m_weakPtr);
-      global::InitialColor* pResult = (global::InitialColor*)global::Module1.uki((global::ProxyLink*)m_weakPtr);
+      global::InitialColor* pResult = (global::InitialColor*)global::Module1.GetProxyLinkTarget((global::ProxyLink*)m_weakPtr);
       global::Module1.validateNativeInstance(pResult);
       GC.KeepAlive(this);
       return pResult;
@@ -126,7 +126,7 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
 
     /// <summary>
     /// Explicit disposal deletes the owned color; finalization hands it to the hospice
-    /// when there is one, else deletes it only if Module1.wze() allows. The pointer is cleared on
+    /// when there is one, else deletes it only if Module1.IsHostFinalized() allows. The pointer is cleared on
     /// every path.
     /// </summary>
     internal virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing )
@@ -136,9 +136,9 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
       {
         if (disposing)
           global::Module1.DeleteInitialColor(pObj);
-        else if (global::Module1.wzf() != null)
-          global::Module1.DiscardInitialColor(global::Module1.usy(global::Module1.wzf()), pObj);
-        else if (global::Module1.wze())
+        else if (global::Module1.FindDiscardedObjectsHospiceHolder() != null)
+          global::Module1.DiscardInitialColor(global::Module1.GetDiscardedObjectsHospiceFromHolder(global::Module1.FindDiscardedObjectsHospiceHolder()), pObj);
+        else if (global::Module1.IsHostFinalized())
           global::Module1.DeleteInitialColor(pObj);
         m_pOwnedObject = null;
       }
@@ -239,7 +239,7 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
     /// The copy is a new native object owned by this proxy.
     /// </summary>
     internal unsafe PresetInitialColorProxy( PresetInitialColorProxy other )
-      : base((global::InitialColor*)global::Module1.qmp( other ), true)
+      : base((global::InitialColor*)global::Module1.NewPresetInitialColor( other ), true)
     {
     }
 
@@ -247,7 +247,7 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
     /// Creates a new owned native color from the preset.
     /// </summary>
     internal unsafe PresetInitialColorProxy( ColorPresetProxy presetIn )
-      : base((global::InitialColor*)global::Module1.qmp( presetIn ), true)
+      : base((global::InitialColor*)global::Module1.NewPresetInitialColor( presetIn ), true)
     {
     }
 

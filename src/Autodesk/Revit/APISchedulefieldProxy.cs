@@ -37,7 +37,7 @@ namespace Autodesk.Revit
       [return: MarshalAs(UnmanagedType.U1)]
       internal unsafe bool isValid()
       {
-         bool valid = m_weakPtr != null && global::Module1.uki((global::ProxyLink*) m_weakPtr) != null;
+         bool valid = m_weakPtr != null && global::Module1.GetProxyLinkTarget((global::ProxyLink*) m_weakPtr) != null;
          System.GC.KeepAlive(this);
          return valid;
       }
@@ -49,7 +49,7 @@ namespace Autodesk.Revit
       internal unsafe global::ScheduleField* getValidPtr()
       {
          global::Module1.validateManagedInstance(m_weakPtr);
-         global::ScheduleField* pObj = (global::ScheduleField*) global::Module1.uki((global::ProxyLink*) m_weakPtr);
+         global::ScheduleField* pObj = (global::ScheduleField*) global::Module1.GetProxyLinkTarget((global::ProxyLink*) m_weakPtr);
          global::Module1.validateNativeInstance(pObj);
          System.GC.KeepAlive(this);
          return pObj;
@@ -133,8 +133,8 @@ namespace Autodesk.Revit.Proxy.DB
 
 
       /// <summary>
-      /// A schedule field is torn down by calling vkb then uwl, both on explicit dispose and in the
-      /// wze() finalizer case. When a hospice exists the finalizer defers the field to it instead
+      /// A schedule field is torn down by calling DestructScheduleField then FreeScheduleField, both on explicit dispose and in the
+      /// IsHostFinalized() finalizer case. When a hospice exists the finalizer defers the field to it instead
       /// of destroying it on the finalizer thread.
       /// </summary>
       internal virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
@@ -144,23 +144,23 @@ namespace Autodesk.Revit.Proxy.DB
          {
             if (disposing)
             {
-               global::Module1.vkb(pOwnedObj);
-               global::Module1.uwl(pOwnedObj);
+               global::Module1.DestructScheduleField(pOwnedObj);
+               global::Module1.FreeScheduleField(pOwnedObj);
             }
-            else if (global::Module1.wzf() != null)
+            else if (global::Module1.FindDiscardedObjectsHospiceHolder() != null)
             {
-               global::DiscardedObjectsHospice* pHospice = global::Module1.usy(global::Module1.wzf());
+               global::DiscardedObjectsHospice* pHospice = global::Module1.GetDiscardedObjectsHospiceFromHolder(global::Module1.FindDiscardedObjectsHospiceHolder());
                global::ScheduleField* p = m_pOwnedObject;
-               global::Module1.rjy(pHospice, p);
+               global::Module1.DiscardScheduleField(pHospice, p);
             }
-            else if (global::Module1.wze())
+            else if (global::Module1.IsHostFinalized())
             {
                global::ScheduleField* p = m_pOwnedObject;
                // Re-reads the field and checks it again before the two teardown calls.
                if (p != null)
                {
-                  global::Module1.vkb(p);
-                  global::Module1.uwl(p);
+                  global::Module1.DestructScheduleField(p);
+                  global::Module1.FreeScheduleField(p);
                }
             }
             m_pOwnedObject = null;

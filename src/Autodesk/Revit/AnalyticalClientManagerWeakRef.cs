@@ -18,7 +18,7 @@ internal class AnalyticalClientManagerWeakRef : IDisposable
   internal unsafe AnalyticalAutomationClientManager* getValidPtr()
   {
     Module1.validateManagedInstance(m_weakPtr);
-    AnalyticalAutomationClientManager* ptr = (AnalyticalAutomationClientManager*)Module1.uki((ProxyLink*)m_weakPtr);
+    AnalyticalAutomationClientManager* ptr = (AnalyticalAutomationClientManager*)Module1.GetProxyLinkTarget((ProxyLink*)m_weakPtr);
     Module1.validateNativeInstance(ptr);
     GC.KeepAlive(this);
     return ptr;
@@ -40,7 +40,7 @@ internal class AnalyticalClientManagerWeakRef : IDisposable
   [return: MarshalAs(UnmanagedType.U1)]
   internal unsafe bool isValid()
   {
-    bool result = m_weakPtr != null && Module1.uki((ProxyLink*)m_weakPtr) != null;
+    bool result = m_weakPtr != null && Module1.GetProxyLinkTarget((ProxyLink*)m_weakPtr) != null;
     GC.KeepAlive(this);
     return result;
   }

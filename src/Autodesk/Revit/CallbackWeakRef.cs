@@ -17,7 +17,7 @@ internal class CallbackWeakRef : IDisposable
   internal unsafe IAnalyticalAutomationCallback* getValidPtr()
   {
     Module1.validateManagedInstance(m_weakPtr);
-    IAnalyticalAutomationCallback* ptr = (IAnalyticalAutomationCallback*)Module1.uki((ProxyLink*)m_weakPtr);
+    IAnalyticalAutomationCallback* ptr = (IAnalyticalAutomationCallback*)Module1.GetProxyLinkTarget((ProxyLink*)m_weakPtr);
     Module1.validateNativeInstance(ptr);
     GC.KeepAlive(this);
     return ptr;

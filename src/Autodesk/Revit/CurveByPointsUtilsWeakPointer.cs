@@ -24,7 +24,7 @@ namespace Autodesk.Revit
     internal unsafe global::CurveByPointsUtils* getValidPtr()
     {
       global::Module1.validateManagedInstance(m_weakPtr);
-      global::CurveByPointsUtils* pResult = (global::CurveByPointsUtils*)global::Module1.uki((global::ProxyLink*)m_weakPtr);
+      global::CurveByPointsUtils* pResult = (global::CurveByPointsUtils*)global::Module1.GetProxyLinkTarget((global::ProxyLink*)m_weakPtr);
       global::Module1.validateNativeInstance(pResult);
       GC.KeepAlive(this);
       return pResult;
@@ -46,7 +46,7 @@ namespace Autodesk.Revit
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe bool isValid()
     {
-      bool result = m_weakPtr != null && global::Module1.uki((global::ProxyLink*)m_weakPtr) != null;
+      bool result = m_weakPtr != null && global::Module1.GetProxyLinkTarget((global::ProxyLink*)m_weakPtr) != null;
       GC.KeepAlive(this);
       return result;
     }

@@ -23,7 +23,7 @@ internal class ExternalDataManagerUtilsWeakRef : IExternalReference
     {
         deleteWeakPointer();
         NativeWeakHandle* link = (NativeWeakHandle*)Module1.@new(8uL);
-        Module1.ukk((ProxyLink*)link, pObject != null ? Module1.ukj((ReferenceableClass*)pObject) : null);
+        Module1.SetProxyLinkTarget((ProxyLink*)link, pObject != null ? Module1.GetReferenceableClass((ReferenceableClass*)pObject) : null);
         m_weakPtr = link;
     }
 
@@ -33,7 +33,7 @@ internal class ExternalDataManagerUtilsWeakRef : IExternalReference
     [return: MarshalAs(UnmanagedType.U1)]
     public unsafe bool isValid()
     {
-        bool result = m_weakPtr != null && Module1.uki((ProxyLink*)m_weakPtr) != null;
+        bool result = m_weakPtr != null && Module1.GetProxyLinkTarget((ProxyLink*)m_weakPtr) != null;
         GC.KeepAlive(this);
         return result;
     }
@@ -44,7 +44,7 @@ internal class ExternalDataManagerUtilsWeakRef : IExternalReference
     public unsafe ExternalDataManagerUtils* getValidPtr()
     {
         Module1.validateManagedInstance(m_weakPtr);
-        ExternalDataManagerUtils* ptr = (ExternalDataManagerUtils*)Module1.uki((ProxyLink*)m_weakPtr);
+        ExternalDataManagerUtils* ptr = (ExternalDataManagerUtils*)Module1.GetProxyLinkTarget((ProxyLink*)m_weakPtr);
         Module1.validateNativeInstance(ptr);
         GC.KeepAlive(this);
         return ptr;

@@ -19,7 +19,7 @@ internal class GeometryOptionsWeakRef : IDisposable
   {
     deleteWeakPointer();
     GeometryOptionsWeakHandle* link = (GeometryOptionsWeakHandle*)Module1.@new(8uL);
-    Module1.ukk((ProxyLink*)link, pObject != null ? Module1.ukj((ReferenceableClass*)pObject) : null);
+    Module1.SetProxyLinkTarget((ProxyLink*)link, pObject != null ? Module1.GetReferenceableClass((ReferenceableClass*)pObject) : null);
     m_weakPtr = link;
   }
 
@@ -29,7 +29,7 @@ internal class GeometryOptionsWeakRef : IDisposable
   internal unsafe DimensionGeometryOptions* getValidPtr()
   {
     Module1.validateManagedInstance(m_weakPtr);
-    DimensionGeometryOptions* ptr = (DimensionGeometryOptions*)Module1.uki((ProxyLink*)m_weakPtr);
+    DimensionGeometryOptions* ptr = (DimensionGeometryOptions*)Module1.GetProxyLinkTarget((ProxyLink*)m_weakPtr);
     Module1.validateNativeInstance(ptr);
     GC.KeepAlive(this);
     return ptr;
@@ -41,7 +41,7 @@ internal class GeometryOptionsWeakRef : IDisposable
   [return: MarshalAs(UnmanagedType.U1)]
   internal unsafe bool isValid()
   {
-    bool result = m_weakPtr != null && Module1.uki((ProxyLink*)m_weakPtr) != null;
+    bool result = m_weakPtr != null && Module1.GetProxyLinkTarget((ProxyLink*)m_weakPtr) != null;
     GC.KeepAlive(this);
     return result;
   }

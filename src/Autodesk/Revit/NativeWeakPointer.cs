@@ -31,7 +31,7 @@ namespace Autodesk.Revit
       {
          deleteWeakPointer();
          global::NativeAuxHandleR* link = (global::NativeAuxHandleR*)global::Module1.@new(8uL);
-         global::Module1.ukk((ProxyLink*)link, pObject != null ? global::Module1.ukj((ReferenceableClass*)pObject) : null);
+         global::Module1.SetProxyLinkTarget((ProxyLink*)link, pObject != null ? global::Module1.GetReferenceableClass((ReferenceableClass*)pObject) : null);
          m_weakPtr = link;
       }
 
@@ -41,7 +41,7 @@ namespace Autodesk.Revit
       internal unsafe global::LevelAssociationCell* getValidPtr()
       {
          global::Module1.validateManagedInstance(m_weakPtr);
-         global::LevelAssociationCell* ptr = (global::LevelAssociationCell*)global::Module1.uki((global::ProxyLink*)m_weakPtr);
+         global::LevelAssociationCell* ptr = (global::LevelAssociationCell*)global::Module1.GetProxyLinkTarget((global::ProxyLink*)m_weakPtr);
          global::Module1.validateNativeInstance(ptr);
          System.GC.KeepAlive(this);
          return ptr;
@@ -53,7 +53,7 @@ namespace Autodesk.Revit
       [return: MarshalAs(UnmanagedType.U1)]
       internal unsafe bool isValid()
       {
-         bool result = m_weakPtr != null && global::Module1.uki((global::ProxyLink*)m_weakPtr) != null;
+         bool result = m_weakPtr != null && global::Module1.GetProxyLinkTarget((global::ProxyLink*)m_weakPtr) != null;
          System.GC.KeepAlive(this);
          return result;
       }

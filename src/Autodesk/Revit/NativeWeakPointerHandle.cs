@@ -38,7 +38,7 @@ namespace Autodesk.Revit
         {
             deleteWeakPointer();
             NativeHandleT* link = (NativeHandleT*)Module1.@new(8uL);
-            Module1.ukk((ProxyLink*)link, pObject != null ? Module1.ukj((ReferenceableClass*)pObject) : null);
+            Module1.SetProxyLinkTarget((ProxyLink*)link, pObject != null ? Module1.GetReferenceableClass((ReferenceableClass*)pObject) : null);
             m_weakPtr = link;
         }
 
@@ -48,7 +48,7 @@ namespace Autodesk.Revit
         internal unsafe DatasmithRevitExporterOptions* getValidPtr()
         {
             Module1.validateManagedInstance(m_weakPtr);
-            DatasmithRevitExporterOptions* ptr = (DatasmithRevitExporterOptions*)Module1.uki((ProxyLink*)m_weakPtr);
+            DatasmithRevitExporterOptions* ptr = (DatasmithRevitExporterOptions*)Module1.GetProxyLinkTarget((ProxyLink*)m_weakPtr);
             Module1.validateNativeInstance(ptr);
             GC.KeepAlive(this);
             return ptr;
@@ -60,7 +60,7 @@ namespace Autodesk.Revit
         [return: MarshalAs(UnmanagedType.U1)]
         internal unsafe bool isValid()
         {
-            bool result = m_weakPtr != null && Module1.uki((ProxyLink*)m_weakPtr) != null;
+            bool result = m_weakPtr != null && Module1.GetProxyLinkTarget((ProxyLink*)m_weakPtr) != null;
             GC.KeepAlive(this);
             return result;
         }

@@ -59,7 +59,7 @@ namespace Autodesk.Revit
     {
       DeleteWeakPointer();
       NativeWeakHandle* link = (NativeWeakHandle*)Module1.@new(8uL);
-      Module1.ukk((ProxyLink*)link, pObject != null ? Module1.ukj((ReferenceableClass*)pObject) : null);
+      Module1.SetProxyLinkTarget((ProxyLink*)link, pObject != null ? Module1.GetReferenceableClass((ReferenceableClass*)pObject) : null);
       m_weakPtr = link;
     }
 
@@ -69,7 +69,7 @@ namespace Autodesk.Revit
     internal unsafe PointLocationOnCurve* getValidPtr()
     {
       Module1.validateManagedInstance(m_weakPtr);
-      PointLocationOnCurve* ptr = (PointLocationOnCurve*)Module1.uki((ProxyLink*)m_weakPtr);
+      PointLocationOnCurve* ptr = (PointLocationOnCurve*)Module1.GetProxyLinkTarget((ProxyLink*)m_weakPtr);
       Module1.validateNativeInstance(ptr);
       GC.KeepAlive(this);
       return ptr;
@@ -81,7 +81,7 @@ namespace Autodesk.Revit
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe bool isValid()
     {
-      bool result = m_weakPtr != null && Module1.uki((ProxyLink*)m_weakPtr) != null;
+      bool result = m_weakPtr != null && Module1.GetProxyLinkTarget((ProxyLink*)m_weakPtr) != null;
       GC.KeepAlive(this);
       return result;
     }

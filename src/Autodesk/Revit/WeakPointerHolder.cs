@@ -28,7 +28,7 @@ internal class WeakPointerHolder : IDisposable
     {
         deleteWeakPointer();
         NativeHandleV* link = (NativeHandleV*)Module1.@new(8uL);
-        Module1.ukk((ProxyLink*)link, pObject != null ? Module1.ukj((ReferenceableClass*)pObject) : null);
+        Module1.SetProxyLinkTarget((ProxyLink*)link, pObject != null ? Module1.GetReferenceableClass((ReferenceableClass*)pObject) : null);
         m_weakPtr = link;
     }
 
@@ -38,7 +38,7 @@ internal class WeakPointerHolder : IDisposable
     internal unsafe FormaConnectedClientOptions* getValidPtr()
     {
         Module1.validateManagedInstance(m_weakPtr);
-        FormaConnectedClientOptions* ptr = (FormaConnectedClientOptions*)Module1.uki((ProxyLink*)m_weakPtr);
+        FormaConnectedClientOptions* ptr = (FormaConnectedClientOptions*)Module1.GetProxyLinkTarget((ProxyLink*)m_weakPtr);
         Module1.validateNativeInstance(ptr);
         GC.KeepAlive(this);
         return ptr;
@@ -50,7 +50,7 @@ internal class WeakPointerHolder : IDisposable
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe bool isValid()
     {
-        bool result = m_weakPtr != null && Module1.uki((ProxyLink*)m_weakPtr) != null;
+        bool result = m_weakPtr != null && Module1.GetProxyLinkTarget((ProxyLink*)m_weakPtr) != null;
         GC.KeepAlive(this);
         return result;
     }

@@ -54,7 +54,7 @@ namespace Autodesk.Revit
     {
       DeleteWeakPointer();
       NativeTrackedHandle* link = (NativeTrackedHandle*)Module1.@new(8uL);
-      Module1.ukk((ProxyLink*)link, pObject != null ? Module1.ukj((ReferenceableClass*)pObject) : null);
+      Module1.SetProxyLinkTarget((ProxyLink*)link, pObject != null ? Module1.GetReferenceableClass((ReferenceableClass*)pObject) : null);
       m_weakPtr = link;
     }
 
@@ -64,7 +64,7 @@ namespace Autodesk.Revit
     internal unsafe LossFactor* getValidPtr()
     {
       Module1.validateManagedInstance(m_weakPtr);
-      LossFactor* ptr = (LossFactor*)Module1.uki((ProxyLink*)m_weakPtr);
+      LossFactor* ptr = (LossFactor*)Module1.GetProxyLinkTarget((ProxyLink*)m_weakPtr);
       Module1.validateNativeInstance(ptr);
       GC.KeepAlive(this);
       return ptr;
@@ -76,7 +76,7 @@ namespace Autodesk.Revit
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe bool isValid()
     {
-      bool result = m_weakPtr != null && Module1.uki((ProxyLink*)m_weakPtr) != null;
+      bool result = m_weakPtr != null && Module1.GetProxyLinkTarget((ProxyLink*)m_weakPtr) != null;
       GC.KeepAlive(this);
       return result;
     }

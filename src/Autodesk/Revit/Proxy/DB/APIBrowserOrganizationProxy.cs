@@ -42,22 +42,22 @@ namespace Autodesk.Revit.Proxy.DB
         if (disposing)
         {
           global::FolderItemInfo* pObject = m_pOwnedObject;
-          global::Module1.uus (pObject);
+          global::Module1.TearDownFolderItemInfo (pObject);
           global::Module1.delete(pObject, 24);
         }
-        else if (global::Module1.wzf() != null)
+        else if (global::Module1.FindDiscardedObjectsHospiceHolder() != null)
         {
           // During finalization the native object is handed to the hospice rather than deleted on
           // the finalizer thread.
-          pHospice = global::Module1.usy(global::Module1.wzf());
-          global::Module1.qud (pHospice, m_pOwnedObject);
+          pHospice = global::Module1.GetDiscardedObjectsHospiceFromHolder(global::Module1.FindDiscardedObjectsHospiceHolder());
+          global::Module1.DiscardFolderItemInfo (pHospice, m_pOwnedObject);
         }
-        else if (global::Module1.wze())
+        else if (global::Module1.IsHostFinalized())
         {
           global::FolderItemInfo* pObject = m_pOwnedObject;
           if (pObject != null)
           {
-            global::Module1.uus (pObject);
+            global::Module1.TearDownFolderItemInfo (pObject);
             global::Module1.delete(pObject, 24);
           }
         }

@@ -100,7 +100,7 @@ namespace Autodesk.Revit
         internal unsafe LightFamily *getValidPtr()
         {
             Module1.validateManagedInstance(m_weakPtr);
-            LightFamily* valPtr = (LightFamily *)Module1.uki((ProxyLink *)m_weakPtr);
+            LightFamily* valPtr = (LightFamily *)Module1.GetProxyLinkTarget((ProxyLink *)m_weakPtr);
             Module1.validateNativeInstance(valPtr);
             GC.KeepAlive(this);
             return valPtr;
@@ -118,7 +118,7 @@ namespace Autodesk.Revit
         [return: MarshalAs(UnmanagedType.U1)]
         internal unsafe bool isValid()
         {
-            bool retVal = m_weakPtr != null && Module1.uki((ProxyLink *)m_weakPtr) != null;
+            bool retVal = m_weakPtr != null && Module1.GetProxyLinkTarget((ProxyLink *)m_weakPtr) != null;
             GC.KeepAlive(this);
             return retVal;
         }
@@ -209,7 +209,7 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
         }
         /// <summary>
         /// Frees the owned object. Explicit disposal deletes it at once; finalization hands it to
-        /// the hospice when one is available, otherwise deletes it only if Module1.wze() allows,
+        /// the hospice when one is available, otherwise deletes it only if Module1.IsHostFinalized() allows,
         /// and otherwise leaves it undeleted.
         /// </summary>
         internal virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
@@ -224,21 +224,21 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
                     if (disposing)
                     {
                         LightFamily* cppObjPtr = (LightFamily *)tmpPtr;
-                        Module1.vte(cppObjPtr);
+                        Module1.RunLightFamilyDestructor(cppObjPtr);
                         Module1.delete(cppObjPtr, 32);
                     }
-                    else if (Module1.wzf() != null)
+                    else if (Module1.FindDiscardedObjectsHospiceHolder() != null)
                     {
                         unsafe
                         {
                             // On the finalizer path the object is handed to the hospice rather
                             // than destroyed on the finalizer thread.
-                            DiscardedObjectsHospice * tmpPtr2 = Module1.usy(Module1.wzf());
+                            DiscardedObjectsHospice * tmpPtr2 = Module1.GetDiscardedObjectsHospiceFromHolder(Module1.FindDiscardedObjectsHospiceHolder());
                             LightFamily* cppObjPtr = m_pOwnedObject;
-                            Module1.rfu(tmpPtr2, cppObjPtr);
+                            Module1.DiscardLightFamily(tmpPtr2, cppObjPtr);
                         }
                     }
-                    else if (Module1.wze())
+                    else if (Module1.IsHostFinalized())
                     {
                         unsafe
                         {
@@ -247,7 +247,7 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
                                 LightFamily* cppObjPtr = m_pOwnedObject;
                                 if (cppObjPtr != null)
                                 {
-                                    Module1.vte(cppObjPtr);
+                                    Module1.RunLightFamilyDestructor(cppObjPtr);
                                     Module1.delete(cppObjPtr, 32);
                                 }
                             }
@@ -359,7 +359,7 @@ namespace Autodesk.Revit
         internal unsafe LightType *getValidPtr()
         {
             Module1.validateManagedInstance(m_weakPtr);
-            LightType* valPtr = (LightType *)Module1.uki((ProxyLink *)m_weakPtr);
+            LightType* valPtr = (LightType *)Module1.GetProxyLinkTarget((ProxyLink *)m_weakPtr);
             Module1.validateNativeInstance(valPtr);
             GC.KeepAlive(this);
             return valPtr;
@@ -377,7 +377,7 @@ namespace Autodesk.Revit
         [return: MarshalAs(UnmanagedType.U1)]
         internal unsafe bool isValid()
         {
-            bool retVal = m_weakPtr != null && Module1.uki((ProxyLink *)m_weakPtr) != null;
+            bool retVal = m_weakPtr != null && Module1.GetProxyLinkTarget((ProxyLink *)m_weakPtr) != null;
             GC.KeepAlive(this);
             return retVal;
         }
@@ -462,7 +462,7 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
         }
         /// <summary>
         /// Direct deletion on explicit disposal; on finalization, hospice first, then deletion only
-        /// if Module1.wze() allows.
+        /// if Module1.IsHostFinalized() allows.
         /// </summary>
         internal virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
@@ -474,19 +474,19 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
                     if (disposing)
                     {
                         LightType* cppObjPtr = (LightType *)tmpPtr;
-                        Module1.vsc(cppObjPtr);
+                        Module1.RunLightTypeDestructor(cppObjPtr);
                         Module1.delete(cppObjPtr, 24);
                     }
-                    else if (Module1.wzf() != null)
+                    else if (Module1.FindDiscardedObjectsHospiceHolder() != null)
                     {
                         unsafe
                         {
-                            DiscardedObjectsHospice * tmpPtr2 = Module1.usy(Module1.wzf());
+                            DiscardedObjectsHospice * tmpPtr2 = Module1.GetDiscardedObjectsHospiceFromHolder(Module1.FindDiscardedObjectsHospiceHolder());
                             LightType* cppObjPtr = m_pOwnedObject;
-                            Module1.rgo(tmpPtr2, cppObjPtr);
+                            Module1.DiscardLightType(tmpPtr2, cppObjPtr);
                         }
                     }
-                    else if (Module1.wze())
+                    else if (Module1.IsHostFinalized())
                     {
                         unsafe
                         {
@@ -495,7 +495,7 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
                                 LightType* cppObjPtr = m_pOwnedObject;
                                 if (cppObjPtr != null)
                                 {
-                                    Module1.vsc(cppObjPtr);
+                                    Module1.RunLightTypeDestructor(cppObjPtr);
                                     Module1.delete(cppObjPtr, 24);
                                 }
                             }
@@ -598,7 +598,7 @@ namespace Autodesk.Revit
         internal unsafe LightGroupManager *getValidPtr()
         {
             Module1.validateManagedInstance(m_weakPtr);
-            LightGroupManager* valPtr = (LightGroupManager *)Module1.uki((ProxyLink *)m_weakPtr);
+            LightGroupManager* valPtr = (LightGroupManager *)Module1.GetProxyLinkTarget((ProxyLink *)m_weakPtr);
             Module1.validateNativeInstance(valPtr);
             GC.KeepAlive(this);
             return valPtr;
@@ -616,7 +616,7 @@ namespace Autodesk.Revit
         [return: MarshalAs(UnmanagedType.U1)]
         internal unsafe bool isValid()
         {
-            bool retVal = m_weakPtr != null && Module1.uki((ProxyLink *)m_weakPtr) != null;
+            bool retVal = m_weakPtr != null && Module1.GetProxyLinkTarget((ProxyLink *)m_weakPtr) != null;
             GC.KeepAlive(this);
             return retVal;
         }
@@ -701,7 +701,7 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
         }
         /// <summary>
         /// Same three-way release as the other lighting proxies: delete, hand to the hospice, or
-        /// delete if Module1.wze() allows.
+        /// delete if Module1.IsHostFinalized() allows.
         /// </summary>
         internal virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
@@ -713,19 +713,19 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
                     if (disposing)
                     {
                         LightGroupManager* cppObjPtr = (LightGroupManager *)tmpPtr;
-                        Module1.uyh(cppObjPtr);
+                        Module1.RunLightGroupManagerDestructor(cppObjPtr);
                         Module1.delete(cppObjPtr, 24);
                     }
-                    else if (Module1.wzf() != null)
+                    else if (Module1.FindDiscardedObjectsHospiceHolder() != null)
                     {
                         unsafe
                         {
-                            DiscardedObjectsHospice * tmpPtr2 = Module1.usy(Module1.wzf());
+                            DiscardedObjectsHospice * tmpPtr2 = Module1.GetDiscardedObjectsHospiceFromHolder(Module1.FindDiscardedObjectsHospiceHolder());
                             LightGroupManager* cppObjPtr = m_pOwnedObject;
-                            Module1.rgd(tmpPtr2, cppObjPtr);
+                            Module1.DiscardLightGroupManager(tmpPtr2, cppObjPtr);
                         }
                     }
-                    else if (Module1.wze())
+                    else if (Module1.IsHostFinalized())
                     {
                         unsafe
                         {
@@ -734,7 +734,7 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
                                 LightGroupManager* cppObjPtr = m_pOwnedObject;
                                 if (cppObjPtr != null)
                                 {
-                                    Module1.uyh(cppObjPtr);
+                                    Module1.RunLightGroupManagerDestructor(cppObjPtr);
                                     Module1.delete(cppObjPtr, 24);
                                 }
                             }
@@ -837,7 +837,7 @@ namespace Autodesk.Revit
         internal unsafe global::LightGroupProxy *getValidPtr()
         {
             Module1.validateManagedInstance(m_weakPtr);
-            global::LightGroupProxy* valPtr = (global::LightGroupProxy *)Module1.uki((ProxyLink *)m_weakPtr);
+            global::LightGroupProxy* valPtr = (global::LightGroupProxy *)Module1.GetProxyLinkTarget((ProxyLink *)m_weakPtr);
             Module1.validateNativeInstance(valPtr);
             GC.KeepAlive(this);
             return valPtr;
@@ -855,7 +855,7 @@ namespace Autodesk.Revit
         [return: MarshalAs(UnmanagedType.U1)]
         internal unsafe bool isValid()
         {
-            bool retVal = m_weakPtr != null && Module1.uki((ProxyLink *)m_weakPtr) != null;
+            bool retVal = m_weakPtr != null && Module1.GetProxyLinkTarget((ProxyLink *)m_weakPtr) != null;
             GC.KeepAlive(this);
             return retVal;
         }
@@ -940,7 +940,7 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
         }
         /// <summary>
         /// Explicit disposal deletes; finalization prefers the hospice and deletes only if
-        /// Module1.wze() allows.
+        /// Module1.IsHostFinalized() allows.
         /// </summary>
         internal virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
@@ -952,19 +952,19 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
                     if (disposing)
                     {
                         global::LightGroupProxy* cppObjPtr = (global::LightGroupProxy *)tmpPtr;
-                        Module1.uyi(cppObjPtr);
+                        Module1.RunLightGroupDestructor(cppObjPtr);
                         Module1.delete(cppObjPtr, 32);
                     }
-                    else if (Module1.wzf() != null)
+                    else if (Module1.FindDiscardedObjectsHospiceHolder() != null)
                     {
                         unsafe
                         {
-                            DiscardedObjectsHospice * tmpPtr2 = Module1.usy(Module1.wzf());
+                            DiscardedObjectsHospice * tmpPtr2 = Module1.GetDiscardedObjectsHospiceFromHolder(Module1.FindDiscardedObjectsHospiceHolder());
                             global::LightGroupProxy* cppObjPtr = m_pOwnedObject;
-                            Module1.rgh(tmpPtr2, cppObjPtr);
+                            Module1.DiscardLightGroup(tmpPtr2, cppObjPtr);
                         }
                     }
-                    else if (Module1.wze())
+                    else if (Module1.IsHostFinalized())
                     {
                         unsafe
                         {
@@ -973,7 +973,7 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
                                 global::LightGroupProxy* cppObjPtr = m_pOwnedObject;
                                 if (cppObjPtr != null)
                                 {
-                                    Module1.uyi(cppObjPtr);
+                                    Module1.RunLightGroupDestructor(cppObjPtr);
                                     Module1.delete(cppObjPtr, 32);
                                 }
                             }
@@ -1072,15 +1072,15 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
         {
         }
         internal unsafe LineLightShapeProxy(LineLightShapeProxy @other)
-            : base((LightShape * )Module1.qkh(@other), true)
+            : base((LightShape * )Module1.NewLineLightShape(@other), true)
         {
         }
         internal unsafe LineLightShapeProxy(double @emitLength)
-            : base((LightShape * )Module1.qkh(@emitLength), true)
+            : base((LightShape * )Module1.NewLineLightShape(@emitLength), true)
         {
         }
         internal unsafe LineLightShapeProxy()
-            : base((LightShape * )Module1.qkh(), true)
+            : base((LightShape * )Module1.NewLineLightShape(), true)
         {
         }
 		

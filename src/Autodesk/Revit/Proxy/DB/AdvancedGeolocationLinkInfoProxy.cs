@@ -63,15 +63,15 @@ namespace Autodesk.Revit.Proxy.DB
         {
           Module1.delete((void*)pOwnedObject, 64uL);
         }
-        else if (Module1.wzf() != null)
+        else if (Module1.FindDiscardedObjectsHospiceHolder() != null)
         {
           // During finalization, when the hospice exists, the object is handed to it instead of
           // being deleted on the finalizer thread.
-          Module1.qri(Module1.usy(Module1.wzf()), m_pOwnedObject);
+          Module1.DiscardAdvancedGeolocationLinkInfo(Module1.GetDiscardedObjectsHospiceFromHolder(Module1.FindDiscardedObjectsHospiceHolder()), m_pOwnedObject);
         }
-        else if (Module1.wze())
+        else if (Module1.IsHostFinalized())
         {
-          // Without a hospice the object is deleted only if wze reports true; otherwise the
+          // Without a hospice the object is deleted only if IsHostFinalized reports true; otherwise the
           // pointer is dropped without being freed.
           Module1.delete((void*)m_pOwnedObject, 64uL);
         }

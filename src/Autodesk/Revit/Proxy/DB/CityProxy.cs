@@ -80,7 +80,7 @@ namespace Autodesk.Revit.Proxy.DB
       get
       {
         // Worked out from latitude and longitude on each read; m_timeZone is not consulted.
-        double timeZoneFromLongLat = Module1.uqy(m_latitude, m_longitude);
+        double timeZoneFromLongLat = Module1.GetCityTimeZone(m_latitude, m_longitude);
         System.GC.KeepAlive( this);
         return timeZoneFromLongLat;
       }

@@ -484,7 +484,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void* DeleteScheduleHeightsOnSheet(ScheduleHeightsOnSheet* handle, uint flags)
     {
-        uxb(handle);
+        RunScheduleHeightsOnSheetDestructor(handle);
         if ((flags & 1u) != 0u)
         {
             delete(handle, 40ul);
@@ -517,7 +517,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void* DeleteDatasmithRevitExporterOptions(DatasmithRevitExporterOptions* handle, uint flags)
     {
-        uxc(handle);
+        DestructDatasmithExporterOptions(handle);
         if ((flags & 1u) != 0u)
         {
             delete(handle, 40ul);
@@ -598,12 +598,12 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void* DeleteDimensionEqualityLabelFormatting(DimensionEqualityLabelFormatting* handle, uint flags)
     {
-        wis(handle);
+        RunDimensionEqualityLabelFormattingDestructor(handle);
         if ((flags & 1u) != 0u)
         {
             if ((flags & 4u) == 0u)
             {
-                uug(handle);
+                FreeDimensionEqualityLabelFormattingBlock(handle);
             }
             else
             {
@@ -619,7 +619,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void CopyDimensionEqualityLabelFormattingFromNative(DimensionEqualityLabelFormatting* nativeObj, ref DimensionEqualityLabelFormattingProxy managedObj)
     {
-        pzk(nativeObj, ref managedObj);
+        ConvertNativeToDimensionEqualityLabelFormatting(nativeObj, ref managedObj);
     }
 
     /// <summary>
@@ -891,12 +891,12 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void* DeletePlane(Plane* handle, uint flags)
     {
-        upi(handle);
+        RunPlaneDestructor(handle);
         if ((flags & 1u) != 0u)
         {
             if ((flags & 4u) == 0u)
             {
-                uxl(handle);
+                FreePlaneBlock(handle);
             }
             else
             {
@@ -962,7 +962,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void* DeleteFormaConnectedClientOptions(FormaConnectedClientOptions* handle, uint flags)
     {
-        uxn(handle);
+        DestructFormaConnectedClientOptions(handle);
         if ((flags & 1u) != 0u)
         {
             delete(handle, 40ul);
@@ -1135,7 +1135,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void CopyToleranceParamFromNative(ToleranceParam* nativeObj, ref ToleranceParamProxy managedObj)
     {
-        qdm(nativeObj, ref managedObj);
+        ConvertNativeToToleranceParam(nativeObj, ref managedObj);
     }
 
     /// <summary>
@@ -1165,7 +1165,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void DisposeNativeDerivedHandle(std.NativeDerivedHandle* handle)
     {
-        slp((std.DisposableHandle*)handle);
+        RunDisposableHandleDestructor((std.DisposableHandle*)handle);
     }
 
     /// <summary>
@@ -1174,7 +1174,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void DisposeInvalidExternalObject(InvalidExternalObjectException* handle)
     {
-        unf((ApplicationException*)handle);
+        DestructApplicationException((ApplicationException*)handle);
     }
 
     /// <summary>

@@ -28,12 +28,12 @@ namespace Autodesk.Revit.Proxy.DB
       /// release.
       /// </summary>
       internal unsafe ImagePlacementOptionsProxy(XYZProxy location, BoxPlacementProxy placementPoint) {   
-         m_pOwnedObject = global::Module1.qgg(location, placementPoint);
+         m_pOwnedObject = global::Module1.NewImagePlacementOptions(location, placementPoint);
          System.GC.KeepAlive(this);
       }
 
       internal unsafe ImagePlacementOptionsProxy() {   
-         m_pOwnedObject = global::Module1.qgg();
+         m_pOwnedObject = global::Module1.NewImagePlacementOptions();
          System.GC.KeepAlive(this);
       }
 
@@ -59,7 +59,7 @@ namespace Autodesk.Revit.Proxy.DB
 
       /// <summary>
       /// Same ownership rule as the other owned wrappers: delete on dispose; from the finalizer, go
-      /// through the hospice or delete only when wze() allows it. The pointer is always cleared
+      /// through the hospice or delete only when IsHostFinalized() allows it. The pointer is always cleared
       /// afterwards.
       /// </summary>
       internal virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
@@ -69,12 +69,12 @@ namespace Autodesk.Revit.Proxy.DB
          {
             if (disposing)
                global::Module1.delete(pOwnedObj, 32);
-            else if (global::Module1.wzf() != null)
+            else if (global::Module1.FindDiscardedObjectsHospiceHolder() != null)
             {
-               global::DiscardedObjectsHospice* pHospice = global::Module1.usy(global::Module1.wzf());
-               global::Module1.rde(pHospice, m_pOwnedObject);
+               global::DiscardedObjectsHospice* pHospice = global::Module1.GetDiscardedObjectsHospiceFromHolder(global::Module1.FindDiscardedObjectsHospiceHolder());
+               global::Module1.DiscardImagePlacementOptions(pHospice, m_pOwnedObject);
             }
-            else if (global::Module1.wze())
+            else if (global::Module1.IsHostFinalized())
                global::Module1.delete(m_pOwnedObject, 32);
             m_pOwnedObject = null;
          }

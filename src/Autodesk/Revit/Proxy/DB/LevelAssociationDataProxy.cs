@@ -50,11 +50,11 @@ namespace Autodesk.Revit.Proxy.DB
                 {
                     Module1.deleteLevelAssociationCell(pOwnedObject);
                 }
-                else if (Module1.wzf() != null)
+                else if (Module1.FindDiscardedObjectsHospiceHolder() != null)
                 {
-                    Module1.discardLevelAssociationCell(Module1.usy(Module1.wzf()), pOwnedObject);
+                    Module1.discardLevelAssociationCell(Module1.GetDiscardedObjectsHospiceFromHolder(Module1.FindDiscardedObjectsHospiceHolder()), pOwnedObject);
                 }
-                else if (Module1.wze())
+                else if (Module1.IsHostFinalized())
                 {
                     Module1.deleteLevelAssociationCell(pOwnedObject);
                 }

@@ -33,7 +33,7 @@ namespace Autodesk.Revit.Proxy.DB
         {
             // The new native object belongs to this proxy and is freed in
             // ReleaseUnmanagedResources.
-            m_pOwnedObject = Module1.qku(@multiReferenceAnnotationType);
+            m_pOwnedObject = Module1.NewMultiReferenceAnnotationOptions(@multiReferenceAnnotationType);
             GC.KeepAlive(this);
         }
 		
@@ -53,7 +53,7 @@ namespace Autodesk.Revit.Proxy.DB
         }
         /// <summary>
         /// Explicit disposal deletes; finalization uses the hospice if present, otherwise deletes
-        /// only if Module1.wze() allows.
+        /// only if Module1.IsHostFinalized() allows.
         /// </summary>
         internal virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
@@ -65,19 +65,19 @@ namespace Autodesk.Revit.Proxy.DB
                     if (disposing)
                     {
                         MultiReferenceAnnotationOptions* cppObjPtr = (MultiReferenceAnnotationOptions *)tmpPtr;
-                        Module1.uyo(cppObjPtr);
+                        Module1.TearDownMultiReferenceAnnotationOptions(cppObjPtr);
                         Module1.delete(cppObjPtr, 136);
                     }
-                    else if (Module1.wzf() != null)
+                    else if (Module1.FindDiscardedObjectsHospiceHolder() != null)
                     {
                         unsafe
                         {
-                            DiscardedObjectsHospice * tmpPtr2 = Module1.usy(Module1.wzf());
+                            DiscardedObjectsHospice * tmpPtr2 = Module1.GetDiscardedObjectsHospiceFromHolder(Module1.FindDiscardedObjectsHospiceHolder());
                             MultiReferenceAnnotationOptions* cppObjPtr = m_pOwnedObject;
-                            Module1.rhc(tmpPtr2, cppObjPtr);
+                            Module1.DiscardMultiReferenceAnnotationOptions(tmpPtr2, cppObjPtr);
                         }
                     }
-                    else if (Module1.wze())
+                    else if (Module1.IsHostFinalized())
                     {
                         unsafe
                         {
@@ -86,7 +86,7 @@ namespace Autodesk.Revit.Proxy.DB
                                 MultiReferenceAnnotationOptions* cppObjPtr = m_pOwnedObject;
                                 if (cppObjPtr != null)
                                 {
-                                    Module1.uyo(cppObjPtr);
+                                    Module1.TearDownMultiReferenceAnnotationOptions(cppObjPtr);
                                     Module1.delete(cppObjPtr, 136);
                                 }
                             }

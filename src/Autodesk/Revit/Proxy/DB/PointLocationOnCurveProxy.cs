@@ -66,23 +66,23 @@ namespace Autodesk.Revit.Proxy.DB
       {
         if ( disposing )
         {
-          // Explicit dispose: vmx runs on the object before uyv, and that order must be kept.
+          // Explicit dispose: DestructPointLocationOnCurve runs on the object before FreePointLocationOnCurve, and that order must be kept.
           global::PointLocationOnCurve* pOwnedObjectLocal = pOwnedObject;
-          global::Module1.vmx( pOwnedObjectLocal );
-          global::Module1.uyv( (void*)pOwnedObjectLocal );
+          global::Module1.DestructPointLocationOnCurve( pOwnedObjectLocal );
+          global::Module1.FreePointLocationOnCurve( (void*)pOwnedObjectLocal );
         }
         else
         {
           // If the discarded objects hospice is enabled we want to preserve this object
-          if ( null != global::Module1.wzf() )
+          if ( null != global::Module1.FindDiscardedObjectsHospiceHolder() )
           {
-            global::DiscardedObjectsHospice* pHospice = global::Module1.usy( global::Module1.wzf() );
+            global::DiscardedObjectsHospice* pHospice = global::Module1.GetDiscardedObjectsHospiceFromHolder( global::Module1.FindDiscardedObjectsHospiceHolder() );
             global::PointLocationOnCurve* pOwnedObjectLocal = m_pOwnedObject;
             // Gives the object to the hospice so something still using it is not left with a freed
             // pointer.
-            global::Module1.rit( pHospice, pOwnedObjectLocal );
+            global::Module1.DiscardPointLocationOnCurve( pHospice, pOwnedObjectLocal );
           }
-          else if ( global::Module1.wze() )
+          else if ( global::Module1.IsHostFinalized() )
           {
             // Delete the owned object anyways, otherwise memory object and garbage collector instability
             global::PointLocationOnCurve* pOwnedObject2 = m_pOwnedObject;
@@ -90,8 +90,8 @@ namespace Autodesk.Revit.Proxy.DB
             // the current value.
             if ( null != pOwnedObject2 )
             {
-              global::Module1.vmx( pOwnedObject2 );
-              global::Module1.uyv( (void*)pOwnedObject2 );
+              global::Module1.DestructPointLocationOnCurve( pOwnedObject2 );
+              global::Module1.FreePointLocationOnCurve( (void*)pOwnedObject2 );
             }
           }
         }

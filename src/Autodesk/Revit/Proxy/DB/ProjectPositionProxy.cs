@@ -16,7 +16,7 @@ namespace Autodesk.Revit.Proxy.DB
       }
 
       internal unsafe ProjectPositionProxy(double ew, double ns, double elevation, double angle) {   
-         m_pOwnedObject = global::Module1.qmy(ew, ns, elevation, angle);
+         m_pOwnedObject = global::Module1.NewProjectPosition(ew, ns, elevation, angle);
          // Keeps this wrapper reachable until the native allocation has been stored, so the
          // finalizer cannot run on a half-built object.
          System.GC.KeepAlive(this);
@@ -27,7 +27,7 @@ namespace Autodesk.Revit.Proxy.DB
       /// either wrapper leaves the other's object intact.
       /// </summary>
       internal unsafe ProjectPositionProxy(ProjectPositionProxy other) {
-         m_pOwnedObject = global::Module1.qmy(other);
+         m_pOwnedObject = global::Module1.NewProjectPosition(other);
          System.GC.KeepAlive(this);
          System.GC.KeepAlive(other);
       }
@@ -54,7 +54,7 @@ namespace Autodesk.Revit.Proxy.DB
 
       /// <summary>
       /// Deletes the owned object directly only on explicit dispose. From the finalizer it is
-      /// handed to the hospice when one exists, deleted when wze() allows it, and otherwise left
+      /// handed to the hospice when one exists, deleted when IsHostFinalized() allows it, and otherwise left
       /// alone. The pointer is nulled in every case, so a second call does nothing.
       /// </summary>
       internal virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
@@ -64,12 +64,12 @@ namespace Autodesk.Revit.Proxy.DB
          {
             if (disposing)
                global::Module1.delete(pOwnedObj, 32);
-            else if (global::Module1.wzf() != null)
+            else if (global::Module1.FindDiscardedObjectsHospiceHolder() != null)
             {
-               global::DiscardedObjectsHospice* pHospice = global::Module1.usy(global::Module1.wzf());
-               global::Module1.rjg(pHospice, m_pOwnedObject);
+               global::DiscardedObjectsHospice* pHospice = global::Module1.GetDiscardedObjectsHospiceFromHolder(global::Module1.FindDiscardedObjectsHospiceHolder());
+               global::Module1.DiscardProjectPosition(pHospice, m_pOwnedObject);
             }
-            else if (global::Module1.wze())
+            else if (global::Module1.IsHostFinalized())
                global::Module1.delete(m_pOwnedObject, 32);
             m_pOwnedObject = null;
          }

@@ -23,28 +23,28 @@ namespace Autodesk.Revit.Proxy.DB
 
     internal unsafe SchedulableFieldProxy(System.Guid customFieldId)
     {
-      // Each constructor creates a new native field that this proxy owns; the qoe overload is
+      // Each constructor creates a new native field that this proxy owns; the CreateSchedulableField overload is
       // picked by argument list.
-      m_pOwnedObject = Module1.qoe(customFieldId);
+      m_pOwnedObject = Module1.CreateSchedulableField(customFieldId);
       GC.KeepAlive(this);
     }
 
     internal unsafe SchedulableFieldProxy(ScheduleFieldTypeProxy fieldType, ElementIdProxy parameterId)
     {
-      m_pOwnedObject = Module1.qoe(fieldType, parameterId);
+      m_pOwnedObject = Module1.CreateSchedulableField(fieldType, parameterId);
       GC.KeepAlive(this);
     }
 
     internal unsafe SchedulableFieldProxy(ScheduleFieldTypeProxy fieldType)
     {
-      m_pOwnedObject = Module1.qoe(fieldType);
+      m_pOwnedObject = Module1.CreateSchedulableField(fieldType);
       GC.KeepAlive(this);
     }
 
     internal unsafe SchedulableFieldProxy()
     {
       // The parameterless overload creates a default field.
-      m_pOwnedObject = Module1.qoe();
+      m_pOwnedObject = Module1.CreateSchedulableField();
       GC.KeepAlive(this);
     }
 
@@ -71,34 +71,34 @@ namespace Autodesk.Revit.Proxy.DB
         if (disposing)
         {
           SchedulableField* pOwnedObjectLocal = pOwnedObject;
-          // wmu runs before the memory is freed, and 24 is the size passed to delete; keep this
+          // RunSchedulableFieldDestructor runs before the memory is freed, and 24 is the size passed to delete; keep this
           // order.
-          Module1.wmu(pOwnedObjectLocal);
+          Module1.RunSchedulableFieldDestructor(pOwnedObjectLocal);
           Module1.delete((void*)pOwnedObjectLocal, 24uL);
         }
         else
         {
-          if (null != Module1.wzf())
+          if (null != Module1.FindDiscardedObjectsHospiceHolder())
           {
             // The DOHospice is enabled, so this existing unmanaged object may have a later incoming runtime
             // dependency.  If such dependency exists we can postpone the deletion of this unmanaged resource at later time.
 
-            DiscardedObjectsHospice* pHospice = Module1.usy(Module1.wzf());
+            DiscardedObjectsHospice* pHospice = Module1.GetDiscardedObjectsHospiceFromHolder(Module1.FindDiscardedObjectsHospiceHolder());
 
             SchedulableField* pOwnedObjectLocal = (SchedulableField*)m_pOwnedObject;
 
             // The hospice takes the object over, and the proxy no longer refers to it once the
             // pointer is cleared.
-            Module1.rju(pHospice, pOwnedObjectLocal);
+            Module1.DiscardSchedulableField(pHospice, pOwnedObjectLocal);
           }
-          else if (Module1.wze())
+          else if (Module1.IsHostFinalized())
           {
             // Delete the owned object anyways, otherwise memory object and garbage collector instability
             SchedulableField* pOwnedObject2 = m_pOwnedObject;
             if (null != pOwnedObject2)
             {
-              Module1.wmu(pOwnedObject2);
-              // Same order as explicit dispose: wmu first, then delete.
+              Module1.RunSchedulableFieldDestructor(pOwnedObject2);
+              // Same order as explicit dispose: RunSchedulableFieldDestructor first, then delete.
               Module1.delete((void*)pOwnedObject2, 24uL);
             }
           }
@@ -129,12 +129,12 @@ namespace Autodesk.Revit.Proxy.DB
         return false;
       }
 
-      // Equality compares the native fields through uqw, not references; a disposed operand throws
+      // Equality compares the native fields through AreSchedulableFieldsEqual, not references; a disposed operand throws
       // InvalidObjectExceptionProxy.
       SchedulableField* nativeObj1 = getNativeObjectAsSchedulableField();
       SchedulableField* nativeObj2 = schedulableFieldProxy.getNativeObjectAsSchedulableField();
 
-      if (Module1.uqw(nativeObj1, nativeObj2))
+      if (Module1.AreSchedulableFieldsEqual(nativeObj1, nativeObj2))
       {
         System.GC.KeepAlive(this);
         return true;
@@ -149,7 +149,7 @@ namespace Autodesk.Revit.Proxy.DB
     {
       // The hash comes from the native field, so it throws after Dispose; disposing a proxy used
       // as a dictionary key makes later lookups fail.
-      int hashCode = Module1.uqx(getNativeObjectAsSchedulableField());
+      int hashCode = Module1.GetSchedulableFieldHashCode(getNativeObjectAsSchedulableField());
       System.GC.KeepAlive(this);
       return hashCode;
     }
@@ -174,7 +174,7 @@ namespace Autodesk.Revit.Proxy.DB
       SchedulableField* nativeObj1 = first.getNativeObjectAsSchedulableField();
       SchedulableField* nativeObj2 = second.getNativeObjectAsSchedulableField();
 
-      return Module1.uqw(nativeObj1, nativeObj2);
+      return Module1.AreSchedulableFieldsEqual(nativeObj1, nativeObj2);
     }
 
     /// <summary>

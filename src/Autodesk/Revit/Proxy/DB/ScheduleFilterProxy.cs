@@ -12,34 +12,34 @@ namespace Autodesk.Revit.Proxy.DB
         protected unsafe global::ScheduleFilter* m_pOwnedObject;
         internal unsafe ScheduleFilterProxy(Autodesk.Revit.Proxy.DB.ScheduleFieldIdProxy fieldId, Autodesk.Revit.Proxy.DB.ScheduleFilterTypeProxy filterType, Autodesk.Revit.Proxy.DB.ElementIdProxy value)
         {
-            m_pOwnedObject = Module1.qov(fieldId, filterType, value);
+            m_pOwnedObject = Module1.CreateScheduleFilter(fieldId, filterType, value);
             // Keeps this proxy reachable until the pointer is stored, so the finalizer cannot run
             // while the field is still unset.
             System.GC.KeepAlive(this);
         }
         internal unsafe ScheduleFilterProxy(Autodesk.Revit.Proxy.DB.ScheduleFieldIdProxy fieldId, Autodesk.Revit.Proxy.DB.ScheduleFilterTypeProxy filterType, System.String value)
         {
-            m_pOwnedObject = Module1.qov(fieldId, filterType, value);
+            m_pOwnedObject = Module1.CreateScheduleFilter(fieldId, filterType, value);
             System.GC.KeepAlive(this);
         }
         internal unsafe ScheduleFilterProxy(Autodesk.Revit.Proxy.DB.ScheduleFieldIdProxy fieldId, Autodesk.Revit.Proxy.DB.ScheduleFilterTypeProxy filterType, System.Double value)
         {
-            m_pOwnedObject = Module1.qov(fieldId, filterType, value);
+            m_pOwnedObject = Module1.CreateScheduleFilter(fieldId, filterType, value);
             System.GC.KeepAlive(this);
         }
         internal unsafe ScheduleFilterProxy(Autodesk.Revit.Proxy.DB.ScheduleFieldIdProxy fieldId, Autodesk.Revit.Proxy.DB.ScheduleFilterTypeProxy filterType, System.Int32 value)
         {
-            m_pOwnedObject = Module1.qov(fieldId, filterType, value);
+            m_pOwnedObject = Module1.CreateScheduleFilter(fieldId, filterType, value);
             System.GC.KeepAlive(this);
         }
         internal unsafe ScheduleFilterProxy(Autodesk.Revit.Proxy.DB.ScheduleFieldIdProxy fieldId, Autodesk.Revit.Proxy.DB.ScheduleFilterTypeProxy filterType)
         {
-            m_pOwnedObject = Module1.qov(fieldId, filterType);
+            m_pOwnedObject = Module1.CreateScheduleFilter(fieldId, filterType);
             System.GC.KeepAlive(this);
         }
         internal unsafe ScheduleFilterProxy()
         {
-            m_pOwnedObject = Module1.qov();
+            m_pOwnedObject = Module1.CreateScheduleFilter();
             System.GC.KeepAlive(this);
         }
         internal unsafe ScheduleFilterProxy(global::ScheduleFilter* @object)
@@ -71,24 +71,24 @@ namespace Autodesk.Revit.Proxy.DB
                 if (disposing)
                 {
                     global::ScheduleFilter* pObject = pOwnedObject;
-                    Module1.vhx(pObject);
-                    Module1.uwn(pObject);
+                    Module1.RunScheduleFilterDestructor(pObject);
+                    Module1.FreeScheduleFilterBlock(pObject);
                 }
-                else if (Module1.wzf() != null)
+                else if (Module1.FindDiscardedObjectsHospiceHolder() != null)
                 {
-                    // On the finalizer path, while wzf() returns non-null, the object is handed to
+                    // On the finalizer path, while FindDiscardedObjectsHospiceHolder() returns non-null, the object is handed to
                     // the DiscardedObjectsHospice instead of being released here.
-                    global::DiscardedObjectsHospice* pDiscardedObjects = Module1.usy(Module1.wzf());
+                    global::DiscardedObjectsHospice* pDiscardedObjects = Module1.GetDiscardedObjectsHospiceFromHolder(Module1.FindDiscardedObjectsHospiceHolder());
                     global::ScheduleFilter* pObject = m_pOwnedObject;
-                    Module1.rkq(pDiscardedObjects, pObject);
+                    Module1.DiscardScheduleFilter(pDiscardedObjects, pObject);
                 }
-                else if (Module1.wze())
+                else if (Module1.IsHostFinalized())
                 {
                     global::ScheduleFilter* pObject = m_pOwnedObject;
                     if (pObject != null)
                     {
-                        Module1.vhx(pObject);
-                        Module1.uwn(pObject);
+                        Module1.RunScheduleFilterDestructor(pObject);
+                        Module1.FreeScheduleFilterBlock(pObject);
                     }
                 }
                 // Once the pointer is cleared, every later getValidObject call throws.

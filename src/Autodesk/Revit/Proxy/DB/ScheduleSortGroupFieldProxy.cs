@@ -12,19 +12,19 @@ namespace Autodesk.Revit.Proxy.DB
         protected unsafe global::ScheduleSortGroupField* m_pOwnedObject;
         internal unsafe ScheduleSortGroupFieldProxy(Autodesk.Revit.Proxy.DB.ScheduleFieldIdProxy fieldId, Autodesk.Revit.Proxy.DB.ScheduleSortOrderProxy sortOrder)
         {
-            m_pOwnedObject = Module1.qpo(fieldId, sortOrder);
+            m_pOwnedObject = Module1.CreateScheduleSortGroupField(fieldId, sortOrder);
             // Keeps this proxy reachable until the pointer is stored, so the finalizer cannot
             // observe an unset field.
             System.GC.KeepAlive(this);
         }
         internal unsafe ScheduleSortGroupFieldProxy(Autodesk.Revit.Proxy.DB.ScheduleFieldIdProxy fieldId)
         {
-            m_pOwnedObject = Module1.qpo(fieldId);
+            m_pOwnedObject = Module1.CreateScheduleSortGroupField(fieldId);
             System.GC.KeepAlive(this);
         }
         internal unsafe ScheduleSortGroupFieldProxy()
         {
-            m_pOwnedObject = Module1.qpo();
+            m_pOwnedObject = Module1.CreateScheduleSortGroupField();
             System.GC.KeepAlive(this);
         }
         internal unsafe ScheduleSortGroupFieldProxy(global::ScheduleSortGroupField* @object)
@@ -52,24 +52,24 @@ namespace Autodesk.Revit.Proxy.DB
                 if (disposing)
                 {
                     global::ScheduleSortGroupField* pObject = pOwnedObject;
-                    Module1.vet(pObject);
-                    Module1.uwr(pObject);
+                    Module1.RunScheduleSortGroupFieldDestructor(pObject);
+                    Module1.FreeScheduleSortGroupFieldBlock(pObject);
                 }
-                else if (Module1.wzf() != null)
+                else if (Module1.FindDiscardedObjectsHospiceHolder() != null)
                 {
-                    // On the finalizer path, while wzf() returns non-null, the object goes to the
+                    // On the finalizer path, while FindDiscardedObjectsHospiceHolder() returns non-null, the object goes to the
                     // DiscardedObjectsHospice rather than being released here.
-                    global::DiscardedObjectsHospice* pDiscardedObjects = Module1.usy(Module1.wzf());
+                    global::DiscardedObjectsHospice* pDiscardedObjects = Module1.GetDiscardedObjectsHospiceFromHolder(Module1.FindDiscardedObjectsHospiceHolder());
                     global::ScheduleSortGroupField* pObject = m_pOwnedObject;
-                    Module1.rll(pDiscardedObjects, pObject);
+                    Module1.DiscardScheduleSortGroupField(pDiscardedObjects, pObject);
                 }
-                else if (Module1.wze())
+                else if (Module1.IsHostFinalized())
                 {
                     global::ScheduleSortGroupField* pObject = m_pOwnedObject;
                     if (pObject != null)
                     {
-                        Module1.vet(pObject);
-                        Module1.uwr(pObject);
+                        Module1.RunScheduleSortGroupFieldDestructor(pObject);
+                        Module1.FreeScheduleSortGroupFieldBlock(pObject);
                     }
                 }
                 // Clearing the pointer makes later getValidObject calls throw instead of touching

@@ -4,7 +4,7 @@ using Autodesk.Revit.Proxy.DB.Events;
 namespace Autodesk.Revit.Proxy.DB
 {
     /// <summary>
-    /// Owns one native TagByExampleOptions, either adopted from a pointer or created by qra.
+    /// Owns one native TagByExampleOptions, either adopted from a pointer or created by NewTagByExampleOptions.
     /// </summary>
     internal class TagByExampleOptionsProxy : IDisposable
     {
@@ -25,7 +25,7 @@ namespace Autodesk.Revit.Proxy.DB
         }
         internal unsafe TagByExampleOptionsProxy()
         {
-            m_pOwnedObject = Module1.qra();
+            m_pOwnedObject = Module1.NewTagByExampleOptions();
             // Keeps this proxy reachable until the pointer is stored, so the finalizer cannot run
             // against an unset field.
             System.GC.KeepAlive(this);
@@ -52,13 +52,13 @@ namespace Autodesk.Revit.Proxy.DB
                 {
                     Module1.delete(pOwnedObject, 1UL);
                 }
-                else if (Module1.wzf() != null)
+                else if (Module1.FindDiscardedObjectsHospiceHolder() != null)
                 {
-                    // On the finalizer path, while wzf() returns non-null, the object goes to the
+                    // On the finalizer path, while FindDiscardedObjectsHospiceHolder() returns non-null, the object goes to the
                     // DiscardedObjectsHospice instead of being deleted here.
-                    Module1.rly(Module1.usy(Module1.wzf()), m_pOwnedObject);
+                    Module1.DiscardTagByExampleOptions(Module1.GetDiscardedObjectsHospiceFromHolder(Module1.FindDiscardedObjectsHospiceHolder()), m_pOwnedObject);
                 }
-                else if (Module1.wze())
+                else if (Module1.IsHostFinalized())
                 {
                     Module1.delete(m_pOwnedObject, 1UL);
                 }

@@ -55,22 +55,22 @@ namespace Autodesk.Revit.Proxy.DB
         if (disposing)
         {
           global::ValidateCurveLoopsOptions* pObject = m_pOwnedObject;
-          global::Module1.wvh (pObject);
+          global::Module1.DestructValidateCurveLoopsOptions (pObject);
           global::Module1.delete(pObject, 24);
         }
-        else if (global::Module1.wzf() != null)
+        else if (global::Module1.FindDiscardedObjectsHospiceHolder() != null)
         {
           // During finalization the pointer is queued in the discarded-objects hospice rather than
           // deleted on the finalizer thread.
-          pHospice = global::Module1.usy(global::Module1.wzf());
-          global::Module1.qty (pHospice, m_pOwnedObject);
+          pHospice = global::Module1.GetDiscardedObjectsHospiceFromHolder(global::Module1.FindDiscardedObjectsHospiceHolder());
+          global::Module1.DiscardValidateCurveLoopsOptions (pHospice, m_pOwnedObject);
         }
-        else if (global::Module1.wze())
+        else if (global::Module1.IsHostFinalized())
         {
           global::ValidateCurveLoopsOptions* pObject = m_pOwnedObject;
           if (pObject != null)
           {
-            global::Module1.wvh (pObject);
+            global::Module1.DestructValidateCurveLoopsOptions (pObject);
             global::Module1.delete(pObject, 24);
           }
         }

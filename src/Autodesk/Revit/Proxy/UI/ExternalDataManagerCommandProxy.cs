@@ -28,7 +28,7 @@ namespace Autodesk.Revit.Proxy.UI
     /// <param name="id">The command id of the command.</param>
     internal unsafe ExternalDataManagerCommandProxy(ExternalDataManagerCommandIdProxy id)
     {
-      m_pOwnedObject = Module1.ofn(id);
+      m_pOwnedObject = Module1.CreateExternalDataManagerCommand(id);
       // Keeps this proxy alive until the pointer is stored.
       GC.KeepAlive(this);
     }
@@ -39,7 +39,7 @@ namespace Autodesk.Revit.Proxy.UI
     /// <param name="other"> Other ExternalDataManagerCommand</param>
     internal unsafe ExternalDataManagerCommandProxy(ExternalDataManagerCommandProxy other)
     {
-      m_pOwnedObject = Module1.ofn(other);
+      m_pOwnedObject = Module1.CreateExternalDataManagerCommand(other);
       GC.KeepAlive(this);
       GC.KeepAlive(other);
     }
@@ -65,7 +65,7 @@ namespace Autodesk.Revit.Proxy.UI
 
     /// <summary>
     /// Disposing frees immediately; finalization defers to the hospice if present, otherwise frees
-    /// only when Module1.uoi() is true.
+    /// only when Module1.IsFinalizerDeletionAllowed() is true.
     /// </summary>
     internal unsafe virtual void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
@@ -75,23 +75,23 @@ namespace Autodesk.Revit.Proxy.UI
         if (disposing)
         {
           ExternalDataManagerCommand* val = unmanagedPtr;
-          Module1.sno(val);
+          Module1.DestructExternalDataManagerCommand(val);
           // The size 40 must match the ExternalDataManagerCommand struct size.
           Module1.delete((void*)val, 40uL);
         }
-        else if (Module1.uoj() != null)
+        else if (Module1.GetCurrentDiscardedObjectsHospiceHolder() != null)
         {
-          DiscardedObjectsHospice* hospice = Module1.sjr(Module1.uoj());
+          DiscardedObjectsHospice* hospice = Module1.DereferenceDiscardedObjectsHospiceHolder(Module1.GetCurrentDiscardedObjectsHospiceHolder());
           unmanagedPtr = m_pOwnedObject;
-          Module1.pwm(hospice, unmanagedPtr);
+          Module1.DiscardExternalDataManagerCommand(hospice, unmanagedPtr);
         }
-        else if (Module1.uoi())
+        else if (Module1.IsFinalizerDeletionAllowed())
         {
           unmanagedPtr = m_pOwnedObject;
           ExternalDataManagerCommand* obj = unmanagedPtr;
           if (obj != null)
           {
-            Module1.sno(obj);
+            Module1.DestructExternalDataManagerCommand(obj);
             Module1.delete((void*)obj, 40uL);
           }
         }

@@ -29,7 +29,7 @@ namespace Autodesk.Revit.Proxy.UI
     /// <param name="id">The unique ID for the data.</param>
     internal unsafe ExternalDataManagerDataItemProxy(long id)
     {
-      m_pOwnedObject = Module1.ofp(id);
+      m_pOwnedObject = Module1.NewExternalDataManagerDataItem(id);
       // Keeps this proxy alive until the pointer is stored.
       GC.KeepAlive(this);
     }
@@ -40,7 +40,7 @@ namespace Autodesk.Revit.Proxy.UI
     /// <param name="other"> Other ExternalDataManagerDataItem</param>
     internal unsafe ExternalDataManagerDataItemProxy(ExternalDataManagerDataItemProxy other)
     {
-      m_pOwnedObject = Module1.ofp(other);
+      m_pOwnedObject = Module1.NewExternalDataManagerDataItem(other);
       GC.KeepAlive(this);
       GC.KeepAlive(other);
     }
@@ -66,7 +66,7 @@ namespace Autodesk.Revit.Proxy.UI
 
     /// <summary>
     /// Disposing frees at once; a finalizer defers to the hospice if it exists, otherwise frees
-    /// only when Module1.uoi() is true.
+    /// only when Module1.IsFinalizerDeletionAllowed() is true.
     /// </summary>
     internal unsafe virtual void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
@@ -76,23 +76,23 @@ namespace Autodesk.Revit.Proxy.UI
         if (disposing)
         {
           ExternalDataManagerDataItem* val = unmanagedPtr;
-          Module1.snp(val);
+          Module1.DestructExternalDataManagerDataItem(val);
           // The size 96 must match the ExternalDataManagerDataItem struct size.
           Module1.delete((void*)val, 96uL);
         }
-        else if (Module1.uoj() != null)
+        else if (Module1.GetCurrentDiscardedObjectsHospiceHolder() != null)
         {
-          DiscardedObjectsHospice* hospice = Module1.sjr(Module1.uoj());
+          DiscardedObjectsHospice* hospice = Module1.DereferenceDiscardedObjectsHospiceHolder(Module1.GetCurrentDiscardedObjectsHospiceHolder());
           unmanagedPtr = m_pOwnedObject;
-          Module1.pwq(hospice, unmanagedPtr);
+          Module1.DiscardExternalDataManagerDataItem(hospice, unmanagedPtr);
         }
-        else if (Module1.uoi())
+        else if (Module1.IsFinalizerDeletionAllowed())
         {
           unmanagedPtr = m_pOwnedObject;
           ExternalDataManagerDataItem* obj = unmanagedPtr;
           if (obj != null)
           {
-            Module1.snp(obj);
+            Module1.DestructExternalDataManagerDataItem(obj);
             Module1.delete((void*)obj, 96uL);
           }
         }

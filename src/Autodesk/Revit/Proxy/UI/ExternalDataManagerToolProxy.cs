@@ -30,7 +30,7 @@ namespace Autodesk.Revit.Proxy.UI
     /// <param name="commandId">The command id of the tool.</param>
     internal unsafe ExternalDataManagerToolProxy(ExternalDataManagerCommandIdProxy commandId)
     {
-      m_pOwnedObject = Module1.ofr(commandId);
+      m_pOwnedObject = Module1.CreateExternalDataManagerTool(commandId);
       // Keeps this proxy reachable until the native pointer has been stored, so the collector
       // cannot finalize it mid-construction.
       GC.KeepAlive(this);
@@ -42,7 +42,7 @@ namespace Autodesk.Revit.Proxy.UI
     /// <param name="other"> Other ExternalDataManagerTool</param>
     internal unsafe ExternalDataManagerToolProxy(ExternalDataManagerToolProxy other)
     {
-      m_pOwnedObject = Module1.ofr(other);
+      m_pOwnedObject = Module1.CreateExternalDataManagerTool(other);
       GC.KeepAlive(this);
       GC.KeepAlive(other);
     }
@@ -68,7 +68,7 @@ namespace Autodesk.Revit.Proxy.UI
 
     /// <summary>
     /// With disposing true the object is destroyed and freed at once; from a finalizer it is handed
-    /// to the discarded-objects hospice when one exists, otherwise destroyed only if Module1.uoi()
+    /// to the discarded-objects hospice when one exists, otherwise destroyed only if Module1.IsFinalizerDeletionAllowed()
     /// allows it, else left alone.
     /// </summary>
     internal unsafe virtual void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
@@ -79,23 +79,23 @@ namespace Autodesk.Revit.Proxy.UI
         if (disposing)
         {
           ExternalDataManagerTool* val = unmanagedPtr;
-          Module1.snq(val);
+          Module1.DestructExternalDataManagerTool(val);
           // The size passed to delete, 24, must match the ExternalDataManagerTool struct size.
           Module1.delete((void*)val, 24uL);
         }
-        else if (Module1.uoj() != null)
+        else if (Module1.GetCurrentDiscardedObjectsHospiceHolder() != null)
         {
-          DiscardedObjectsHospice* hospice = Module1.sjr(Module1.uoj());
+          DiscardedObjectsHospice* hospice = Module1.DereferenceDiscardedObjectsHospiceHolder(Module1.GetCurrentDiscardedObjectsHospiceHolder());
           unmanagedPtr = m_pOwnedObject;
-          Module1.pww(hospice, unmanagedPtr);
+          Module1.DiscardExternalDataManagerTool(hospice, unmanagedPtr);
         }
-        else if (Module1.uoi())
+        else if (Module1.IsFinalizerDeletionAllowed())
         {
           unmanagedPtr = m_pOwnedObject;
           ExternalDataManagerTool* obj = unmanagedPtr;
           if (obj != null)
           {
-            Module1.snq(obj);
+            Module1.DestructExternalDataManagerTool(obj);
             Module1.delete((void*)obj, 24uL);
           }
         }

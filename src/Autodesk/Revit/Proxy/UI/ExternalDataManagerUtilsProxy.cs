@@ -71,23 +71,23 @@ namespace Autodesk.Revit.Proxy.UI
         if (disposing)
         {
           ExternalDataManagerUtils* val = unmanagedPtr;
-          Module1.sns(val);
+          Module1.DestructExternalDataManagerUtils(val);
           // The size 16 must match the ExternalDataManagerUtils struct size.
           Module1.delete((void*)val, 16uL);
         }
-        else if (Module1.uoj() != null)
+        else if (Module1.GetCurrentDiscardedObjectsHospiceHolder() != null)
         {
-          DiscardedObjectsHospice* hospice = Module1.sjr(Module1.uoj());
+          DiscardedObjectsHospice* hospice = Module1.DereferenceDiscardedObjectsHospiceHolder(Module1.GetCurrentDiscardedObjectsHospiceHolder());
           unmanagedPtr = m_pOwnedObject;
-          Module1.pxa(hospice, unmanagedPtr);
+          Module1.DiscardExternalDataManagerUtils(hospice, unmanagedPtr);
         }
-        else if (Module1.uoi())
+        else if (Module1.IsFinalizerDeletionAllowed())
         {
           unmanagedPtr = m_pOwnedObject;
           ExternalDataManagerUtils* obj = unmanagedPtr;
           if (obj != null)
           {
-            Module1.sns(obj);
+            Module1.DestructExternalDataManagerUtils(obj);
             Module1.delete((void*)obj, 16uL);
           }
         }

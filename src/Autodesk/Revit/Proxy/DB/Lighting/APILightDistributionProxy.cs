@@ -51,7 +51,7 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
 
       /// <summary>
       /// Explicit disposal deletes the owned distribution; finalization hands it to the hospice
-      /// when there is one, else deletes it only if Module1.wze() allows. The pointer is cleared
+      /// when there is one, else deletes it only if Module1.IsHostFinalized() allows. The pointer is cleared
       /// on every path.
       /// </summary>
       internal virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
@@ -61,9 +61,9 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
          {
             if (disposing)
                global::Module1.DeleteLightDistribution(pObj);
-            else if (global::Module1.wzf() != null)
-               global::Module1.DiscardLightDistribution(global::Module1.usy(global::Module1.wzf()), pObj);
-            else if (global::Module1.wze())
+            else if (global::Module1.FindDiscardedObjectsHospiceHolder() != null)
+               global::Module1.DiscardLightDistribution(global::Module1.GetDiscardedObjectsHospiceFromHolder(global::Module1.FindDiscardedObjectsHospiceHolder()), pObj);
+            else if (global::Module1.IsHostFinalized())
                global::Module1.DeleteLightDistribution(pObj);
             m_pOwnedObject = null;
          }
@@ -164,14 +164,14 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
       /// <summary>
       /// Copying creates a new native object that this wrapper owns, which is why true is passed.
       /// </summary>
-      internal unsafe HemisphericalLightDistributionProxy(HemisphericalLightDistributionProxy other) : base((global::LightDistribution*) global::Module1.qdi(other), true) {
+      internal unsafe HemisphericalLightDistributionProxy(HemisphericalLightDistributionProxy other) : base((global::LightDistribution*) global::Module1.NewHemisphericalLightDistribution(other), true) {
          System.GC.KeepAlive(other);
       }
 
       /// <summary>
       /// A default-built distribution is always owned by the wrapper.
       /// </summary>
-      internal unsafe HemisphericalLightDistributionProxy() : base((global::LightDistribution*) global::Module1.qdi(), true) {
+      internal unsafe HemisphericalLightDistributionProxy() : base((global::LightDistribution*) global::Module1.NewHemisphericalLightDistribution(), true) {
       }
 
       private void dispose()

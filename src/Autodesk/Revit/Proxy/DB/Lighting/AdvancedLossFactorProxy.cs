@@ -27,7 +27,7 @@ internal class AdvancedLossFactorProxy : LossFactorProxy
   /// ownership.
   /// </summary>
   internal unsafe AdvancedLossFactorProxy(AdvancedLossFactorProxy other)
-    : base((global::LossFactor*)Module1.ppv(other), true)
+    : base((global::LossFactor*)Module1.NewAdvancedLossFactor(other), true)
   {
     GC.KeepAlive(other);
   }
@@ -36,7 +36,7 @@ internal class AdvancedLossFactorProxy : LossFactorProxy
   /// Creates a native loss factor from the seven component factors; this proxy owns it.
   /// </summary>
   internal unsafe AdvancedLossFactorProxy(double ballastLossFactorIn, double lampLumenDepreciationIn, double lampTiltLossFactorIn, double luminaireDirtDepreciationIn, double surfaceDepreciationLossFactorIn, double temperatureLossFactorIn, double voltageLossFactorIn)
-    : base((global::LossFactor*)Module1.ppv(ballastLossFactorIn, lampLumenDepreciationIn, lampTiltLossFactorIn, luminaireDirtDepreciationIn, surfaceDepreciationLossFactorIn, temperatureLossFactorIn, voltageLossFactorIn), true)
+    : base((global::LossFactor*)Module1.NewAdvancedLossFactor(ballastLossFactorIn, lampLumenDepreciationIn, lampTiltLossFactorIn, luminaireDirtDepreciationIn, surfaceDepreciationLossFactorIn, temperatureLossFactorIn, voltageLossFactorIn), true)
   {
   }
 
@@ -44,7 +44,7 @@ internal class AdvancedLossFactorProxy : LossFactorProxy
   /// Creates a default native object owned by this proxy.
   /// </summary>
   internal unsafe AdvancedLossFactorProxy()
-    : base((global::LossFactor*)Module1.ppv(), true)
+    : base((global::LossFactor*)Module1.NewAdvancedLossFactor(), true)
   {
   }
 

@@ -79,7 +79,7 @@ internal partial class LossFactorProxy : IDisposable
 
   /// <summary>
   /// Explicit disposal deletes the owned loss factor; finalization hands it to the hospice when
-  /// there is one, else deletes it only if Module1.wze() allows. The pointer is cleared on every
+  /// there is one, else deletes it only if Module1.IsHostFinalized() allows. The pointer is cleared on every
   /// path.
   /// </summary>
   internal virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
@@ -91,11 +91,11 @@ internal partial class LossFactorProxy : IDisposable
       {
         Module1.DeleteLossFactor(pObj);
       }
-      else if (Module1.wzf() != null)
+      else if (Module1.FindDiscardedObjectsHospiceHolder() != null)
       {
-        Module1.DiscardLossFactor(Module1.usy(Module1.wzf()), pObj);
+        Module1.DiscardLossFactor(Module1.GetDiscardedObjectsHospiceFromHolder(Module1.FindDiscardedObjectsHospiceHolder()), pObj);
       }
-      else if (Module1.wze())
+      else if (Module1.IsHostFinalized())
       {
         Module1.DeleteLossFactor(pObj);
       }

@@ -17,13 +17,13 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
         {
         }
         /// <summary>
-        /// owned is true, so this proxy releases the native object that qqg returns for other.
+        /// owned is true, so this proxy releases the native object that NewSphericalLightDistribution returns for other.
         /// </summary>
-        internal unsafe SphericalLightDistributionProxy(Autodesk.Revit.Proxy.DB.Lighting.SphericalLightDistributionProxy other) : base((global::LightDistribution*)Module1.qqg(other), true)
+        internal unsafe SphericalLightDistributionProxy(Autodesk.Revit.Proxy.DB.Lighting.SphericalLightDistributionProxy other) : base((global::LightDistribution*)Module1.NewSphericalLightDistribution(other), true)
         {
             GC.KeepAlive(other);
         }
-        internal unsafe SphericalLightDistributionProxy() : base((global::LightDistribution*)Module1.qqg(), true)
+        internal unsafe SphericalLightDistributionProxy() : base((global::LightDistribution*)Module1.NewSphericalLightDistribution(), true)
         {
         }
         /// <summary>

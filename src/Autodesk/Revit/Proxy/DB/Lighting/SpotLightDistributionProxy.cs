@@ -17,20 +17,20 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
         {
         }
         /// <summary>
-        /// owned is true, so this proxy releases the native object that qqr returns for other.
+        /// owned is true, so this proxy releases the native object that NewSpotLightDistribution returns for other.
         /// </summary>
-        internal unsafe SpotLightDistributionProxy(Autodesk.Revit.Proxy.DB.Lighting.SpotLightDistributionProxy other) : base((global::LightDistribution*)Module1.qqr(other), true)
+        internal unsafe SpotLightDistributionProxy(Autodesk.Revit.Proxy.DB.Lighting.SpotLightDistributionProxy other) : base((global::LightDistribution*)Module1.NewSpotLightDistribution(other), true)
         {
             GC.KeepAlive(other);
         }
         /// <summary>
-        /// The angles reach qqr exactly as given, with no range check at this level. The result is
+        /// The angles reach NewSpotLightDistribution exactly as given, with no range check at this level. The result is
         /// owned by this proxy.
         /// </summary>
-        internal unsafe SpotLightDistributionProxy(System.Double spotBeamAngle, System.Double spotFieldAngle, System.Double tiltAngle) : base((global::LightDistribution*)Module1.qqr(spotBeamAngle, spotFieldAngle, tiltAngle), true)
+        internal unsafe SpotLightDistributionProxy(System.Double spotBeamAngle, System.Double spotFieldAngle, System.Double tiltAngle) : base((global::LightDistribution*)Module1.NewSpotLightDistribution(spotBeamAngle, spotFieldAngle, tiltAngle), true)
         {
         }
-        internal unsafe SpotLightDistributionProxy() : base((global::LightDistribution*)Module1.qqr(), true)
+        internal unsafe SpotLightDistributionProxy() : base((global::LightDistribution*)Module1.NewSpotLightDistribution(), true)
         {
         }
         /// <summary>

@@ -54,25 +54,25 @@ internal class AnalyticalAutomationClientManagerProxy : IDisposable
     global::AnalyticalAutomationClientManager* pOwnedObject = m_pOwnedObject;
     if (pOwnedObject != null)
     {
-      // Explicit dispose: calls utq, then frees the 24-byte native object right away.
+      // Explicit dispose: calls DestructAnalyticalAutomationClientManager, then frees the 24-byte native object right away.
       if (disposing)
       {
         global::AnalyticalAutomationClientManager* ptr = pOwnedObject;
-        Module1.utq(ptr);
+        Module1.DestructAnalyticalAutomationClientManager(ptr);
         Module1.delete(ptr, 24uL);
       }
-      else if (Module1.wzf() != null)
+      else if (Module1.FindDiscardedObjectsHospiceHolder() != null)
       {
-        global::DiscardedObjectsHospice* pHospiceInstance = Module1.usy(Module1.wzf());
+        global::DiscardedObjectsHospice* pHospiceInstance = Module1.GetDiscardedObjectsHospiceFromHolder(Module1.FindDiscardedObjectsHospiceHolder());
         global::AnalyticalAutomationClientManager* pPtr = m_pOwnedObject;
-        Module1.qrq(pHospiceInstance, pPtr);
+        Module1.DiscardAnalyticalAutomationClientManager(pHospiceInstance, pPtr);
       }
-      else if (Module1.wze())
+      else if (Module1.IsHostFinalized())
       {
         global::AnalyticalAutomationClientManager* ptr2 = m_pOwnedObject;
         if (ptr2 != null)
         {
-          Module1.utq(ptr2);
+          Module1.DestructAnalyticalAutomationClientManager(ptr2);
           Module1.delete(ptr2, 24uL);
         }
       }

@@ -59,11 +59,11 @@ internal partial class IAnalyticalAutomationCallbackNativeWrapper : IAnalyticalA
         Module1.DestructAnalyticalAutomationCallback(pOwnedObject);
         Module1.delete(pOwnedObject);
       }
-      else if (Module1.wzf() != null)
+      else if (Module1.FindDiscardedObjectsHospiceHolder() != null)
       {
-        Module1.AddForDeletion(Module1.usy(Module1.wzf()), m_pOwnedObject);
+        Module1.AddForDeletion(Module1.GetDiscardedObjectsHospiceFromHolder(Module1.FindDiscardedObjectsHospiceHolder()), m_pOwnedObject);
       }
-      else if (Module1.wze())
+      else if (Module1.IsHostFinalized())
       {
         global::IAnalyticalAutomationCallback* ptr = m_pOwnedObject;
         if (ptr != null)

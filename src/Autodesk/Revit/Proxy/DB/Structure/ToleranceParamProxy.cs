@@ -42,11 +42,11 @@ internal partial class ToleranceParamProxy : IDisposable
       {
         Module1.delete(pOwnedObject, 32uL);
       }
-      else if (Module1.wzf() != null)
+      else if (Module1.FindDiscardedObjectsHospiceHolder() != null)
       {
-        Module1.rbv(Module1.usy(Module1.wzf()), m_pOwnedObject);
+        Module1.DiscardToleranceParam(Module1.GetDiscardedObjectsHospiceFromHolder(Module1.FindDiscardedObjectsHospiceHolder()), m_pOwnedObject);
       }
-      else if (Module1.wze())
+      else if (Module1.IsHostFinalized())
       {
         Module1.delete(m_pOwnedObject, 32uL);
       }
@@ -99,7 +99,7 @@ internal partial class ToleranceParamProxy : IDisposable
   /// </summary>
   internal unsafe ToleranceParamProxy(double value, double min, double max, ToleranceTypeProxy type)
   {
-    m_pOwnedObject = Module1.qdq(value, min, max, type);
+    m_pOwnedObject = Module1.NewToleranceParam(value, min, max, type);
     GC.KeepAlive(this);
   }
 
