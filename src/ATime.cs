@@ -10,7 +10,7 @@ internal struct ATime
 {
   private int m_hours;
 
-  public static unsafe void ApplyTimeStamp(ATime* time)
+  public static unsafe void Destruct(ATime* time)
   {
     // Passes the pointer through unchanged; the caller must supply a valid struct.
     Module1.DestructATime(time);

@@ -10,7 +10,7 @@ internal struct ProxyLinkRecord
 {
   private long m_handle;
 
-  public static unsafe void ApplyProxyLink(ProxyLinkRecord* record)
+  public static unsafe void Destruct(ProxyLinkRecord* record)
   {
     // The record is reinterpreted as a ProxyLink pointer, so the two layouts must agree.
     Module1.DestructProxyLink((ProxyLink*)record);

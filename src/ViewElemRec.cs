@@ -12,7 +12,7 @@ internal struct ViewElemRec
 {
   private long m_data;
 
-  public static unsafe void ApplyViewUpdate(ViewElemRec* record)
+  public static unsafe void Destruct(ViewElemRec* record)
   {
     Module1.DestructViewElemRec(record);
   }

@@ -144,18 +144,18 @@ internal unsafe partial class Module1
     internal static void DestructAnalyticalAutomationClientManager(AnalyticalAutomationClientManager* manager) => NativeObjects.Destruct(manager);
     internal static void DiscardAnalyticalAutomationClientManager(DiscardedObjectsHospice* hospice, AnalyticalAutomationClientManager* manager) => Discard(hospice, manager);
 
-    internal static void DeleterADE2E50A(AnnotationCleanupOptions* options) => NativeObjects.Destruct(options);
-    internal static void Deallocation29F22E9A(DiscardedObjectsHospice* hospice, AnnotationCleanupOptions* options) => Discard(hospice, options);
+    internal static void AnnotationCleanupOptionsDestructor(AnnotationCleanupOptions* options) => NativeObjects.Destruct(options);
+    internal static void DiscardAnnotationCleanupOptions(DiscardedObjectsHospice* hospice, AnnotationCleanupOptions* options) => Discard(hospice, options);
 
-    internal static void Deleter4F516345(AnnotationCleanupImageData* data) => NativeObjects.Destruct(data);
-    internal static void Deallocation1D7D66F8(DiscardedObjectsHospice* hospice, AnnotationCleanupImageData* data) => Discard(hospice, data);
+    internal static void AnnotationCleanupImageDataDestructor(AnnotationCleanupImageData* data) => NativeObjects.Destruct(data);
+    internal static void DiscardAnnotationCleanupImageData(DiscardedObjectsHospice* hospice, AnnotationCleanupImageData* data) => Discard(hospice, data);
 
-    internal static void Deleter106F87E2(AnnotationCleanupResult* result) => NativeObjects.Destruct(result);
-    internal static void Deallocation6BCF0865(DiscardedObjectsHospice* hospice, AnnotationCleanupResult* result) => Discard(hospice, result);
+    internal static void AnnotationCleanupResultDestructor(AnnotationCleanupResult* result) => NativeObjects.Destruct(result);
+    internal static void DiscardAnnotationCleanupResult(DiscardedObjectsHospice* hospice, AnnotationCleanupResult* result) => Discard(hospice, result);
 
-    internal static void Deleter00C62519(AnnotationCleanupResultsStore* store) => NativeObjects.Destruct(store);
-    internal static void Deallocation2AC43C4F(DiscardedObjectsHospice* hospice, AnnotationCleanupResultsStore* store) => Discard(hospice, store);
+    internal static void AnnotationCleanupResultsStoreDestructor(AnnotationCleanupResultsStore* store) => NativeObjects.Destruct(store);
+    internal static void DiscardAnnotationCleanupResultsStore(DiscardedObjectsHospice* hospice, AnnotationCleanupResultsStore* store) => Discard(hospice, store);
 
-    internal static void Deleter544026AA(AreaBasedLoadBoundaryLineDataAccessor* accessor) => NativeObjects.Destruct(accessor);
-    internal static void Deallocation47FF5D90(DiscardedObjectsHospice* hospice, AreaBasedLoadBoundaryLineDataAccessor* accessor) => Discard(hospice, accessor);
+    internal static void AreaBasedLoadBoundaryLineDataAccessorDestructor(AreaBasedLoadBoundaryLineDataAccessor* accessor) => NativeObjects.Destruct(accessor);
+    internal static void DiscardAreaBasedLoadBoundaryLineDataAccessor(DiscardedObjectsHospice* hospice, AreaBasedLoadBoundaryLineDataAccessor* accessor) => Discard(hospice, accessor);
 }

@@ -156,7 +156,7 @@ internal unsafe partial class Module1
     internal static DiscardedObjectsHospice* RevitContext_GetDiscardedObjectsHospice(DiscardedObjectsHospice** holder) => GetDiscardedObjectsHospiceFromHolder(holder);
     internal static bool checkAdoptionPolicy() => IsHostFinalized();
     internal static DiscardedObjectsHospice** GetActiveAddInId() => FindDiscardedObjectsHospiceHolder();
-    internal static DiscardedObjectsHospice* Init5827E1AB(DiscardedObjectsHospice** holder) => GetDiscardedObjectsHospiceFromHolder(holder);
+    internal static DiscardedObjectsHospice* GetDiscardedObjectsHospiceOfHolder(DiscardedObjectsHospice** holder) => GetDiscardedObjectsHospiceFromHolder(holder);
     internal static bool checkInitializedDelete() => IsHostFinalized();
     internal static DiscardedObjectsHospice** GetCurrentDiscardedObjectsHospiceHolder() => FindDiscardedObjectsHospiceHolder();
     internal static DiscardedObjectsHospice* DereferenceDiscardedObjectsHospiceHolder(DiscardedObjectsHospice** holder) => GetDiscardedObjectsHospiceFromHolder(holder);

@@ -48,7 +48,7 @@ namespace Autodesk.Revit.Proxy.DB
                 if (disposing)
                 {
                     AnnotationCleanupImageData* pobj = @object;
-                    Module1.Deleter4F516345(pobj);
+                    Module1.AnnotationCleanupImageDataDestructor(pobj);
                     Module1.delete((byte*)pobj, (ulong)((nint)104));
                 }
                 else 
@@ -57,9 +57,9 @@ namespace Autodesk.Revit.Proxy.DB
                     // add-in's hospice instead of being deleted on the finalizer thread.
                     if (Module1.GetActiveAddInId() != null)
                     {
-                        DiscardedObjectsHospice* h = Module1.Init5827E1AB(Module1.GetActiveAddInId());
+                        DiscardedObjectsHospice* h = Module1.GetDiscardedObjectsHospiceOfHolder(Module1.GetActiveAddInId());
                         AnnotationCleanupImageData* p = this.m_pOwnedObject;
-                        Module1.Deallocation1D7D66F8(h, p);
+                        Module1.DiscardAnnotationCleanupImageData(h, p);
                     }
                     else 
                     {
@@ -71,7 +71,7 @@ namespace Autodesk.Revit.Proxy.DB
                             if (obj != null)
                             {
                                 AnnotationCleanupImageData* pobj = obj;
-                                Module1.Deleter4F516345(pobj);
+                                Module1.AnnotationCleanupImageDataDestructor(pobj);
                                 Module1.delete((byte*)pobj, (ulong)((nint)104));
                             }
                         }

@@ -51,7 +51,7 @@ namespace Autodesk.Revit.Proxy.DB
                 if (disposing)
                 {
                     AnnotationCleanupOptions* pobj = @object;
-                    Module1.DeleterADE2E50A(pobj);
+                    Module1.AnnotationCleanupOptionsDestructor(pobj);
                     Module1.delete((byte*)pobj, (ulong)((nint)56));
                 }
                 else 
@@ -60,9 +60,9 @@ namespace Autodesk.Revit.Proxy.DB
                     // add-in's hospice instead of being done on the finalizer thread.
                     if (Module1.GetActiveAddInId() != null)
                     {
-                        DiscardedObjectsHospice* h = Module1.Init5827E1AB(Module1.GetActiveAddInId());
+                        DiscardedObjectsHospice* h = Module1.GetDiscardedObjectsHospiceOfHolder(Module1.GetActiveAddInId());
                         AnnotationCleanupOptions* p = this.m_pOwnedObject;
-                        Module1.Deallocation29F22E9A(h, p);
+                        Module1.DiscardAnnotationCleanupOptions(h, p);
                     }
                     else 
                     {
@@ -74,7 +74,7 @@ namespace Autodesk.Revit.Proxy.DB
                             if (obj != null)
                             {
                                 AnnotationCleanupOptions* pobj = obj;
-                                Module1.DeleterADE2E50A(pobj);
+                                Module1.AnnotationCleanupOptionsDestructor(pobj);
                                 Module1.delete((byte*)pobj, (ulong)((nint)56));
                             }
                         }

@@ -47,7 +47,7 @@ namespace Autodesk.Revit.Proxy.DB
                 if (disposing)
                 {
                     AnnotationCleanupResult* pobj = @object;
-                    Module1.Deleter106F87E2(pobj);
+                    Module1.AnnotationCleanupResultDestructor(pobj);
                     Module1.delete((byte*)pobj, (ulong)((nint)32));
                 }
                 else 
@@ -56,9 +56,9 @@ namespace Autodesk.Revit.Proxy.DB
                     // add-in's hospice rather than deleted on the finalizer thread.
                     if (Module1.GetActiveAddInId() != null)
                     {
-                        DiscardedObjectsHospice* h = Module1.Init5827E1AB(Module1.GetActiveAddInId());
+                        DiscardedObjectsHospice* h = Module1.GetDiscardedObjectsHospiceOfHolder(Module1.GetActiveAddInId());
                         AnnotationCleanupResult* p = this.m_pOwnedObject;
-                        Module1.Deallocation6BCF0865(h, p);
+                        Module1.DiscardAnnotationCleanupResult(h, p);
                     }
                     else 
                     {
@@ -70,7 +70,7 @@ namespace Autodesk.Revit.Proxy.DB
                             if (obj != null)
                             {
                                 AnnotationCleanupResult* pobj = obj;
-                                Module1.Deleter106F87E2(pobj);
+                                Module1.AnnotationCleanupResultDestructor(pobj);
                                 Module1.delete((byte*)pobj, (ulong)((nint)32));
                             }
                         }

@@ -51,7 +51,7 @@ namespace Autodesk.Revit.Proxy.DB
                 if (disposing)
                 {
                     AnnotationCleanupResultsStore* pobj = @object;
-                    Module1.Deleter00C62519(pobj);
+                    Module1.AnnotationCleanupResultsStoreDestructor(pobj);
                     Module1.delete((byte*)pobj, (ulong)((nint)16));
                 }
                 else 
@@ -60,9 +60,9 @@ namespace Autodesk.Revit.Proxy.DB
                     // hospice instead of being deleted immediately.
                     if (Module1.GetActiveAddInId() != null)
                     {
-                        DiscardedObjectsHospice* h = Module1.Init5827E1AB(Module1.GetActiveAddInId());
+                        DiscardedObjectsHospice* h = Module1.GetDiscardedObjectsHospiceOfHolder(Module1.GetActiveAddInId());
                         AnnotationCleanupResultsStore* p = this.m_pOwnedObject;
-                        Module1.Deallocation2AC43C4F(h, p);
+                        Module1.DiscardAnnotationCleanupResultsStore(h, p);
                     }
                     else 
                     {
@@ -73,7 +73,7 @@ namespace Autodesk.Revit.Proxy.DB
                             if (obj != null)
                             {
                                 AnnotationCleanupResultsStore* pobj = obj;
-                                Module1.Deleter00C62519(pobj);
+                                Module1.AnnotationCleanupResultsStoreDestructor(pobj);
                                 Module1.delete((byte*)pobj, (ulong)((nint)16));
                             }
                         }

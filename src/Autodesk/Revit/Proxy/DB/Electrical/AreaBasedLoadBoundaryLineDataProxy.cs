@@ -47,7 +47,7 @@ namespace Autodesk.Revit.Proxy.DB.Electrical
                 if (disposing)
                 {
                     AreaBasedLoadBoundaryLineDataAccessor* pobj = @object;
-                    Module1.Deleter544026AA(pobj);
+                    Module1.AreaBasedLoadBoundaryLineDataAccessorDestructor(pobj);
                     Module1.delete((byte*)pobj, (ulong)((nint)32));
                 }
                 else 
@@ -56,9 +56,9 @@ namespace Autodesk.Revit.Proxy.DB.Electrical
                     // hospice rather than done on the finalizer thread.
                     if (Module1.GetActiveAddInId() != null)
                     {
-                        DiscardedObjectsHospice* h = Module1.Init5827E1AB(Module1.GetActiveAddInId());
+                        DiscardedObjectsHospice* h = Module1.GetDiscardedObjectsHospiceOfHolder(Module1.GetActiveAddInId());
                         AreaBasedLoadBoundaryLineDataAccessor* p = this.m_pOwnedObject;
-                        Module1.Deallocation47FF5D90(h, p);
+                        Module1.DiscardAreaBasedLoadBoundaryLineDataAccessor(h, p);
                     }
                     else 
                     {
@@ -70,7 +70,7 @@ namespace Autodesk.Revit.Proxy.DB.Electrical
                             if (obj != null)
                             {
                                 AreaBasedLoadBoundaryLineDataAccessor* pobj = obj;
-                                Module1.Deleter544026AA(pobj);
+                                Module1.AreaBasedLoadBoundaryLineDataAccessorDestructor(pobj);
                                 Module1.delete((byte*)pobj, (ulong)((nint)32));
                             }
                         }
