@@ -61,7 +61,7 @@ internal partial class Module1
     /// callers expect.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsNullHandleA(LeaderHandle* x, void* __unnamed001)
+    internal static unsafe bool IsNullHandleA(LeaderHandle* x, void* reserved)
     {
         // Reads the handle as a 64-bit value, so this assumes an 8-byte pointer slot at the start
         // of the handle.
@@ -129,7 +129,7 @@ internal partial class Module1
     }
     
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsNullHandleB(DiameterDimensionGeometryOptionsHandle* x, void* __unnamed001)
+    internal static unsafe bool IsNullHandleB(DiameterDimensionGeometryOptionsHandle* x, void* reserved)
     {
         return *(long*)x == 0L;
     }
@@ -155,13 +155,13 @@ internal partial class Module1
     }
     
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsNullHandleC(LinearDimensionGeometryOptionsHandle* x, void* __unnamed001)
+    internal static unsafe bool IsNullHandleC(LinearDimensionGeometryOptionsHandle* x, void* reserved)
     {
         return *(long*)x == 0L;
     }
     
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsNullHandleD(NativeHandle040* x, void* __unnamed001)
+    internal static unsafe bool IsNullHandleD(NativeHandle040* x, void* reserved)
     {
         return *(long*)x == 0L;
     }
@@ -319,7 +319,7 @@ internal partial class Module1
     }
     
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsNullHandleE(NativeHandle023* x, void* __unnamed001)
+    internal static unsafe bool IsNullHandleE(NativeHandle023* x, void* reserved)
     {
         return *(long*)x == 0L;
     }
@@ -391,7 +391,7 @@ internal partial class Module1
     }
     
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsNullHandleF(GeolocationBaseHandle* x, void* __unnamed001)
+    internal static unsafe bool IsNullHandleF(GeolocationBaseHandle* x, void* reserved)
     {
         return *(long*)x == 0L;
     }
@@ -713,7 +713,7 @@ internal partial class Module1
     }
     
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsNullHandleG(LinkLoadResultHandle* x, void* __unnamed001)
+    internal static unsafe bool IsNullHandleG(LinkLoadResultHandle* x, void* reserved)
     {
         return *(long*)x == 0L;
     }

@@ -29,7 +29,7 @@ internal partial class Module1
   }
 
   [return: MarshalAs(UnmanagedType.U1)]
-  internal static unsafe bool IsNullHandleVn(NativeHandle021* x, void* __unnamed001) => *(nint*) x == 0;
+  internal static unsafe bool IsNullHandleVn(NativeHandle021* x, void* reserved) => *(nint*) x == 0;
 
   internal static unsafe void WriteViewProxy(ref ViewProxy managedObj, DBView** nativeObj, ManagedProxyToNativeParameter convParam)
   {
@@ -62,10 +62,10 @@ internal partial class Module1
   }
 
   [return: MarshalAs(UnmanagedType.U1)]
-  internal static unsafe bool IsNullHandleChn(AngularDimensionGeometryOptionsHandle* x, void* __unnamed001) => *(nint*) x == 0;
+  internal static unsafe bool IsNullHandleChn(AngularDimensionGeometryOptionsHandle* x, void* reserved) => *(nint*) x == 0;
 
   [return: MarshalAs(UnmanagedType.U1)]
-  internal static unsafe bool IsNullHandleWv(NativeHandle098* x, void* __unnamed001) => *(nint*) x == 0;
+  internal static unsafe bool IsNullHandleWv(NativeHandle098* x, void* reserved) => *(nint*) x == 0;
 
   internal static unsafe void ReadNativeString(AString* nativeObj, ref string managedObj)
   {
@@ -160,10 +160,10 @@ internal partial class Module1
   }
 
   [return: MarshalAs(UnmanagedType.U1)]
-  internal static unsafe bool IsNullHandleChu(ArcLengthDimensionGeometryOptionsHandle* x, void* __unnamed001) => *(nint*) x == 0;
+  internal static unsafe bool IsNullHandleChu(ArcLengthDimensionGeometryOptionsHandle* x, void* reserved) => *(nint*) x == 0;
 
   [return: MarshalAs(UnmanagedType.U1)]
-  internal static unsafe bool IsNullHandleChv(AreaBasedLoadBoundaryLineDataAccessorHandle* x, void* __unnamed001) => *(nint*) x == 0;
+  internal static unsafe bool IsNullHandleChv(AreaBasedLoadBoundaryLineDataAccessorHandle* x, void* reserved) => *(nint*) x == 0;
 
   internal static unsafe void ReadBasePointProxy(BasePoint* nativeObj, ref BasePointProxy managedObj)
   {
@@ -176,7 +176,7 @@ internal partial class Module1
   }
 
   [return: MarshalAs(UnmanagedType.U1)]
-  internal static unsafe bool IsNullHandleCic(CurveLoopHandle* x, void* __unnamed001) => *(nint*) x == 0;
+  internal static unsafe bool IsNullHandleCic(CurveLoopHandle* x, void* reserved) => *(nint*) x == 0;
 
   internal static unsafe void WriteCurveLoopList(ref IList<CurveLoopProxy> managedObj, NativeRecordF* nativeObj, ManagedProxyToNativeParameter convParam)
   {
@@ -392,7 +392,7 @@ internal partial class Module1
   }
 
   [return: MarshalAs(UnmanagedType.U1)]
-  internal static unsafe bool IsNullHandleKl(OwnedPointer* x, void* __unnamed001) => *(nint*) x == 0;
+  internal static unsafe bool IsNullHandleKl(OwnedPointer* x, void* reserved) => *(nint*) x == 0;
 
   internal static unsafe void ReadElementIdCollection(crs_impl.ImplState* nativeObj, ref ICollection<ElementIdProxy> managedObj)
   {
@@ -473,16 +473,16 @@ internal partial class Module1
   }
 
   [return: MarshalAs(UnmanagedType.U1)]
-  internal static unsafe bool IsNullHandleCjd(CustomFieldDataHandle* x, void* __unnamed001) => *(nint*) x == 0;
+  internal static unsafe bool IsNullHandleCjd(CustomFieldDataHandle* x, void* reserved) => *(nint*) x == 0;
 
   [return: MarshalAs(UnmanagedType.U1)]
-  internal static unsafe bool IsNullHandleCje(CustomFieldOneRowDataHandle* x, void* __unnamed001) => *(nint*) x == 0;
+  internal static unsafe bool IsNullHandleCje(CustomFieldOneRowDataHandle* x, void* reserved) => *(nint*) x == 0;
 
   [return: MarshalAs(UnmanagedType.U1)]
-  internal static unsafe bool IsNullHandleKf(NativeGeometryHandle* x, void* __unnamed001) => *(nint*) x == 0;
+  internal static unsafe bool IsNullHandleKf(NativeGeometryHandle* x, void* reserved) => *(nint*) x == 0;
 
   [return: MarshalAs(UnmanagedType.U1)]
-  internal static unsafe bool IsNullHandleCiw(NativeHandle061* x, void* __unnamed001) => *(nint*) x == 0;
+  internal static unsafe bool IsNullHandleCiw(NativeHandle061* x, void* reserved) => *(nint*) x == 0;
 
   internal static unsafe void WriteStorageType(ref StorageTypeProxy managedObj, StorageType.Enum* nativeObj, ManagedProxyToNativeParameter convParam)
   {
@@ -562,7 +562,7 @@ internal partial class Module1
   }
 
   [return: MarshalAs(UnmanagedType.U1)]
-  internal static unsafe bool IsNullHandleAky(BoundedSpaceHandle* x, void* __unnamed001) => *(nint*) x == 0;
+  internal static unsafe bool IsNullHandleAky(BoundedSpaceHandle* x, void* reserved) => *(nint*) x == 0;
 
   internal static unsafe void ReadRenderingSettingsProxy(GRenderSettings* nativeObj, ref RenderingSettingsProxy managedObj)
   {
@@ -687,7 +687,7 @@ internal partial class Module1
   }
 
   [return: MarshalAs(UnmanagedType.U1)]
-  internal static unsafe bool IsNullHandleCjm(NativeHandle059* x, void* __unnamed001) => *(nint*) x == 0;
+  internal static unsafe bool IsNullHandleCjm(NativeHandle059* x, void* reserved) => *(nint*) x == 0;
 
   internal static unsafe void ReadScheduleDefinitionProxy(ScheduleSchema* nativeObj, ref ScheduleDefinitionProxy managedObj)
   {

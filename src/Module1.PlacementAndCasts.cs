@@ -267,7 +267,7 @@ internal partial class Module1
 
     #region Function PlacementNew
 
-    internal static unsafe void* PlacementNew(ulong __unnamed000, void* _Where, w.__clr_placement_new_t __unnamed002)
+    internal static unsafe void* PlacementNew(ulong size, void* _Where, w.__clr_placement_new_t tag)
     {
         // This is the placement form. No memory is allocated, and _Where comes back unchanged, so
         // the storage stays with the caller.
@@ -286,7 +286,7 @@ internal partial class Module1
 
     #region Function PlacementNew
 
-    internal static unsafe void* PlacementNew(ulong __unnamed000, void* _Where, i.__clr_placement_new_t __unnamed002)
+    internal static unsafe void* PlacementNew(ulong size, void* _Where, i.__clr_placement_new_t tag)
     {
         return _Where;
     }
@@ -303,7 +303,7 @@ internal partial class Module1
 
     #region Function PlacementNew
 
-    internal static unsafe void* PlacementNew(ulong __unnamed000, void* _Where, bh.__clr_placement_new_t __unnamed002)
+    internal static unsafe void* PlacementNew(ulong size, void* _Where, bh.__clr_placement_new_t tag)
     {
         return _Where;
     }
@@ -320,7 +320,7 @@ internal partial class Module1
 
     #region Function PlacementNew
 
-    internal static unsafe void* PlacementNew(ulong __unnamed000, void* _Where, l.__clr_placement_new_t __unnamed002)
+    internal static unsafe void* PlacementNew(ulong size, void* _Where, l.__clr_placement_new_t tag)
     {
         return _Where;
     }
@@ -337,7 +337,7 @@ internal partial class Module1
 
     #region Function PlacementNew
 
-    internal static unsafe void* PlacementNew(ulong __unnamed000, void* _Where, ba.__clr_placement_new_t __unnamed002)
+    internal static unsafe void* PlacementNew(ulong size, void* _Where, ba.__clr_placement_new_t tag)
     {
         return _Where;
     }
@@ -374,7 +374,7 @@ internal partial class Module1
 
     #region Function PlacementNew
 
-    internal static unsafe void* PlacementNew(ulong __unnamed000, void* _Where, ae.__clr_placement_new_t __unnamed002)
+    internal static unsafe void* PlacementNew(ulong size, void* _Where, ae.__clr_placement_new_t tag)
     {
         return _Where;
     }
@@ -410,7 +410,7 @@ internal partial class Module1
 
     #region Function PlacementNew
 
-    internal static unsafe void* PlacementNew(ulong __unnamed000, void* _Where, ah.__clr_placement_new_t __unnamed002)
+    internal static unsafe void* PlacementNew(ulong size, void* _Where, ah.__clr_placement_new_t tag)
     {
         return _Where;
     }
@@ -439,7 +439,7 @@ internal partial class Module1
 
     #region Function CopyBlocks
 
-    internal static unsafe void CopyBlocks(void* toObj, void* fromObj, ulong count, bool __unnamed003)
+    internal static unsafe void CopyBlocks(void* toObj, void* fromObj, ulong count, bool unused)
     {
         // count is a number of 48-byte elements, not bytes, so count 3 moves 144 bytes. memmove
         // accepts overlapping ranges. The multiplication wraps for counts above ulong.MaxValue /
@@ -475,7 +475,7 @@ internal partial class Module1
 
     #region Function PlacementNew
 
-    internal static unsafe void* PlacementNew(ulong __unnamed000, void* _Where, af.__clr_placement_new_t __unnamed002)
+    internal static unsafe void* PlacementNew(ulong size, void* _Where, af.__clr_placement_new_t tag)
     {
         return _Where;
     }
@@ -492,7 +492,7 @@ internal partial class Module1
 
     #region Function PlacementNew
 
-    internal static unsafe void* PlacementNew(ulong __unnamed000, void* _Where, bl.__clr_placement_new_t __unnamed002)
+    internal static unsafe void* PlacementNew(ulong size, void* _Where, bl.__clr_placement_new_t tag)
     {
         return _Where;
     }
@@ -501,7 +501,7 @@ internal partial class Module1
 
     #region Function PlacementNew
 
-    internal static unsafe void* PlacementNew(ulong __unnamed000, void* _Where, j.__clr_placement_new_t __unnamed002)
+    internal static unsafe void* PlacementNew(ulong size, void* _Where, j.__clr_placement_new_t tag)
     {
         return _Where;
     }
@@ -518,7 +518,7 @@ internal partial class Module1
 
     #region Function PlacementNew
 
-    internal static unsafe void* PlacementNew(ulong __unnamed000, void* _Where, bc.__clr_placement_new_t __unnamed002)
+    internal static unsafe void* PlacementNew(ulong size, void* _Where, bc.__clr_placement_new_t tag)
     {
         return _Where;
     }
@@ -527,7 +527,7 @@ internal partial class Module1
 
     #region Function PlacementNew
 
-    internal static unsafe void* PlacementNew(ulong __unnamed000, void* _Where, bn.__clr_placement_new_t __unnamed002)
+    internal static unsafe void* PlacementNew(ulong size, void* _Where, bn.__clr_placement_new_t tag)
     {
         return _Where;
     }
@@ -536,7 +536,7 @@ internal partial class Module1
 
     #region Function PlacementNew
 
-    internal static unsafe void* PlacementNew(ulong __unnamed000, void* _Where, v.__clr_placement_new_t __unnamed002)
+    internal static unsafe void* PlacementNew(ulong size, void* _Where, v.__clr_placement_new_t tag)
     {
         return _Where;
     }
@@ -545,7 +545,7 @@ internal partial class Module1
 
     #region Function PlacementNew
 
-    internal static unsafe void* PlacementNew(ulong __unnamed000, void* _Where, bg.__clr_placement_new_t __unnamed002)
+    internal static unsafe void* PlacementNew(ulong size, void* _Where, bg.__clr_placement_new_t tag)
     {
         return _Where;
     }
@@ -554,7 +554,7 @@ internal partial class Module1
 
     #region Function PlacementNew
 
-    internal static unsafe void* PlacementNew(ulong __unnamed000, void* _Where, aj.__clr_placement_new_t __unnamed002)
+    internal static unsafe void* PlacementNew(ulong size, void* _Where, aj.__clr_placement_new_t tag)
     {
         return _Where;
     }
@@ -571,7 +571,7 @@ internal partial class Module1
 
     #region Function PlacementNew
 
-    internal static unsafe void* PlacementNew(ulong __unnamed000, void* _Where, au.__clr_placement_new_t __unnamed002)
+    internal static unsafe void* PlacementNew(ulong size, void* _Where, au.__clr_placement_new_t tag)
     {
         return _Where;
     }
@@ -588,7 +588,7 @@ internal partial class Module1
 
     #region Function PlacementNew
 
-    internal static unsafe void* PlacementNew(ulong __unnamed000, void* _Where, d.__clr_placement_new_t __unnamed002)
+    internal static unsafe void* PlacementNew(ulong size, void* _Where, d.__clr_placement_new_t tag)
     {
         return _Where;
     }
@@ -605,7 +605,7 @@ internal partial class Module1
 
     #region Function PlacementNew
 
-    internal static unsafe void* PlacementNew(ulong __unnamed000, void* _Where, z.__clr_placement_new_t __unnamed002)
+    internal static unsafe void* PlacementNew(ulong size, void* _Where, z.__clr_placement_new_t tag)
     {
         return _Where;
     }
@@ -622,7 +622,7 @@ internal partial class Module1
 
     #region Function PlacementNew
 
-    internal static unsafe void* PlacementNew(ulong __unnamed000, void* _Where, aa.__clr_placement_new_t __unnamed002)
+    internal static unsafe void* PlacementNew(ulong size, void* _Where, aa.__clr_placement_new_t tag)
     {
         return _Where;
     }
@@ -859,7 +859,7 @@ internal partial class Module1
 
     #region Function ConvertUVTagged
 
-    internal static unsafe void ConvertUVTagged(Autodesk.Revit.Proxy.DB.UVProxy managedObj, UVUtils.UV* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_uv __unnamed003)
+    internal static unsafe void ConvertUVTagged(Autodesk.Revit.Proxy.DB.UVProxy managedObj, UVUtils.UV* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_uv tag)
     {
         CopyUVToNative(managedObj, nativeObj, convParam);
     }
@@ -948,7 +948,7 @@ internal partial class Module1
 
     #region Function PlacementNew
 
-    internal static unsafe void* PlacementNew(ulong __unnamed000, void* _Where, u.__clr_placement_new_t __unnamed002)
+    internal static unsafe void* PlacementNew(ulong size, void* _Where, u.__clr_placement_new_t tag)
     {
         return _Where;
     }
@@ -965,7 +965,7 @@ internal partial class Module1
 
     #region Function PlacementNew
 
-    internal static unsafe void* PlacementNew(ulong __unnamed000, void* _Where, k.__clr_placement_new_t __unnamed002)
+    internal static unsafe void* PlacementNew(ulong size, void* _Where, k.__clr_placement_new_t tag)
     {
         return _Where;
     }
@@ -982,7 +982,7 @@ internal partial class Module1
 
     #region Function PlacementNew
 
-    internal static unsafe void* PlacementNew(ulong __unnamed000, void* _Where, bp.__clr_placement_new_t __unnamed002)
+    internal static unsafe void* PlacementNew(ulong size, void* _Where, bp.__clr_placement_new_t tag)
     {
         return _Where;
     }
@@ -999,7 +999,7 @@ internal partial class Module1
 
     #region Function PlacementNew
 
-    internal static unsafe void* PlacementNew(ulong __unnamed000, void* _Where, ai.__clr_placement_new_t __unnamed002)
+    internal static unsafe void* PlacementNew(ulong size, void* _Where, ai.__clr_placement_new_t tag)
     {
         return _Where;
     }
@@ -1016,7 +1016,7 @@ internal partial class Module1
 
     #region Function PlacementNew
 
-    internal static unsafe void* PlacementNew(ulong __unnamed000, void* _Where, be.__clr_placement_new_t __unnamed002)
+    internal static unsafe void* PlacementNew(ulong size, void* _Where, be.__clr_placement_new_t tag)
     {
         return _Where;
     }
@@ -1033,7 +1033,7 @@ internal partial class Module1
 
     #region Function PlacementNew
 
-    internal static unsafe void* PlacementNew(ulong __unnamed000, void* _Where, ax.__clr_placement_new_t __unnamed002)
+    internal static unsafe void* PlacementNew(ulong size, void* _Where, ax.__clr_placement_new_t tag)
     {
         return _Where;
     }
@@ -1080,7 +1080,7 @@ internal partial class Module1
 
     #region Function PlacementNew
 
-    internal static unsafe void* PlacementNew(ulong __unnamed000, void* _Where, al.__clr_placement_new_t __unnamed002)
+    internal static unsafe void* PlacementNew(ulong size, void* _Where, al.__clr_placement_new_t tag)
     {
         return _Where;
     }
@@ -1452,7 +1452,7 @@ internal partial class Module1
     /// <summary>
     /// Only ptr is stored, and the first parameter is not read.
     /// </summary>
-    internal static unsafe void ConstructProxyObject(ProxyObject* self, dx __unnamed000, ReferenceableClass* ptr)
+    internal static unsafe void ConstructProxyObject(ProxyObject* self, dx tag, ReferenceableClass* ptr)
     {
         *((ReferenceableClass**) self) = ptr;
     }
@@ -2064,7 +2064,7 @@ internal partial class Module1
 
     #region Function ConstructConceptPair
 
-    internal static unsafe std.btj* ConstructConceptPair(std.btj* self, std._One_then_variadic_args_t __unnamed000, std.NativeTargetHandle* _Val1, OnDetachedField.OnDetachedFieldConcept** _Val2)
+    internal static unsafe std.btj* ConstructConceptPair(std.btj* self, std._One_then_variadic_args_t tag, std.NativeTargetHandle* _Val1, OnDetachedField.OnDetachedFieldConcept** _Val2)
     {
         *((OnDetachedField.OnDetachedFieldConcept**) self) = *_Val2;
         return self;
