@@ -95,7 +95,7 @@ internal partial class Module1
     /// The owner-array tag chooses which list converter overload runs. Its default value carries no
     /// data and only selects the overload.
     /// </summary>
-    internal static unsafe void ReadCurveListFromNative(NativeHandle133* nativeObj, ref IList<CurveProxy> managedObj)
+    internal static unsafe void ReadCurveListFromNative(NativeOwnedCurveList* nativeObj, ref IList<CurveProxy> managedObj)
     {
         ConvertCurveListToManaged(nativeObj, ref managedObj, default(_api_proxytype_tag_ownerarr));
     }
@@ -161,7 +161,7 @@ internal partial class Module1
     }
     
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsNullHandleD(NativeHandle040* x, void* reserved)
+    internal static unsafe bool IsNullHandleD(RadialDimensionGeometryOptionsHandle* x, void* reserved)
     {
         return *(long*)x == 0L;
     }
@@ -207,7 +207,7 @@ internal partial class Module1
     /// Radial options use the same handle type that IsNullHandleD tests, so the same emptiness rule
     /// applies to both.
     /// </summary>
-    internal static unsafe void ReadRadialDimensionOptionsFromNative(NativeHandle040* nativeObj, ref RadialDimensionGeometryOptionsProxy managedObj)
+    internal static unsafe void ReadRadialDimensionOptionsFromNative(RadialDimensionGeometryOptionsHandle* nativeObj, ref RadialDimensionGeometryOptionsProxy managedObj)
     {
         if (*(long*)nativeObj == 0L)
         {
@@ -319,7 +319,7 @@ internal partial class Module1
     }
     
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsNullHandleE(NativeHandle023* x, void* reserved)
+    internal static unsafe bool IsNullHandleE(PlaneHandle* x, void* reserved)
     {
         return *(long*)x == 0L;
     }
@@ -348,7 +348,7 @@ internal partial class Module1
     /// A transform can come back null when the native handle is empty, so callers must not assume
     /// an identity transform.
     /// </summary>
-    internal static unsafe void ReadTransformFromNative(NativeHandle098* nativeObj, ref TransformProxy managedObj)
+    internal static unsafe void ReadTransformFromNative(NativeTransformHandle* nativeObj, ref TransformProxy managedObj)
     {
         if (*(long*)nativeObj == 0L)
         {
@@ -360,7 +360,7 @@ internal partial class Module1
         }
     }
     
-    internal static unsafe void ReadCurveLoopListFromNative(NativeHandle125* nativeObj, ref IList<CurveLoopProxy> managedObj)
+    internal static unsafe void ReadCurveLoopListFromNative(NativeOwnedCurveLoopList* nativeObj, ref IList<CurveLoopProxy> managedObj)
     {
         ConvertCurveLoopListToManaged(nativeObj, ref managedObj, default(_api_proxytype_tag_ownerarr));
     }
@@ -573,7 +573,7 @@ internal partial class Module1
         ConvertCustomFieldNecessaryDataToNative(managedObj, nativeObj, convParam);
     }
     
-    internal static unsafe void ReadCustomFieldOneRowDataListFromNative(NativeHandle127* nativeObj, ref IList<CustomFieldOneRowDataProxy> managedObj)
+    internal static unsafe void ReadCustomFieldOneRowDataListFromNative(NativeOwnedCustomFieldOneRowDataList* nativeObj, ref IList<CustomFieldOneRowDataProxy> managedObj)
     {
         ConvertCustomFieldOneRowDataListToManaged(nativeObj, ref managedObj, default(_api_proxytype_tag_ownerarr));
     }
@@ -780,7 +780,7 @@ internal partial class Module1
         StepImportOptionsToNative(managedObj, nativeObj, convParam);
     }
 
-    internal static unsafe void ConvertCurveListToManaged(NativeHandle133* nativeObj, ref IList<CurveProxy> managedObj, _api_proxytype_tag_ownerarr tag)
+    internal static unsafe void ConvertCurveListToManaged(NativeOwnedCurveList* nativeObj, ref IList<CurveProxy> managedObj, _api_proxytype_tag_ownerarr tag)
     {
         managedObj = ReadNativeList(nativeObj, 8, (byte* item, ref CurveProxy managedItem) => ConvertCurveToManaged((OwnedPointer*) item, ref managedItem, default(_api_proxytype_tag_owner)));
     }
@@ -810,7 +810,7 @@ internal partial class Module1
         }, convParam);
     }
 
-    internal static unsafe void ConvertCurveLoopListToManaged(NativeHandle125* nativeObj, ref IList<CurveLoopProxy> managedObj, _api_proxytype_tag_ownerarr tag)
+    internal static unsafe void ConvertCurveLoopListToManaged(NativeOwnedCurveLoopList* nativeObj, ref IList<CurveLoopProxy> managedObj, _api_proxytype_tag_ownerarr tag)
     {
         managedObj = ReadNativeList(nativeObj, 8, (byte* item, ref CurveLoopProxy managedItem) => ConvertCurveLoopToManaged((CurveLoopHandle*) item, ref managedItem, default(_api_proxytype_tag_owner)));
     }
@@ -849,7 +849,7 @@ internal partial class Module1
         managedObj = ReadNativeList(nativeObj, 8, (byte* item, ref CurveProxy managedItem) => ConvertGCurveToManaged(*(GCurve**) item, ref managedItem, default(_api_proxytype_tag_refclass)));
     }
 
-    internal static unsafe void ConvertCustomFieldOneRowDataListToManaged(NativeHandle127* nativeObj, ref IList<CustomFieldOneRowDataProxy> managedObj, _api_proxytype_tag_ownerarr tag)
+    internal static unsafe void ConvertCustomFieldOneRowDataListToManaged(NativeOwnedCustomFieldOneRowDataList* nativeObj, ref IList<CustomFieldOneRowDataProxy> managedObj, _api_proxytype_tag_ownerarr tag)
     {
         managedObj = ReadNativeList(nativeObj, 8, (byte* item, ref CustomFieldOneRowDataProxy managedItem) => ConvertCustomFieldOneRowDataToManaged((CustomFieldOneRowDataHandle*) item, ref managedItem, default(_api_proxytype_tag_owner)));
     }

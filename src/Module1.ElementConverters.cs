@@ -828,7 +828,7 @@ partial class Module1
     /// of the slot into an owning proxy, and a zero slot gives null.
     /// </summary>
     internal static unsafe void ConvertNativeToScheduleHeightsOnSheet(
-      NativeHandle059* nativeObj,
+      ScheduleHeightsOnSheetHandle* nativeObj,
       ref Autodesk.Revit.Proxy.DB.ScheduleHeightsOnSheetProxy managedObj)
     {
       ulong num = (ulong) *(nint*) nativeObj;

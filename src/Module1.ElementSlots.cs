@@ -29,7 +29,7 @@ internal partial class Module1
   }
 
   [return: MarshalAs(UnmanagedType.U1)]
-  internal static unsafe bool IsNullHandleVn(NativeHandle021* x, void* reserved) => *(nint*) x == 0;
+  internal static unsafe bool IsNullHandleVn(PickHandle* x, void* reserved) => *(nint*) x == 0;
 
   internal static unsafe void WriteViewProxy(ref ViewProxy managedObj, DBView** nativeObj, ManagedProxyToNativeParameter convParam)
   {
@@ -65,7 +65,7 @@ internal partial class Module1
   internal static unsafe bool IsNullHandleChn(AngularDimensionGeometryOptionsHandle* x, void* reserved) => *(nint*) x == 0;
 
   [return: MarshalAs(UnmanagedType.U1)]
-  internal static unsafe bool IsNullHandleWv(NativeHandle098* x, void* reserved) => *(nint*) x == 0;
+  internal static unsafe bool IsNullHandleWv(NativeTransformHandle* x, void* reserved) => *(nint*) x == 0;
 
   internal static unsafe void ReadNativeString(AString* nativeObj, ref string managedObj)
   {
@@ -360,7 +360,7 @@ internal partial class Module1
     *nativeObj = (CurveProjectionType.Enum) managedObj;
   }
 
-  internal static unsafe void ReadReferenceProxy(NativeHandle021* nativeObj, ref ReferenceProxy managedObj)
+  internal static unsafe void ReadReferenceProxy(PickHandle* nativeObj, ref ReferenceProxy managedObj)
   {
     // An empty handle must give a null proxy rather than reach the factory. The factory is only
     // called when the handle's first field is non-zero.
@@ -370,7 +370,7 @@ internal partial class Module1
       ConvertNativeToReference(nativeObj, ref managedObj, default(_api_proxytype_tag_owner));
   }
 
-  internal static unsafe void ReadReferenceList(NativeHandle138* nativeObj, ref IList<ReferenceProxy> managedObj)
+  internal static unsafe void ReadReferenceList(NativeOwnedReferenceList* nativeObj, ref IList<ReferenceProxy> managedObj)
   {
     // The owner-array tag is used for this native reference list, while WriteReferenceList uses
     // the owner-array-reference tag.
@@ -482,7 +482,7 @@ internal partial class Module1
   internal static unsafe bool IsNullHandleKf(NativeGeometryHandle* x, void* reserved) => *(nint*) x == 0;
 
   [return: MarshalAs(UnmanagedType.U1)]
-  internal static unsafe bool IsNullHandleCiw(NativeHandle061* x, void* reserved) => *(nint*) x == 0;
+  internal static unsafe bool IsNullHandleCiw(ScheduleItemHandle* x, void* reserved) => *(nint*) x == 0;
 
   internal static unsafe void WriteStorageType(ref StorageTypeProxy managedObj, StorageType.Enum* nativeObj, ManagedProxyToNativeParameter convParam)
   {
@@ -548,7 +548,7 @@ internal partial class Module1
     ConvertGeometryObjectListToNative(ref managedObj, nativeObj, convParam, proxyTag);
   }
 
-  internal static unsafe void ReadGeometryObjectList(NativeHandle136* nativeObj, ref IList<GeometryObjectProxy> managedObj)
+  internal static unsafe void ReadGeometryObjectList(NativeOwnedGeometryObjectList* nativeObj, ref IList<GeometryObjectProxy> managedObj)
   {
     // Reading uses the owner-array tag, while WriteGeometryObjectList uses the plain array tag.
     // The two directions use different native list types.
@@ -687,7 +687,7 @@ internal partial class Module1
   }
 
   [return: MarshalAs(UnmanagedType.U1)]
-  internal static unsafe bool IsNullHandleCjm(NativeHandle059* x, void* reserved) => *(nint*) x == 0;
+  internal static unsafe bool IsNullHandleCjm(ScheduleHeightsOnSheetHandle* x, void* reserved) => *(nint*) x == 0;
 
   internal static unsafe void ReadScheduleDefinitionProxy(ScheduleSchema* nativeObj, ref ScheduleDefinitionProxy managedObj)
   {
@@ -720,7 +720,7 @@ internal partial class Module1
     ViewScheduleFromNative(nativeObj, ref managedObj, default(_api_proxytype_tag_refclass));
   }
 
-  internal static unsafe void ReadScheduleHeightsOnSheet(NativeHandle059* nativeObj, ref ScheduleHeightsOnSheetProxy managedObj)
+  internal static unsafe void ReadScheduleHeightsOnSheet(ScheduleHeightsOnSheetHandle* nativeObj, ref ScheduleHeightsOnSheetProxy managedObj)
   {
     // A zero handle yields a null proxy. Only a live handle is converted.
     if (*(nint*) nativeObj == 0)
@@ -812,9 +812,9 @@ internal partial class Module1
     managedObj = ReadNativeList(nativeObj, 24, (byte* item, ref FolderItemInfoProxy managedItem) => ConvertFolderItemInfoToManaged((FolderItemInfo*) item, ref managedItem));
   }
 
-  internal static unsafe void ConvertReferenceListToManaged(NativeHandle138* nativeObj, ref IList<ReferenceProxy> managedObj, _api_proxytype_tag_ownerarr tag)
+  internal static unsafe void ConvertReferenceListToManaged(NativeOwnedReferenceList* nativeObj, ref IList<ReferenceProxy> managedObj, _api_proxytype_tag_ownerarr tag)
   {
-    managedObj = ReadNativeList(nativeObj, 8, (byte* item, ref ReferenceProxy managedItem) => ReadReferenceProxy((NativeHandle021*) item, ref managedItem));
+    managedObj = ReadNativeList(nativeObj, 8, (byte* item, ref ReferenceProxy managedItem) => ReadReferenceProxy((PickHandle*) item, ref managedItem));
   }
 
   internal static unsafe void ConvertCurveListToNative(ref IList<CurveProxy> managedObj, NativeCell* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_arr tag)
@@ -837,7 +837,7 @@ internal partial class Module1
     WriteNativeList(managedObj, nativeObj, 8, (byte* item, ref GeometryObjectProxy managedItem) => ConvertGeometryObjectToNative(managedItem, (GNode**) item, convParam), convParam);
   }
 
-  internal static unsafe void ConvertGeometryObjectListToManaged(NativeHandle136* nativeObj, ref IList<GeometryObjectProxy> managedObj, _api_proxytype_tag_ownerarr tag)
+  internal static unsafe void ConvertGeometryObjectListToManaged(NativeOwnedGeometryObjectList* nativeObj, ref IList<GeometryObjectProxy> managedObj, _api_proxytype_tag_ownerarr tag)
   {
     managedObj = ReadNativeList(nativeObj, 8, (byte* item, ref GeometryObjectProxy managedItem) => ReadGeometryObjectFromNative((NativeGeometryHandle*) item, ref managedItem));
   }

@@ -32,7 +32,7 @@ internal partial class Module1
 		*(long*)h = 0L;
 	}
 
-	internal unsafe static NativeTransform* TakeTransform(NativeHandle098* h)
+	internal unsafe static NativeTransform* TakeTransform(NativeTransformHandle* h)
 	{
 		NativeTransform* ptr = *(NativeTransform**)h;
 		*(long*)h = 0L;
@@ -43,7 +43,7 @@ internal partial class Module1
 	/// Gives a borrowed view only. The slot keeps ownership, so the returned pointer must not be
 	/// freed and is valid only while the slot still holds it.
 	/// </summary>
-	internal unsafe static NativeTransform* PeekTransform(NativeHandle098* h)
+	internal unsafe static NativeTransform* PeekTransform(NativeTransformHandle* h)
 	{
 		return *(NativeTransform**)h;
 	}
@@ -52,7 +52,7 @@ internal partial class Module1
 	/// Unlike ReleaseHandle, there is no null check here, so a zeroed slot is passed straight to
 	/// DestroyTransform. The slot is cleared afterwards in every case.
 	/// </summary>
-	internal unsafe static void ReleaseTransform(NativeHandle098* h)
+	internal unsafe static void ReleaseTransform(NativeTransformHandle* h)
 	{
 		DestroyTransform(*(NativeTransform**)h);
 		*(long*)h = 0L;
@@ -82,14 +82,14 @@ internal partial class Module1
 		*(long*)h = 0L;
 	}
 
-	internal unsafe static Pick* TakePick(NativeHandle021* h)
+	internal unsafe static Pick* TakePick(PickHandle* h)
 	{
 		Pick* ptr = *(Pick**)h;
 		*(long*)h = 0L;
 		return ptr;
 	}
 
-	internal unsafe static Pick* PeekPick(NativeHandle021* h)
+	internal unsafe static Pick* PeekPick(PickHandle* h)
 	{
 		return *(Pick**)h;
 	}
@@ -98,7 +98,7 @@ internal partial class Module1
 	/// Does nothing on an empty slot, and always leaves the slot zeroed, so repeating the call is
 	/// harmless.
 	/// </summary>
-	internal unsafe static void ReleasePick(NativeHandle021* h)
+	internal unsafe static void ReleasePick(PickHandle* h)
 	{
 		Pick* ptr = *(Pick**)h;
 		if (ptr != null)
@@ -121,7 +121,7 @@ internal partial class Module1
 		return *(ModelPath**)h;
 	}
 
-	internal unsafe static Outline* TakeOutline(NativeHandle004* h)
+	internal unsafe static Outline* TakeOutline(OutlineHandle* h)
 	{
 		Outline* ptr = *(Outline**)h;
 		*(long*)h = 0L;
@@ -131,7 +131,7 @@ internal partial class Module1
 	/// <summary>
 	/// Passes the pointer to DestroyOutline without checking for null, then clears the slot.
 	/// </summary>
-	internal unsafe static void ReleaseOutline(NativeHandle004* h)
+	internal unsafe static void ReleaseOutline(OutlineHandle* h)
 	{
 		DestroyOutline(*(Outline**)h);
 		*(long*)h = 0L;
@@ -877,7 +877,7 @@ internal partial class Module1
 		*(int*)nativeObj = (int)managedObj;
 	}
 
-	internal unsafe static void ConvertNativeToReference(NativeHandle021* nativeObj, ref Autodesk.Revit.Proxy.DB.ReferenceProxy managedObj, _api_proxytype_tag_owner tag)
+	internal unsafe static void ConvertNativeToReference(PickHandle* nativeObj, ref Autodesk.Revit.Proxy.DB.ReferenceProxy managedObj, _api_proxytype_tag_owner tag)
 	{
 		// A zero Pick slot gives a null ReferenceProxy, and only a nonzero slot is converted.
 		if (*(long*)nativeObj == 0L)

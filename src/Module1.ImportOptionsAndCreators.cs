@@ -80,7 +80,7 @@ internal partial class Module1
         return handle;
     }
 
-    internal static unsafe NativeHandle127* ResetTextHandle(NativeHandle127* handle)
+    internal static unsafe NativeOwnedCustomFieldOneRowDataList* ResetTextHandle(NativeOwnedCustomFieldOneRowDataList* handle)
     {
         *(long*)handle = 0L;
         return handle;

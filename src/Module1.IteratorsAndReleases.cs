@@ -420,9 +420,9 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe NativeHandle061 *CurrentCiw(std70.cyi *self )
+    internal static unsafe ScheduleItemHandle *CurrentCiw(std70.cyi *self )
     {
-        return (NativeHandle061 *)*(long *)self;
+        return (ScheduleItemHandle *)*(long *)self;
     }
 
     internal static unsafe std70.cyi *ConstructCiwIterFromHandle(csf *self, std70.cyi *target )
@@ -720,14 +720,14 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe NativeHandle021 *CurrentVn(std70.cyf *self )
+    internal static unsafe PickHandle *CurrentVn(std70.cyf *self )
     {
-        return (NativeHandle021 *)*(long *)self;
+        return (PickHandle *)*(long *)self;
     }
 
-    internal static unsafe NativeHandle021 *CurrentVnFromHandle(ChmNativeObject *self )
+    internal static unsafe PickHandle *CurrentVnFromHandle(ChmNativeObject *self )
     {
-        return (NativeHandle021 *)*(long *)self;
+        return (PickHandle *)*(long *)self;
     }
 
     internal static unsafe std70.cyf *ConstructVnIterFromHandle(ChmNativeObject *self, std70.cyf *target )
@@ -1127,7 +1127,7 @@ internal partial class Module1
     /// The proxyTag argument only selects this overload and is never read. The conversion itself is
     /// done by ConvertNativeToScheduleItem.
     /// </summary>
-    internal static unsafe void ProxyScheduleItem(NativeHandle061 *nativeObj, ref Autodesk.Revit.Proxy.DB.ScheduleItemProxy managedObj, _api_proxytype_tag_refclass proxyTag )
+    internal static unsafe void ProxyScheduleItem(ScheduleItemHandle *nativeObj, ref Autodesk.Revit.Proxy.DB.ScheduleItemProxy managedObj, _api_proxytype_tag_refclass proxyTag )
     {
         ConvertNativeToScheduleItem(nativeObj, ref managedObj);
     }
@@ -1138,7 +1138,7 @@ internal partial class Module1
     internal static unsafe void ProxyScheduleItemList(NativeRecordA *nativeObj, ref System.Collections.Generic.IList<Autodesk.Revit.Proxy.DB.ScheduleItemProxy> managedObj, _api_proxytype_tag_ownerarr proxyTag )
     {
         managedObj = ReadNativeList(nativeObj, 8, (byte *slot, ref Autodesk.Revit.Proxy.DB.ScheduleItemProxy managedItem) =>
-            ProxyScheduleItem((NativeHandle061 *)slot, ref managedItem, default(_api_proxytype_tag_refclass)));
+            ProxyScheduleItem((ScheduleItemHandle *)slot, ref managedItem, default(_api_proxytype_tag_refclass)));
     }
 
     internal static unsafe void ProxyCurve(OwnedPointer *nativeObj, ref Autodesk.Revit.Proxy.DB.CurveProxy managedObj, _api_proxytype_tag_refclass proxyTag )

@@ -198,7 +198,7 @@ internal partial class Module1
 	/// Same owned-slot pattern as FreeLineHandle, for a Pick: a null slot skips teardown, the slot
 	/// is always cleared, and bit 0 of flags frees the 8-byte block.
 	/// </summary>
-	internal unsafe static void* FreePickHandle([In] [Out] NativeHandle021* h, [MarshalAs(UnmanagedType.U4)] uint flags)
+	internal unsafe static void* FreePickHandle([In] [Out] PickHandle* h, [MarshalAs(UnmanagedType.U4)] uint flags)
 	{
 		Pick* w = (Pick*)(*(long*)h);
 		if (w != null)
@@ -488,7 +488,7 @@ internal partial class Module1
 		return t;
 	}
 
-	internal unsafe static void ConvertReferenceToManaged(NativeHandle021* nativeObj, [In] [Out] ref ReferenceProxy managedObj, _api_proxytype_tag_refclass _param1)
+	internal unsafe static void ConvertReferenceToManaged(PickHandle* nativeObj, [In] [Out] ref ReferenceProxy managedObj, _api_proxytype_tag_refclass _param1)
 	{
 		ConvertOwnedNativeToReference(nativeObj, ref managedObj);
 	}
@@ -526,7 +526,7 @@ internal partial class Module1
 		ConvertNativeToForgeTypeId(nativeObj, ref managedObj);
 	}
 
-	internal unsafe static void ConvertScheduleItemToManaged(NativeHandle061* nativeObj, [In] [Out] ref ScheduleItemProxy managedObj, _api_proxytype_tag_owner _param2)
+	internal unsafe static void ConvertScheduleItemToManaged(ScheduleItemHandle* nativeObj, [In] [Out] ref ScheduleItemProxy managedObj, _api_proxytype_tag_owner _param2)
 	{
 		// Owner-tagged converters map an empty native slot to a null proxy and return early. The
 		// conversion routine is never handed a zero pointer.
@@ -574,7 +574,7 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal unsafe static void ConvertScheduleHeightsOnSheetToManaged([In] [Out] NativeHandle059* nativeObj, [In] [Out] ref ScheduleHeightsOnSheetProxy managedObj, _api_proxytype_tag_refclass _param2)
+	internal unsafe static void ConvertScheduleHeightsOnSheetToManaged([In] [Out] ScheduleHeightsOnSheetHandle* nativeObj, [In] [Out] ref ScheduleHeightsOnSheetProxy managedObj, _api_proxytype_tag_refclass _param2)
 	{
 		ConvertNativeToScheduleHeightsOnSheet(nativeObj, ref managedObj);
 	}
@@ -616,7 +616,7 @@ internal partial class Module1
 		ConvertNativeToAngularDimensionGeometryOptions(nativeObj, ref managedObj);
 	}
 
-	internal unsafe static void ConvertRadialDimensionOptionsToManaged([In] [Out] NativeHandle040* nativeObj, [In] [Out] ref RadialDimensionGeometryOptionsProxy managedObj, _api_proxytype_tag_refclass _param2)
+	internal unsafe static void ConvertRadialDimensionOptionsToManaged([In] [Out] RadialDimensionGeometryOptionsHandle* nativeObj, [In] [Out] ref RadialDimensionGeometryOptionsProxy managedObj, _api_proxytype_tag_refclass _param2)
 	{
 		ConvertNativeToRadialDimensionGeometryOptions(nativeObj, ref managedObj);
 	}
@@ -651,7 +651,7 @@ internal partial class Module1
 		return t;
 	}
 
-	internal unsafe static void ConvertTransformToManaged([In] [Out] NativeHandle098* nativeObj, [In] [Out] ref TransformProxy managedObj, _api_proxytype_tag_refclass _param1)
+	internal unsafe static void ConvertTransformToManaged([In] [Out] NativeTransformHandle* nativeObj, [In] [Out] ref TransformProxy managedObj, _api_proxytype_tag_refclass _param1)
 	{
 		ConvertOwnedNativeToTransform(nativeObj, ref managedObj);
 	}
@@ -823,7 +823,7 @@ internal partial class Module1
 		ConvertNativeToLossFactor(nativeObj, ref managedObj);
 	}
 
-	internal unsafe static void ConvertPointCollectionToManaged(NativeHandle029* nativeObj, [In] [Out] ref PointCollectionProxy managedObj, _api_proxytype_tag_refclass _param1)
+	internal unsafe static void ConvertPointCollectionToManaged(PointCollectionHandle* nativeObj, [In] [Out] ref PointCollectionProxy managedObj, _api_proxytype_tag_refclass _param1)
 	{
 		ConvertNativeToPointCollection(nativeObj, ref managedObj);
 	}
@@ -833,7 +833,7 @@ internal partial class Module1
 		ConvertNativeToModelPath(nativeObj, ref managedObj);
 	}
 
-	internal unsafe static void ConvertPlaneToManaged(NativeHandle023* nativeObj, [In] [Out] ref PlaneProxy managedObj, _api_proxytype_tag_refclass _param1)
+	internal unsafe static void ConvertPlaneToManaged(PlaneHandle* nativeObj, [In] [Out] ref PlaneProxy managedObj, _api_proxytype_tag_refclass _param1)
 	{
 		ConvertNativeToPlane(nativeObj, ref managedObj);
 	}

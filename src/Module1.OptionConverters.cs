@@ -447,10 +447,10 @@ internal partial class Module1
         ConvertNativeToPointCloudInstance(nativeObj, ref managedObj);
     }
     /// <summary>
-    /// The handle type for point collections is NativeHandle029. Its layout is assumed to begin
+    /// The handle type for point collections is PointCollectionHandle. Its layout is assumed to begin
     /// with the 8-byte value tested below, the same as the named handles.
     /// </summary>
-    internal static unsafe void PointCollectionFromNative(NativeHandle029* nativeObj, ref Autodesk.Revit.Proxy.DB.PointClouds.PointCollectionProxy managedObj, _api_proxytype_tag_owner tag)
+    internal static unsafe void PointCollectionFromNative(PointCollectionHandle* nativeObj, ref Autodesk.Revit.Proxy.DB.PointClouds.PointCollectionProxy managedObj, _api_proxytype_tag_owner tag)
     {
         if (*(long*)nativeObj == 0L)
         {
@@ -568,10 +568,10 @@ internal partial class Module1
         ConvertRectangleLightShapeToNative(managedObj, nativeObj, convParam);
     }
     /// <summary>
-    /// Plane conversion follows the owner-handle rule. NativeHandle023 must begin with the 8-byte
+    /// Plane conversion follows the owner-handle rule. PlaneHandle must begin with the 8-byte
     /// value that marks an empty handle.
     /// </summary>
-    internal static unsafe void PlaneFromNative(NativeHandle023* nativeObj, ref Autodesk.Revit.Proxy.DB.PlaneProxy managedObj, _api_proxytype_tag_owner tag)
+    internal static unsafe void PlaneFromNative(PlaneHandle* nativeObj, ref Autodesk.Revit.Proxy.DB.PlaneProxy managedObj, _api_proxytype_tag_owner tag)
     {
         if (*(long*)nativeObj == 0L)
         {

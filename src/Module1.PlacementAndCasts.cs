@@ -748,7 +748,7 @@ internal partial class Module1
 
     #region Function ReleasePointData
 
-    internal static unsafe PointRelativeToPointData* ReleasePointData(NativeHandle033* self)
+    internal static unsafe PointRelativeToPointData* ReleasePointData(PointRelativeToPointDataHandle* self)
     {
         // This hands the pointer to the caller and empties the holder, so the caller now answers
         // for the data.
@@ -761,7 +761,7 @@ internal partial class Module1
 
     #region Function HasPointData
 
-    internal static unsafe bool HasPointData(NativeHandle033* self)
+    internal static unsafe bool HasPointData(PointRelativeToPointDataHandle* self)
     {
         // This is true whenever the first 8 bytes hold a non-zero value.
         return 0L != *((long*) self);
@@ -771,7 +771,7 @@ internal partial class Module1
 
     #region Function AssignPointData
 
-    internal static unsafe NativeHandle033* AssignPointData(NativeHandle033* self, PointRelativeToPointData* p)
+    internal static unsafe PointRelativeToPointDataHandle* AssignPointData(PointRelativeToPointDataHandle* self, PointRelativeToPointData* p)
     {
         *((PointRelativeToPointData**) self) = p;
         return self;
@@ -781,7 +781,7 @@ internal partial class Module1
 
     #region Function ResetSketchPlane
 
-    internal static unsafe void ResetSketchPlane(NativeHandle070* self)
+    internal static unsafe void ResetSketchPlane(SketchPlaneHandle* self)
     {
         // A null plane is allowed and skipped. The slot is cleared either way, so a second call
         // releases nothing.
@@ -800,7 +800,7 @@ internal partial class Module1
 
     #region Function AssignSketchPlane
 
-    internal static unsafe NativeHandle070* AssignSketchPlane(NativeHandle070* self, SketchPlane* p)
+    internal static unsafe SketchPlaneHandle* AssignSketchPlane(SketchPlaneHandle* self, SketchPlane* p)
     {
         *((SketchPlane**) self) = p;
         return self;
@@ -810,7 +810,7 @@ internal partial class Module1
 
     #region Function HasPlaneRef
 
-    internal static unsafe bool HasPlaneRef(NativeHandle024* self)
+    internal static unsafe bool HasPlaneRef(PlaneRefHandle* self)
     {
         return 0L != *((long*) self);
     }
@@ -819,7 +819,7 @@ internal partial class Module1
 
     #region Function GetPlaneRef
 
-    internal static unsafe PlaneRef* GetPlaneRef(NativeHandle024* self)
+    internal static unsafe PlaneRef* GetPlaneRef(PlaneRefHandle* self)
     {
         return *((PlaneRef**) self);
     }
@@ -828,7 +828,7 @@ internal partial class Module1
 
     #region Function AssignPlaneRef
 
-    internal static unsafe NativeHandle024* AssignPlaneRef(NativeHandle024* self, PlaneRef* p)
+    internal static unsafe PlaneRefHandle* AssignPlaneRef(PlaneRefHandle* self, PlaneRef* p)
     {
         *((PlaneRef**) self) = p;
         return self;

@@ -716,7 +716,7 @@ internal static unsafe partial class Module1
         *(long*)self = 0L;
         return self;
     }
-    internal static unsafe NativeHandle138* ResetBfjHandle(NativeHandle138* self)
+    internal static unsafe NativeOwnedReferenceList* ResetBfjHandle(NativeOwnedReferenceList* self)
     {
         *(long*)self = 0L;
         return self;
@@ -861,7 +861,7 @@ internal static unsafe partial class Module1
         *(long*)self = 0L;
         return self;
     }
-    internal static unsafe NativeHandle021* ResetVnHandle(NativeHandle021* self)
+    internal static unsafe PickHandle* ResetVnHandle(PickHandle* self)
     {
         *(long*)self = 0L;
         return self;
@@ -983,7 +983,7 @@ internal static unsafe partial class Module1
         *(long*)self = 0L;
         return self;
     }
-    internal static unsafe NativeHandle125* ResetCieHandle(NativeHandle125* self)
+    internal static unsafe NativeOwnedCurveLoopList* ResetCieHandle(NativeOwnedCurveLoopList* self)
     {
         *(long*)self = 0L;
         return self;

@@ -761,7 +761,7 @@ internal partial class Module1
     /// Reads the stored pointer without clearing the handle, so ownership stays with the handle; do
     /// not free the result.
     /// </summary>
-    internal unsafe static ScheduleItem* ReadScheduleItemPointer(NativeHandle061* h)
+    internal unsafe static ScheduleItem* ReadScheduleItemPointer(ScheduleItemHandle* h)
     {
         return (ScheduleItem*)*(long*)h;
     }
@@ -969,11 +969,11 @@ internal partial class Module1
         return (GLineHandle*)((n * 8L) + *(long*)h);
     }
 
-    internal unsafe static NativeHandle021* GetCellAddress(ChmNativeObject* h,
+    internal unsafe static PickHandle* GetCellAddress(ChmNativeObject* h,
         System.Int32 n)
     {
         // Same 8-byte slot arithmetic; no bounds or null-base check.
-        return (NativeHandle021*)((n * 8L) + *(long*)h);
+        return (PickHandle*)((n * 8L) + *(long*)h);
     }
 
     internal unsafe static CurveLoopHandle* GetRecordAddress(NativeRecordTable* h,
@@ -1303,7 +1303,7 @@ internal partial class Module1
     /// even when bit 0 deleted it, so callers must not dereference it after passing flags with bit
     /// 0 set.
     /// </summary>
-    internal unsafe static void* DestroyScheduleItemHandle(NativeHandle061* h, System.UInt32 flags)
+    internal unsafe static void* DestroyScheduleItemHandle(ScheduleItemHandle* h, System.UInt32 flags)
     {
         ScheduleItem* n = (ScheduleItem*)*(long*)h;
         if (n != null)

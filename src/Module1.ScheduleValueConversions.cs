@@ -338,7 +338,7 @@ internal partial class Module1
     /// freed twice. The handle is treated as one 64-bit slot holding the pointer. Release only
     /// hands ownership over; it never frees.
     /// </summary>
-    internal static unsafe PointCollection* ReleasePointCollection(NativeHandle029* h)
+    internal static unsafe PointCollection* ReleasePointCollection(PointCollectionHandle* h)
     {
         // The pointer is copied out before the slot is zeroed, so it is not lost.
         long result = *(long*)h;
@@ -351,7 +351,7 @@ internal partial class Module1
     /// the caller must not destroy it or use it after the handle is destroyed or released. An empty
     /// handle yields null.
     /// </summary>
-    internal static unsafe PointCollection* GetPointCollection(NativeHandle029* h)
+    internal static unsafe PointCollection* GetPointCollection(PointCollectionHandle* h)
     {
         return (PointCollection*)(*(long*)h);
     }
@@ -557,14 +557,14 @@ internal partial class Module1
         DestructDisposableHandle(h);
     }
 
-    internal static unsafe ToleranceParam* ReleaseToleranceParam(NativeHandle097* h)
+    internal static unsafe ToleranceParam* ReleaseToleranceParam(ToleranceParamHandle* h)
     {
         long result = *(long*)h;
         *(long*)h = 0L;
         return (ToleranceParam*)result;
     }
 
-    internal static unsafe void DestroyToleranceParam(NativeHandle097* h)
+    internal static unsafe void DestroyToleranceParam(ToleranceParamHandle* h)
     {
         // Frees the storage directly, with no destructor call and no null test, then empties the
         // slot.
@@ -572,7 +572,7 @@ internal partial class Module1
         *(long*)h = 0L;
     }
 
-    internal static unsafe NativeHandle097* AssignToleranceParam(NativeHandle097* h, ToleranceParam* p)
+    internal static unsafe ToleranceParamHandle* AssignToleranceParam(ToleranceParamHandle* h, ToleranceParam* p)
     {
         *(long*)h = (long)p;
         return h;
@@ -590,14 +590,14 @@ internal partial class Module1
         return (LightDistribution*)(*(long*)h);
     }
 
-    internal static unsafe ProjectPosition* ReleaseProjectPosition(NativeHandle037* h)
+    internal static unsafe ProjectPosition* ReleaseProjectPosition(ProjectPositionHandle* h)
     {
         long result = *(long*)h;
         *(long*)h = 0L;
         return (ProjectPosition*)result;
     }
 
-    internal static unsafe void DestroyProjectPosition(NativeHandle037* h)
+    internal static unsafe void DestroyProjectPosition(ProjectPositionHandle* h)
     {
         // Same direct free as ToleranceParam, with no destructor call, followed by zeroing.
         delete((void*)(*(long*)h), 32uL);
@@ -663,14 +663,14 @@ internal partial class Module1
         *(long*)h = 0L;
     }
 
-    internal static unsafe ScheduleSortGroupField* ReleaseScheduleSortGroupField(NativeHandle063* h)
+    internal static unsafe ScheduleSortGroupField* ReleaseScheduleSortGroupField(ScheduleSortGroupFieldHandle* h)
     {
         long result = *(long*)h;
         *(long*)h = 0L;
         return (ScheduleSortGroupField*)result;
     }
 
-    internal static unsafe void DestroyScheduleSortGroupField(NativeHandle063* h)
+    internal static unsafe void DestroyScheduleSortGroupField(ScheduleSortGroupFieldHandle* h)
     {
         ScheduleSortGroupField* ptr = (ScheduleSortGroupField*)(*(long*)h);
         if (ptr != null)
@@ -681,14 +681,14 @@ internal partial class Module1
         *(long*)h = 0L;
     }
 
-    internal static unsafe ScheduleFilter* ReleaseScheduleFilter(NativeHandle058* h)
+    internal static unsafe ScheduleFilter* ReleaseScheduleFilter(ScheduleFilterHandle* h)
     {
         long result = *(long*)h;
         *(long*)h = 0L;
         return (ScheduleFilter*)result;
     }
 
-    internal static unsafe void DestroyScheduleFilter(NativeHandle058* h)
+    internal static unsafe void DestroyScheduleFilter(ScheduleFilterHandle* h)
     {
         ScheduleFilter* ptr = (ScheduleFilter*)(*(long*)h);
         if (ptr != null)
@@ -699,14 +699,14 @@ internal partial class Module1
         *(long*)h = 0L;
     }
 
-    internal static unsafe SchedulableField* ReleaseSchedulableField(NativeHandle056* h)
+    internal static unsafe SchedulableField* ReleaseSchedulableField(SchedulableFieldHandle* h)
     {
         long result = *(long*)h;
         *(long*)h = 0L;
         return (SchedulableField*)result;
     }
 
-    internal static unsafe void DestroySchedulableField(NativeHandle056* h)
+    internal static unsafe void DestroySchedulableField(SchedulableFieldHandle* h)
     {
         SchedulableField* ptr = (SchedulableField*)(*(long*)h);
         if (ptr != null)
@@ -717,19 +717,19 @@ internal partial class Module1
         *(long*)h = 0L;
     }
 
-    internal static unsafe ScheduleHeightsOnSheet* ReleaseScheduleHeightsOnSheet(NativeHandle059* h)
+    internal static unsafe ScheduleHeightsOnSheet* ReleaseScheduleHeightsOnSheet(ScheduleHeightsOnSheetHandle* h)
     {
         long result = *(long*)h;
         *(long*)h = 0L;
         return (ScheduleHeightsOnSheet*)result;
     }
 
-    internal static unsafe ScheduleHeightsOnSheet* GetScheduleHeightsOnSheet(NativeHandle059* h)
+    internal static unsafe ScheduleHeightsOnSheet* GetScheduleHeightsOnSheet(ScheduleHeightsOnSheetHandle* h)
     {
         return (ScheduleHeightsOnSheet*)(*(long*)h);
     }
 
-    internal static unsafe void DestroyScheduleHeightsOnSheet(NativeHandle059* h)
+    internal static unsafe void DestroyScheduleHeightsOnSheet(ScheduleHeightsOnSheetHandle* h)
     {
         ScheduleHeightsOnSheet* ptr = (ScheduleHeightsOnSheet*)(*(long*)h);
         if (ptr != null)
@@ -740,14 +740,14 @@ internal partial class Module1
         *(long*)h = 0L;
     }
 
-    internal static unsafe PlanViewRange* ReleasePlanViewRange(NativeHandle022* h)
+    internal static unsafe PlanViewRange* ReleasePlanViewRange(PlanViewRangeHandle* h)
     {
         long result = *(long*)h;
         *(long*)h = 0L;
         return (PlanViewRange*)result;
     }
 
-    internal static unsafe void DestroyPlanViewRange(NativeHandle022* h)
+    internal static unsafe void DestroyPlanViewRange(PlanViewRangeHandle* h)
     {
         // Cleanup is delegated to a delete routine that takes the raw pointer, including when the
         // slot is null. The slot is then zeroed so the handle ends empty.
@@ -768,14 +768,14 @@ internal partial class Module1
         return h;
     }
 
-    internal static unsafe ViewOrientation3D* ReleaseViewOrientation3D(NativeHandle109* h)
+    internal static unsafe ViewOrientation3D* ReleaseViewOrientation3D(ViewOrientation3DHandle* h)
     {
         long result = *(long*)h;
         *(long*)h = 0L;
         return (ViewOrientation3D*)result;
     }
 
-    internal static unsafe void DestroyViewOrientation3D(NativeHandle109* h)
+    internal static unsafe void DestroyViewOrientation3D(ViewOrientation3DHandle* h)
     {
         // Direct sized free with no destructor call, then the slot is emptied.
         delete((void*)(*(long*)h), 72uL);
@@ -908,14 +908,14 @@ internal partial class Module1
         *(long*)h = 0L;
     }
 
-    internal static unsafe ScheduleItem* ReleaseScheduleItem(NativeHandle061* h)
+    internal static unsafe ScheduleItem* ReleaseScheduleItem(ScheduleItemHandle* h)
     {
         long result = *(long*)h;
         *(long*)h = 0L;
         return (ScheduleItem*)result;
     }
 
-    internal static unsafe void DestroyScheduleItem(NativeHandle061* h)
+    internal static unsafe void DestroyScheduleItem(ScheduleItemHandle* h)
     {
         ScheduleItem* ptr = (ScheduleItem*)(*(long*)h);
         if (ptr != null)
@@ -946,14 +946,14 @@ internal partial class Module1
         return h;
     }
 
-    internal static unsafe TableCellStyle* ReleaseTableCellStyle(NativeHandle089* h)
+    internal static unsafe TableCellStyle* ReleaseTableCellStyle(TableCellStyleHandle* h)
     {
         long result = *(long*)h;
         *(long*)h = 0L;
         return (TableCellStyle*)result;
     }
 
-    internal static unsafe void DestroyTableCellStyle(NativeHandle089* h)
+    internal static unsafe void DestroyTableCellStyle(TableCellStyleHandle* h)
     {
         TableCellStyle* ptr = (TableCellStyle*)(*(long*)h);
         if (ptr != null)
@@ -964,20 +964,20 @@ internal partial class Module1
         *(long*)h = 0L;
     }
 
-    internal static unsafe NativeHandle089* AssignTableCellStyle(NativeHandle089* h, TableCellStyle* p)
+    internal static unsafe TableCellStyleHandle* AssignTableCellStyle(TableCellStyleHandle* h, TableCellStyle* p)
     {
         *(long*)h = (long)p;
         return h;
     }
 
-    internal static unsafe TableCellCombinedParameterData* ReleaseTableCellCombinedParameterData(NativeHandle088* h)
+    internal static unsafe TableCellCombinedParameterData* ReleaseTableCellCombinedParameterData(TableCellCombinedParameterDataHandle* h)
     {
         long result = *(long*)h;
         *(long*)h = 0L;
         return (TableCellCombinedParameterData*)result;
     }
 
-    internal static unsafe void DestroyTableCellCombinedParameterData(NativeHandle088* h)
+    internal static unsafe void DestroyTableCellCombinedParameterData(TableCellCombinedParameterDataHandle* h)
     {
         TableCellCombinedParameterData* ptr = (TableCellCombinedParameterData*)(*(long*)h);
         if (ptr != null)
@@ -988,7 +988,7 @@ internal partial class Module1
         *(long*)h = 0L;
     }
 
-    internal static unsafe NativeHandle088* AssignTableCellCombinedParameterData(NativeHandle088* h, TableCellCombinedParameterData* p)
+    internal static unsafe TableCellCombinedParameterDataHandle* AssignTableCellCombinedParameterData(TableCellCombinedParameterDataHandle* h, TableCellCombinedParameterData* p)
     {
         *(long*)h = (long)p;
         return h;
@@ -1183,14 +1183,14 @@ internal partial class Module1
         *(long*)h = 0L;
     }
 
-    internal static unsafe RadialDimensionGeometryOptions* ReleaseRadialDimensionGeometryOptions(NativeHandle040* h)
+    internal static unsafe RadialDimensionGeometryOptions* ReleaseRadialDimensionGeometryOptions(RadialDimensionGeometryOptionsHandle* h)
     {
         long result = *(long*)h;
         *(long*)h = 0L;
         return (RadialDimensionGeometryOptions*)result;
     }
 
-    internal static unsafe RadialDimensionGeometryOptions* GetRadialDimensionGeometryOptions(NativeHandle040* h)
+    internal static unsafe RadialDimensionGeometryOptions* GetRadialDimensionGeometryOptions(RadialDimensionGeometryOptionsHandle* h)
     {
         return (RadialDimensionGeometryOptions*)(*(long*)h);
     }
@@ -1271,14 +1271,14 @@ internal partial class Module1
         return h;
     }
 
-    internal static unsafe OrdinateDimSetting* ReleaseOrdinateDimSetting(NativeHandle002* h)
+    internal static unsafe OrdinateDimSetting* ReleaseOrdinateDimSetting(OrdinateDimSettingHandle* h)
     {
         long result = *(long*)h;
         *(long*)h = 0L;
         return (OrdinateDimSetting*)result;
     }
 
-    internal static unsafe void DestroyOrdinateDimSetting(NativeHandle002* h)
+    internal static unsafe void DestroyOrdinateDimSetting(OrdinateDimSettingHandle* h)
     {
         OrdinateDimSetting* ptr = (OrdinateDimSetting*)(*(long*)h);
         if (ptr != null)
@@ -1289,7 +1289,7 @@ internal partial class Module1
         *(long*)h = 0L;
     }
 
-    internal static unsafe NativeHandle002* AssignOrdinateDimSetting(NativeHandle002* h, OrdinateDimSetting* p)
+    internal static unsafe OrdinateDimSettingHandle* AssignOrdinateDimSetting(OrdinateDimSettingHandle* h, OrdinateDimSetting* p)
     {
         *(long*)h = (long)p;
         return h;
@@ -1310,19 +1310,19 @@ internal partial class Module1
         return (CurveLoop*)(*(long*)h);
     }
 
-    internal static unsafe Plane* ReleasePlane(NativeHandle023* h)
+    internal static unsafe Plane* ReleasePlane(PlaneHandle* h)
     {
         long result = *(long*)h;
         *(long*)h = 0L;
         return (Plane*)result;
     }
 
-    internal static unsafe Plane* GetPlane(NativeHandle023* h)
+    internal static unsafe Plane* GetPlane(PlaneHandle* h)
     {
         return (Plane*)(*(long*)h);
     }
 
-    internal static unsafe void DestroyPlane(NativeHandle023* h)
+    internal static unsafe void DestroyPlane(PlaneHandle* h)
     {
         Plane* ptr = (Plane*)(*(long*)h);
         if (ptr != null)

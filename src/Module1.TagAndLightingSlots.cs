@@ -256,7 +256,7 @@ internal static unsafe void ReadLightGroup(LightGroupHandle* nativeObj, ref Auto
         LightGroupFromNative(nativeObj, ref managedObj);
 }
 
-internal static unsafe void ReadLightGroups(NativeHandle137* nativeObj, ref System.Collections.Generic.IList<Autodesk.Revit.Proxy.DB.Lighting.LightGroupProxy> managedObj)
+internal static unsafe void ReadLightGroups(NativeOwnedLightGroupList* nativeObj, ref System.Collections.Generic.IList<Autodesk.Revit.Proxy.DB.Lighting.LightGroupProxy> managedObj)
 {
     // The ownerarr tag marks this list conversion as distinct from the plain arr tag used for the
     // string list and the tab type list.
@@ -446,10 +446,10 @@ internal static unsafe void WritePlanViewPlane(ref Autodesk.Revit.Proxy.DB.PlanV
 }
 
 /// <summary>
-/// The point collection uses the generic NativeHandle029 type but follows the same rule: zero in
+/// The point collection uses the generic PointCollectionHandle type but follows the same rule: zero in
 /// the first word means null.
 /// </summary>
-internal static unsafe bool IsNullPointCollectionHandle(NativeHandle029* x, void* reserved)
+internal static unsafe bool IsNullPointCollectionHandle(PointCollectionHandle* x, void* reserved)
 {
     return (*(long*)x == 0);
 }
@@ -488,7 +488,7 @@ internal static unsafe void ReadPointCloudInstance(PointCloudInstance* nativeObj
     ConvertNativeToPointCloudInstance(nativeObj, ref managedObj);
 }
 
-internal static unsafe void ReadPointCollection(NativeHandle029* nativeObj, ref Autodesk.Revit.Proxy.DB.PointClouds.PointCollectionProxy managedObj)
+internal static unsafe void ReadPointCollection(PointCollectionHandle* nativeObj, ref Autodesk.Revit.Proxy.DB.PointClouds.PointCollectionProxy managedObj)
 {
     if ((*(long*)nativeObj) == 0)
         managedObj = null;
@@ -614,7 +614,7 @@ internal static unsafe void WriteRectangleLightShape(ref Autodesk.Revit.Proxy.DB
 /// Plane handles follow the zero-is-null rule as well, so callers get a null proxy for an empty
 /// native plane.
 /// </summary>
-internal static unsafe void ReadPlane(NativeHandle023* nativeObj, ref Autodesk.Revit.Proxy.DB.PlaneProxy managedObj)
+internal static unsafe void ReadPlane(PlaneHandle* nativeObj, ref Autodesk.Revit.Proxy.DB.PlaneProxy managedObj)
 {
     if ((*(long*)nativeObj) == 0)
         managedObj = null;

@@ -194,7 +194,7 @@ internal unsafe partial class Module1
 	/// is read as a long. A zero there means no object, and the proxy is set to null instead of
 	/// calling the converter. The same rule applies to every owner-tag handle in this file.
 	/// </summary>
-	internal static unsafe void ScheduleHeightsOnSheetFromNative(NativeHandle059* nativeObj, ref ScheduleHeightsOnSheetProxy managedObj, _api_proxytype_tag_owner tag)
+	internal static unsafe void ScheduleHeightsOnSheetFromNative(ScheduleHeightsOnSheetHandle* nativeObj, ref ScheduleHeightsOnSheetProxy managedObj, _api_proxytype_tag_owner tag)
 	{
 		if (*(long*)nativeObj == 0L)
 		{
@@ -370,7 +370,7 @@ internal unsafe partial class Module1
 	/// Radial options follow the same zero-handle rule, and the handle type name is used exactly as
 	/// declared.
 	/// </summary>
-	internal static unsafe void RadialDimensionGeometryOptionsFromNative(NativeHandle040* nativeObj, ref RadialDimensionGeometryOptionsProxy managedObj, _api_proxytype_tag_owner tag)
+	internal static unsafe void RadialDimensionGeometryOptionsFromNative(RadialDimensionGeometryOptionsHandle* nativeObj, ref RadialDimensionGeometryOptionsProxy managedObj, _api_proxytype_tag_owner tag)
 	{
 		if (*(long*)nativeObj == 0L)
 		{
@@ -525,7 +525,7 @@ internal unsafe partial class Module1
 	/// The transform handle gets the same zero check, so a null TransformProxy means the native
 	/// side held no transform.
 	/// </summary>
-	internal static unsafe void TransformFromNative(NativeHandle098* nativeObj, ref TransformProxy managedObj, _api_proxytype_tag_owner tag)
+	internal static unsafe void TransformFromNative(NativeTransformHandle* nativeObj, ref TransformProxy managedObj, _api_proxytype_tag_owner tag)
 	{
 		if (*(long*)nativeObj == 0L)
 		{

@@ -234,7 +234,7 @@ internal partial class Module1
 	/// The source is read and zeroed before self is written, so self and source may be the same
 	/// slot. tag is not used.
 	/// </summary>
-	internal static unsafe NativeHandle015* MoveDoubleParameter(NativeHandle015* self, aax* source, void* tag)
+	internal static unsafe ParameterValueHandle* MoveDoubleParameter(ParameterValueHandle* self, aax* source, void* tag)
 	{
 		DoubleParameterValue* ptr = *(DoubleParameterValue**)source;
 		*(long*)source = 0L;
@@ -245,7 +245,7 @@ internal partial class Module1
 	/// <summary>
 	/// Same move order as MoveDoubleParameter.
 	/// </summary>
-	internal static unsafe NativeHandle015* MoveSpecialParameter(NativeHandle015* self, NativeHandle075* source, void* tag)
+	internal static unsafe ParameterValueHandle* MoveSpecialParameter(ParameterValueHandle* self, SpecialParameterValueHandle* source, void* tag)
 	{
 		SpecialParameterValue* ptr = *(SpecialParameterValue**)source;
 		*(long*)source = 0L;
@@ -257,7 +257,7 @@ internal partial class Module1
 	/// Null-tolerant and idempotent. DestructSpecialParameterValue destroys the object and FreeSpecialParameterValue frees it, in that order. The
 	/// slot is zeroed whether or not it held an object.
 	/// </summary>
-	internal static unsafe void ReleaseSpecialParameter(NativeHandle075* self)
+	internal static unsafe void ReleaseSpecialParameter(SpecialParameterValueHandle* self)
 	{
 		SpecialParameterValue* ptr = *(SpecialParameterValue**)self;
 		if (ptr != null)
@@ -336,7 +336,7 @@ internal partial class Module1
 	/// <summary>
 	/// Caller takes ownership and the slot is cleared.
 	/// </summary>
-	internal static unsafe SpecialParameterValue* TakeSpecialParameter(NativeHandle075* self)
+	internal static unsafe SpecialParameterValue* TakeSpecialParameter(SpecialParameterValueHandle* self)
 	{
 		long num = *(long*)self;
 		*(long*)self = 0L;
@@ -346,7 +346,7 @@ internal partial class Module1
 	/// <summary>
 	/// Stores p without releasing what the slot held before.
 	/// </summary>
-	internal static unsafe NativeHandle075* SetSpecialParameter(NativeHandle075* self, SpecialParameterValue* p)
+	internal static unsafe SpecialParameterValueHandle* SetSpecialParameter(SpecialParameterValueHandle* self, SpecialParameterValue* p)
 	{
 		*(long*)self = (long)p;
 		return self;

@@ -110,7 +110,7 @@ internal unsafe partial class Module1
     internal static void ICustomFieldServer_getCustomFieldValue(ICustomFieldServer* server, NativeRecordG* rowsData, ScheduleField* scheduleField, CopyableSetHandle* values)
     {
         IList<CustomFieldOneRowDataProxy> rows = null;
-        ReadCustomFieldOneRowDataListFromNative((NativeHandle127*)rowsData, ref rows);
+        ReadCustomFieldOneRowDataListFromNative((NativeOwnedCustomFieldOneRowDataList*)rowsData, ref rows);
         IList<CustomFieldValueProxy> result = CustomFieldServer(server).GetCustomFieldValue(rows, ManagedScheduleField(scheduleField));
         WriteCustomFieldValuesToNative(ref result, values, null);
     }
@@ -118,7 +118,7 @@ internal unsafe partial class Module1
     internal static void ICustomFieldServer_getCustomFieldGraphics(ICustomFieldServer* server, NativeRecordG* rowsData, ScheduleField* scheduleField, CopyableHandle* graphics)
     {
         IList<CustomFieldOneRowDataProxy> rows = null;
-        ReadCustomFieldOneRowDataListFromNative((NativeHandle127*)rowsData, ref rows);
+        ReadCustomFieldOneRowDataListFromNative((NativeOwnedCustomFieldOneRowDataList*)rowsData, ref rows);
         IList<CustomFieldGraphicsProxy> result = CustomFieldServer(server).GetCustomFieldGraphics(rows, ManagedScheduleField(scheduleField));
         WriteCustomFieldGraphicsToNative(ref result, graphics, null);
     }

@@ -52,7 +52,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>Each light group leaves its owning slot for the proxy, which then owns it.</summary>
-    internal static void ConvertNativeToLightGroupList(NativeHandle137* nativeObj, ref IList<Autodesk.Revit.Proxy.DB.Lighting.LightGroupProxy> managedObj, _api_proxytype_tag_ownerarr tag)
+    internal static void ConvertNativeToLightGroupList(NativeOwnedLightGroupList* nativeObj, ref IList<Autodesk.Revit.Proxy.DB.Lighting.LightGroupProxy> managedObj, _api_proxytype_tag_ownerarr tag)
     {
         managedObj = ReadNativeList(nativeObj, 8, (byte* slot, ref Autodesk.Revit.Proxy.DB.Lighting.LightGroupProxy group) => LightGroupFromNative((LightGroupHandle*)slot, ref group));
     }

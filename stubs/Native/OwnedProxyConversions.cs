@@ -68,7 +68,7 @@ internal unsafe partial class Module1
         managedObj = p == null ? null : new LinearDimensionGeometryOptionsProxy(p, true);
     }
 
-    internal static void ConvertNativeToRadialDimensionGeometryOptions(NativeHandle040* nativeObj, ref RadialDimensionGeometryOptionsProxy managedObj)
+    internal static void ConvertNativeToRadialDimensionGeometryOptions(RadialDimensionGeometryOptionsHandle* nativeObj, ref RadialDimensionGeometryOptionsProxy managedObj)
     {
         var p = ReleaseRadialDimensionGeometryOptions(nativeObj);
         managedObj = p == null ? null : (RadialDimensionGeometryOptionsProxy)RadialDimensionGeometryOptionsProxy_RadialDimensionGeometryOptions_Creator(p, true);
@@ -110,13 +110,13 @@ internal unsafe partial class Module1
         managedObj = p == null ? null : (LossFactorProxy)MapOfProxyCreators.create(p, true);
     }
 
-    internal static void ConvertNativeToPlane(NativeHandle023* nativeObj, ref PlaneProxy managedObj)
+    internal static void ConvertNativeToPlane(PlaneHandle* nativeObj, ref PlaneProxy managedObj)
     {
         var p = ReleasePlane(nativeObj);
         managedObj = p == null ? null : new PlaneProxy(p, true);
     }
 
-    internal static void ConvertNativeToPointCollection(NativeHandle029* nativeObj, ref PointCollectionProxy managedObj)
+    internal static void ConvertNativeToPointCollection(PointCollectionHandle* nativeObj, ref PointCollectionProxy managedObj)
     {
         var p = ReleasePointCollection(nativeObj);
         managedObj = p == null ? null : new PointCollectionProxy(p, true);
@@ -140,13 +140,13 @@ internal unsafe partial class Module1
         managedObj = p == null ? null : new LinkLoadResultProxy(p, true);
     }
 
-    internal static void ConvertOwnedNativeToTransform(NativeHandle098* nativeObj, ref TransformProxy managedObj)
+    internal static void ConvertOwnedNativeToTransform(NativeTransformHandle* nativeObj, ref TransformProxy managedObj)
     {
         var p = TakeTransform(nativeObj);
         managedObj = p == null ? null : new TransformProxy(p, true);
     }
 
-    internal static void ConvertOwnedNativeToReference(NativeHandle021* nativeObj, ref ReferenceProxy managedObj)
+    internal static void ConvertOwnedNativeToReference(PickHandle* nativeObj, ref ReferenceProxy managedObj)
     {
         var p = TakePick(nativeObj);
         managedObj = p == null ? null : new ReferenceProxy(p, true);
@@ -170,7 +170,7 @@ internal unsafe partial class Module1
         managedObj = p == null ? null : new CurveProxy(p, true);
     }
 
-    internal static void ConvertNativeToScheduleItem(NativeHandle061* nativeObj, ref ScheduleItemProxy managedObj)
+    internal static void ConvertNativeToScheduleItem(ScheduleItemHandle* nativeObj, ref ScheduleItemProxy managedObj)
     {
         var p = ReleaseScheduleItem(nativeObj);
         managedObj = p == null ? null : new ScheduleItemProxy(p, true);

@@ -26,7 +26,7 @@ namespace EssentialsDBAPI.Tests
                     return linear;
                 case "Radial":
                     RadialDimensionGeometryOptionsProxy radial = null;
-                    Module1.RadialDimensionGeometryOptionsFromNative((NativeHandle040*)&slot, ref radial, default(_api_proxytype_tag_owner));
+                    Module1.RadialDimensionGeometryOptionsFromNative((RadialDimensionGeometryOptionsHandle*)&slot, ref radial, default(_api_proxytype_tag_owner));
                     return radial;
                 default:
                     DiameterDimensionGeometryOptionsProxy diameter = null;

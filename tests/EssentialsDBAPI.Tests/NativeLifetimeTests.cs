@@ -35,7 +35,7 @@ namespace EssentialsDBAPI.Tests
             Assert.Equal(0L, slot);
 
             Module1.SetDoubleParameter((aax*)&slot, second);
-            Module1.MoveDoubleParameter((NativeHandle015*)&moved, (aax*)&slot, null);
+            Module1.MoveDoubleParameter((ParameterValueHandle*)&moved, (aax*)&slot, null);
             Assert.Equal((0L, (long)second), (slot, moved));
 
             Module1.ReleaseDoubleParameter((aax*)&moved);
@@ -46,11 +46,11 @@ namespace EssentialsDBAPI.Tests
 
             PointRelativeToPointData* data = Module1.NewNativeObject<PointRelativeToPointData>(8);
             long dataSlot = 0;
-            Assert.False(Module1.HasPointData((NativeHandle033*)&dataSlot));
-            Module1.AssignPointData((NativeHandle033*)&dataSlot, data);
-            Assert.True(Module1.HasPointData((NativeHandle033*)&dataSlot));
-            Assert.True(Module1.ReleasePointData((NativeHandle033*)&dataSlot) == data);
-            Assert.False(Module1.HasPointData((NativeHandle033*)&dataSlot));
+            Assert.False(Module1.HasPointData((PointRelativeToPointDataHandle*)&dataSlot));
+            Module1.AssignPointData((PointRelativeToPointDataHandle*)&dataSlot, data);
+            Assert.True(Module1.HasPointData((PointRelativeToPointDataHandle*)&dataSlot));
+            Assert.True(Module1.ReleasePointData((PointRelativeToPointDataHandle*)&dataSlot) == data);
+            Assert.False(Module1.HasPointData((PointRelativeToPointDataHandle*)&dataSlot));
         }
 
         [Theory]

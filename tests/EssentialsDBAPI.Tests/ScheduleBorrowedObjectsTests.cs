@@ -36,7 +36,7 @@ namespace EssentialsDBAPI.Tests
             ScheduleHeightsOnSheet* native = Module1.NewNativeObject<ScheduleHeightsOnSheet>(40);
             ScheduleHeightsOnSheet* slot = native;
             ScheduleHeightsOnSheetProxy heights = null;
-            Module1.ReadScheduleHeightsOnSheet((NativeHandle059*)&slot, ref heights);
+            Module1.ReadScheduleHeightsOnSheet((ScheduleHeightsOnSheetHandle*)&slot, ref heights);
             Assert.True(slot == null);
             Assert.True(heights.getNativeObjectAsScheduleHeightsOnSheet() == native);
 
@@ -45,7 +45,7 @@ namespace EssentialsDBAPI.Tests
             Assert.False(NativeObjects.IsAllocated(native));
             Assert.Throws<InvalidObjectExceptionProxy>(() => heights.getNativeObjectAsScheduleHeightsOnSheet());
 
-            Module1.ReadScheduleHeightsOnSheet((NativeHandle059*)&slot, ref heights);
+            Module1.ReadScheduleHeightsOnSheet((ScheduleHeightsOnSheetHandle*)&slot, ref heights);
             Assert.Null(heights);
         }
 

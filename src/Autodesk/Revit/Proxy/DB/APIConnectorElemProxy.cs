@@ -30,7 +30,7 @@ namespace Autodesk.Revit.Proxy.DB
 			{
 				NativeTransform* coordinateSystem = global::Module1.GetConnectorElemCoordinateSystem(getNativeObjectAsConnectorElem());
 				TransformProxy ret = null;
-				global::Module1.ReadTransformFromNative((NativeHandle098*)&coordinateSystem, ref ret);
+				global::Module1.ReadTransformFromNative((NativeTransformHandle*)&coordinateSystem, ref ret);
 				GC.KeepAlive(this);
 				return ret;
 			}
