@@ -61,7 +61,7 @@ internal partial class Module1
     /// callers expect.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsNullHandleA(LeaderHandle* x, void* reserved)
+    internal static unsafe bool IsNullLeaderHandle(LeaderHandle* x, void* reserved)
     {
         // Reads the handle as a 64-bit value, so this assumes an 8-byte pointer slot at the start
         // of the handle.
@@ -129,7 +129,7 @@ internal partial class Module1
     }
     
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsNullHandleB(DiameterDimensionGeometryOptionsHandle* x, void* reserved)
+    internal static unsafe bool IsNullDiameterDimensionGeometryOptionsHandle(DiameterDimensionGeometryOptionsHandle* x, void* reserved)
     {
         return *(long*)x == 0L;
     }
@@ -155,13 +155,13 @@ internal partial class Module1
     }
     
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsNullHandleC(LinearDimensionGeometryOptionsHandle* x, void* reserved)
+    internal static unsafe bool IsNullLinearDimensionGeometryOptionsHandle(LinearDimensionGeometryOptionsHandle* x, void* reserved)
     {
         return *(long*)x == 0L;
     }
     
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsNullHandleD(RadialDimensionGeometryOptionsHandle* x, void* reserved)
+    internal static unsafe bool IsNullRadialDimensionGeometryOptionsHandle(RadialDimensionGeometryOptionsHandle* x, void* reserved)
     {
         return *(long*)x == 0L;
     }
@@ -204,7 +204,7 @@ internal partial class Module1
     }
     
     /// <summary>
-    /// Radial options use the same handle type that IsNullHandleD tests, so the same emptiness rule
+    /// Radial options use the same handle type that IsNullRadialDimensionGeometryOptionsHandle tests, so the same emptiness rule
     /// applies to both.
     /// </summary>
     internal static unsafe void ReadRadialDimensionOptionsFromNative(RadialDimensionGeometryOptionsHandle* nativeObj, ref RadialDimensionGeometryOptionsProxy managedObj)
@@ -319,7 +319,7 @@ internal partial class Module1
     }
     
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsNullHandleE(PlaneHandle* x, void* reserved)
+    internal static unsafe bool IsNullPlaneHandle(PlaneHandle* x, void* reserved)
     {
         return *(long*)x == 0L;
     }
@@ -391,7 +391,7 @@ internal partial class Module1
     }
     
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsNullHandleF(GeolocationBaseHandle* x, void* reserved)
+    internal static unsafe bool IsNullGeolocationBaseHandle(GeolocationBaseHandle* x, void* reserved)
     {
         return *(long*)x == 0L;
     }
@@ -520,7 +520,7 @@ internal partial class Module1
     /// <summary>
     /// Returns the same pointer it receives, unchanged.
     /// </summary>
-    internal static unsafe ImplState* PassThroughMeHandle(ImplState* _Arg)
+    internal static unsafe ImplState* PassThroughImplStatePointer(ImplState* _Arg)
     {
         return _Arg;    
     }
@@ -713,7 +713,7 @@ internal partial class Module1
     }
     
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsNullHandleG(LinkLoadResultHandle* x, void* reserved)
+    internal static unsafe bool IsNullLinkLoadResultHandle(LinkLoadResultHandle* x, void* reserved)
     {
         return *(long*)x == 0L;
     }
@@ -725,7 +725,7 @@ internal partial class Module1
     
     /// <summary>
     /// A link-load result may be empty, and an empty handle becomes null, matching the rule in
-    /// IsNullHandleG.
+    /// IsNullLinkLoadResultHandle.
     /// </summary>
     internal static unsafe void ReadLinkLoadResultFromNative(LinkLoadResultHandle* nativeObj, ref LinkLoadResultProxy managedObj)
     {

@@ -29,7 +29,7 @@ internal partial class Module1
   }
 
   [return: MarshalAs(UnmanagedType.U1)]
-  internal static unsafe bool IsNullHandleVn(PickHandle* x, void* reserved) => *(nint*) x == 0;
+  internal static unsafe bool IsNullPickHandle(PickHandle* x, void* reserved) => *(nint*) x == 0;
 
   internal static unsafe void WriteViewProxy(ref ViewProxy managedObj, DBView** nativeObj, ManagedProxyToNativeParameter convParam)
   {
@@ -62,10 +62,10 @@ internal partial class Module1
   }
 
   [return: MarshalAs(UnmanagedType.U1)]
-  internal static unsafe bool IsNullHandleChn(AngularDimensionGeometryOptionsHandle* x, void* reserved) => *(nint*) x == 0;
+  internal static unsafe bool IsNullAngularDimensionGeometryOptionsHandle(AngularDimensionGeometryOptionsHandle* x, void* reserved) => *(nint*) x == 0;
 
   [return: MarshalAs(UnmanagedType.U1)]
-  internal static unsafe bool IsNullHandleWv(NativeTransformHandle* x, void* reserved) => *(nint*) x == 0;
+  internal static unsafe bool IsNullTransformHandle(NativeTransformHandle* x, void* reserved) => *(nint*) x == 0;
 
   internal static unsafe void ReadNativeString(AString* nativeObj, ref string managedObj)
   {
@@ -160,10 +160,10 @@ internal partial class Module1
   }
 
   [return: MarshalAs(UnmanagedType.U1)]
-  internal static unsafe bool IsNullHandleChu(ArcLengthDimensionGeometryOptionsHandle* x, void* reserved) => *(nint*) x == 0;
+  internal static unsafe bool IsNullArcLengthDimensionGeometryOptionsHandle(ArcLengthDimensionGeometryOptionsHandle* x, void* reserved) => *(nint*) x == 0;
 
   [return: MarshalAs(UnmanagedType.U1)]
-  internal static unsafe bool IsNullHandleChv(AreaBasedLoadBoundaryLineDataAccessorHandle* x, void* reserved) => *(nint*) x == 0;
+  internal static unsafe bool IsNullAreaBasedLoadBoundaryLineDataAccessorHandle(AreaBasedLoadBoundaryLineDataAccessorHandle* x, void* reserved) => *(nint*) x == 0;
 
   internal static unsafe void ReadBasePointProxy(BasePoint* nativeObj, ref BasePointProxy managedObj)
   {
@@ -176,7 +176,7 @@ internal partial class Module1
   }
 
   [return: MarshalAs(UnmanagedType.U1)]
-  internal static unsafe bool IsNullHandleCic(CurveLoopHandle* x, void* reserved) => *(nint*) x == 0;
+  internal static unsafe bool IsNullCurveLoopHandle(CurveLoopHandle* x, void* reserved) => *(nint*) x == 0;
 
   internal static unsafe void WriteCurveLoopList(ref IList<CurveLoopProxy> managedObj, NativeRecordF* nativeObj, ManagedProxyToNativeParameter convParam)
   {
@@ -392,7 +392,7 @@ internal partial class Module1
   }
 
   [return: MarshalAs(UnmanagedType.U1)]
-  internal static unsafe bool IsNullHandleKl(OwnedPointer* x, void* reserved) => *(nint*) x == 0;
+  internal static unsafe bool IsNullOwnedCurvePointer(OwnedPointer* x, void* reserved) => *(nint*) x == 0;
 
   internal static unsafe void ReadElementIdCollection(crs_impl.ImplState* nativeObj, ref ICollection<ElementIdProxy> managedObj)
   {
@@ -473,16 +473,16 @@ internal partial class Module1
   }
 
   [return: MarshalAs(UnmanagedType.U1)]
-  internal static unsafe bool IsNullHandleCjd(CustomFieldDataHandle* x, void* reserved) => *(nint*) x == 0;
+  internal static unsafe bool IsNullCustomFieldDataHandle(CustomFieldDataHandle* x, void* reserved) => *(nint*) x == 0;
 
   [return: MarshalAs(UnmanagedType.U1)]
-  internal static unsafe bool IsNullHandleCje(CustomFieldOneRowDataHandle* x, void* reserved) => *(nint*) x == 0;
+  internal static unsafe bool IsNullCustomFieldOneRowDataHandle(CustomFieldOneRowDataHandle* x, void* reserved) => *(nint*) x == 0;
 
   [return: MarshalAs(UnmanagedType.U1)]
-  internal static unsafe bool IsNullHandleKf(NativeGeometryHandle* x, void* reserved) => *(nint*) x == 0;
+  internal static unsafe bool IsNullGeometryNodeHandle(NativeGeometryHandle* x, void* reserved) => *(nint*) x == 0;
 
   [return: MarshalAs(UnmanagedType.U1)]
-  internal static unsafe bool IsNullHandleCiw(ScheduleItemHandle* x, void* reserved) => *(nint*) x == 0;
+  internal static unsafe bool IsNullScheduleItemHandle(ScheduleItemHandle* x, void* reserved) => *(nint*) x == 0;
 
   internal static unsafe void WriteStorageType(ref StorageTypeProxy managedObj, StorageType.Enum* nativeObj, ManagedProxyToNativeParameter convParam)
   {
@@ -562,7 +562,7 @@ internal partial class Module1
   }
 
   [return: MarshalAs(UnmanagedType.U1)]
-  internal static unsafe bool IsNullHandleAky(BoundedSpaceHandle* x, void* reserved) => *(nint*) x == 0;
+  internal static unsafe bool IsNullBoundedSpaceHandle(BoundedSpaceHandle* x, void* reserved) => *(nint*) x == 0;
 
   internal static unsafe void ReadRenderingSettingsProxy(GRenderSettings* nativeObj, ref RenderingSettingsProxy managedObj)
   {
@@ -687,7 +687,7 @@ internal partial class Module1
   }
 
   [return: MarshalAs(UnmanagedType.U1)]
-  internal static unsafe bool IsNullHandleCjm(ScheduleHeightsOnSheetHandle* x, void* reserved) => *(nint*) x == 0;
+  internal static unsafe bool IsNullScheduleHeightsOnSheetHandle(ScheduleHeightsOnSheetHandle* x, void* reserved) => *(nint*) x == 0;
 
   internal static unsafe void ReadScheduleDefinitionProxy(ScheduleSchema* nativeObj, ref ScheduleDefinitionProxy managedObj)
   {
