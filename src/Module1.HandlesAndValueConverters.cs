@@ -137,11 +137,11 @@ internal partial class Module1
 		*(long*)h = 0L;
 	}
 
-	internal unsafe static void ResetSlotW(NativeTypes.CoreSlotW* h)
+	internal unsafe static void DisposeCoreSlotW(NativeTypes.CoreSlotW* h)
 	{
 	}
 
-	internal unsafe static void ResetSlotQ(NativeTypes.CoreSlotQ* h)
+	internal unsafe static void DisposeCoreSlotQ(NativeTypes.CoreSlotQ* h)
 	{
 	}
 
@@ -603,7 +603,7 @@ internal partial class Module1
 		ToNativeDBView(managedObj, nativeObj, convParam);
 	}
 
-	internal unsafe static void ConvertArcToNative2(ref Autodesk.Revit.Proxy.DB.ArcProxy managedObj, GArc** nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass tag)
+	internal unsafe static void ConvertArcToNativeConst(ref Autodesk.Revit.Proxy.DB.ArcProxy managedObj, GArc** nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass tag)
 	{
 		ToNativeConstGArc(managedObj, nativeObj, convParam);
 	}
@@ -827,7 +827,7 @@ internal partial class Module1
 		*(int*)nativeObj = (int)managedObj;
 	}
 
-	internal unsafe static void ConvertReferenceToNative2(ref Autodesk.Revit.Proxy.DB.ReferenceProxy managedObj, Pick** nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass tag)
+	internal unsafe static void ConvertReferenceToNativeConst(ref Autodesk.Revit.Proxy.DB.ReferenceProxy managedObj, Pick** nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass tag)
 	{
 		ToNativeConstPick(managedObj, nativeObj, convParam);
 	}
@@ -910,7 +910,7 @@ internal partial class Module1
 		ConvertCurveToNativeMutable(managedObj, nativeObj, convParam);
 	}
 
-	internal unsafe static void ConvertCurveToNativeAlt(ref Autodesk.Revit.Proxy.DB.CurveProxy managedObj, GCurve** nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass tag)
+	internal unsafe static void ConvertCurveToNativeConst(ref Autodesk.Revit.Proxy.DB.CurveProxy managedObj, GCurve** nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass tag)
 	{
 		ConvertCurveToNative(managedObj, nativeObj, convParam);
 	}

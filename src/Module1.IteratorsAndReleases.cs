@@ -158,7 +158,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsSameCurveElemIter(std70.cyo *self, std70.cyo *_Right )
+    internal static unsafe bool IsSameInlineToleranceParamIter(std70.cyo *self, std70.cyo *_Right )
     {
         return *(long *)self == *(long *)_Right;
     }
@@ -166,7 +166,7 @@ internal partial class Module1
     /// <summary>
     /// The stride is 32 bytes, so each element is stored inline rather than as an 8-byte pointer.
     /// </summary>
-    internal static unsafe std70.cyo *AdvanceCurveElemIter(std70.cyo *self )
+    internal static unsafe std70.cyo *AdvanceInlineToleranceParamIter(std70.cyo *self )
     {
         *(long *)self += 32;
         return self;
@@ -175,7 +175,7 @@ internal partial class Module1
     /// <summary>
     /// The pointer is cast to ToleranceParam even though this iterator walks 32-byte elements.
     /// </summary>
-    internal static unsafe ToleranceParam *CurrentCurveElem(std70.cyo *self )
+    internal static unsafe ToleranceParam *CurrentInlineToleranceParam(std70.cyo *self )
     {
         return (ToleranceParam *)*(long *)self;
     }
@@ -409,29 +409,29 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsSameCiwIter(std70.cyi *self, std70.cyi *_Right )
+    internal static unsafe bool IsSameScheduleItemHandleIter(std70.cyi *self, std70.cyi *_Right )
     {
         return *(long *)self == *(long *)_Right;
     }
 
-    internal static unsafe std70.cyi *AdvanceCiwIter(std70.cyi *self )
+    internal static unsafe std70.cyi *AdvanceScheduleItemHandleIter(std70.cyi *self )
     {
         *(long *)self += 8;
         return self;
     }
 
-    internal static unsafe ScheduleItemHandle *CurrentCiw(std70.cyi *self )
+    internal static unsafe ScheduleItemHandle *CurrentScheduleItemHandle(std70.cyi *self )
     {
         return (ScheduleItemHandle *)*(long *)self;
     }
 
-    internal static unsafe std70.cyi *ConstructCiwIterFromHandle(csf *self, std70.cyi *target )
+    internal static unsafe std70.cyi *ConstructScheduleItemHandleIterFromHandle(csf *self, std70.cyi *target )
     {
         *(long *)target = GetBufferBegin(*(long *)self);
         return target;
     }
 
-    internal static unsafe std70.cyi *CopyCiwIter(csf *self, std70.cyi *target )
+    internal static unsafe std70.cyi *CopyScheduleItemHandleIter(csf *self, std70.cyi *target )
     {
         *(long *)target = *(long *)self;
         return target;
@@ -564,29 +564,29 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsSameKlIter(std70.cyl *self, std70.cyl *_Right )
+    internal static unsafe bool IsSameOwnedCurveIter(std70.cyl *self, std70.cyl *_Right )
     {
         return *(long *)self == *(long *)_Right;
     }
 
-    internal static unsafe std70.cyl *AdvanceKlIter(std70.cyl *self )
+    internal static unsafe std70.cyl *AdvanceOwnedCurveIter(std70.cyl *self )
     {
         *(long *)self += 8;
         return self;
     }
 
-    internal static unsafe OwnedPointer *CurrentKl(std70.cyl *self )
+    internal static unsafe OwnedPointer *CurrentOwnedCurve(std70.cyl *self )
     {
         return (OwnedPointer *)*(long *)self;
     }
 
-    internal static unsafe std70.cyl *ConstructKlIterFromHandle(xg *self, std70.cyl *target )
+    internal static unsafe std70.cyl *ConstructOwnedCurveIterFromHandle(xg *self, std70.cyl *target )
     {
         *(long *)target = GetBufferBegin(*(long *)self);
         return target;
     }
 
-    internal static unsafe std70.cyl *CopyKlIter(xg *self, std70.cyl *target )
+    internal static unsafe std70.cyl *CopyOwnedCurveIter(xg *self, std70.cyl *target )
     {
         *(long *)target = *(long *)self;
         return target;
@@ -655,20 +655,20 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void ReleaseJyRecord(NativeTypes.dav *self )
+    internal static unsafe void ReleaseDavRecord(NativeTypes.dav *self )
     {
     }
 
     /// <summary>
     /// Only the first 8 bytes are cleared. The record is returned so calls can be chained.
     /// </summary>
-    internal static unsafe NativeTypes.dav *ResetJyRecord(NativeTypes.dav *self )
+    internal static unsafe NativeTypes.dav *ResetDavRecord(NativeTypes.dav *self )
     {
         *(long *)self = 0;
         return self;
     }
 
-    internal static unsafe void ReleaseCxzRecord(NativeTypes.czz *self )
+    internal static unsafe void ReleaseCzzRecord(NativeTypes.czz *self )
     {
     }
 
@@ -680,7 +680,7 @@ internal partial class Module1
     /// This follows the same null-checked teardown as the other buffers, using DestructDaxRecord, then FreeArrayBlock, then
     /// zeroing the pointer.
     /// </summary>
-    internal static unsafe void FreeCxpBuffer(NativeTypes.NativeCurveSlot *self )
+    internal static unsafe void FreeCurveSlotBuffer(NativeTypes.NativeCurveSlot *self )
     {
         ulong _Temp = (ulong)(*(long *)self);
         int num;
@@ -703,40 +703,40 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe GLineHandle *CurrentJy(NativeCountHandle *self )
+    internal static unsafe GLineHandle *CurrentGLineHandleFromHandle(NativeCountHandle *self )
     {
         return (GLineHandle *)*(long *)self;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsSameVnIter(std70.cyf *self, std70.cyf *_Right )
+    internal static unsafe bool IsSamePickHandleIter(std70.cyf *self, std70.cyf *_Right )
     {
         return *(long *)self == *(long *)_Right;
     }
 
-    internal static unsafe std70.cyf *AdvanceVnIter(std70.cyf *self )
+    internal static unsafe std70.cyf *AdvancePickHandleIter(std70.cyf *self )
     {
         *(long *)self += 8;
         return self;
     }
 
-    internal static unsafe PickHandle *CurrentVn(std70.cyf *self )
+    internal static unsafe PickHandle *CurrentPickHandle(std70.cyf *self )
     {
         return (PickHandle *)*(long *)self;
     }
 
-    internal static unsafe PickHandle *CurrentVnFromHandle(ChmNativeObject *self )
+    internal static unsafe PickHandle *CurrentPickHandleFromHandle(ChmNativeObject *self )
     {
         return (PickHandle *)*(long *)self;
     }
 
-    internal static unsafe std70.cyf *ConstructVnIterFromHandle(ChmNativeObject *self, std70.cyf *target )
+    internal static unsafe std70.cyf *ConstructPickHandleIterFromHandle(ChmNativeObject *self, std70.cyf *target )
     {
         *(long *)target = GetBufferBegin(*(long *)self);
         return target;
     }
 
-    internal static unsafe std70.cyf *CopyVnIter(ChmNativeObject *self, std70.cyf *target )
+    internal static unsafe std70.cyf *CopyPickHandleIter(ChmNativeObject *self, std70.cyf *target )
     {
         *(long *)target = *(long *)self;
         return target;
@@ -775,34 +775,34 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsSameCicIter(std70.cyn *self, std70.cyn *_Right )
+    internal static unsafe bool IsSameCurveLoopHandleIter(std70.cyn *self, std70.cyn *_Right )
     {
         return *(long *)self == *(long *)_Right;
     }
 
-    internal static unsafe std70.cyn *AdvanceCicIter(std70.cyn *self )
+    internal static unsafe std70.cyn *AdvanceCurveLoopHandleIter(std70.cyn *self )
     {
         *(long *)self += 8;
         return self;
     }
 
-    internal static unsafe CurveLoopHandle *CurrentCic(std70.cyn *self )
+    internal static unsafe CurveLoopHandle *CurrentCurveLoopHandle(std70.cyn *self )
     {
         return (CurveLoopHandle *)*(long *)self;
     }
 
-    internal static unsafe CurveLoopHandle *CurrentCicFromHandle(NativeRecordTable *self )
+    internal static unsafe CurveLoopHandle *CurrentCurveLoopHandleFromHandle(NativeRecordTable *self )
     {
         return (CurveLoopHandle *)*(long *)self;
     }
 
-    internal static unsafe std70.cyn *ConstructCicIterFromHandle(NativeRecordTable *self, std70.cyn *target )
+    internal static unsafe std70.cyn *ConstructCurveLoopHandleIterFromHandle(NativeRecordTable *self, std70.cyn *target )
     {
         *(long *)target = GetBufferBegin(*(long *)self);
         return target;
     }
 
-    internal static unsafe std70.cyn *CopyCicIter(NativeRecordTable *self, std70.cyn *target )
+    internal static unsafe std70.cyn *CopyCurveLoopHandleIter(NativeRecordTable *self, std70.cyn *target )
     {
         *(long *)target = *(long *)self;
         return target;
@@ -829,7 +829,7 @@ internal partial class Module1
     /// <summary>
     /// This is the same null-checked teardown again, using DestructDejRecord, then FreeArrayBlock, then zeroing the pointer.
     /// </summary>
-    internal static unsafe void FreeCxvBuffer(NativeTypes.NativeViewSlot *self )
+    internal static unsafe void FreeViewSlotBuffer(NativeTypes.NativeViewSlot *self )
     {
         ulong _Temp = (ulong)(*(long *)self);
         int num;
@@ -856,13 +856,13 @@ internal partial class Module1
     /// The name says Curve, but the types are a ForgeTypeId list and the cyh iterator, which steps
     /// 8 bytes at a time.
     /// </summary>
-    internal static unsafe std70.cyh *ConstructCurveIterFromHandle(NativeForgeTypeIdList *self, std70.cyh *target )
+    internal static unsafe std70.cyh *ConstructForgeTypeIdIterFromHandle(NativeForgeTypeIdList *self, std70.cyh *target )
     {
         *(long *)target = GetBufferBegin(*(long *)self);
         return target;
     }
 
-    internal static unsafe std70.cyh *CopyCurveIter(NativeForgeTypeIdList *self, std70.cyh *target )
+    internal static unsafe std70.cyh *CopyForgeTypeIdIter(NativeForgeTypeIdList *self, std70.cyh *target )
     {
         *(long *)target = *(long *)self;
         return target;
@@ -894,66 +894,66 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std70.cyq *ConstructCkrIterFromHandle(NativeBoundsHandle *self, std70.cyq *target )
+    internal static unsafe std70.cyq *ConstructToleranceParamIterFromHandle(NativeBoundsHandle *self, std70.cyq *target )
     {
         *(long *)target = GetBufferBegin(*(long *)self);
         return target;
     }
 
-    internal static unsafe std70.cyq *CopyCkrIter(NativeBoundsHandle *self, std70.cyq *target )
+    internal static unsafe std70.cyq *CopyToleranceParamIter(NativeBoundsHandle *self, std70.cyq *target )
     {
         *(long *)target = *(long *)self;
         return target;
     }
 
-    internal static unsafe std70.cyo *ConstructCkqIterFromHandle(NativeRecordHandle *self, std70.cyo *target )
+    internal static unsafe std70.cyo *ConstructInlineToleranceParamIterFromHandle(NativeRecordHandle *self, std70.cyo *target )
     {
         *(long *)target = GetBufferBegin(*(long *)self);
         return target;
     }
 
-    internal static unsafe std70.cyo *CopyCkqIter(NativeRecordHandle *self, std70.cyo *target )
+    internal static unsafe std70.cyo *CopyInlineToleranceParamIter(NativeRecordHandle *self, std70.cyo *target )
     {
         *(long *)target = *(long *)self;
         return target;
     }
 
-    internal static unsafe std70.cyp *ConstructCitIterFromHandle(NativeCell *self, std70.cyp *target )
+    internal static unsafe std70.cyp *ConstructGCurveIterFromHandle(NativeCell *self, std70.cyp *target )
     {
         *(long *)target = GetBufferBegin(*(long *)self);
         return target;
     }
 
-    internal static unsafe std70.cyp *CopyCitIter(NativeCell *self, std70.cyp *target )
+    internal static unsafe std70.cyp *CopyGCurveIter(NativeCell *self, std70.cyp *target )
     {
         *(long *)target = *(long *)self;
         return target;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsSameKfIter(std70.cyj *self, std70.cyj *_Right )
+    internal static unsafe bool IsSameGeometryHandleIter(std70.cyj *self, std70.cyj *_Right )
     {
         return *(long *)self == *(long *)_Right;
     }
 
-    internal static unsafe std70.cyj *AdvanceKfIter(std70.cyj *self )
+    internal static unsafe std70.cyj *AdvanceGeometryHandleIter(std70.cyj *self )
     {
         *(long *)self += 8;
         return self;
     }
 
-    internal static unsafe NativeGeometryHandle *CurrentKf(std70.cyj *self )
+    internal static unsafe NativeGeometryHandle *CurrentGeometryHandle(std70.cyj *self )
     {
         return (NativeGeometryHandle *)*(long *)self;
     }
 
-    internal static unsafe std70.cyj *ConstructKeIterFromHandle(ke *self, std70.cyj *target )
+    internal static unsafe std70.cyj *ConstructGeometryHandleIterFromHandle(ke *self, std70.cyj *target )
     {
         *(long *)target = GetBufferBegin(*(long *)self);
         return target;
     }
 
-    internal static unsafe std70.cyj *CopyKeIter(ke *self, std70.cyj *target )
+    internal static unsafe std70.cyj *CopyGeometryHandleIter(ke *self, std70.cyj *target )
     {
         *(long *)target = *(long *)self;
         return target;
@@ -993,25 +993,25 @@ internal partial class Module1
         return (AString *)*(long *)self;
     }
 
-    internal static unsafe std70.cyx *ConstructPuIterFromHandle(NativeStringListHandle *self, std70.cyx *target )
+    internal static unsafe std70.cyx *ConstructAStringIterFromHandle(NativeStringListHandle *self, std70.cyx *target )
     {
         *(long *)target = GetBufferBegin(*(long *)self);
         return target;
     }
 
-    internal static unsafe std70.cyx *CopyPuIter(NativeStringListHandle *self, std70.cyx *target )
+    internal static unsafe std70.cyx *CopyAStringIter(NativeStringListHandle *self, std70.cyx *target )
     {
         *(long *)target = *(long *)self;
         return target;
     }
 
-    internal static unsafe std70.cxy *ConstructPvIterFromHandle(NativeIdList *self, std70.cxy *target )
+    internal static unsafe std70.cxy *ConstructElementIdIterFromHandle(NativeIdList *self, std70.cxy *target )
     {
         *(long *)target = GetBufferBegin(*(long *)self);
         return target;
     }
 
-    internal static unsafe std70.cxy *CopyPvIter(NativeIdList *self, std70.cxy *target )
+    internal static unsafe std70.cxy *CopyElementIdIter(NativeIdList *self, std70.cxy *target )
     {
         *(long *)target = *(long *)self;
         return target;
@@ -1037,25 +1037,25 @@ internal partial class Module1
         return (XYZUtils.XYZ *)*(long *)self;
     }
 
-    internal static unsafe std70.cyc *ConstructAemIterFromHandle(NativeXyzList *self, std70.cyc *target )
+    internal static unsafe std70.cyc *ConstructXYZIterFromHandle(NativeXyzList *self, std70.cyc *target )
     {
         *(long *)target = GetBufferBegin(*(long *)self);
         return target;
     }
 
-    internal static unsafe std70.cyc *CopyAemIter(NativeXyzList *self, std70.cyc *target )
+    internal static unsafe std70.cyc *CopyXYZIter(NativeXyzList *self, std70.cyc *target )
     {
         *(long *)target = *(long *)self;
         return target;
     }
 
-    internal static unsafe std70.cye *ConstructAjzIterFromHandle(ValueBuffer *self, std70.cye *target )
+    internal static unsafe std70.cye *ConstructDoubleIterFromHandle(ValueBuffer *self, std70.cye *target )
     {
         *(long *)target = GetBufferBegin(*(long *)self);
         return target;
     }
 
-    internal static unsafe std70.cye *CopyAjzIter(ValueBuffer *self, std70.cye *target )
+    internal static unsafe std70.cye *CopyDoubleIter(ValueBuffer *self, std70.cye *target )
     {
         *(long *)target = *(long *)self;
         return target;
@@ -1079,7 +1079,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.cgh *ResetChRecord(std.cgh *self )
+    internal static unsafe std.cgh *ResetCghRecord(std.cgh *self )
     {
         *(long *)self = 0;
         return self;
@@ -1189,7 +1189,7 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe std.EmptyHandle *PassThroughYb(std.EmptyHandle *self )
+    internal static unsafe std.EmptyHandle *PassThroughEmptyHandle(std.EmptyHandle *self )
     {
         return self;
     }
@@ -1362,18 +1362,18 @@ internal partial class Module1
     /// <summary>
     /// The GCurve address is stored in the handle's first word without taking ownership of it.
     /// </summary>
-    internal static unsafe NativeCurveHandle *SetCvrPointer(NativeCurveHandle *self, GCurve *value )
+    internal static unsafe NativeCurveHandle *SetCurveHandlePointer(NativeCurveHandle *self, GCurve *value )
     {
         *(long *)self = (long)value;
         return self;
     }
 
-    internal static unsafe NativeTypes.dbh *CastCvsToDbh(NativeTypes.NativeSlotHandle *self )
+    internal static unsafe NativeTypes.dbh *CastSlotHandleToDbh(NativeTypes.NativeSlotHandle *self )
     {
         return (NativeTypes.dbh *)self;
     }
 
-    internal static unsafe std.dbi **CastCvsToDbiPtr(NativeTypes.NativeSlotHandle *self )
+    internal static unsafe std.dbi **CastSlotHandleToDbiPtr(NativeTypes.NativeSlotHandle *self )
     {
         return (std.dbi **)self;
     }
@@ -1381,7 +1381,7 @@ internal partial class Module1
     /// <summary>
     /// This reads the slot's first word as the dbi pointer, which is null when the slot is empty.
     /// </summary>
-    internal static unsafe std.dbi *CurrentCvsDbi(NativeTypes.NativeSlotHandle *self )
+    internal static unsafe std.dbi *CurrentSlotHandleDbi(NativeTypes.NativeSlotHandle *self )
     {
         return (std.dbi *)*(long *)self;
     }

@@ -16,7 +16,7 @@ internal partial class Module1
 	/// cases the same address is returned, so a caller that set bit 0 must not dereference the
 	/// result.
 	/// </summary>
-	internal unsafe static void* FreeProxyLinkHandle(NativeCustomFieldOneRowDataLink* h, [MarshalAs(UnmanagedType.U4)] uint flags)
+	internal unsafe static void* FreeCustomFieldOneRowDataLink(NativeCustomFieldOneRowDataLink* h, [MarshalAs(UnmanagedType.U4)] uint flags)
 	{
 		DestructProxyLink((ProxyLink*)h);
 		if ((flags & 1U) != 0U)
@@ -27,10 +27,10 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Same rule as FreeProxyLinkHandle: the link is always released, and the block is freed only
+	/// Same rule as FreeCustomFieldOneRowDataLink: the link is always released, and the block is freed only
 	/// when bit 0 of flags is set.
 	/// </summary>
-	internal unsafe static void* FreeProxyLinkHandleAlt(NativeCustomFieldPropertiesLink* h, [MarshalAs(UnmanagedType.U4)] uint flags)
+	internal unsafe static void* FreeCustomFieldPropertiesLink(NativeCustomFieldPropertiesLink* h, [MarshalAs(UnmanagedType.U4)] uint flags)
 	{
 		DestructProxyLink((ProxyLink*)h);
 		if ((flags & 1U) != 0U)
@@ -43,7 +43,7 @@ internal partial class Module1
 	/// <summary>
 	/// Same release-then-optional-free rule, with bit 0 of flags as the switch.
 	/// </summary>
-	internal unsafe static void* FreeProxyLinkHandleB(NativeCustomFieldDataLink* h, [MarshalAs(UnmanagedType.U4)] uint flags)
+	internal unsafe static void* FreeCustomFieldDataLink(NativeCustomFieldDataLink* h, [MarshalAs(UnmanagedType.U4)] uint flags)
 	{
 		DestructProxyLink((ProxyLink*)h);
 		if ((flags & 1U) != 0U)
@@ -56,7 +56,7 @@ internal partial class Module1
 	/// <summary>
 	/// Same release-then-optional-free rule, with bit 0 of flags as the switch.
 	/// </summary>
-	internal unsafe static void* FreeProxyLinkHandleC(CurveByPointsUtilsHandle* h, [MarshalAs(UnmanagedType.U4)] uint flags)
+	internal unsafe static void* FreeCurveByPointsUtilsHandle(CurveByPointsUtilsHandle* h, [MarshalAs(UnmanagedType.U4)] uint flags)
 	{
 		DestructProxyLink((ProxyLink*)h);
 		if ((flags & 1U) != 0U)
@@ -69,7 +69,7 @@ internal partial class Module1
 	/// <summary>
 	/// Same release-then-optional-free rule, with bit 0 of flags as the switch.
 	/// </summary>
-	internal unsafe static void* FreeProxyLinkHandleD(InitialColorHandle* h, [MarshalAs(UnmanagedType.U4)] uint flags)
+	internal unsafe static void* FreeInitialColorHandle(InitialColorHandle* h, [MarshalAs(UnmanagedType.U4)] uint flags)
 	{
 		DestructProxyLink((ProxyLink*)h);
 		if ((flags & 1U) != 0U)
@@ -82,7 +82,7 @@ internal partial class Module1
 	/// <summary>
 	/// Same release-then-optional-free rule, with bit 0 of flags as the switch.
 	/// </summary>
-	internal unsafe static void* FreeProxyLinkHandleE(LightShapeHandle* h, [MarshalAs(UnmanagedType.U4)] uint flags)
+	internal unsafe static void* FreeLightShapeHandle(LightShapeHandle* h, [MarshalAs(UnmanagedType.U4)] uint flags)
 	{
 		DestructProxyLink((ProxyLink*)h);
 		if ((flags & 1U) != 0U)
@@ -95,7 +95,7 @@ internal partial class Module1
 	/// <summary>
 	/// Same release-then-optional-free rule, with bit 0 of flags as the switch.
 	/// </summary>
-	internal unsafe static void* FreeProxyLinkHandleF(BoundaryValidationHandle* h, [MarshalAs(UnmanagedType.U4)] uint flags)
+	internal unsafe static void* FreeBoundaryValidationHandle(BoundaryValidationHandle* h, [MarshalAs(UnmanagedType.U4)] uint flags)
 	{
 		DestructProxyLink((ProxyLink*)h);
 		if ((flags & 1U) != 0U)
@@ -108,7 +108,7 @@ internal partial class Module1
 	/// <summary>
 	/// Same release-then-optional-free rule, with bit 0 of flags as the switch.
 	/// </summary>
-	internal unsafe static void* FreeProxyLinkHandleG(NativeCurveLoopOptionsLink* h, [MarshalAs(UnmanagedType.U4)] uint flags)
+	internal unsafe static void* FreeCurveLoopOptionsLink(NativeCurveLoopOptionsLink* h, [MarshalAs(UnmanagedType.U4)] uint flags)
 	{
 		DestructProxyLink((ProxyLink*)h);
 		if ((flags & 1U) != 0U)
@@ -121,7 +121,7 @@ internal partial class Module1
 	/// <summary>
 	/// Same release-then-optional-free rule, with bit 0 of flags as the switch.
 	/// </summary>
-	internal unsafe static void* FreeProxyLinkHandleH(NativeBoundaryLineLink* h, [MarshalAs(UnmanagedType.U4)] uint flags)
+	internal unsafe static void* FreeBoundaryLineLink(NativeBoundaryLineLink* h, [MarshalAs(UnmanagedType.U4)] uint flags)
 	{
 		DestructProxyLink((ProxyLink*)h);
 		if ((flags & 1U) != 0U)
@@ -134,7 +134,7 @@ internal partial class Module1
 	/// <summary>
 	/// Same release-then-optional-free rule, with bit 0 of flags as the switch.
 	/// </summary>
-	internal unsafe static void* FreeProxyLinkHandleI(NativeCleanupResultsLink* h, [MarshalAs(UnmanagedType.U4)] uint flags)
+	internal unsafe static void* FreeCleanupResultsLink(NativeCleanupResultsLink* h, [MarshalAs(UnmanagedType.U4)] uint flags)
 	{
 		DestructProxyLink((ProxyLink*)h);
 		if ((flags & 1U) != 0U)
@@ -147,7 +147,7 @@ internal partial class Module1
 	/// <summary>
 	/// Same release-then-optional-free rule, with bit 0 of flags as the switch.
 	/// </summary>
-	internal unsafe static void* FreeProxyLinkHandleJ(NativeCleanupOptionsLink* h, [MarshalAs(UnmanagedType.U4)] uint flags)
+	internal unsafe static void* FreeCleanupOptionsLink(NativeCleanupOptionsLink* h, [MarshalAs(UnmanagedType.U4)] uint flags)
 	{
 		DestructProxyLink((ProxyLink*)h);
 		if ((flags & 1U) != 0U)
@@ -160,7 +160,7 @@ internal partial class Module1
 	/// <summary>
 	/// Same release-then-optional-free rule, with bit 0 of flags as the switch.
 	/// </summary>
-	internal unsafe static void* FreeProxyLinkHandleK(GeometryOptionsWeakHandle* h, [MarshalAs(UnmanagedType.U4)] uint flags)
+	internal unsafe static void* FreeGeometryOptionsWeakHandle(GeometryOptionsWeakHandle* h, [MarshalAs(UnmanagedType.U4)] uint flags)
 	{
 		DestructProxyLink((ProxyLink*)h);
 		if ((flags & 1U) != 0U)
@@ -237,7 +237,7 @@ internal partial class Module1
 	/// <summary>
 	/// Same release-then-optional-free rule, with bit 0 of flags as the switch.
 	/// </summary>
-	internal unsafe static void* FreeProxyLinkHandleL(CallbackWeakHandle* h, [MarshalAs(UnmanagedType.U4)] uint flags)
+	internal unsafe static void* FreeCallbackWeakHandle(CallbackWeakHandle* h, [MarshalAs(UnmanagedType.U4)] uint flags)
 	{
 		DestructProxyLink((ProxyLink*)h);
 		if ((flags & 1U) != 0U)
@@ -250,7 +250,7 @@ internal partial class Module1
 	/// <summary>
 	/// Same release-then-optional-free rule, with bit 0 of flags as the switch.
 	/// </summary>
-	internal unsafe static void* FreeProxyLinkHandleM(ClientManagerWeakHandle* h, [MarshalAs(UnmanagedType.U4)] uint flags)
+	internal unsafe static void* FreeClientManagerWeakHandle(ClientManagerWeakHandle* h, [MarshalAs(UnmanagedType.U4)] uint flags)
 	{
 		DestructProxyLink((ProxyLink*)h);
 		if ((flags & 1U) != 0U)
@@ -263,7 +263,7 @@ internal partial class Module1
 	/// <summary>
 	/// Same release-then-optional-free rule, with bit 0 of flags as the switch.
 	/// </summary>
-	internal unsafe static void* FreeProxyLinkHandleN(NativeTrackedHandle* h, [MarshalAs(UnmanagedType.U4)] uint flags)
+	internal unsafe static void* FreeTrackedHandle(NativeTrackedHandle* h, [MarshalAs(UnmanagedType.U4)] uint flags)
 	{
 		DestructProxyLink((ProxyLink*)h);
 		if ((flags & 1U) != 0U)
@@ -277,88 +277,88 @@ internal partial class Module1
 	/// Releases only the proxy link and never frees the handle memory; the caller keeps ownership
 	/// of the block.
 	/// </summary>
-	internal unsafe static void ReleaseProxyLinkA(NativeReferenceUtilsLink* h)
+	internal unsafe static void ReleaseReferenceUtilsLink(NativeReferenceUtilsLink* h)
 	{
 		DestructProxyLink((ProxyLink*)h);
 	}
 
-	internal unsafe static void ReleaseProxyLinkB(NativeProjectBrowserTabLink* h)
+	internal unsafe static void ReleaseProjectBrowserTabLink(NativeProjectBrowserTabLink* h)
 	{
 		DestructProxyLink((ProxyLink*)h);
 	}
 
-	internal unsafe static void ReleaseProxyLinkC(NativeLightGroupLink* h)
+	internal unsafe static void ReleaseLightGroupLink(NativeLightGroupLink* h)
 	{
 		DestructProxyLink((ProxyLink*)h);
 	}
 
-	internal unsafe static void ReleaseProxyLinkD(NativeLightGroupManagerLink* h)
+	internal unsafe static void ReleaseLightGroupManagerLink(NativeLightGroupManagerLink* h)
 	{
 		DestructProxyLink((ProxyLink*)h);
 	}
 
-	internal unsafe static void ReleaseProxyLinkE(NativeLightTypeLink* h)
+	internal unsafe static void ReleaseLightTypeLink(NativeLightTypeLink* h)
 	{
 		DestructProxyLink((ProxyLink*)h);
 	}
 
-	internal unsafe static void ReleaseProxyLinkF(NativeLightFamilyLink* h)
+	internal unsafe static void ReleaseLightFamilyLink(NativeLightFamilyLink* h)
 	{
 		DestructProxyLink((ProxyLink*)h);
 	}
 
-	internal unsafe static void ReleaseProxyLinkG(NativeAuxHandleR* h)
+	internal unsafe static void ReleaseLevelAssociationCellLink(NativeAuxHandleR* h)
 	{
 		DestructProxyLink((ProxyLink*)h);
 	}
 
-	internal unsafe static void ReleaseProxyLinkH(NativeAuxHandleQ* h)
+	internal unsafe static void ReleaseInitialIntensityLink(NativeAuxHandleQ* h)
 	{
 		DestructProxyLink((ProxyLink*)h);
 	}
 
-	internal unsafe static void ReleaseProxyLinkI(NativeScheduleFieldLink* h)
+	internal unsafe static void ReleaseScheduleFieldLink(NativeScheduleFieldLink* h)
 	{
 		DestructProxyLink((ProxyLink*)h);
 	}
 
-	internal unsafe static void ReleaseProxyLinkJ(NativeHandleW* h)
+	internal unsafe static void ReleaseLightDistributionLink(NativeHandleW* h)
 	{
 		DestructProxyLink((ProxyLink*)h);
 	}
 
-	internal unsafe static void ReleaseProxyLinkK(NativeHandleV* h)
+	internal unsafe static void ReleaseConnectedClientOptionsLink(NativeHandleV* h)
 	{
 		DestructProxyLink((ProxyLink*)h);
 	}
 
-	internal unsafe static void ReleaseProxyLinkL(NativeHandleU* h)
+	internal unsafe static void ReleaseLeaderLink(NativeHandleU* h)
 	{
 		DestructProxyLink((ProxyLink*)h);
 	}
 
-	internal unsafe static void ReleaseProxyLinkM(NativeHandleT* h)
+	internal unsafe static void ReleaseExporterOptionsLink(NativeHandleT* h)
 	{
 		DestructProxyLink((ProxyLink*)h);
 	}
 
-	internal unsafe static void ReleaseProxyLinkN(NativeScheduleSchemaLink* h)
+	internal unsafe static void ReleaseScheduleSchemaLink(NativeScheduleSchemaLink* h)
 	{
 		DestructProxyLink((ProxyLink*)h);
 	}
 
-	internal unsafe static void ReleaseProxyLinkO(NativeScheduleHeightsLink* h)
+	internal unsafe static void ReleaseScheduleHeightsLink(NativeScheduleHeightsLink* h)
 	{
 		DestructProxyLink((ProxyLink*)h);
 	}
 
-	internal unsafe static void ReleaseProxyLinkP(ImageTypeOptionsNative* h)
+	internal unsafe static void ReleaseImageTypeOptionsLink(ImageTypeOptionsNative* h)
 	{
 		DestructProxyLink((ProxyLink*)h);
 	}
 
 	/// <summary>
-	/// Non-deleting counterpart of FreeProxyLinkHandle, the same as calling it with bit 0 of flags
+	/// Non-deleting counterpart of FreeCustomFieldOneRowDataLink, the same as calling it with bit 0 of flags
 	/// clear.
 	/// </summary>
 	internal unsafe static void ReleaseCustomFieldOneRowDataLink(NativeCustomFieldOneRowDataLink* h)
@@ -504,7 +504,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool IsNullHandle(NativeCustomFieldPropertiesHandle* x, void* _param1)
+	internal unsafe static bool IsNullCustomFieldPropertiesHandle(NativeCustomFieldPropertiesHandle* x, void* _param1)
 	{
 		return *(long*)x == 0L;
 	}
@@ -512,7 +512,7 @@ internal partial class Module1
 	internal unsafe static void ConvertCustomFieldPropertiesToManaged(NativeCustomFieldPropertiesHandle* nativeObj, [In] [Out] ref ICustomFieldPropertiesBase managedObj, _api_proxytype_tag_interface _param2)
 	{
 		// Unlike the owner-tagged converters, this one follows the stored pointer without checking
-		// for zero. Call IsNullHandle first when the slot may be empty.
+		// for zero. Call IsNullCustomFieldPropertiesHandle first when the slot may be empty.
 		ConvertNativeToCustomFieldProperties(nativeObj, ref managedObj);
 	}
 
@@ -556,7 +556,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool IsNullHandleAlt(NativeOwnerString* x, void* _param1)
+	internal unsafe static bool IsNullOwnerString(NativeOwnerString* x, void* _param1)
 	{
 		return *(long*)x == 0L;
 	}
@@ -748,7 +748,7 @@ internal partial class Module1
 		ConvertNativeToCustomFieldGraphics(nativeObj, ref managedObj);
 	}
 
-	internal unsafe static void ConvertGeometryObjectToNativeAlt([In] [Out] ref GeometryObjectProxy managedObj, GNode** nativeObj, [In] [Out] ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass _param3)
+	internal unsafe static void ConvertGeometryObjectToNativeMutable([In] [Out] ref GeometryObjectProxy managedObj, GNode** nativeObj, [In] [Out] ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass _param3)
 	{
 		ConvertGeometryObjectToGNode(managedObj, nativeObj, convParam);
 	}
@@ -763,7 +763,7 @@ internal partial class Module1
 		return t;
 	}
 
-	internal unsafe static NativeTransform* PassThroughTrf([In] [Out] NativeTransform* t)
+	internal unsafe static NativeTransform* PassThroughTransform([In] [Out] NativeTransform* t)
 	{
 		return t;
 	}
@@ -921,7 +921,7 @@ internal partial class Module1
 		DestructNhObject(_Ptr);
 	}
 
-	internal unsafe static NativeTypes.CoreSlotQ* PassThroughCrsAlq([In] [Out] NativeTypes.CoreSlotQ* _Arg)
+	internal unsafe static NativeTypes.CoreSlotQ* PassThroughCoreSlotQ([In] [Out] NativeTypes.CoreSlotQ* _Arg)
 	{
 		return _Arg;
 	}
@@ -997,7 +997,7 @@ internal partial class Module1
 		return (std.bdy*)(*(long*)h);
 	}
 
-	internal unsafe static NativeCurveHandle* GetCmaTarget([In] NativeBoolHandle* h)
+	internal unsafe static NativeCurveHandle* GetCurveHandleTable([In] NativeBoolHandle* h)
 	{
 		return (NativeCurveHandle*)(*(long*)h);
 	}
@@ -1020,7 +1020,7 @@ internal partial class Module1
 	{
 	}
 
-	internal unsafe static void ReleaseCvsBuffer(NativeTypes.NativeSlotHandle* h)
+	internal unsafe static void ReleaseSlotHandleBuffer(NativeTypes.NativeSlotHandle* h)
 	{
 		// Zero means nothing is held, which makes this release idempotent: a second call sees the
 		// cleared slot and does nothing.
@@ -1041,64 +1041,64 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool IteratorEquals([In] [Out] std70.cyy* h, [In] std70.cyy* _Right)
+	internal unsafe static bool IsSameProjectBrowserTabTypeIter([In] [Out] std70.cyy* h, [In] std70.cyy* _Right)
 	{
 		// Iterators compare equal only when they hold the same raw address; no range or container
 		// check is made.
 		return *(long*)h == *(long*)_Right;
 	}
 
-	internal unsafe static std70.cyy* IteratorAdvance([In] [Out] std70.cyy* h)
+	internal unsafe static std70.cyy* AdvanceProjectBrowserTabTypeIter([In] [Out] std70.cyy* h)
 	{
 		*(long*)h += 4L;
 		return h;
 	}
 
-	internal unsafe static ProjectBrowserTabType.Enum* IteratorCurrent([In] std70.cyy* h)
+	internal unsafe static ProjectBrowserTabType.Enum* CurrentProjectBrowserTabType([In] std70.cyy* h)
 	{
 		// Yields the address of the current element, not its value; callers dereference it
 		// themselves.
 		return (ProjectBrowserTabType.Enum*)(*(long*)h);
 	}
 
-	internal unsafe static std70.cyy* IteratorFromHandle([In] [Out] NativeProjectBrowserTabListHandle* h, std70.cyy* n)
+	internal unsafe static std70.cyy* ConstructProjectBrowserTabTypeIterFromHandle([In] [Out] NativeProjectBrowserTabListHandle* h, std70.cyy* n)
 	{
 		*(long*)n = (long)GetBufferBegin(*(long*)h);
 		return n;
 	}
 
-	internal unsafe static std70.cyy* IteratorAssign(NativeProjectBrowserTabListHandle* h, std70.cyy* n)
+	internal unsafe static std70.cyy* CopyProjectBrowserTabTypeIter(NativeProjectBrowserTabListHandle* h, std70.cyy* n)
 	{
 		*(long*)n = *(long*)h;
 		return n;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool IteratorEqualsAlt([In] [Out] std70.cyw* h, [In] std70.cyw* _Right)
+	internal unsafe static bool IsSameLightGroupHandleIter([In] [Out] std70.cyw* h, [In] std70.cyw* _Right)
 	{
 		return *(long*)h == *(long*)_Right;
 	}
 
-	internal unsafe static std70.cyw* IteratorAdvanceAlt([In] [Out] std70.cyw* h)
+	internal unsafe static std70.cyw* AdvanceLightGroupHandleIter([In] [Out] std70.cyw* h)
 	{
 		*(long*)h += 8L;
 		return h;
 	}
 
-	internal unsafe static LightGroupHandle* IteratorCurrentAlt([In] std70.cyw* h)
+	internal unsafe static LightGroupHandle* CurrentLightGroupHandle([In] std70.cyw* h)
 	{
 		// Returns the address of the current entry, which is the entry slot rather than the value
 		// it holds.
 		return (LightGroupHandle*)(*(long*)h);
 	}
 
-	internal unsafe static std70.cyw* IteratorFromHandleAlt([In] [Out] crm* h, std70.cyw* n)
+	internal unsafe static std70.cyw* ConstructLightGroupHandleIterFromHandle([In] [Out] crm* h, std70.cyw* n)
 	{
 		*(long*)n = (long)GetBufferBegin(*(long*)h);
 		return n;
 	}
 
-	internal unsafe static std70.cyw* IteratorAssignAlt(crm* h, std70.cyw* n)
+	internal unsafe static std70.cyw* CopyLightGroupHandleIter(crm* h, std70.cyw* n)
 	{
 		*(long*)n = *(long*)h;
 		return n;
@@ -1118,7 +1118,7 @@ internal partial class Module1
 
 	internal unsafe static void ReleaseCvwBuffer(NativeTypes.cvw* h)
 	{
-		// Same idempotent release as ReleaseCvsBuffer, except that DestructDczBuffer runs before FreeArrayBlock.
+		// Same idempotent release as ReleaseSlotHandleBuffer, except that DestructDczBuffer runs before FreeArrayBlock.
 		if (*(long*)h != 0L)
 		{
 			DestructDczBuffer(*(long*)h);

@@ -1177,7 +1177,7 @@ internal partial class Module1
         return h;
     }
 
-    internal unsafe static void* DestroyAuxHandleR(NativeAuxHandleR* h, System.UInt32 flags)
+    internal unsafe static void* DestroyLevelAssociationCellLink(NativeAuxHandleR* h, System.UInt32 flags)
     {
         DestructProxyLink((ProxyLink*)h);
         if ((flags & 1) != 0)
@@ -1187,7 +1187,7 @@ internal partial class Module1
         return h;
     }
 
-    internal unsafe static void* DestroyAuxHandleQ(NativeAuxHandleQ* h, System.UInt32 flags)
+    internal unsafe static void* DestroyInitialIntensityLink(NativeAuxHandleQ* h, System.UInt32 flags)
     {
         DestructProxyLink((ProxyLink*)h);
         if ((flags & 1) != 0)
@@ -1228,7 +1228,7 @@ internal partial class Module1
         return h;
     }
 
-    internal unsafe static void* DestroyHandleW(NativeHandleW* h, System.UInt32 flags)
+    internal unsafe static void* DestroyLightDistributionLink(NativeHandleW* h, System.UInt32 flags)
     {
         DestructProxyLink((ProxyLink*)h);
         if ((flags & 1) != 0)
@@ -1238,7 +1238,7 @@ internal partial class Module1
         return h;
     }
 
-    internal unsafe static void* DestroyHandleV(NativeHandleV* h, System.UInt32 flags)
+    internal unsafe static void* DestroyConnectedClientOptionsLink(NativeHandleV* h, System.UInt32 flags)
     {
         DestructProxyLink((ProxyLink*)h);
         if ((flags & 1) != 0)
@@ -1248,7 +1248,7 @@ internal partial class Module1
         return h;
     }
 
-    internal unsafe static void* DestroyHandleU(NativeHandleU* h, System.UInt32 flags)
+    internal unsafe static void* DestroyLeaderLink(NativeHandleU* h, System.UInt32 flags)
     {
         DestructProxyLink((ProxyLink*)h);
         if ((flags & 1) != 0)
@@ -1258,7 +1258,7 @@ internal partial class Module1
         return h;
     }
 
-    internal unsafe static void* DestroyHandleT(NativeHandleT* h, System.UInt32 flags)
+    internal unsafe static void* DestroyExporterOptionsLink(NativeHandleT* h, System.UInt32 flags)
     {
         DestructProxyLink((ProxyLink*)h);
         if ((flags & 1) != 0)

@@ -65,7 +65,7 @@ namespace Autodesk.Revit
         global::BoundaryValidationHandle* pWeak = m_weakPtr;
         if (pWeak != null)
         {
-          global::Module1.FreeProxyLinkHandleF(pWeak, 1u);
+          global::Module1.FreeBoundaryValidationHandle(pWeak, 1u);
         }
       }
       finally

@@ -29,7 +29,7 @@ namespace Autodesk.Revit
          {
             global::NativeAuxHandleQ* pPtr = m_weakPtr;
             if (pPtr != null)
-               global::Module1.DestroyAuxHandleQ(pPtr, 1);
+               global::Module1.DestroyInitialIntensityLink(pPtr, 1);
          }
          finally
          {

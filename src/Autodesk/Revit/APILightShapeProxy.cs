@@ -28,7 +28,7 @@ namespace Autodesk.Revit
         global::LightShapeHandle* pWeak = m_weakPtr;
         if (pWeak != null)
         {
-          global::Module1.FreeProxyLinkHandleE(pWeak, 1u);
+          global::Module1.FreeLightShapeHandle(pWeak, 1u);
         }
       }
       finally

@@ -28,7 +28,7 @@ namespace Autodesk.Revit
         global::InitialColorHandle* pWeak = m_weakPtr;
         if (pWeak != null)
         {
-          global::Module1.FreeProxyLinkHandleD(pWeak, 1u);
+          global::Module1.FreeInitialColorHandle(pWeak, 1u);
         }
       }
       finally

@@ -56,7 +56,7 @@ internal class AnalyticalClientManagerWeakRef : IDisposable
       ClientManagerWeakHandle* weakPtr = m_weakPtr;
       if (weakPtr != null)
       {
-        Module1.FreeProxyLinkHandleM(weakPtr, 1u);
+        Module1.FreeClientManagerWeakHandle(weakPtr, 1u);
       }
     }
     finally

@@ -44,7 +44,7 @@ internal class CallbackWeakRef : IDisposable
       CallbackWeakHandle* weakPtr = m_weakPtr;
       if (weakPtr != null)
       {
-        Module1.FreeProxyLinkHandleL(weakPtr, 1u);
+        Module1.FreeCallbackWeakHandle(weakPtr, 1u);
       }
     }
     finally

@@ -61,7 +61,7 @@ namespace Autodesk.Revit
         global::CurveByPointsUtilsHandle* pWeak = m_weakPtr;
         if (pWeak != null)
         {
-          global::Module1.FreeProxyLinkHandleC(pWeak, 1u);
+          global::Module1.FreeCurveByPointsUtilsHandle(pWeak, 1u);
         }
       }
       finally

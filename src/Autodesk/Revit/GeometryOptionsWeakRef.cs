@@ -56,7 +56,7 @@ internal class GeometryOptionsWeakRef : IDisposable
       GeometryOptionsWeakHandle* weakPtr = m_weakPtr;
       if (weakPtr != null)
       {
-        Module1.FreeProxyLinkHandleK(weakPtr, 1u);
+        Module1.FreeGeometryOptionsWeakHandle(weakPtr, 1u);
       }
     }
     finally

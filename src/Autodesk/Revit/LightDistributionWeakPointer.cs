@@ -69,7 +69,7 @@ namespace Autodesk.Revit
          {
             global::NativeHandleW* pPtr = m_weakPtr;
             if (pPtr != null)
-               global::Module1.DestroyHandleW(pPtr, 1);
+               global::Module1.DestroyLightDistributionLink(pPtr, 1);
          }
          finally
          {

@@ -68,7 +68,7 @@ namespace Autodesk.Revit
          {
             global::NativeAuxHandleR* pPtr = m_weakPtr;
             if (pPtr != null)
-               global::Module1.DestroyAuxHandleR(pPtr, 1);
+               global::Module1.DestroyLevelAssociationCellLink(pPtr, 1);
          }
          finally
          {

@@ -75,7 +75,7 @@ namespace Autodesk.Revit
                 NativeHandleT* ptr = m_weakPtr;
                 if (ptr != null)
                 {
-                    Module1.DestroyHandleT(ptr, 1u);
+                    Module1.DestroyExporterOptionsLink(ptr, 1u);
                 }
             }
             finally

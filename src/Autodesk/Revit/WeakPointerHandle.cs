@@ -65,7 +65,7 @@ internal class WeakPointerHandle : IDisposable
             NativeHandleU* pWeak = m_weakPtr;
             if (null != pWeak)
             {
-                Module1.DestroyHandleU(pWeak, 1u);
+                Module1.DestroyLeaderLink(pWeak, 1u);
             }
         }
         finally

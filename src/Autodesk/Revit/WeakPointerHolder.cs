@@ -65,7 +65,7 @@ internal class WeakPointerHolder : IDisposable
             NativeHandleV* pWeak = m_weakPtr;
             if (null != pWeak)
             {
-                Module1.DestroyHandleV(pWeak, 1u);
+                Module1.DestroyConnectedClientOptionsLink(pWeak, 1u);
             }
         }
         finally
