@@ -8,7 +8,7 @@ partial class Module1
     /// Writes a zero into the first 8 bytes at h, emptying the slot, and returns h so the call can
     /// be chained. h must point to at least 8 writable bytes.
     /// </summary>
-    internal static unsafe NativeRecordTable* ZeroOutNativeSlot(NativeRecordTable* h)
+    internal static unsafe NativeRecordTable* ZeroOutCurveLoopHandleTable(NativeRecordTable* h)
     {
         *(long*)h = 0L;
         return h;
@@ -93,9 +93,9 @@ partial class Module1
     }
 
     /// <summary>
-    /// Same as ZeroOutNativeSlot: the first 8 bytes at h are zeroed and h is returned.
+    /// Same as ZeroOutCurveLoopHandleTable: the first 8 bytes at h are zeroed and h is returned.
     /// </summary>
-    internal static unsafe ValueBuffer* ZeroOutNativeBlock(ValueBuffer* h)
+    internal static unsafe ValueBuffer* ZeroOutValueBuffer(ValueBuffer* h)
     {
       *(long*) h = 0L;
       return h;
@@ -281,7 +281,7 @@ partial class Module1
     /// <summary>
     /// Zeroes the first 8 bytes at h and returns h. h must not be null.
     /// </summary>
-    internal static unsafe NativeCell* ZeroOutNativeCell(NativeCell* h)
+    internal static unsafe NativeCell* ZeroOutCurveList(NativeCell* h)
     {
       *(long*) h = 0L;
       return h;
@@ -545,7 +545,7 @@ partial class Module1
     /// <summary>
     /// Zeroes the first 8 bytes at h and returns h.
     /// </summary>
-    internal static unsafe NativeForgeTypeIdList* ZeroOutNativeRecord(NativeForgeTypeIdList* h)
+    internal static unsafe NativeForgeTypeIdList* ZeroOutForgeTypeIdList(NativeForgeTypeIdList* h)
     {
       *(long*) h = 0L;
       return h;
@@ -587,7 +587,7 @@ partial class Module1
     /// <summary>
     /// Zeroes the first 8 bytes at h and returns h.
     /// </summary>
-    internal static unsafe NativeGeometryObjectList* ZeroOutNativeItem(NativeGeometryObjectList* h)
+    internal static unsafe NativeGeometryObjectList* ZeroOutGeometryObjectList(NativeGeometryObjectList* h)
     {
       *(long*) h = 0L;
       return h;

@@ -41,19 +41,19 @@ internal partial class Module1
     /// native pointer, leaving an empty handle; the same pointer is returned so the call can be
     /// chained.
     /// </summary>
-    internal static unsafe CopyableSetHandle* ResetSchemaHandle(CopyableSetHandle* handle)
+    internal static unsafe CopyableSetHandle* ResetCustomFieldValueListHandle(CopyableSetHandle* handle)
     {
         *(long*)handle = 0L;
         return handle;
     }
 
-    internal static unsafe CopyableHandle* ResetUnitHandle(CopyableHandle* handle)
+    internal static unsafe CopyableHandle* ResetCustomFieldGraphicsListHandle(CopyableHandle* handle)
     {
         *(long*)handle = 0L;
         return handle;
     }
 
-    internal static unsafe NativeCustomFieldPropertiesHandle* ResetViewHandle(NativeCustomFieldPropertiesHandle* handle)
+    internal static unsafe NativeCustomFieldPropertiesHandle* ResetCustomFieldPropertiesHandle(NativeCustomFieldPropertiesHandle* handle)
     {
         *(long*)handle = 0L;
         return handle;
@@ -74,19 +74,19 @@ internal partial class Module1
         return constructor;
     }
 
-    internal static unsafe NativeRecordG* ResetValueHandle(NativeRecordG* handle)
+    internal static unsafe NativeRecordG* ResetCustomFieldOneRowDataPointerList(NativeRecordG* handle)
     {
         *(long*)handle = 0L;
         return handle;
     }
 
-    internal static unsafe NativeOwnedCustomFieldOneRowDataList* ResetTextHandle(NativeOwnedCustomFieldOneRowDataList* handle)
+    internal static unsafe NativeOwnedCustomFieldOneRowDataList* ResetCustomFieldOneRowDataHandleList(NativeOwnedCustomFieldOneRowDataList* handle)
     {
         *(long*)handle = 0L;
         return handle;
     }
 
-    internal static unsafe NativeEntryTable* ResetWidthHandle(NativeEntryTable* handle)
+    internal static unsafe NativeEntryTable* ResetCustomFieldOneRowDataHandleTable(NativeEntryTable* handle)
     {
         *(long*)handle = 0L;
         return handle;
@@ -182,13 +182,13 @@ internal partial class Module1
         return handle;
     }
 
-    internal static unsafe NativeStringListHandle* ResetPuHandle(NativeStringListHandle* handle)
+    internal static unsafe NativeStringListHandle* ResetNativeStringListHandle(NativeStringListHandle* handle)
     {
         *(long*)handle = 0L;
         return handle;
     }
 
-    internal static unsafe NativeTransformListHandle* ResetStyleHandle(NativeTransformListHandle* handle)
+    internal static unsafe NativeTransformListHandle* ResetNativeTransformListHandle(NativeTransformListHandle* handle)
     {
         *(long*)handle = 0L;
         return handle;

@@ -237,9 +237,9 @@ internal partial class Module1
 
     #endregion
 
-    #region Function DestroyElement
+    #region Function AllocatorDestroyElementId
 
-    internal static unsafe void DestroyElement(NativeAllocator* self, ElementId* p)
+    internal static unsafe void AllocatorDestroyElementId(NativeAllocator* self, ElementId* p)
     {
     }
 

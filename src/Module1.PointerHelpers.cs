@@ -14,7 +14,7 @@ internal static unsafe partial class Module1
         *(long*)holder = 0L;
         return (OnDetachedField.OnDetachedFieldConcept*)value;
     }
-    internal static unsafe NativeTargetHandle* AsBtiPointer(NativeValueHolder* holder)
+    internal static unsafe NativeTargetHandle* AsNativeTargetHandle(NativeValueHolder* holder)
     {
         return (NativeTargetHandle*)holder;
     }
@@ -28,27 +28,27 @@ internal static unsafe partial class Module1
     {
         return self;
     }
-    internal static unsafe CharAllocator* CastRyToUkPointer(ScopedBuffer* self)
+    internal static unsafe CharAllocator* CastScopedBufferToCharAllocatorPointer(ScopedBuffer* self)
     {
         return (CharAllocator*)self;
     }
-    internal static unsafe NativeAllocator* CastDrToTzPointer(ObjectHandle* self)
+    internal static unsafe NativeAllocator* CastObjectHandleToNativeAllocatorPointer(ObjectHandle* self)
     {
         return (NativeAllocator*)self;
     }
-    internal static unsafe NativeAllocator* CastDrToTzPointerAlt(ObjectHandle* self)
+    internal static unsafe NativeAllocator* CastObjectHandleToNativeAllocatorPointerAlt(ObjectHandle* self)
     {
         return (NativeAllocator*)self;
     }
     /// <summary>
     /// Returns long.MaxValue as the element limit for this type.
     /// </summary>
-    internal static unsafe ulong GetDrMaxSize(ObjectHandle* self)
+    internal static unsafe ulong GetObjectHandleMaxSize(ObjectHandle* self)
     {
         return 9223372036854775807ul;
     }
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe NativeAllocator* AssignTzPointer(NativeAllocator* self, NativeAllocator* other)
+    internal static unsafe NativeAllocator* AssignNativeAllocatorPointer(NativeAllocator* self, NativeAllocator* other)
     {
         return self;
     }
@@ -68,11 +68,11 @@ internal static unsafe partial class Module1
         return self;
     }
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe CharAllocator* AssignUkPointer(CharAllocator* self, CharAllocator* other)
+    internal static unsafe CharAllocator* AssignCharAllocatorPointer(CharAllocator* self, CharAllocator* other)
     {
         return self;
     }
-    internal static unsafe BthNativeIterator* AssignBthFromBti(BthNativeIterator* self, NativeTargetHandle* other)
+    internal static unsafe BthNativeIterator* AssignBthNativeIteratorFromTargetHandle(BthNativeIterator* self, NativeTargetHandle* other)
     {
         return self;
     }
@@ -97,7 +97,7 @@ internal static unsafe partial class Module1
     {
         return _Arg;
     }
-    internal static unsafe CharAllocator* IdentityUkPointer(CharAllocator* _Arg)
+    internal static unsafe CharAllocator* IdentityCharAllocatorPointer(CharAllocator* _Arg)
     {
         return _Arg;
     }
@@ -129,7 +129,7 @@ internal static unsafe partial class Module1
     {
         return _Ptr;
     }
-    internal static unsafe NativeAllocator* IdentityTzPointer(NativeAllocator* _Arg)
+    internal static unsafe NativeAllocator* IdentityNativeAllocatorPointer(NativeAllocator* _Arg)
     {
         return _Arg;
     }
@@ -163,7 +163,7 @@ internal static unsafe partial class Module1
     {
         *(long*)_Obj = *(long*)source;
     }
-    internal static unsafe CharAllocator* CastUlToUkPointer(UlNativeBuffer* self)
+    internal static unsafe CharAllocator* CastUlNativeBufferToCharAllocatorPointer(UlNativeBuffer* self)
     {
         return (CharAllocator*)self;
     }
@@ -173,15 +173,15 @@ internal static unsafe partial class Module1
     internal static unsafe void DisposeRz(RzNativeBlock* self)
     {
     }
-    internal static unsafe CharAllocator* SelectUkPointer(CharAllocator* self, CharAllocator* _Al)
+    internal static unsafe CharAllocator* SelectCharAllocatorPointer(CharAllocator* self, CharAllocator* _Al)
     {
         return self;
     }
-    internal static unsafe NativeAllocator* CastUgToTzPointer(UgNativeBuffer* self)
+    internal static unsafe NativeAllocator* CastUgNativeBufferToNativeAllocatorPointer(UgNativeBuffer* self)
     {
         return (NativeAllocator*)self;
     }
-    internal static unsafe NativeAllocator* CastUgPointerToTz(UgNativeBuffer* self)
+    internal static unsafe NativeAllocator* CastUgNativeBufferPointerToNativeAllocator(UgNativeBuffer* self)
     {
         return (NativeAllocator*)self;
     }
@@ -194,22 +194,22 @@ internal static unsafe partial class Module1
     /// <summary>
     /// Unlike the other size limits in this file, this returns the full ulong range.
     /// </summary>
-    internal static unsafe ulong GetTzMaxSize(NativeAllocator* allocator)
+    internal static unsafe ulong GetNativeAllocatorMaxSize(NativeAllocator* allocator)
     {
         return ulong.MaxValue;
     }
-    internal static unsafe CharAllocator* CastRyPointerToUk(ScopedBuffer* self)
+    internal static unsafe CharAllocator* CastScopedBufferPointerToCharAllocator(ScopedBuffer* self)
     {
         return (CharAllocator*)self;
     }
-    internal static unsafe void SwapRyPointers(ScopedBuffer* self, ScopedBuffer* _Right)
+    internal static unsafe void SwapScopedBufferPointers(ScopedBuffer* self, ScopedBuffer* _Right)
     {
     }
     /// <summary>
     /// Returns one less than long.MaxValue, which leaves room for the extra element that the
     /// allocation helpers add.
     /// </summary>
-    internal static unsafe ulong GetRyMaxSize(ScopedBuffer* self)
+    internal static unsafe ulong GetScopedBufferMaxSize(ScopedBuffer* self)
     {
         return 9223372036854775806ul;
     }
@@ -221,7 +221,7 @@ internal static unsafe partial class Module1
     {
         FreeSizedBlock(_Old_ptr, (_Capacity + 1ul) * 2ul);
     }
-    internal static unsafe void SwapDrPointers(ObjectHandle* self, ObjectHandle* _Right)
+    internal static unsafe void SwapObjectHandlePointers(ObjectHandle* self, ObjectHandle* _Right)
     {
     }
     /// <summary>
@@ -308,11 +308,11 @@ internal static unsafe partial class Module1
     internal static unsafe void DisposeSbytePointerPointer(sbyte** _Obj)
     {
     }
-    internal static unsafe CharAllocator* CastUlPointerToUk(UlNativeBuffer* self)
+    internal static unsafe CharAllocator* CastUlNativeBufferPointerToCharAllocator(UlNativeBuffer* self)
     {
         return (CharAllocator*)self;
     }
-    internal static unsafe ulong GetUkMaxSize(CharAllocator* allocator)
+    internal static unsafe ulong GetCharAllocatorMaxSize(CharAllocator* allocator)
     {
         return 9223372036854775807ul;
     }
@@ -711,12 +711,12 @@ internal static unsafe partial class Module1
             *nativeObj = managedObj.getNativeObjectAsPick();
         }
     }
-    internal static unsafe NativeRecordJ* ResetChlHandle(NativeRecordJ* self)
+    internal static unsafe NativeRecordJ* ResetPickPointerList(NativeRecordJ* self)
     {
         *(long*)self = 0L;
         return self;
     }
-    internal static unsafe NativeOwnedReferenceList* ResetBfjHandle(NativeOwnedReferenceList* self)
+    internal static unsafe NativeOwnedReferenceList* ResetPickHandleList(NativeOwnedReferenceList* self)
     {
         *(long*)self = 0L;
         return self;
@@ -803,7 +803,7 @@ internal static unsafe partial class Module1
         }
         return (void*)self;
     }
-    internal static unsafe NativeIdList* ResetPvHandle(NativeIdList* self)
+    internal static unsafe NativeIdList* ResetNativeIdList(NativeIdList* self)
     {
         *(long*)self = 0L;
         return self;
@@ -856,12 +856,12 @@ internal static unsafe partial class Module1
         }
         return (void*)self;
     }
-    internal static unsafe NativeRecordM* ResetChtHandle(NativeRecordM* self)
+    internal static unsafe NativeRecordM* ResetNativeRecordM(NativeRecordM* self)
     {
         *(long*)self = 0L;
         return self;
     }
-    internal static unsafe PickHandle* ResetVnHandle(PickHandle* self)
+    internal static unsafe PickHandle* ResetPickHandle(PickHandle* self)
     {
         *(long*)self = 0L;
         return self;
@@ -978,12 +978,12 @@ internal static unsafe partial class Module1
         }
         return (void*)self;
     }
-    internal static unsafe NativeRecordF* ResetCidHandle(NativeRecordF* self)
+    internal static unsafe NativeRecordF* ResetCurveLoopPointerList(NativeRecordF* self)
     {
         *(long*)self = 0L;
         return self;
     }
-    internal static unsafe NativeOwnedCurveLoopList* ResetCieHandle(NativeOwnedCurveLoopList* self)
+    internal static unsafe NativeOwnedCurveLoopList* ResetCurveLoopHandleList(NativeOwnedCurveLoopList* self)
     {
         *(long*)self = 0L;
         return self;

@@ -532,7 +532,7 @@ internal partial class Module1
     /// The slot is zeroed first so the move starts from an empty handle. Whatever h held before is
     /// dropped without being destroyed, and the move decides what is left in other.
     /// </summary>
-    internal static unsafe CopyableHandle* ResetUnitHandle(CopyableHandle* h, CopyableHandle* other)
+    internal static unsafe CopyableHandle* ResetCustomFieldGraphicsListHandle(CopyableHandle* h, CopyableHandle* other)
     {
         *(long*)h = 0L;
         MoveCopyableHandle(h, other);
@@ -540,9 +540,9 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same zero-then-move sequence as ResetUnitHandle, for the set handle.
+    /// Same zero-then-move sequence as ResetCustomFieldGraphicsListHandle, for the set handle.
     /// </summary>
-    internal static unsafe CopyableSetHandle* ResetSchemaHandle(CopyableSetHandle* h, CopyableSetHandle* other)
+    internal static unsafe CopyableSetHandle* ResetCustomFieldValueListHandle(CopyableSetHandle* h, CopyableSetHandle* other)
     {
         *(long*)h = 0L;
         MoveCopyableSetHandle(h, other);
@@ -934,7 +934,7 @@ internal partial class Module1
         return (ICustomFieldProperties*)(*(long*)h);
     }
 
-    internal static unsafe NativeCustomFieldPropertiesHandle* ResetViewHandle(NativeCustomFieldPropertiesHandle* h, NativeCustomFieldPropertiesHandle* o)
+    internal static unsafe NativeCustomFieldPropertiesHandle* ResetCustomFieldPropertiesHandle(NativeCustomFieldPropertiesHandle* h, NativeCustomFieldPropertiesHandle* o)
     {
         // Moves ownership from o to h. The pointer is read from o and o is zeroed before h is set,
         // so the object has only one owner when the method returns, and o can be destroyed safely
@@ -1265,7 +1265,7 @@ internal partial class Module1
     /// Despite the name, this stores p in the slot rather than zeroing it. It behaves like the
     /// other Assign methods, and the handle owns p afterwards.
     /// </summary>
-    internal static unsafe GLineHandle* ZeroNativeRefHandle(GLineHandle* h, GLine* p)
+    internal static unsafe GLineHandle* InitializeGLineHandle(GLineHandle* h, GLine* p)
     {
         *(long*)h = (long)p;
         return h;

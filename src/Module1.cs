@@ -108,17 +108,17 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe void ReleaseWrHandle(ProxyLinkHandleA* self)
+	internal static unsafe void ReleaseProxyLinkHandleA(ProxyLinkHandleA* self)
 	{
 		DestructProxyLink((ProxyLink*)self);
 	}
 
-	internal static unsafe void ReleaseWsHandle(ProxyLinkHandleB* self)
+	internal static unsafe void ReleaseProxyLinkHandleB(ProxyLinkHandleB* self)
 	{
 		DestructProxyLink((ProxyLink*)self);
 	}
 
-	internal static unsafe ProxyLinkHandleB* AssignWsHandle(ProxyLinkHandleB* self, ProxyLinkHandleB* other)
+	internal static unsafe ProxyLinkHandleB* AssignProxyLinkHandleB(ProxyLinkHandleB* self, ProxyLinkHandleB* other)
 	{
 		AssignProxyLinkHandleA((ProxyLinkHandleA*)self, (ProxyLinkHandleA*)other);
 		return self;
@@ -180,7 +180,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe ProxyLinkHandleB* AssignWsOperator(ProxyLinkHandleB* self, ProxyLinkHandleB* other)
+	internal static unsafe ProxyLinkHandleB* AssignProxyLinkHandleBOperator(ProxyLinkHandleB* self, ProxyLinkHandleB* other)
 	{
 		AssignProxyLinkHandleA((ProxyLinkHandleA*)self, (ProxyLinkHandleA*)other);
 		return self;
@@ -201,7 +201,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool HasWrValue(ProxyLinkHandleA* self)
+	internal static unsafe bool HasProxyLinkHandleATarget(ProxyLinkHandleA* self)
 	{
 		return IsProxyLinkHandleAAlive(self);
 	}
@@ -216,7 +216,7 @@ internal partial class Module1
 		return (FailureMessage*)num;
 	}
 
-	internal static unsafe std.EmptyHandle* AssignYb(std.EmptyHandle* self, std.EmptyHandle* other)
+	internal static unsafe std.EmptyHandle* AssignEmptyHandle(std.EmptyHandle* self, std.EmptyHandle* other)
 	{
 		return self;
 	}
@@ -840,11 +840,11 @@ internal partial class Module1
 		return _Location;
 	}
 
-	internal static unsafe void NoOpDestroyElementIdAlt(ahp* self, ElementIdPlusIndex* p)
+	internal static unsafe void NoOpAllocatorDestroyElementId(ahp* self, ElementIdPlusIndex* p)
 	{
 	}
 
-	internal static unsafe void NoOpDestroyIndexPlusIdAlt(ahq* self, IndexPlusElementId* p)
+	internal static unsafe void NoOpAllocatorDestroyIndexPlusId(ahq* self, IndexPlusElementId* p)
 	{
 	}
 
@@ -1004,12 +1004,12 @@ internal partial class Module1
 		CopyConstructIndexPlusElementId(_Ptr, source);
 	}
 
-	internal static unsafe void ConstructElementIdAlt(ahp* self, ElementIdPlusIndex* p, ElementIdPlusIndex* n)
+	internal static unsafe void AllocatorConstructElementId(ahp* self, ElementIdPlusIndex* p, ElementIdPlusIndex* n)
 	{
 		CopyConstructElementIdPlusIndex(p, n);
 	}
 
-	internal static unsafe void ConstructIndexPlusIdAlt(ahq* self, IndexPlusElementId* p, IndexPlusElementId* n)
+	internal static unsafe void AllocatorConstructIndexPlusId(ahq* self, IndexPlusElementId* p, IndexPlusElementId* n)
 	{
 		CopyConstructIndexPlusElementId(p, n);
 	}
@@ -1124,7 +1124,7 @@ internal partial class Module1
 	/// <summary>
 	/// Self is zeroed before CopyConstructValueBuffer copies, so CopyConstructValueBuffer never sees leftover bits in self.
 	/// </summary>
-	internal static unsafe ValueBuffer* CopyAjz(ValueBuffer* self, ValueBuffer* other)
+	internal static unsafe ValueBuffer* CopyValueBuffer(ValueBuffer* self, ValueBuffer* other)
 	{
 		*(long*)self = 0L;
 		CopyConstructValueBuffer(self, other);
@@ -1380,15 +1380,15 @@ internal partial class Module1
 	/// A non-zero first 8 bytes means a value is held.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool HasMmValue(NativeTypes.NativeMappedHandle* self)
+	internal static unsafe bool HasNativeMappedHandleValue(NativeTypes.NativeMappedHandle* self)
 	{
 		return *(long*)self != 0L;
 	}
 
 	/// <summary>
-	/// Clears the slot without releasing it. Use ReleaseMmBuffer to free an owned buffer.
+	/// Clears the slot without releasing it. Use ReleaseNativeMappedHandleBuffer to free an owned buffer.
 	/// </summary>
-	internal static unsafe NativeTypes.NativeMappedHandle* ResetMm(NativeTypes.NativeMappedHandle* self)
+	internal static unsafe NativeTypes.NativeMappedHandle* ResetNativeMappedHandle(NativeTypes.NativeMappedHandle* self)
 	{
 		*(long*)self = 0L;
 		return self;
@@ -1419,7 +1419,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe NativeTypes.ng* AsNgFromMm(NativeTypes.NativeMappedHandle* self)
+	internal static unsafe NativeTypes.ng* AsNgFromNativeMappedHandle(NativeTypes.NativeMappedHandle* self)
 	{
 		return (NativeTypes.ng*)self;
 	}
@@ -1438,7 +1438,7 @@ internal partial class Module1
 	/// Same order as ReleaseAgdBuffer, with DestructNtObject tearing down the contents before FreeArrayBlock frees the
 	/// block.
 	/// </summary>
-	internal static unsafe void ReleaseMmBuffer(NativeTypes.NativeMappedHandle* self)
+	internal static unsafe void ReleaseNativeMappedHandleBuffer(NativeTypes.NativeMappedHandle* self)
 	{
 		long pointer = *(long*)self;
 		if (pointer != 0L)

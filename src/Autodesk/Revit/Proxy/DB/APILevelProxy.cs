@@ -35,7 +35,7 @@ namespace Autodesk.Revit.Proxy.DB
             ReleaseUnmanagedResources(true);
             GC.SuppressFinalize(this);
         }
-        private void _ReleaseUnmanagedResources2()
+        private void _ReleaseUnmanagedResourcesOnFinalize()
         {
             ReleaseUnmanagedResources(false);
         }
@@ -64,7 +64,7 @@ namespace Autodesk.Revit.Proxy.DB
             {
                 try
                 {
-                    _ReleaseUnmanagedResources2();
+                    _ReleaseUnmanagedResourcesOnFinalize();
                 }
                 finally
                 {
@@ -88,7 +88,7 @@ namespace Autodesk.Revit
         {
             deleteWeakPointer();
         }
-        private void _deleteWeakPointer2()
+        private void _deleteWeakPointerOnFinalize()
         {
             deleteWeakPointer();
         }
@@ -124,7 +124,7 @@ namespace Autodesk.Revit
         }
         ~LightFamilyHandle()
         {
-            _deleteWeakPointer2();
+            _deleteWeakPointerOnFinalize();
         }
         /// <summary>
         /// The field is cleared in finally so a second call, or one after a failed destroy, does
@@ -196,14 +196,14 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
         }
         ~LightFamilyProxy()
         {
-            _ReleaseUnmanagedResources2();
+            _ReleaseUnmanagedResourcesOnFinalize();
         }
         private void _ReleaseUnmanagedResources()
         {
             ReleaseUnmanagedResources(true);
             GC.SuppressFinalize(this);
         }
-        private void _ReleaseUnmanagedResources2()
+        private void _ReleaseUnmanagedResourcesOnFinalize()
         {
             ReleaseUnmanagedResources(false);
         }
@@ -351,7 +351,7 @@ namespace Autodesk.Revit
         {
             deleteWeakPointer();
         }
-        private void _deleteWeakPointer2()
+        private void _deleteWeakPointerOnFinalize()
         {
             deleteWeakPointer();
         }
@@ -383,7 +383,7 @@ namespace Autodesk.Revit
         }
         ~LightTypeHandle()
         {
-            _deleteWeakPointer2();
+            _deleteWeakPointerOnFinalize();
         }
         /// <summary>
         /// The field is reset in finally so a repeated call finds null and does nothing.
@@ -449,14 +449,14 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
         }
         ~LightTypeProxy()
         {
-            _ReleaseUnmanagedResources2();
+            _ReleaseUnmanagedResourcesOnFinalize();
         }
         private void _ReleaseUnmanagedResources()
         {
             ReleaseUnmanagedResources(true);
             GC.SuppressFinalize(this);
         }
-        private void _ReleaseUnmanagedResources2()
+        private void _ReleaseUnmanagedResourcesOnFinalize()
         {
             ReleaseUnmanagedResources(false);
         }
@@ -590,7 +590,7 @@ namespace Autodesk.Revit
         {
             deleteWeakPointer();
         }
-        private void _deleteWeakPointer2()
+        private void _deleteWeakPointerOnFinalize()
         {
             deleteWeakPointer();
         }
@@ -622,7 +622,7 @@ namespace Autodesk.Revit
         }
         ~LightGroupManagerHandle()
         {
-            _deleteWeakPointer2();
+            _deleteWeakPointerOnFinalize();
         }
         /// <summary>
         /// Clearing in finally makes repeated calls harmless.
@@ -688,14 +688,14 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
         }
         ~LightGroupManagerProxy()
         {
-            _ReleaseUnmanagedResources2();
+            _ReleaseUnmanagedResourcesOnFinalize();
         }
         private void _ReleaseUnmanagedResources()
         {
             ReleaseUnmanagedResources(true);
             GC.SuppressFinalize(this);
         }
-        private void _ReleaseUnmanagedResources2()
+        private void _ReleaseUnmanagedResourcesOnFinalize()
         {
             ReleaseUnmanagedResources(false);
         }
@@ -829,7 +829,7 @@ namespace Autodesk.Revit
         {
             deleteWeakPointer();
         }
-        private void _deleteWeakPointer2()
+        private void _deleteWeakPointerOnFinalize()
         {
             deleteWeakPointer();
         }
@@ -861,7 +861,7 @@ namespace Autodesk.Revit
         }
         ~LightGroupHandle()
         {
-            _deleteWeakPointer2();
+            _deleteWeakPointerOnFinalize();
         }
         /// <summary>
         /// Clearing in finally makes repeated calls harmless.
@@ -927,14 +927,14 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
         }
         ~LightGroupProxy()
         {
-            _ReleaseUnmanagedResources2();
+            _ReleaseUnmanagedResourcesOnFinalize();
         }
         private void _ReleaseUnmanagedResources()
         {
             ReleaseUnmanagedResources(true);
             GC.SuppressFinalize(this);
         }
-        private void _ReleaseUnmanagedResources2()
+        private void _ReleaseUnmanagedResourcesOnFinalize()
         {
             ReleaseUnmanagedResources(false);
         }
@@ -1089,7 +1089,7 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
             ReleaseUnmanagedResources(true);
             GC.SuppressFinalize(this);
         }
-        private void _ReleaseUnmanagedResources2()
+        private void _ReleaseUnmanagedResourcesOnFinalize()
         {
             ReleaseUnmanagedResources(false);
         }
@@ -1117,7 +1117,7 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
             {
                 try
                 {
-                    _ReleaseUnmanagedResources2();
+                    _ReleaseUnmanagedResourcesOnFinalize();
                 }
                 finally
                 {

@@ -692,7 +692,7 @@ internal unsafe partial class Module1
     /// Clears only the first 8 bytes at the handle and leaves any later bytes unchanged. The same
     /// pointer is returned so the call can be chained.
     /// </summary>
-    internal static NativeRecordI* ZeroNativeLongHandle(NativeRecordI* handle)
+    internal static NativeRecordI* ZeroNativeLineListHandle(NativeRecordI* handle)
     {
         *(long*)handle = 0L;
         return handle;
@@ -730,7 +730,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Zeroes the first 8 bytes and returns the handle unchanged.
     /// </summary>
-    internal static GLineHandle* ZeroNativeRefHandle(GLineHandle* handle)
+    internal static GLineHandle* InitializeGLineHandle(GLineHandle* handle)
     {
         *(long*)handle = 0L;
         return handle;
@@ -748,7 +748,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Zeroes the leading 8 bytes, and the returned pointer is the argument itself.
     /// </summary>
-    internal static HandleSlot* ZeroNativeSpanHandle(HandleSlot* handle)
+    internal static HandleSlot* ZeroNativeGArcHandle(HandleSlot* handle)
     {
         *(long*)handle = 0L;
         return handle;
@@ -811,7 +811,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Same 8-byte clear as the other Zero helpers. It requires a non-null, writable handle.
     /// </summary>
-    internal static NativeDimensionEqualityHandle* ZeroNativeObjectHandle(NativeDimensionEqualityHandle* handle)
+    internal static NativeDimensionEqualityHandle* ZeroNativeDimensionEqualityHandle(NativeDimensionEqualityHandle* handle)
     {
         *(long*)handle = 0L;
         return handle;

@@ -67,14 +67,14 @@ namespace Autodesk.Revit.Proxy.DB
             ReleaseUnmanagedResources(true);
             GC.SuppressFinalize(this);
         }
-        private void _ReleaseUnmanagedResources2()
+        private void _ReleaseUnmanagedResourcesOnFinalize()
         {
             ReleaseUnmanagedResources(false);
         }
 
         ~LevelAssociationDataProxy()
         {
-            _ReleaseUnmanagedResources2();
+            _ReleaseUnmanagedResourcesOnFinalize();
         }
         /// <summary>
         /// An owned object counts as valid without asking the weak link; otherwise validity follows

@@ -31,7 +31,7 @@ namespace Autodesk.Revit.Proxy.DB
             ReleaseUnmanagedResources(true);
             GC.SuppressFinalize(this);
         }
-        private void _ReleaseUnmanagedResources2()
+        private void _ReleaseUnmanagedResourcesOnFinalize()
         {
             ReleaseUnmanagedResources(false);
         }
@@ -59,7 +59,7 @@ namespace Autodesk.Revit.Proxy.DB
             {
                 try
                 {
-                    _ReleaseUnmanagedResources2();
+                    _ReleaseUnmanagedResourcesOnFinalize();
                 }
                 finally
                 {

@@ -42,14 +42,14 @@ namespace Autodesk.Revit.Proxy.DB
             ReleaseUnmanagedResources(true);
             GC.SuppressFinalize(this);
         }
-        private void _ReleaseUnmanagedResources2()
+        private void _ReleaseUnmanagedResourcesOnFinalize()
         {
             ReleaseUnmanagedResources(false);
         }
 
         ~MultiReferenceAnnotationOptionsProxy()
         {
-            _ReleaseUnmanagedResources2();
+            _ReleaseUnmanagedResourcesOnFinalize();
         }
         /// <summary>
         /// Explicit disposal deletes; finalization uses the hospice if present, otherwise deletes

@@ -25,7 +25,7 @@ namespace Autodesk.Revit.Proxy.UI.Events
             ReleaseUnmanagedResources(true);
             GC.SuppressFinalize(this);
         }
-        private void _ReleaseUnmanagedResources2()
+        private void _ReleaseUnmanagedResourcesOnFinalize()
         {
             ReleaseUnmanagedResources(false);
         }
@@ -54,7 +54,7 @@ namespace Autodesk.Revit.Proxy.UI.Events
             {
                 try
                 {
-                    _ReleaseUnmanagedResources2();
+                    _ReleaseUnmanagedResourcesOnFinalize();
                 }
                 finally
                 {
