@@ -853,7 +853,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// The name says Curve, but the types are a ForgeTypeId list and the cyh iterator, which steps
+    /// The types are a ForgeTypeId list and the cyh iterator, which steps
     /// 8 bytes at a time.
     /// </summary>
     internal static unsafe std70.cyh *ConstructForgeTypeIdIterFromHandle(NativeForgeTypeIdList *self, std70.cyh *target )

@@ -1262,7 +1262,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Despite the name, this stores p in the slot rather than zeroing it. It behaves like the
+    /// This stores p in the slot rather than zeroing it. It behaves like the
     /// other Assign methods, and the handle owns p afterwards.
     /// </summary>
     internal static unsafe GLineHandle* InitializeGLineHandle(GLineHandle* h, GLine* p)

@@ -446,7 +446,7 @@ internal static unsafe void WritePlanViewPlane(ref Autodesk.Revit.Proxy.DB.PlanV
 }
 
 /// <summary>
-/// The point collection uses the generic PointCollectionHandle type but follows the same rule: zero in
+/// The point collection uses the PointCollectionHandle type but follows the same rule: zero in
 /// the first word means null.
 /// </summary>
 internal static unsafe bool IsNullPointCollectionHandle(PointCollectionHandle* x, void* reserved)
