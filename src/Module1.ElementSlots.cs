@@ -24,8 +24,7 @@ internal partial class Module1
   {
     // A default-valued tag is passed. Only its type matters: it selects the set form of the
     // converter, which ReadElementIdCollection shares with a different managed collection type.
-    _api_proxytype_tag_set proxyTag = default;
-    ConvertNativeToElementIdSet(nativeObj, ref managedObj, proxyTag);
+    ConvertNativeToElementIdSet(nativeObj, ref managedObj, default(_api_proxytype_tag_set));
   }
 
   [return: MarshalAs(UnmanagedType.U1)]
@@ -47,8 +46,7 @@ internal partial class Module1
   {
     // Only the tag's type carries meaning, because a default value is passed. The
     // owner-array-reference tag distinguishes this from the plain array converters.
-    _api_proxytype_tag_ownerarrref proxyTag = default;
-    ConvertReferenceListToNative(ref managedObj, nativeObj, convParam, proxyTag);
+    ConvertReferenceListToNative(ref managedObj, nativeObj, convParam, default(_api_proxytype_tag_ownerarrref));
   }
 
   internal static unsafe void WriteDimensionTypeProxy(ref DimensionTypeProxy managedObj, DimensionStyle** nativeObj, ManagedProxyToNativeParameter convParam)
@@ -98,26 +96,22 @@ internal partial class Module1
   {
     // The default array tag picks the list form of the element id converter. No data travels in
     // the tag.
-    _api_proxytype_tag_arr proxyTag = default;
-    Module1.ConvertNativeToElementIdList(nativeObj, ref managedObj, proxyTag);
+    Module1.ConvertNativeToElementIdList(nativeObj, ref managedObj, default(_api_proxytype_tag_arr));
   }
 
   internal static unsafe void WriteElementIdList(ref IList<ElementIdProxy> managedObj, NativeIdList* nativeObj, ManagedProxyToNativeParameter convParam)
   {
-    _api_proxytype_tag_arr proxyTag = default;
-    ConvertElementIdListToNative(ref managedObj, nativeObj, convParam, proxyTag);
+    ConvertElementIdListToNative(ref managedObj, nativeObj, convParam, default(_api_proxytype_tag_arr));
   }
 
   internal static unsafe void ReadElementIdFlagMap(NativeTypes.NativeIdFlagMap* nativeObj, ref IDictionary<ElementIdProxy, bool> managedObj)
   {
-    _api_proxytype_tag_map proxyTag = default;
-    ConvertNativeToIdFlagMap(nativeObj, ref managedObj, proxyTag);
+    ConvertNativeToIdFlagMap(nativeObj, ref managedObj, default(_api_proxytype_tag_map));
   }
 
   internal static unsafe void WriteElementIdFlagMap(ref IDictionary<ElementIdProxy, bool> managedObj, NativeTypes.NativeIdFlagMap* nativeObj, ManagedProxyToNativeParameter convParam)
   {
-    _api_proxytype_tag_map proxyTag = default;
-    ConvertIdFlagMapToNative(ref managedObj, nativeObj, convParam, proxyTag);
+    ConvertIdFlagMapToNative(ref managedObj, nativeObj, convParam, default(_api_proxytype_tag_map));
   }
 
   internal static unsafe void WriteElementProxy(ref ElementProxy managedObj, Element** nativeObj, ManagedProxyToNativeParameter convParam)
@@ -144,14 +138,12 @@ internal partial class Module1
 
   internal static unsafe void ReadAnnotationCleanupResults(NativeCleanupResultList* nativeObj, ref IList<AnnotationCleanupResultProxy> managedObj)
   {
-    _api_proxytype_tag_arr proxyTag = default;
-    ConvertNativeToAnnotationCleanupResultList(nativeObj, ref managedObj, proxyTag);
+    ConvertNativeToAnnotationCleanupResultList(nativeObj, ref managedObj, default(_api_proxytype_tag_arr));
   }
 
   internal static unsafe void ReadXyzList(NativeXyzList* nativeObj, ref IList<XYZProxy> managedObj)
   {
-    _api_proxytype_tag_arr proxyTag = default;
-    ConvertNativeToXyzList(nativeObj, ref managedObj, proxyTag);
+    ConvertNativeToXyzList(nativeObj, ref managedObj, default(_api_proxytype_tag_arr));
   }
 
   internal static unsafe void ReadArcLengthDimensionProxy(ArcLengthDim* nativeObj, ref ArcLengthDimensionProxy managedObj)
@@ -180,8 +172,7 @@ internal partial class Module1
 
   internal static unsafe void WriteCurveLoopList(ref IList<CurveLoopProxy> managedObj, NativeRecordF* nativeObj, ManagedProxyToNativeParameter convParam)
   {
-    _api_proxytype_tag_ownerarrref proxyTag = default;
-    CurveLoopListToNative(ref managedObj, nativeObj, convParam, proxyTag);
+    CurveLoopListToNative(ref managedObj, nativeObj, convParam, default(_api_proxytype_tag_ownerarrref));
   }
 
   internal static unsafe void WriteSketchPlaneProxy(ref SketchPlaneProxy managedObj, SketchPlane** nativeObj, ManagedProxyToNativeParameter convParam)
@@ -203,8 +194,7 @@ internal partial class Module1
 
   internal static unsafe void ReadFolderItemInfoList(NativeFolderItemInfoList* nativeObj, ref IList<FolderItemInfoProxy> managedObj)
   {
-    _api_proxytype_tag_arr proxyTag = default;
-    ConvertFolderItemInfoListToManaged(nativeObj, ref managedObj, proxyTag);
+    ConvertFolderItemInfoListToManaged(nativeObj, ref managedObj, default(_api_proxytype_tag_arr));
   }
 
   internal static unsafe void ReadBrowserOrganizationProxy(BrowserOrganization* nativeObj, ref BrowserOrganizationProxy managedObj)
@@ -260,14 +250,12 @@ internal partial class Module1
 
   internal static unsafe void ReadDoubleList(ValueBuffer* nativeObj, ref IList<double> managedObj)
   {
-    _api_proxytype_tag_arr proxyTag = default;
-    ConvertNativeToDoubleList(nativeObj, ref managedObj, proxyTag);
+    ConvertNativeToDoubleList(nativeObj, ref managedObj, default(_api_proxytype_tag_arr));
   }
 
   internal static unsafe void WriteDoubleList(ref IList<double> managedObj, ValueBuffer* nativeObj, ManagedProxyToNativeParameter convParam)
   {
-    _api_proxytype_tag_arr proxyTag = default;
-    ConvertDoubleListToNative(ref managedObj, nativeObj, convParam, proxyTag);
+    ConvertDoubleListToNative(ref managedObj, nativeObj, convParam, default(_api_proxytype_tag_arr));
   }
 
   internal static unsafe void ReadMepSystemClassification(SystemClassification.Enum* nativeObj, ref MEPSystemClassificationProxy managedObj)
@@ -374,8 +362,7 @@ internal partial class Module1
   {
     // The owner-array tag is used for this native reference list, while WriteReferenceList uses
     // the owner-array-reference tag.
-    _api_proxytype_tag_ownerarr proxyTag = default;
-    ConvertReferenceListToManaged(nativeObj, ref managedObj, proxyTag);
+    ConvertReferenceListToManaged(nativeObj, ref managedObj, default(_api_proxytype_tag_ownerarr));
   }
 
   internal static unsafe void WriteReferencePointProxy(
@@ -396,10 +383,9 @@ internal partial class Module1
 
   internal static unsafe void ReadElementIdCollection(crs_impl.ImplState* nativeObj, ref ICollection<ElementIdProxy> managedObj)
   {
-    _api_proxytype_tag_set proxyTag = default;
     // This uses the same native set type and tag as ReadElementIdSet, but the result is stored
     // into an ICollection rather than an ISet.
-    ConvertNativeToElementIdSet(nativeObj, ref managedObj, proxyTag);
+    ConvertNativeToElementIdSet(nativeObj, ref managedObj, default(_api_proxytype_tag_set));
   }
 
   internal static unsafe void WriteCurveProxy(ref CurveProxy managedObj, GCurve** nativeObj, ManagedProxyToNativeParameter convParam)
@@ -409,14 +395,12 @@ internal partial class Module1
 
   internal static unsafe void WriteCurveList(ref IList<CurveProxy> managedObj, NativeCell* nativeObj, ManagedProxyToNativeParameter convParam)
   {
-    _api_proxytype_tag_arr proxyTag = default;
-    Module1.ConvertCurveListToNative(ref managedObj, nativeObj, convParam, proxyTag);
+    Module1.ConvertCurveListToNative(ref managedObj, nativeObj, convParam, default(_api_proxytype_tag_arr));
   }
 
   internal static unsafe void ReadCurveElementList(NativeCurveElementList* nativeObj, ref IList<CurveElementProxy> managedObj)
   {
-    _api_proxytype_tag_arr proxyTag = default;
-    ConvertNativeToCurveElementList(nativeObj, ref managedObj, proxyTag);
+    ConvertNativeToCurveElementList(nativeObj, ref managedObj, default(_api_proxytype_tag_arr));
   }
 
   internal static unsafe void ReadAreaBasedLoadBoundaryLine(AreaBasedLoadBoundaryLineDataAccessorHandle* nativeObj, ref AreaBasedLoadBoundaryLineDataProxy managedObj)
@@ -507,14 +491,12 @@ internal partial class Module1
 
   internal static unsafe void WriteForgeTypeIdList(ref IList<ForgeTypeIdProxy> managedObj, NativeForgeTypeIdList* nativeObj, ManagedProxyToNativeParameter convParam)
   {
-    _api_proxytype_tag_arr proxyTag = default;
-    ConvertTypeIdListToNative(ref managedObj, nativeObj, convParam, proxyTag);
+    ConvertTypeIdListToNative(ref managedObj, nativeObj, convParam, default(_api_proxytype_tag_arr));
   }
 
   internal static unsafe void ReadForgeTypeIdList(NativeForgeTypeIdList* nativeObj, ref IList<ForgeTypeIdProxy> managedObj)
   {
-    _api_proxytype_tag_arr proxyTag = default;
-    Module1.ConvertNativeToTypeIdList(nativeObj, ref managedObj, proxyTag);
+    Module1.ConvertNativeToTypeIdList(nativeObj, ref managedObj, default(_api_proxytype_tag_arr));
   }
 
   internal static unsafe void ReadCustomFieldComputationResult(
@@ -535,8 +517,7 @@ internal partial class Module1
 
   internal static unsafe void ReadScheduleItemList(NativeRecordA* nativeObj, ref IList<ScheduleItemProxy> managedObj)
   {
-    _api_proxytype_tag_ownerarr proxyTag = default;
-    ProxyScheduleItemList(nativeObj, ref managedObj, proxyTag);
+    ProxyScheduleItemList(nativeObj, ref managedObj, default(_api_proxytype_tag_ownerarr));
   }
 
   internal static unsafe void WriteGeometryObjectList(
@@ -544,16 +525,14 @@ internal partial class Module1
     NativeGeometryObjectList* nativeObj,
     ManagedProxyToNativeParameter convParam)
   {
-    _api_proxytype_tag_arr proxyTag = default;
-    ConvertGeometryObjectListToNative(ref managedObj, nativeObj, convParam, proxyTag);
+    ConvertGeometryObjectListToNative(ref managedObj, nativeObj, convParam, default(_api_proxytype_tag_arr));
   }
 
   internal static unsafe void ReadGeometryObjectList(NativeOwnedGeometryObjectList* nativeObj, ref IList<GeometryObjectProxy> managedObj)
   {
     // Reading uses the owner-array tag, while WriteGeometryObjectList uses the plain array tag.
     // The two directions use different native list types.
-    _api_proxytype_tag_ownerarr proxyTag = default;
-    ConvertGeometryObjectListToManaged(nativeObj, ref managedObj, proxyTag);
+    ConvertGeometryObjectListToManaged(nativeObj, ref managedObj, default(_api_proxytype_tag_ownerarr));
   }
 
   internal static unsafe void WriteCustomInitialColorProxy(ref CustomInitialColorProxy managedObj, CustomInitialColor** nativeObj, ManagedProxyToNativeParameter convParam)
@@ -611,8 +590,7 @@ internal partial class Module1
 
   internal static unsafe void ReadOwnerString(NativeOwnerString* nativeObj, ref string managedObj)
   {
-    _api_proxytype_tag_owner proxyTag = default;
-    ConvertNativeToOwnerString(nativeObj, ref managedObj, proxyTag);
+    ConvertNativeToOwnerString(nativeObj, ref managedObj, default(_api_proxytype_tag_owner));
   }
 
   internal static unsafe void WriteElementIdCollection(
@@ -620,8 +598,7 @@ internal partial class Module1
     crs_impl.ImplState* nativeObj,
     ManagedProxyToNativeParameter convParam)
   {
-    _api_proxytype_tag_set proxyTag = default;
-    ConvertElementIdCollectionToNative(ref managedObj, nativeObj, convParam, proxyTag);
+    ConvertElementIdCollectionToNative(ref managedObj, nativeObj, convParam, default(_api_proxytype_tag_set));
   }
 
   internal static unsafe void ReadViewSheetProxy(DBViewDrafting* nativeObj, ref ViewSheetProxy managedObj)
@@ -659,8 +636,7 @@ internal partial class Module1
 
   internal static unsafe void ReadPlanViewRangeErrors(NativePlanViewRangeErrorList* nativeObj, ref IList<PlanViewRangeErrorProxy> managedObj)
   {
-    _api_proxytype_tag_arr proxyTag = default;
-    ConvertNativeToPlanViewRangeErrorList(nativeObj, ref managedObj, proxyTag);
+    ConvertNativeToPlanViewRangeErrorList(nativeObj, ref managedObj, default(_api_proxytype_tag_arr));
   }
 
   internal static unsafe void ReadUnderlayOrientation(UnderlayOrientation.Enum* nativeObj, ref UnderlayOrientationProxy managedObj)

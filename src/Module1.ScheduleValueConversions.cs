@@ -108,8 +108,7 @@ internal partial class Module1
     {
         // A default-valued tag struct is passed only to pick the matching overload of the list
         // converter. It carries no data.
-        _api_proxytype_tag_arr val = default(_api_proxytype_tag_arr);
-        ConvertTableCellCombinedParameterToNative(ref managedObj, nativeObj, convParam, val);
+        ConvertTableCellCombinedParameterToNative(ref managedObj, nativeObj, convParam, default(_api_proxytype_tag_arr));
     }
 
     /// <summary>
@@ -118,8 +117,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ToManagedTableCellCombinedParameterList(NativeScheduleHandle* nativeObj, ref IList<TableCellCombinedParameterDataProxy> managedObj)
     {
-        _api_proxytype_tag_arr val = default(_api_proxytype_tag_arr);
-        ConvertTableCellCombinedParameterToManaged(nativeObj, ref managedObj, val);
+        ConvertTableCellCombinedParameterToManaged(nativeObj, ref managedObj, default(_api_proxytype_tag_arr));
     }
 
     /// <summary>
@@ -190,14 +188,12 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ToManagedScheduleFieldIdList(NativeSortHandle* nativeObj, ref IList<ScheduleFieldIdProxy> managedObj)
     {
-        _api_proxytype_tag_arr val = default(_api_proxytype_tag_arr);
-        ReadScheduleFieldId(nativeObj, ref managedObj, val);
+        ReadScheduleFieldId(nativeObj, ref managedObj, default(_api_proxytype_tag_arr));
     }
 
     internal static unsafe void ToNativeScheduleFieldIdList(ref IList<ScheduleFieldIdProxy> managedObj, NativeSortHandle* nativeObj, ManagedProxyToNativeParameter convParam)
     {
-        _api_proxytype_tag_arr val = default(_api_proxytype_tag_arr);
-        WriteScheduleFieldId(ref managedObj, nativeObj, convParam, val);
+        WriteScheduleFieldId(ref managedObj, nativeObj, convParam, default(_api_proxytype_tag_arr));
     }
 
     /// <summary>
@@ -219,14 +215,12 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ToManagedScheduleSortGroupFieldList(NativeSortKeyHandle* nativeObj, ref IList<ScheduleSortGroupFieldProxy> managedObj)
     {
-        _api_proxytype_tag_arr val = default(_api_proxytype_tag_arr);
-        ToManagedScheduleSortGroupField(nativeObj, ref managedObj, val);
+        ToManagedScheduleSortGroupField(nativeObj, ref managedObj, default(_api_proxytype_tag_arr));
     }
 
     internal static unsafe void ToNativeScheduleSortGroupFieldList(ref IList<ScheduleSortGroupFieldProxy> managedObj, NativeSortKeyHandle* nativeObj, ManagedProxyToNativeParameter convParam)
     {
-        _api_proxytype_tag_arr val = default(_api_proxytype_tag_arr);
-        ToNativeScheduleSortGroupField(ref managedObj, nativeObj, convParam, val);
+        ToNativeScheduleSortGroupField(ref managedObj, nativeObj, convParam, default(_api_proxytype_tag_arr));
     }
 
     internal static unsafe void ConvertScheduleFilterToNative(ref ScheduleFilterProxy managedObj, ScheduleFilter** nativeObj, ManagedProxyToNativeParameter convParam)
@@ -244,14 +238,12 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ToManagedScheduleFilterList(NativeGroupHandle* nativeObj, ref IList<ScheduleFilterProxy> managedObj)
     {
-        _api_proxytype_tag_arr val = default(_api_proxytype_tag_arr);
-        ToManagedScheduleFilter(nativeObj, ref managedObj, val);
+        ToManagedScheduleFilter(nativeObj, ref managedObj, default(_api_proxytype_tag_arr));
     }
 
     internal static unsafe void ToNativeScheduleFilterList(ref IList<ScheduleFilterProxy> managedObj, NativeGroupHandle* nativeObj, ManagedProxyToNativeParameter convParam)
     {
-        _api_proxytype_tag_arr val = default(_api_proxytype_tag_arr);
-        ToNativeScheduleFilter(ref managedObj, nativeObj, convParam, val);
+        ToNativeScheduleFilter(ref managedObj, nativeObj, convParam, default(_api_proxytype_tag_arr));
     }
 
     /// <summary>
@@ -259,8 +251,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ToManagedSchedulableFieldList(SchedulableFieldListHandle* nativeObj, ref IList<SchedulableFieldProxy> managedObj)
     {
-        _api_proxytype_tag_arr val = default(_api_proxytype_tag_arr);
-        ToManagedSchedulableField(nativeObj, ref managedObj, val);
+        ToManagedSchedulableField(nativeObj, ref managedObj, default(_api_proxytype_tag_arr));
     }
 
     internal static unsafe void ToNativeScheduleSortOrder(ref ScheduleSortOrderProxy managedObj, ScheduleSortOrder.Enum* nativeObj, ManagedProxyToNativeParameter convParam)

@@ -72,14 +72,12 @@ internal static unsafe void ReadLinkElementIds(crs_impl.NativeLinkElementIdListH
 {
     // The empty tag struct carries no data. Its type selects the list conversion, and the set tag
     // used here fills an ICollection rather than an IList.
-    _api_proxytype_tag_set h25 = new _api_proxytype_tag_set {  };
-    ConvertNativeToLinkElementIdSet(nativeObj, ref managedObj, h25);
+    ConvertNativeToLinkElementIdSet(nativeObj, ref managedObj, default(_api_proxytype_tag_set));
 }
 
 internal static unsafe void ReadElements(crs_impl.NativeElementListHandle* nativeObj, ref System.Collections.Generic.ICollection<Autodesk.Revit.Proxy.DB.ElementProxy> managedObj)
 {
-    _api_proxytype_tag_set h27 = new _api_proxytype_tag_set {  };
-    ConvertNativeToElementSet(nativeObj, ref managedObj, h27);
+    ConvertNativeToElementSet(nativeObj, ref managedObj, default(_api_proxytype_tag_set));
 }
 
 internal static unsafe void ReadTagHeadPositionOptions(TagHeadPositionOptions.Enum* nativeObj, ref Autodesk.Revit.Proxy.DB.TagHeadPositionOptionsProxy managedObj)
@@ -260,8 +258,7 @@ internal static unsafe void ReadLightGroups(NativeOwnedLightGroupList* nativeObj
 {
     // The ownerarr tag marks this list conversion as distinct from the plain arr tag used for the
     // string list and the tab type list.
-    _api_proxytype_tag_ownerarr h29 = new _api_proxytype_tag_ownerarr {  };
-    ConvertNativeToLightGroupList(nativeObj, ref managedObj, h29);
+    ConvertNativeToLightGroupList(nativeObj, ref managedObj, default(_api_proxytype_tag_ownerarr));
 }
 
 internal static unsafe bool IsNullLightShapeHandle(LightShapeHandle2* x, void* reserved)
@@ -469,8 +466,7 @@ internal static unsafe void WriteSelectionFilterAction(ref Autodesk.Revit.Proxy.
 /// </summary>
 internal static unsafe void ReadStringList(NativeStringListHandle* nativeObj, ref System.Collections.Generic.IList<string> managedObj)
 {
-    _api_proxytype_tag_arr h30 = new _api_proxytype_tag_arr {  };
-    ConvertNativeToStringList(nativeObj, ref managedObj, h30);
+    ConvertNativeToStringList(nativeObj, ref managedObj, default(_api_proxytype_tag_arr));
 }
 
 internal static unsafe void ReadPointCloudFilter(PointCloudFilter* nativeObj, ref Autodesk.Revit.Proxy.DB.PointClouds.PointCloudFilterProxy managedObj)
@@ -586,8 +582,7 @@ internal static unsafe void WriteProjectBrowserTabType(
 /// </summary>
 internal static unsafe void ReadProjectBrowserTabTypes(NativeProjectBrowserTabListHandle* nativeObj, ref System.Collections.Generic.IList<Autodesk.Revit.Proxy.DB.ProjectBrowserTabTypeProxy> managedObj)
 {
-    _api_proxytype_tag_arr h34 = new _api_proxytype_tag_arr {  };
-    ConvertNativeToProjectBrowserTabTypeList(nativeObj, ref managedObj, h34);
+    ConvertNativeToProjectBrowserTabTypeList(nativeObj, ref managedObj, default(_api_proxytype_tag_arr));
 }
 
 internal static unsafe void ReadProjectBrowserTabInfo(ProjectBrowserTabInfo* nativeObj, ref Autodesk.Revit.Proxy.DB.ProjectBrowserTabInfoProxy managedObj)
@@ -626,22 +621,19 @@ internal static unsafe void WriteDimensionMap(ref System.Collections.Generic.IDi
 {
     // The map tag picks the dictionary conversion. Here the managed int-to-int map is written into
     // a native dimension map handle.
-    _api_proxytype_tag_map h31 = new _api_proxytype_tag_map {  };
-    ConvertDimensionMapToNative(ref managedObj, nativeObj, convParam, h31);
+    ConvertDimensionMapToNative(ref managedObj, nativeObj, convParam, default(_api_proxytype_tag_map));
 }
 
 internal static unsafe void ReadElementIdMap(NativeTypes.NativeElementIdMapHandle* nativeObj, ref System.Collections.Generic.IDictionary<Autodesk.Revit.Proxy.DB.ElementIdProxy, int> managedObj)
 {
-    _api_proxytype_tag_map h32 = new _api_proxytype_tag_map {  };
-    ConvertNativeToElementIdMap(nativeObj, ref managedObj, h32);
+    ConvertNativeToElementIdMap(nativeObj, ref managedObj, default(_api_proxytype_tag_map));
 }
 
 internal static unsafe void WriteCurveList(ref System.Collections.Generic.IList<Autodesk.Revit.Proxy.DB.CurveProxy> managedObj, NativeRecordH* nativeObj, ManagedProxyToNativeParameter convParam)
 {
     // The ownerarrref tag selects the write path for a list of curve proxies, unlike the plain
     // ownerarr tag used for reading light groups.
-    _api_proxytype_tag_ownerarrref h35 = new _api_proxytype_tag_ownerarrref {  };
-    ConvertCurveArrayToNative(ref managedObj, nativeObj, convParam, h35);
+    ConvertCurveArrayToNative(ref managedObj, nativeObj, convParam, default(_api_proxytype_tag_ownerarrref));
 }
 
 internal static unsafe void ReadRevisionCloud(RevisionCloud* nativeObj, ref Autodesk.Revit.Proxy.DB.RevisionCloudProxy managedObj)
