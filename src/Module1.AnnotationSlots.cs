@@ -27,7 +27,7 @@ internal partial class Module1
     {
         // Dereferences nativeObj without a check, so the caller must pass a valid pointer to the
         // packed colour.
-        managedObj = new ColorProxy((uint)(*nativeObj));
+        managedObj = new ColorProxy(*nativeObj);
     }
     
     internal static unsafe void WriteColorToNative(ref ColorProxy managedObj, uint* nativeObj, ManagedProxyToNativeParameter convParam)
@@ -514,7 +514,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ReadStringFromNative(AString* nativeObj, ref string managedObj)
     {
-        managedObj = new string((char*)ConvertAStringToChars(nativeObj));
+        managedObj = new string(ConvertAStringToChars(nativeObj));
     }
     
     /// <summary>

@@ -33,8 +33,8 @@ partial class Module1
     {
       TearDownFolderItemInfo(h);
       if (((int) flags & 1) != 0)
-        @delete((void*) h, 24UL);
-      return (void*) h;
+        @delete(h, 24UL);
+      return h;
     }
 
     /// <summary>
@@ -45,7 +45,7 @@ partial class Module1
       BrowserOrganization* pNativeObj,
       [MarshalAs(UnmanagedType.U1)] bool owned)
     {
-      return (object) new BrowserOrganizationProxy(pNativeObj, owned);
+      return new BrowserOrganizationProxy(pNativeObj, owned);
     }
 
     /// <summary>
@@ -61,7 +61,7 @@ partial class Module1
     {
       // The cast to object makes this a reference check, so no overloaded == on the proxy type
       // takes part.
-      if ((object) managedObj == null)
+      if (managedObj == null)
       {
         if (convParam == null)
           return;
@@ -82,14 +82,14 @@ partial class Module1
       BuildingOperatingYearSchedule* pNativeObj,
       [MarshalAs(UnmanagedType.U1)] bool owned)
     {
-      return (object) new Autodesk.Revit.Proxy.DB.Analysis.BuildingOperatingYearScheduleProxy(pNativeObj, owned);
+      return new Autodesk.Revit.Proxy.DB.Analysis.BuildingOperatingYearScheduleProxy(pNativeObj, owned);
     }
 
     internal static unsafe object CircleLightShapeProxy_CircleLightShape_Creator(
       CircleLightShape* pNativeObj,
       [MarshalAs(UnmanagedType.U1)] bool owned)
     {
-      return (object) new Autodesk.Revit.Proxy.DB.Lighting.CircleLightShapeProxy(pNativeObj, owned);
+      return new Autodesk.Revit.Proxy.DB.Lighting.CircleLightShapeProxy(pNativeObj, owned);
     }
 
     /// <summary>
@@ -105,7 +105,7 @@ partial class Module1
       ColorFillLegend* pNativeObj,
       [MarshalAs(UnmanagedType.U1)] bool owned)
     {
-      return (object) new Autodesk.Revit.Proxy.DB.ColorFillLegendProxy(pNativeObj, owned);
+      return new Autodesk.Revit.Proxy.DB.ColorFillLegendProxy(pNativeObj, owned);
     }
 
     internal static unsafe void ConvertConnectorElementToNative(
@@ -113,7 +113,7 @@ partial class Module1
       ConnectorElem** nativeObj,
       ManagedProxyToNativeParameter convParam)
     {
-      if ((object) managedObj == null)
+      if (managedObj == null)
       {
         if (convParam == null)
           return;
@@ -139,7 +139,7 @@ partial class Module1
       GEdge** nativeObj,
       ManagedProxyToNativeParameter convParam)
     {
-      if ((GeometryObjectProxy) managedObj == (GeometryObjectProxy) null)
+      if (managedObj == null)
       {
         if (convParam == null)
           return;
@@ -160,7 +160,7 @@ partial class Module1
       ConnectorElem* pNativeObj,
       [MarshalAs(UnmanagedType.U1)] bool owned)
     {
-      return (object) new Autodesk.Revit.Proxy.DB.ConnectorElementProxy(pNativeObj, owned);
+      return new Autodesk.Revit.Proxy.DB.ConnectorElementProxy(pNativeObj, owned);
     }
 
     /// <summary>
@@ -171,7 +171,7 @@ partial class Module1
       CoordinateSystemDisplayElem* pNativeObj,
       [MarshalAs(UnmanagedType.U1)] bool owned)
     {
-      return (object) new InternalOriginProxy(pNativeObj, owned);
+      return new InternalOriginProxy(pNativeObj, owned);
     }
 
     internal static unsafe void ConvertCurveElementToNative(
@@ -179,7 +179,7 @@ partial class Module1
       CurveElem** nativeObj,
       ManagedProxyToNativeParameter convParam)
     {
-      if ((object) managedObj == null)
+      if (managedObj == null)
       {
         if (convParam == null)
           return;
@@ -201,7 +201,7 @@ partial class Module1
       ReferencePoint** nativeObj,
       ManagedProxyToNativeParameter convParam)
     {
-      if ((object) managedObj == null)
+      if (managedObj == null)
       {
         if (convParam == null)
           return;
@@ -226,8 +226,8 @@ partial class Module1
     {
       DestructCurveByPointsUtils(h);
       if (((int) flags & 1) != 0)
-        @delete((void*) h, 16UL);
-      return (void*) h;
+        @delete(h, 16UL);
+      return h;
     }
 
     internal static unsafe void ConvertCurveToNative(
@@ -235,7 +235,7 @@ partial class Module1
       GCurve** nativeObj,
       ManagedProxyToNativeParameter convParam)
     {
-      if ((GeometryObjectProxy) managedObj == (GeometryObjectProxy) null)
+      if (managedObj == null)
       {
         if (convParam == null)
           return;
@@ -261,7 +261,7 @@ partial class Module1
       GCurve** nativeObj,
       ManagedProxyToNativeParameter convParam)
     {
-      if ((GeometryObjectProxy) managedObj == (GeometryObjectProxy) null)
+      if (managedObj == null)
       {
         if (convParam == null)
           return;
@@ -291,7 +291,7 @@ partial class Module1
       CurveElementFilter* pNativeObj,
       [MarshalAs(UnmanagedType.U1)] bool owned)
     {
-      return (object) new Autodesk.Revit.Proxy.DB.CurveElementFilterProxy(pNativeObj, owned);
+      return new Autodesk.Revit.Proxy.DB.CurveElementFilterProxy(pNativeObj, owned);
     }
 
     /// <summary>
@@ -312,8 +312,8 @@ partial class Module1
     {
       RunScheduleItemDestructor(h);
       if (((int) flags & 1) != 0)
-        @delete((void*) h, 56UL);
-      return (void*) h;
+        @delete(h, 56UL);
+      return h;
     }
 
     /// <summary>
@@ -327,11 +327,11 @@ partial class Module1
       if (((int) flags & 1) != 0)
       {
         if (((int) flags & 4) == 0)
-          FreeCustomFieldDataBlock((void*) h);
+          FreeCustomFieldDataBlock(h);
         else
-          @delete((void*) h, 152UL);
+          @delete(h, 152UL);
       }
-      return (void*) h;
+      return h;
     }
 
     /// <summary>
@@ -345,7 +345,7 @@ partial class Module1
       ulong num = (ulong) *(nint*) nativeObj;
       if (num == 0UL)
       {
-        managedObj = (Autodesk.Revit.Proxy.DB.CustomFieldDataProxy) null;
+        managedObj = null;
       }
       else
       {
@@ -438,7 +438,7 @@ partial class Module1
       ulong num = (ulong) *(nint*) nativeObj;
       if (num == 0UL)
       {
-        managedObj = (Autodesk.Revit.Proxy.DB.CustomFieldOneRowDataProxy) null;
+        managedObj = null;
       }
       else
       {
@@ -477,7 +477,7 @@ partial class Module1
       GNode** nativeObj,
       ManagedProxyToNativeParameter convParam)
     {
-      if ((GeometryObjectProxy) managedObj == (GeometryObjectProxy) null)
+      if (managedObj == null)
       {
         if (convParam == null)
           return;
@@ -503,7 +503,7 @@ partial class Module1
       GNode** nativeObj,
       ManagedProxyToNativeParameter convParam)
     {
-      if ((GeometryObjectProxy) managedObj == (GeometryObjectProxy) null)
+      if (managedObj == null)
       {
         if (convParam == null)
           return;
@@ -527,8 +527,8 @@ partial class Module1
     {
       RunCustomFieldInformationDestructor(h);
       if (((int) flags & 1) != 0)
-        @delete((void*) h, 64UL);
-      return (void*) h;
+        @delete(h, 64UL);
+      return h;
     }
 
     /// <summary>
@@ -538,8 +538,8 @@ partial class Module1
     {
       RunCustomFieldNecessaryDataDestructor(h);
       if (((int) flags & 1) != 0)
-        @delete((void*) h, 24UL);
-      return (void*) h;
+        @delete(h, 24UL);
+      return h;
     }
 
     /// <summary>
@@ -558,8 +558,8 @@ partial class Module1
     {
       RunCustomFieldValueDestructor(h);
       if (((int) flags & 1) != 0)
-        @delete((void*) h, 24UL);
-      return (void*) h;
+        @delete(h, 24UL);
+      return h;
     }
 
     /// <summary>
@@ -569,8 +569,8 @@ partial class Module1
     {
       DestructCustomFieldOneRowData(h);
       if (((int) flags & 1) != 0)
-        @delete((void*) h, 232UL);
-      return (void*) h;
+        @delete(h, 232UL);
+      return h;
     }
 
     /// <summary>
@@ -580,8 +580,8 @@ partial class Module1
     {
       RunCustomFieldGraphicsDestructor(h);
       if (((int) flags & 1) != 0)
-        @delete((void*) h, 16UL);
-      return (void*) h;
+        @delete(h, 16UL);
+      return h;
     }
 
     /// <summary>
@@ -619,7 +619,7 @@ partial class Module1
       CustomInitialColor* pNativeObj,
       [MarshalAs(UnmanagedType.U1)] bool owned)
     {
-      return (object) new Autodesk.Revit.Proxy.DB.Lighting.CustomInitialColorProxy(pNativeObj, owned);
+      return new Autodesk.Revit.Proxy.DB.Lighting.CustomInitialColorProxy(pNativeObj, owned);
     }
 
     internal static unsafe void ConvertBoundingBoxXYZToNative(
@@ -627,7 +627,7 @@ partial class Module1
       BoundedSpace** nativeObj,
       ManagedProxyToNativeParameter convParam)
     {
-      if ((object) managedObj == null)
+      if (managedObj == null)
       {
         if (convParam == null)
           return;
@@ -649,7 +649,7 @@ partial class Module1
       GRenderSettings** nativeObj,
       ManagedProxyToNativeParameter convParam)
     {
-      if ((object) managedObj == null)
+      if (managedObj == null)
       {
         if (convParam == null)
           return;
@@ -692,14 +692,14 @@ partial class Module1
       DBView3d* pNativeObj,
       [MarshalAs(UnmanagedType.U1)] bool owned)
     {
-      return (object) new View3DProxy(pNativeObj, owned);
+      return new View3DProxy(pNativeObj, owned);
     }
 
     internal static unsafe object ViewDraftingProxy_DBViewAnonDrafting_Creator(
       DBViewAnonDrafting* pNativeObj,
       [MarshalAs(UnmanagedType.U1)] bool owned)
     {
-      return (object) new ViewDraftingProxy(pNativeObj, owned);
+      return new ViewDraftingProxy(pNativeObj, owned);
     }
 
     internal static unsafe void ConvertViewportToNative(
@@ -707,7 +707,7 @@ partial class Module1
       Viewport** nativeObj,
       ManagedProxyToNativeParameter convParam)
     {
-      if ((object) managedObj == null)
+      if (managedObj == null)
       {
         if (convParam == null)
           return;
@@ -731,7 +731,7 @@ partial class Module1
       DBViewDrafting* pNativeObj,
       [MarshalAs(UnmanagedType.U1)] bool owned)
     {
-      return (object) new ViewSheetProxy(pNativeObj, owned);
+      return new ViewSheetProxy(pNativeObj, owned);
     }
 
     internal static unsafe void ConvertPlanViewRangeToNative(
@@ -760,7 +760,7 @@ partial class Module1
       DBViewPlan* pNativeObj,
       [MarshalAs(UnmanagedType.U1)] bool owned)
     {
-      return (object) new ViewPlanProxy(pNativeObj, owned);
+      return new ViewPlanProxy(pNativeObj, owned);
     }
 
     internal static unsafe void ConvertImageTypeOptionsToNative(
@@ -789,7 +789,7 @@ partial class Module1
       DBViewRendering* pNativeObj,
       [MarshalAs(UnmanagedType.U1)] bool owned)
     {
-      return (object) new ImageViewProxy(pNativeObj, owned);
+      return new ImageViewProxy(pNativeObj, owned);
     }
 
     /// <summary>
@@ -813,7 +813,7 @@ partial class Module1
       uint* nativeObj,
       ManagedProxyToNativeParameter convParam)
     {
-      if ((object) managedObj == null)
+      if (managedObj == null)
       {
         if (convParam == null || convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
           return;
@@ -834,7 +834,7 @@ partial class Module1
       ulong num = (ulong) *(nint*) nativeObj;
       if (num == 0UL)
       {
-        managedObj = (Autodesk.Revit.Proxy.DB.ScheduleHeightsOnSheetProxy) null;
+        managedObj = null;
       }
       else
       {
@@ -875,7 +875,7 @@ partial class Module1
       ref Autodesk.Revit.Proxy.DB.ScheduleDefinitionProxy managedObj)
     {
       if (nativeObj == null)
-        managedObj = (Autodesk.Revit.Proxy.DB.ScheduleDefinitionProxy) null;
+        managedObj = null;
       else
         managedObj = new Autodesk.Revit.Proxy.DB.ScheduleDefinitionProxy(nativeObj, false);
     }

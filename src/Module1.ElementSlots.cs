@@ -69,7 +69,7 @@ internal partial class Module1
   {
     // new string(char*) copies characters up to the first null character. If the converter returns
     // a null pointer, the result is the empty string rather than null.
-    managedObj = new string((char*) Module1.ConvertAStringToChars(nativeObj));
+    managedObj = new string(Module1.ConvertAStringToChars(nativeObj));
   }
 
   internal static unsafe void ReadTransformProxy(NativeTransform* nativeObj, ref TransformProxy managedObj)
@@ -353,7 +353,7 @@ internal partial class Module1
     // An empty handle must give a null proxy rather than reach the factory. The factory is only
     // called when the handle's first field is non-zero.
     if (*(nint*) nativeObj == 0)
-      managedObj = (ReferenceProxy) null;
+      managedObj = null;
     else
       ConvertNativeToReference(nativeObj, ref managedObj, default(_api_proxytype_tag_owner));
   }
@@ -407,7 +407,7 @@ internal partial class Module1
   {
     // A zero first field maps to a null proxy. Only a non-zero handle is passed on for conversion.
     if (*(nint*) nativeObj == 0)
-      managedObj = (AreaBasedLoadBoundaryLineDataProxy) null;
+      managedObj = null;
     else
       FromNativeAreaBasedLoadBoundaryLineData(nativeObj, ref managedObj);
   }
@@ -438,7 +438,7 @@ internal partial class Module1
     // the converter reads the same address out of it.
     nint ptr = *(nint*) nativeObj;
     if (ptr == 0)
-      managedObj = (ICustomFieldPropertiesBase) null;
+      managedObj = null;
     else
       ConvertNativeToCustomFieldProperties(nativeObj, ref managedObj);
   }
@@ -578,7 +578,7 @@ internal partial class Module1
     // An empty handle yields null, so callers must accept a null bounding box. The factory never
     // sees a zero handle.
     if (*(nint*) nativeObj == 0)
-      managedObj = (BoundingBoxXYZProxy) null;
+      managedObj = null;
     else
       BoundingBoxXYZFromNative(nativeObj, ref managedObj, default(_api_proxytype_tag_owner));
   }
@@ -671,7 +671,7 @@ internal partial class Module1
     // null pointer gives a null proxy. Otherwise the proxy wraps the pointer directly, with false
     // as the second constructor argument.
     if ((IntPtr) nativeObj == IntPtr.Zero)
-      managedObj = (ScheduleDefinitionProxy) null;
+      managedObj = null;
     else
       managedObj = new ScheduleDefinitionProxy(nativeObj, false);
   }
@@ -700,7 +700,7 @@ internal partial class Module1
   {
     // A zero handle yields a null proxy. Only a live handle is converted.
     if (*(nint*) nativeObj == 0)
-      managedObj = (ScheduleHeightsOnSheetProxy) null;
+      managedObj = null;
     else
       ConvertNativeToScheduleHeightsOnSheet(nativeObj, ref managedObj);
   }

@@ -450,7 +450,7 @@ internal partial class Module1
             // DestructCustomFieldOneRowData runs before the block is freed because it still reads through ptr.
             DestructCustomFieldOneRowData(ptr);
             // The 232 passed here is the byte size given to the sized delete for this object.
-            delete((void *)ptr, 232uL);
+            delete(ptr, 232uL);
         }
 
         *(long *)self = 0;
@@ -1098,11 +1098,11 @@ internal partial class Module1
         {
             if ((flags & 4) == 0)
             {
-                FreeCurveLoop((void *)self);
+                FreeCurveLoop(self);
             }
             else
             {
-                delete((void *)self, 40uL);
+                delete(self, 40uL);
             }
         }
 
@@ -1239,37 +1239,37 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void FreeDcoArray(NativeTypes.dco *_Al, std.dcp *_Ptr, ulong _Count )
     {
-        FreeArrayBlock((void *)_Ptr);
+        FreeArrayBlock(_Ptr);
     }
 
     internal static unsafe void FreeDclArray(NativeTypes.dcl *_Al, std.dcm *_Ptr, ulong _Count )
     {
-        FreeArrayBlock((void *)_Ptr);
+        FreeArrayBlock(_Ptr);
     }
 
     internal static unsafe void FreeDciArray(NativeTypes.dci *_Al, std.dcj *_Ptr, ulong _Count )
     {
-        FreeArrayBlock((void *)_Ptr);
+        FreeArrayBlock(_Ptr);
     }
 
     internal static unsafe void FreeDbqArray(NativeTypes.dbq *_Al, std.dbr *_Ptr, ulong _Count )
     {
-        FreeArrayBlock((void *)_Ptr);
+        FreeArrayBlock(_Ptr);
     }
 
     internal static unsafe void FreeDbnArray(NativeTypes.dbn *_Al, std.dbo *_Ptr, ulong _Count )
     {
-        FreeArrayBlock((void *)_Ptr);
+        FreeArrayBlock(_Ptr);
     }
 
     internal static unsafe void FreeDbhArray(NativeTypes.dbh *_Al, std.dbi *_Ptr, ulong _Count )
     {
-        FreeArrayBlock((void *)_Ptr);
+        FreeArrayBlock(_Ptr);
     }
 
     internal static unsafe void FreeBecArray(NativeTypes.bec *_Al, std.bdy *_Ptr, ulong _Count )
     {
-        FreeArrayBlock((void *)_Ptr);
+        FreeArrayBlock(_Ptr);
     }
 
     /// <summary>

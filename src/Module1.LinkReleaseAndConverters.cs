@@ -21,9 +21,9 @@ internal partial class Module1
 		DestructProxyLink((ProxyLink*)h);
 		if ((flags & 1U) != 0U)
 		{
-			delete((void*)h, 8UL);
+			delete(h, 8UL);
 		}
-		return (void*)h;
+		return h;
 	}
 
 	/// <summary>
@@ -35,9 +35,9 @@ internal partial class Module1
 		DestructProxyLink((ProxyLink*)h);
 		if ((flags & 1U) != 0U)
 		{
-			delete((void*)h, 8UL);
+			delete(h, 8UL);
 		}
-		return (void*)h;
+		return h;
 	}
 
 	/// <summary>
@@ -48,9 +48,9 @@ internal partial class Module1
 		DestructProxyLink((ProxyLink*)h);
 		if ((flags & 1U) != 0U)
 		{
-			delete((void*)h, 8UL);
+			delete(h, 8UL);
 		}
-		return (void*)h;
+		return h;
 	}
 
 	/// <summary>
@@ -61,9 +61,9 @@ internal partial class Module1
 		DestructProxyLink((ProxyLink*)h);
 		if ((flags & 1U) != 0U)
 		{
-			delete((void*)h, 8UL);
+			delete(h, 8UL);
 		}
-		return (void*)h;
+		return h;
 	}
 
 	/// <summary>
@@ -74,9 +74,9 @@ internal partial class Module1
 		DestructProxyLink((ProxyLink*)h);
 		if ((flags & 1U) != 0U)
 		{
-			delete((void*)h, 8UL);
+			delete(h, 8UL);
 		}
-		return (void*)h;
+		return h;
 	}
 
 	/// <summary>
@@ -87,9 +87,9 @@ internal partial class Module1
 		DestructProxyLink((ProxyLink*)h);
 		if ((flags & 1U) != 0U)
 		{
-			delete((void*)h, 8UL);
+			delete(h, 8UL);
 		}
-		return (void*)h;
+		return h;
 	}
 
 	/// <summary>
@@ -100,9 +100,9 @@ internal partial class Module1
 		DestructProxyLink((ProxyLink*)h);
 		if ((flags & 1U) != 0U)
 		{
-			delete((void*)h, 8UL);
+			delete(h, 8UL);
 		}
-		return (void*)h;
+		return h;
 	}
 
 	/// <summary>
@@ -113,9 +113,9 @@ internal partial class Module1
 		DestructProxyLink((ProxyLink*)h);
 		if ((flags & 1U) != 0U)
 		{
-			delete((void*)h, 8UL);
+			delete(h, 8UL);
 		}
-		return (void*)h;
+		return h;
 	}
 
 	/// <summary>
@@ -126,9 +126,9 @@ internal partial class Module1
 		DestructProxyLink((ProxyLink*)h);
 		if ((flags & 1U) != 0U)
 		{
-			delete((void*)h, 8UL);
+			delete(h, 8UL);
 		}
-		return (void*)h;
+		return h;
 	}
 
 	/// <summary>
@@ -139,9 +139,9 @@ internal partial class Module1
 		DestructProxyLink((ProxyLink*)h);
 		if ((flags & 1U) != 0U)
 		{
-			delete((void*)h, 8UL);
+			delete(h, 8UL);
 		}
-		return (void*)h;
+		return h;
 	}
 
 	/// <summary>
@@ -152,9 +152,9 @@ internal partial class Module1
 		DestructProxyLink((ProxyLink*)h);
 		if ((flags & 1U) != 0U)
 		{
-			delete((void*)h, 8UL);
+			delete(h, 8UL);
 		}
-		return (void*)h;
+		return h;
 	}
 
 	/// <summary>
@@ -165,9 +165,9 @@ internal partial class Module1
 		DestructProxyLink((ProxyLink*)h);
 		if ((flags & 1U) != 0U)
 		{
-			delete((void*)h, 8UL);
+			delete(h, 8UL);
 		}
-		return (void*)h;
+		return h;
 	}
 
 	/// <summary>
@@ -182,16 +182,16 @@ internal partial class Module1
 			// RunGLineDestructor runs before FreeGLineBlock; keep this order, because FreeGLineBlock receives the same address after
 			// RunGLineDestructor has finished with it.
 			RunGLineDestructor(w);
-			FreeGLineBlock((void*)w);
+			FreeGLineBlock(w);
 		}
 		*(long*)h = 0L;
 		// The slot is zeroed before the optional free. A second call on a handle that was not
 		// freed then skips the teardown instead of repeating it on the same object.
 		if ((flags & 1U) != 0U)
 		{
-			delete((void*)h, 8UL);
+			delete(h, 8UL);
 		}
-		return (void*)h;
+		return h;
 	}
 
 	/// <summary>
@@ -204,14 +204,14 @@ internal partial class Module1
 		if (w != null)
 		{
 			RunPickDestructor(w);
-			FreePickBlock((void*)w);
+			FreePickBlock(w);
 		}
 		*(long*)h = 0L;
 		if ((flags & 1U) != 0U)
 		{
-			delete((void*)h, 8UL);
+			delete(h, 8UL);
 		}
-		return (void*)h;
+		return h;
 	}
 
 	/// <summary>
@@ -224,14 +224,14 @@ internal partial class Module1
 		if (w != null)
 		{
 			DestructCurveLoop(w);
-			FreeCurveLoop((void*)w);
+			FreeCurveLoop(w);
 		}
 		*(long*)h = 0L;
 		if ((flags & 1U) != 0U)
 		{
-			delete((void*)h, 8UL);
+			delete(h, 8UL);
 		}
-		return (void*)h;
+		return h;
 	}
 
 	/// <summary>
@@ -242,9 +242,9 @@ internal partial class Module1
 		DestructProxyLink((ProxyLink*)h);
 		if ((flags & 1U) != 0U)
 		{
-			delete((void*)h, 8UL);
+			delete(h, 8UL);
 		}
-		return (void*)h;
+		return h;
 	}
 
 	/// <summary>
@@ -255,9 +255,9 @@ internal partial class Module1
 		DestructProxyLink((ProxyLink*)h);
 		if ((flags & 1U) != 0U)
 		{
-			delete((void*)h, 8UL);
+			delete(h, 8UL);
 		}
-		return (void*)h;
+		return h;
 	}
 
 	/// <summary>
@@ -268,9 +268,9 @@ internal partial class Module1
 		DestructProxyLink((ProxyLink*)h);
 		if ((flags & 1U) != 0U)
 		{
-			delete((void*)h, 8UL);
+			delete(h, 8UL);
 		}
-		return (void*)h;
+		return h;
 	}
 
 	/// <summary>
@@ -1063,7 +1063,7 @@ internal partial class Module1
 
 	internal unsafe static std70.cyy* ConstructProjectBrowserTabTypeIterFromHandle([In] [Out] NativeProjectBrowserTabListHandle* h, std70.cyy* n)
 	{
-		*(long*)n = (long)GetBufferBegin(*(long*)h);
+		*(long*)n = GetBufferBegin(*(long*)h);
 		return n;
 	}
 
@@ -1094,7 +1094,7 @@ internal partial class Module1
 
 	internal unsafe static std70.cyw* ConstructLightGroupHandleIterFromHandle([In] [Out] crm* h, std70.cyw* n)
 	{
-		*(long*)n = (long)GetBufferBegin(*(long*)h);
+		*(long*)n = GetBufferBegin(*(long*)h);
 		return n;
 	}
 

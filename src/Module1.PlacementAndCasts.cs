@@ -88,8 +88,8 @@ internal partial class Module1
     internal static unsafe std.NativeNode* ExchangeNode(std.NativeNode** _Val, std.NativeNode** _New_val)
     {
         // The old pointer is returned and the new one stored. *_New_val itself is left unchanged.
-        std.NativeNode* _Old_val = *(std.NativeNode**) _Val;
-        *(std.NativeNode**) _Val = *(std.NativeNode**) _New_val;
+        std.NativeNode* _Old_val = *_Val;
+        *_Val = *_New_val;
         return _Old_val;
     }
 
@@ -107,7 +107,7 @@ internal partial class Module1
 
     internal static unsafe void ConstructNodePointer(std.NativeNode** _Obj, std.NativeNode** _Other)
     {
-        *(std.NativeNode**) _Obj = *(std.NativeNode**) _Other;
+        *_Obj = *_Other;
     }
 
     #endregion
@@ -143,7 +143,7 @@ internal partial class Module1
 
     internal static unsafe void CopyNodePointer(std.NativeNode** _Obj, std.NativeNode** _Other)
     {
-        *(std.NativeNode**) _Obj = *(std.NativeNode**) _Other;
+        *_Obj = *_Other;
     }
 
     #endregion
@@ -190,7 +190,7 @@ internal partial class Module1
 
     internal static unsafe std.NativeNode** ConstructNodePointerAt(std.NativeNode** _Location, std.NativeNode** _Other)
     {
-        *(std.NativeNode**) _Location = *(std.NativeNode**) _Other;
+        *_Location = *_Other;
         return _Location;
     }
 
@@ -202,8 +202,8 @@ internal partial class Module1
     {
         // This is the same swap with the source typed void**, which must still point at a node
         // pointer.
-        std.NativeNode* _Old_val = *(std.NativeNode**) _Val;
-        *(std.NativeNode**) _Val = *(std.NativeNode**) _New_val;
+        std.NativeNode* _Old_val = *_Val;
+        *_Val = *(std.NativeNode**) _New_val;
         return _Old_val;
     }
 
@@ -222,7 +222,7 @@ internal partial class Module1
 
     internal static unsafe std.NativeNode** ConstructNodePointerCopy(std.NativeNode** _Location, std.NativeNode** _Other)
     {
-        *(std.NativeNode**) _Location = *(std.NativeNode**) _Other;
+        *_Location = *_Other;
         return _Location;
     }
 
@@ -641,7 +641,7 @@ internal partial class Module1
         }
         // With no convParam, a null proxy leaves *nativeObj exactly as it was, so the caller must
         // have initialised it.
-        if ((object) convParam == null)
+        if (convParam == null)
         {
             return;
         }

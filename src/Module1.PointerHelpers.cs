@@ -416,7 +416,7 @@ internal static unsafe partial class Module1
     {
         if (managedObj == null)
         {
-            if ((object)convParam != null)
+            if (convParam != null)
             {
                 if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
                 {
@@ -444,9 +444,9 @@ internal static unsafe partial class Module1
     /// </summary>
     internal static unsafe void ToNativeForgeTypeId(Autodesk.Revit.Proxy.DB.ForgeTypeIdProxy managedObj, ForgeTypeId** nativeObj, ManagedProxyToNativeParameter convParam)
     {
-        if ((object)managedObj == null)
+        if (managedObj == null)
         {
-            if ((object)convParam != null)
+            if (convParam != null)
             {
                 if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
                 {
@@ -513,9 +513,9 @@ internal static unsafe partial class Module1
         DestructAnalyticalAutomationClientManager(self);
         if ((flags & 1u) != 0u)
         {
-            delete((void*)self, 24ul);
+            delete(self, 24ul);
         }
-        return (void*)self;
+        return self;
     }
     /// <summary>
     /// Clears only the first 8 bytes, which hold the pointer, and frees nothing, so any object it
@@ -528,9 +528,9 @@ internal static unsafe partial class Module1
     }
     internal static unsafe void ToNativeADocument(Autodesk.Revit.Proxy.DB.DocumentProxy managedObj, ADocument** nativeObj, ManagedProxyToNativeParameter convParam)
     {
-        if ((object)managedObj == null)
+        if (managedObj == null)
         {
-            if ((object)convParam != null)
+            if (convParam != null)
             {
                 if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
                 {
@@ -552,9 +552,9 @@ internal static unsafe partial class Module1
     /// </summary>
     internal static unsafe void ToNativeControlledConstDocAccess(Autodesk.Revit.Proxy.DB.DocumentProxy managedObj, ControlledConstDocAccess** nativeObj, ManagedProxyToNativeParameter convParam)
     {
-        if ((object)managedObj == null)
+        if (managedObj == null)
         {
-            if ((object)convParam != null)
+            if (convParam != null)
             {
                 if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
                 {
@@ -584,9 +584,9 @@ internal static unsafe partial class Module1
     }
     internal static unsafe void ToNativeDBView(Autodesk.Revit.Proxy.DB.ViewProxy managedObj, DBView** nativeObj, ManagedProxyToNativeParameter convParam)
     {
-        if ((object)managedObj == null)
+        if (managedObj == null)
         {
-            if ((object)convParam != null)
+            if (convParam != null)
             {
                 if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
                 {
@@ -604,9 +604,9 @@ internal static unsafe partial class Module1
     }
     internal static unsafe void ToNativeDimensionStyle(Autodesk.Revit.Proxy.DB.DimensionTypeProxy managedObj, DimensionStyle** nativeObj, ManagedProxyToNativeParameter convParam)
     {
-        if ((object)managedObj == null)
+        if (managedObj == null)
         {
-            if ((object)convParam != null)
+            if (convParam != null)
             {
                 if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
                 {
@@ -626,9 +626,9 @@ internal static unsafe partial class Module1
     {
         // Both sides are cast to GeometryObjectProxy so the comparison uses that type's equality
         // operator rather than a plain reference check.
-        if ((Autodesk.Revit.Proxy.DB.GeometryObjectProxy)managedObj == (Autodesk.Revit.Proxy.DB.GeometryObjectProxy)null)
+        if (managedObj == null)
         {
-            if ((object)convParam != null)
+            if (convParam != null)
             {
                 if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
                 {
@@ -650,9 +650,9 @@ internal static unsafe partial class Module1
     /// </summary>
     internal static unsafe void ToNativeGArc(Autodesk.Revit.Proxy.DB.ArcProxy managedObj, GArc** nativeObj, ManagedProxyToNativeParameter convParam)
     {
-        if ((Autodesk.Revit.Proxy.DB.GeometryObjectProxy)managedObj == (Autodesk.Revit.Proxy.DB.GeometryObjectProxy)null)
+        if (managedObj == null)
         {
-            if ((object)convParam != null)
+            if (convParam != null)
             {
                 if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
                 {
@@ -673,9 +673,9 @@ internal static unsafe partial class Module1
     /// </summary>
     internal static unsafe void ToNativeConstPick(Autodesk.Revit.Proxy.DB.ReferenceProxy managedObj, Pick** nativeObj, ManagedProxyToNativeParameter convParam)
     {
-        if ((object)managedObj == null)
+        if (managedObj == null)
         {
-            if ((object)convParam != null)
+            if (convParam != null)
             {
                 if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
                 {
@@ -693,9 +693,9 @@ internal static unsafe partial class Module1
     }
     internal static unsafe void ToNativePick(Autodesk.Revit.Proxy.DB.ReferenceProxy managedObj, Pick** nativeObj, ManagedProxyToNativeParameter convParam)
     {
-        if ((object)managedObj == null)
+        if (managedObj == null)
         {
-            if ((object)convParam != null)
+            if (convParam != null)
             {
                 if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
                 {
@@ -750,7 +750,7 @@ internal static unsafe partial class Module1
     {
         if (managedObj == null)
         {
-            if ((object)convParam == null)
+            if (convParam == null)
                 return;
             if (convParam.Option != ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
                 throw new Autodesk.Revit.Proxy.Exceptions.ArgumentNullExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy("AStringProxyTypeConverter", 0, "AStringProxyTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
@@ -760,9 +760,9 @@ internal static unsafe partial class Module1
     }
     internal static unsafe void ToNativeTrf(Autodesk.Revit.Proxy.DB.TransformProxy managedObj, NativeTransform** nativeObj, ManagedProxyToNativeParameter convParam)
     {
-        if ((object)managedObj == null)
+        if (managedObj == null)
         {
-            if ((object)convParam != null)
+            if (convParam != null)
             {
                 if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
                 {
@@ -787,9 +787,9 @@ internal static unsafe partial class Module1
         RunAnnotationCleanupImageDataDestructor(self);
         if ((flags & 1u) != 0u)
         {
-            delete((void*)self, 104ul);
+            delete(self, 104ul);
         }
-        return (void*)self;
+        return self;
     }
     /// <summary>
     /// DestructAnnotationCleanupOptions always runs, and the 56-byte block is freed only when bit 0 of flags is set.
@@ -799,9 +799,9 @@ internal static unsafe partial class Module1
         DestructAnnotationCleanupOptions(self);
         if ((flags & 1u) != 0u)
         {
-            delete((void*)self, 56ul);
+            delete(self, 56ul);
         }
-        return (void*)self;
+        return self;
     }
     internal static unsafe NativeIdList* ResetNativeIdList(NativeIdList* self)
     {
@@ -810,9 +810,9 @@ internal static unsafe partial class Module1
     }
     internal static unsafe void ToNativeElement(Autodesk.Revit.Proxy.DB.ElementProxy managedObj, Element** nativeObj, ManagedProxyToNativeParameter convParam)
     {
-        if ((object)managedObj == null)
+        if (managedObj == null)
         {
-            if ((object)convParam != null)
+            if (convParam != null)
             {
                 if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
                 {
@@ -836,9 +836,9 @@ internal static unsafe partial class Module1
         RunAnnotationCleanupResultDestructor(self);
         if ((flags & 1u) != 0u)
         {
-            delete((void*)self, 32ul);
+            delete(self, 32ul);
         }
-        return (void*)self;
+        return self;
     }
     internal static unsafe void FromNativeAnnotationCleanupResult(AnnotationCleanupResult* nativeObj, ref Autodesk.Revit.Proxy.DB.AnnotationCleanupResultProxy managedObj)
     {
@@ -852,9 +852,9 @@ internal static unsafe partial class Module1
         DestructAnnotationCleanupResultsStore(self);
         if ((flags & 1u) != 0u)
         {
-            delete((void*)self, 16ul);
+            delete(self, 16ul);
         }
-        return (void*)self;
+        return self;
     }
     internal static unsafe NativeRecordM* ResetNativeRecordM(NativeRecordM* self)
     {
@@ -882,9 +882,9 @@ internal static unsafe partial class Module1
         RunAreaBasedLoadBoundaryLineDataAccessorDestructor(self);
         if ((flags & 1u) != 0u)
         {
-            delete((void*)self, 32ul);
+            delete(self, 32ul);
         }
-        return (void*)self;
+        return self;
     }
     /// <summary>
     /// Takes the pointer out of the holder and builds the proxy with owned set to true, so the
@@ -916,9 +916,9 @@ internal static unsafe partial class Module1
     }
     internal static unsafe void ToNativeCurveLoop(Autodesk.Revit.Proxy.DB.CurveLoopProxy managedObj, CurveLoop** nativeObj, ManagedProxyToNativeParameter convParam)
     {
-        if ((object)managedObj == null)
+        if (managedObj == null)
         {
-            if ((object)convParam != null)
+            if (convParam != null)
             {
                 if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
                 {
@@ -936,9 +936,9 @@ internal static unsafe partial class Module1
     }
     internal static unsafe void ToNativeSketchPlane(Autodesk.Revit.Proxy.DB.SketchPlaneProxy managedObj, SketchPlane** nativeObj, ManagedProxyToNativeParameter convParam)
     {
-        if ((object)managedObj == null)
+        if (managedObj == null)
         {
-            if ((object)convParam != null)
+            if (convParam != null)
             {
                 if (convParam.Option == ManagedProxyToNativeOption.omManagedObjectAllowsNativeObjectToBeNull)
                 {
@@ -962,9 +962,9 @@ internal static unsafe partial class Module1
         DestructValidateCurveLoopsOptions(self);
         if ((flags & 1u) != 0u)
         {
-            delete((void*)self, 24ul);
+            delete(self, 24ul);
         }
-        return (void*)self;
+        return self;
     }
     /// <summary>
     /// DestructBoundaryValidation always runs, and the 16-byte block is freed only when bit 0 of flags is set.
@@ -974,9 +974,9 @@ internal static unsafe partial class Module1
         DestructBoundaryValidation(self);
         if ((flags & 1u) != 0u)
         {
-            delete((void*)self, 16ul);
+            delete(self, 16ul);
         }
-        return (void*)self;
+        return self;
     }
     internal static unsafe NativeRecordF* ResetCurveLoopPointerList(NativeRecordF* self)
     {

@@ -725,7 +725,7 @@ internal partial class Module1
         // count is a number of 8-byte elements, so count 4 moves 32 bytes. memmove allows the
         // source and destination ranges to overlap. The multiply is unsigned 64-bit, and a count
         // large enough to wrap would copy far less than intended.
-        memmove(toObj, fromObj, (count * (System.UInt64)8));
+        memmove(toObj, fromObj, (count * 8));
     }
 
     internal unsafe static void ReleaseMappedBuffer(System.UInt64 count, void* buffer)
@@ -754,7 +754,7 @@ internal partial class Module1
 
     internal unsafe static void CopyQwordRange(void* toObj, void* fromObj, System.UInt64 count, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] System.Boolean unused)
     {
-        memmove(toObj, fromObj, (count * (System.UInt64)8));
+        memmove(toObj, fromObj, (count * 8));
     }
 
     /// <summary>
@@ -913,7 +913,7 @@ internal partial class Module1
     {
         // Elements here are 32 bytes each, so count 2 moves 64 bytes; overlapping ranges are
         // allowed.
-        memmove(toObj, fromObj, (count * (System.UInt64)32));
+        memmove(toObj, fromObj, (count * 32));
     }
 
     internal unsafe static AnnotationCleanupResultsStore* GetCleanupResultsStoreFromLink(NativeCleanupResultsLink* h)
@@ -995,7 +995,7 @@ internal partial class Module1
 
     internal unsafe static void CopyQwordBlock(void* toObj, void* fromObj, System.UInt64 count, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] System.Boolean unused)
     {
-        memmove(toObj, fromObj, (count * (System.UInt64)8));
+        memmove(toObj, fromObj, (count * 8));
     }
 
     internal unsafe static std.ane* ResetAnonymousHandle(std.ane* h)
@@ -1100,7 +1100,7 @@ internal partial class Module1
         DestructProxyLink((ProxyLink*)h);
         if ((flags & 1) != 0)
         {
-            delete(h, (System.UInt64)8);
+            delete(h, 8);
         }
         return h;
     }
@@ -1110,7 +1110,7 @@ internal partial class Module1
         DestructProxyLink((ProxyLink*)h);
         if ((flags & 1) != 0)
         {
-            delete(h, (System.UInt64)8);
+            delete(h, 8);
         }
         return h;
     }
@@ -1127,12 +1127,12 @@ internal partial class Module1
         if (n != null)
         {
             RunLightGroupDestructor(n);
-            delete(n, (System.UInt64)32);
+            delete(n, 32);
         }
         *(long*)h = 0;
         if ((flags & 1) != 0)
         {
-            delete(h, (System.UInt64)8);
+            delete(h, 8);
         }
         return h;
     }
@@ -1142,7 +1142,7 @@ internal partial class Module1
         DestructProxyLink((ProxyLink*)h);
         if ((flags & 1) != 0)
         {
-            delete(h, (System.UInt64)8);
+            delete(h, 8);
         }
         return h;
     }
@@ -1152,7 +1152,7 @@ internal partial class Module1
         DestructProxyLink((ProxyLink*)h);
         if ((flags & 1) != 0)
         {
-            delete(h, (System.UInt64)8);
+            delete(h, 8);
         }
         return h;
     }
@@ -1162,7 +1162,7 @@ internal partial class Module1
         DestructProxyLink((ProxyLink*)h);
         if ((flags & 1) != 0)
         {
-            delete(h, (System.UInt64)8);
+            delete(h, 8);
         }
         return h;
     }
@@ -1172,7 +1172,7 @@ internal partial class Module1
         DestructProxyLink((ProxyLink*)h);
         if ((flags & 1) != 0)
         {
-            delete(h, (System.UInt64)8);
+            delete(h, 8);
         }
         return h;
     }
@@ -1182,7 +1182,7 @@ internal partial class Module1
         DestructProxyLink((ProxyLink*)h);
         if ((flags & 1) != 0)
         {
-            delete(h, (System.UInt64)8);
+            delete(h, 8);
         }
         return h;
     }
@@ -1192,7 +1192,7 @@ internal partial class Module1
         DestructProxyLink((ProxyLink*)h);
         if ((flags & 1) != 0)
         {
-            delete(h, (System.UInt64)8);
+            delete(h, 8);
         }
         return h;
     }
@@ -1208,12 +1208,12 @@ internal partial class Module1
         if (n != null)
         {
             DestructCustomFieldOneRowData(n);
-            delete(n, (System.UInt64)232);
+            delete(n, 232);
         }
         *(long*)h = 0;
         if ((flags & 1) != 0)
         {
-            delete(h, (System.UInt64)8);
+            delete(h, 8);
         }
         return h;
     }
@@ -1223,7 +1223,7 @@ internal partial class Module1
         DestructProxyLink((ProxyLink*)h);
         if ((flags & 1) != 0)
         {
-            delete(h, (System.UInt64)8);
+            delete(h, 8);
         }
         return h;
     }
@@ -1233,7 +1233,7 @@ internal partial class Module1
         DestructProxyLink((ProxyLink*)h);
         if ((flags & 1) != 0)
         {
-            delete(h, (System.UInt64)8);
+            delete(h, 8);
         }
         return h;
     }
@@ -1243,7 +1243,7 @@ internal partial class Module1
         DestructProxyLink((ProxyLink*)h);
         if ((flags & 1) != 0)
         {
-            delete(h, (System.UInt64)8);
+            delete(h, 8);
         }
         return h;
     }
@@ -1253,7 +1253,7 @@ internal partial class Module1
         DestructProxyLink((ProxyLink*)h);
         if ((flags & 1) != 0)
         {
-            delete(h, (System.UInt64)8);
+            delete(h, 8);
         }
         return h;
     }
@@ -1263,7 +1263,7 @@ internal partial class Module1
         DestructProxyLink((ProxyLink*)h);
         if ((flags & 1) != 0)
         {
-            delete(h, (System.UInt64)8);
+            delete(h, 8);
         }
         return h;
     }
@@ -1273,7 +1273,7 @@ internal partial class Module1
         DestructProxyLink((ProxyLink*)h);
         if ((flags & 1) != 0)
         {
-            delete(h, (System.UInt64)8);
+            delete(h, 8);
         }
         return h;
     }
@@ -1283,7 +1283,7 @@ internal partial class Module1
         DestructProxyLink((ProxyLink*)h);
         if ((flags & 1) != 0)
         {
-            delete(h, (System.UInt64)8);
+            delete(h, 8);
         }
         return h;
     }
@@ -1293,7 +1293,7 @@ internal partial class Module1
         DestructProxyLink((ProxyLink*)h);
         if ((flags & 1) != 0)
         {
-            delete(h, (System.UInt64)8);
+            delete(h, 8);
         }
         return h;
     }
@@ -1309,12 +1309,12 @@ internal partial class Module1
         if (n != null)
         {
             RunScheduleItemDestructor(n);
-            delete(n, (System.UInt64)56);
+            delete(n, 56);
         }
         *(long*)h = 0;
         if ((flags & 1) != 0)
         {
-            delete(h, (System.UInt64)8);
+            delete(h, 8);
         }
         return h;
     }

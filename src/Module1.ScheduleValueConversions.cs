@@ -362,7 +362,7 @@ internal partial class Module1
         MultiReferenceAnnotationOptions* ptr = (MultiReferenceAnnotationOptions*)(*(long*)h);
         if (ptr != null)
         {
-            DestructMultiReferenceAnnotationOptions((MultiReferenceAnnotationOptions*)ptr);
+            DestructMultiReferenceAnnotationOptions(ptr);
             // This sized delete takes a fixed byte count. The count has to stay in step with how
             // this object was allocated, so check it whenever the allocation side changes.
             delete(ptr, 136uL);
@@ -400,7 +400,7 @@ internal partial class Module1
         LightGroupProxy* ptr = (LightGroupProxy*)(*(long*)h);
         if (ptr != null)
         {
-            DestructLightGroup((LightGroupProxy*)ptr);
+            DestructLightGroup(ptr);
             delete(ptr, 32uL);
         }
         *(long*)h = 0L;
@@ -423,7 +423,7 @@ internal partial class Module1
         LightGroupManager* ptr = (LightGroupManager*)(*(long*)h);
         if (ptr != null)
         {
-            DestructLightGroupManager((LightGroupManager*)ptr);
+            DestructLightGroupManager(ptr);
             delete(ptr, 24uL);
         }
         *(long*)h = 0L;
@@ -446,7 +446,7 @@ internal partial class Module1
         LightType* ptr = (LightType*)(*(long*)h);
         if (ptr != null)
         {
-            DestructLightType((LightType*)ptr);
+            DestructLightType(ptr);
             delete(ptr, 24uL);
         }
         *(long*)h = 0L;
@@ -469,7 +469,7 @@ internal partial class Module1
         LightFamily* ptr = (LightFamily*)(*(long*)h);
         if (ptr != null)
         {
-            DestructLightFamily((LightFamily*)ptr);
+            DestructLightFamily(ptr);
             delete(ptr, 32uL);
         }
         *(long*)h = 0L;
@@ -504,7 +504,7 @@ internal partial class Module1
         LinkLoadResult* ptr = (LinkLoadResult*)(*(long*)h);
         if (ptr != null)
         {
-            DestructLinkLoadResult((LinkLoadResult*)ptr);
+            DestructLinkLoadResult(ptr);
             // This type is freed through its own free routine rather than a sized delete. The
             // destroy and assign of a handle must agree on the allocator, so any object given to
             // AssignLinkLoadResult must come from the matching allocation.
@@ -619,7 +619,7 @@ internal partial class Module1
         DimensionEqualityLabelFormatting* ptr = (DimensionEqualityLabelFormatting*)(*(long*)h);
         if (ptr != null)
         {
-            DestructDimensionEqualityLabelFormatting((DimensionEqualityLabelFormatting*)ptr);
+            DestructDimensionEqualityLabelFormatting(ptr);
             FreeDimensionEqualityLabelFormatting(ptr);
         }
         *(long*)h = 0L;
@@ -648,7 +648,7 @@ internal partial class Module1
         Leader* ptr = (Leader*)(*(long*)h);
         if (ptr != null)
         {
-            DestructLeader((Leader*)ptr);
+            DestructLeader(ptr);
             FreeLeader(ptr);
         }
         *(long*)h = 0L;
@@ -666,7 +666,7 @@ internal partial class Module1
         ScheduleSortGroupField* ptr = (ScheduleSortGroupField*)(*(long*)h);
         if (ptr != null)
         {
-            DestructScheduleSortGroupField((ScheduleSortGroupField*)ptr);
+            DestructScheduleSortGroupField(ptr);
             FreeScheduleSortGroupField(ptr);
         }
         *(long*)h = 0L;
@@ -684,7 +684,7 @@ internal partial class Module1
         ScheduleFilter* ptr = (ScheduleFilter*)(*(long*)h);
         if (ptr != null)
         {
-            DestructScheduleFilter((ScheduleFilter*)ptr);
+            DestructScheduleFilter(ptr);
             FreeScheduleFilter(ptr);
         }
         *(long*)h = 0L;
@@ -702,7 +702,7 @@ internal partial class Module1
         SchedulableField* ptr = (SchedulableField*)(*(long*)h);
         if (ptr != null)
         {
-            DestructSchedulableField((SchedulableField*)ptr);
+            DestructSchedulableField(ptr);
             delete(ptr, 24uL);
         }
         *(long*)h = 0L;
@@ -725,7 +725,7 @@ internal partial class Module1
         ScheduleHeightsOnSheet* ptr = (ScheduleHeightsOnSheet*)(*(long*)h);
         if (ptr != null)
         {
-            DestructScheduleHeightsOnSheet((ScheduleHeightsOnSheet*)ptr);
+            DestructScheduleHeightsOnSheet(ptr);
             delete(ptr, 40uL);
         }
         *(long*)h = 0L;
@@ -821,7 +821,7 @@ internal partial class Module1
         CustomFieldData* ptr = (CustomFieldData*)(*(long*)h);
         if (ptr != null)
         {
-            DestructCustomFieldData((CustomFieldData*)ptr);
+            DestructCustomFieldData(ptr);
             FreeCustomFieldData(ptr);
         }
         *(long*)h = 0L;
@@ -839,7 +839,7 @@ internal partial class Module1
         CustomFieldGraphics* ptr = (CustomFieldGraphics*)(*(long*)h);
         if (ptr != null)
         {
-            DestructCustomFieldGraphics((CustomFieldGraphics*)ptr);
+            DestructCustomFieldGraphics(ptr);
             delete(ptr, 16uL);
         }
         *(long*)h = 0L;
@@ -857,7 +857,7 @@ internal partial class Module1
         CustomFieldValue* ptr = (CustomFieldValue*)(*(long*)h);
         if (ptr != null)
         {
-            DestructCustomFieldValue((CustomFieldValue*)ptr);
+            DestructCustomFieldValue(ptr);
             delete(ptr, 24uL);
         }
         *(long*)h = 0L;
@@ -875,7 +875,7 @@ internal partial class Module1
         CustomFieldNecessaryData* ptr = (CustomFieldNecessaryData*)(*(long*)h);
         if (ptr != null)
         {
-            DestructCustomFieldNecessaryData((CustomFieldNecessaryData*)ptr);
+            DestructCustomFieldNecessaryData(ptr);
             delete(ptr, 24uL);
         }
         *(long*)h = 0L;
@@ -893,7 +893,7 @@ internal partial class Module1
         CustomFieldInformation* ptr = (CustomFieldInformation*)(*(long*)h);
         if (ptr != null)
         {
-            DestructCustomFieldInformation((CustomFieldInformation*)ptr);
+            DestructCustomFieldInformation(ptr);
             delete(ptr, 64uL);
         }
         *(long*)h = 0L;
@@ -911,7 +911,7 @@ internal partial class Module1
         ScheduleItem* ptr = (ScheduleItem*)(*(long*)h);
         if (ptr != null)
         {
-            DestructScheduleItem((ScheduleItem*)ptr);
+            DestructScheduleItem(ptr);
             delete(ptr, 56uL);
         }
         *(long*)h = 0L;
@@ -949,7 +949,7 @@ internal partial class Module1
         TableCellStyle* ptr = (TableCellStyle*)(*(long*)h);
         if (ptr != null)
         {
-            DestructTableCellStyle((TableCellStyle*)ptr);
+            DestructTableCellStyle(ptr);
             FreeTableCellStyle(ptr);
         }
         *(long*)h = 0L;
@@ -973,7 +973,7 @@ internal partial class Module1
         TableCellCombinedParameterData* ptr = (TableCellCombinedParameterData*)(*(long*)h);
         if (ptr != null)
         {
-            DestructTableCellCombinedParameterData((TableCellCombinedParameterData*)ptr);
+            DestructTableCellCombinedParameterData(ptr);
             FreeTableCellCombinedParameterData(ptr);
         }
         *(long*)h = 0L;
@@ -1034,7 +1034,7 @@ internal partial class Module1
         FolderItemInfo* ptr = (FolderItemInfo*)(*(long*)h);
         if (ptr != null)
         {
-            DestructFolderItemInfo((FolderItemInfo*)ptr);
+            DestructFolderItemInfo(ptr);
             delete(ptr, 24uL);
         }
         *(long*)h = 0L;
@@ -1063,7 +1063,7 @@ internal partial class Module1
         AreaBasedLoadBoundaryLineDataAccessor* ptr = (AreaBasedLoadBoundaryLineDataAccessor*)(*(long*)h);
         if (ptr != null)
         {
-            DestructAreaBasedLoadBoundaryLineDataAccessor((AreaBasedLoadBoundaryLineDataAccessor*)ptr);
+            DestructAreaBasedLoadBoundaryLineDataAccessor(ptr);
             delete(ptr, 32uL);
         }
         *(long*)h = 0L;
@@ -1081,7 +1081,7 @@ internal partial class Module1
         AnnotationCleanupResult* ptr = (AnnotationCleanupResult*)(*(long*)h);
         if (ptr != null)
         {
-            DestructAnnotationCleanupResult((AnnotationCleanupResult*)ptr);
+            DestructAnnotationCleanupResult(ptr);
             delete(ptr, 32uL);
         }
         *(long*)h = 0L;
@@ -1116,7 +1116,7 @@ internal partial class Module1
         {
             // The larger fixed size must match this type's allocation. Update it together with any
             // change to how the object is created.
-            DestructAnnotationCleanupImageData((AnnotationCleanupImageData*)ptr);
+            DestructAnnotationCleanupImageData(ptr);
             delete(ptr, 104uL);
         }
         *(long*)h = 0L;
@@ -1145,7 +1145,7 @@ internal partial class Module1
         ArcLengthDimensionGeometryOptions* ptr = (ArcLengthDimensionGeometryOptions*)(*(long*)h);
         if (ptr != null)
         {
-            DestructArcLengthDimensionGeometryOptions((ArcLengthDimensionGeometryOptions*)ptr);
+            DestructArcLengthDimensionGeometryOptions(ptr);
             delete(ptr, 88uL);
         }
         *(long*)h = 0L;
@@ -1168,7 +1168,7 @@ internal partial class Module1
         DiameterDimensionGeometryOptions* ptr = (DiameterDimensionGeometryOptions*)(*(long*)h);
         if (ptr != null)
         {
-            DestructDiameterDimensionGeometryOptions((DiameterDimensionGeometryOptions*)ptr);
+            DestructDiameterDimensionGeometryOptions(ptr);
             delete(ptr, 88uL);
         }
         *(long*)h = 0L;
@@ -1203,7 +1203,7 @@ internal partial class Module1
         AngularDimensionGeometryOptions* ptr = (AngularDimensionGeometryOptions*)(*(long*)h);
         if (ptr != null)
         {
-            DestructAngularDimensionGeometryOptions((AngularDimensionGeometryOptions*)ptr);
+            DestructAngularDimensionGeometryOptions(ptr);
             delete(ptr, 80uL);
         }
         *(long*)h = 0L;
@@ -1226,7 +1226,7 @@ internal partial class Module1
         LinearDimensionGeometryOptions* ptr = (LinearDimensionGeometryOptions*)(*(long*)h);
         if (ptr != null)
         {
-            DestructLinearDimensionGeometryOptions((LinearDimensionGeometryOptions*)ptr);
+            DestructLinearDimensionGeometryOptions(ptr);
             delete(ptr, 72uL);
         }
         *(long*)h = 0L;
@@ -1244,7 +1244,7 @@ internal partial class Module1
         GLine* ptr = (GLine*)(*(long*)h);
         if (ptr != null)
         {
-            DestructGLine((GLine*)ptr);
+            DestructGLine(ptr);
             // Freed through the type's own free routine, which must match how GLine objects
             // reaching this handle were allocated.
             FreeGLine(ptr);
@@ -1274,7 +1274,7 @@ internal partial class Module1
         OrdinateDimSetting* ptr = (OrdinateDimSetting*)(*(long*)h);
         if (ptr != null)
         {
-            DestructOrdinateDimSetting((OrdinateDimSetting*)ptr);
+            DestructOrdinateDimSetting(ptr);
             FreeOrdinateDimSetting(ptr);
         }
         *(long*)h = 0L;
@@ -1318,7 +1318,7 @@ internal partial class Module1
         Plane* ptr = (Plane*)(*(long*)h);
         if (ptr != null)
         {
-            DestructPlane((Plane*)ptr);
+            DestructPlane(ptr);
             // The plane is freed by its own free routine after its destructor runs; a plane placed
             // in this handle must be allocated to match.
             FreePlane(ptr);

@@ -55,7 +55,7 @@ internal partial class Module1
 		IntPtr intPtr = new IntPtr(*(long*)source);
 		GCHandle gCHandle = (GCHandle)intPtr;
 		IntPtr intPtr2 = (IntPtr)GCHandle.Alloc(gCHandle.Target);
-		*(long*)self = (long)intPtr2;
+		*(long*)self = intPtr2;
 		return self;
 	}
 
@@ -66,14 +66,14 @@ internal partial class Module1
 	internal static unsafe APIUnmanagedBoxes.ReferenceBox* AllocTypeHandle(APIUnmanagedBoxes.ReferenceBox* self, Type pObject)
 	{
 		IntPtr value = (IntPtr)GCHandle.Alloc(pObject);
-		*(long*)self = (long)value;
+		*(long*)self = value;
 		return self;
 	}
 
 	internal static unsafe jw* AllocTypeGcHandle(jw* self, Type t)
 	{
 		IntPtr value = (IntPtr)GCHandle.Alloc(t);
-		*(long*)self = (long)value;
+		*(long*)self = value;
 		return self;
 	}
 
@@ -164,7 +164,7 @@ internal partial class Module1
 		if (ptr != null)
 		{
 			DestructFailureMessage(ptr);
-			@delete((void*)ptr, 184uL);
+			@delete(ptr, 184uL);
 		}
 		*(long*)self = 0L;
 	}
@@ -195,7 +195,7 @@ internal partial class Module1
 		DestructFailureMessage(self);
 		if ((flags & 1) != 0)
 		{
-			@delete((void*)self, 184uL);
+			@delete(self, 184uL);
 		}
 		return self;
 	}
@@ -263,7 +263,7 @@ internal partial class Module1
 		if (ptr != null)
 		{
 			DestructSpecialParameterValue(ptr);
-			FreeSpecialParameterValue((void*)ptr);
+			FreeSpecialParameterValue(ptr);
 		}
 		*(long*)self = 0L;
 	}
@@ -277,7 +277,7 @@ internal partial class Module1
 		if (ptr != null)
 		{
 			DestructDoubleParameterValue(ptr);
-			FreeDoubleParameterValue((void*)ptr);
+			FreeDoubleParameterValue(ptr);
 		}
 		*(long*)self = 0L;
 	}
@@ -293,11 +293,11 @@ internal partial class Module1
 		{
 			if ((flags & 4) == 0)
 			{
-				FreeDoubleParameterValue((void*)self);
+				FreeDoubleParameterValue(self);
 			}
 			else
 			{
-				@delete((void*)self, 32uL);
+				@delete(self, 32uL);
 			}
 		}
 		return self;
@@ -313,11 +313,11 @@ internal partial class Module1
 		{
 			if ((flags & 4) == 0)
 			{
-				FreeSpecialParameterValue((void*)self);
+				FreeSpecialParameterValue(self);
 			}
 			else
 			{
-				@delete((void*)self, 32uL);
+				@delete(self, 32uL);
 			}
 		}
 		return self;
@@ -479,7 +479,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void DeallocateAgsArray(NativeTypes.ahn* _Al, std.ags* _Ptr, ulong _Count)
 	{
-		FreeArrayBlock((void*)_Ptr);
+		FreeArrayBlock(_Ptr);
 	}
 
 	/// <summary>
@@ -492,7 +492,7 @@ internal partial class Module1
 
 	internal static unsafe void DeallocateAgpArray(NativeTypes.ahk* _Al, std.agp* _Ptr, ulong _Count)
 	{
-		FreeArrayBlock((void*)_Ptr);
+		FreeArrayBlock(_Ptr);
 	}
 
 	internal static unsafe std.agp* AllocateAgpArray(NativeTypes.ahk* _Al, ulong _Count)
@@ -790,7 +790,7 @@ internal partial class Module1
 		DestructElementIdPlusIndexTree((std.agn*)self);
 		if ((flags & 1) != 0)
 		{
-			@delete((void*)self, 16uL);
+			@delete(self, 16uL);
 		}
 		return self;
 	}
@@ -808,7 +808,7 @@ internal partial class Module1
 		DestructIndexPlusElementIdTree((std.agq*)self);
 		if ((flags & 1) != 0)
 		{
-			@delete((void*)self, 16uL);
+			@delete(self, 16uL);
 		}
 		return self;
 	}
@@ -1081,7 +1081,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe double* vecCopy2dInline(double* from, double* to)
 	{
-		CopyBytesChecked((void*)to, 16uL, (void*)from, 16uL);
+		CopyBytesChecked(to, 16uL, from, 16uL);
 		return to;
 	}
 
@@ -1118,7 +1118,7 @@ internal partial class Module1
 	internal static unsafe GTransformStack.GTransformData* GetGTransformData(ake* self)
 	{
 		// GetGTransformStackData is given the 8-byte value stored in self, not the address of self.
-		return (GTransformStack.GTransformData*)GetGTransformStackData(*(long*)self);
+		return GetGTransformStackData(*(long*)self);
 	}
 
 	/// <summary>
@@ -1215,11 +1215,11 @@ internal partial class Module1
 		{
 			if ((flags & 4) == 0)
 			{
-				FreeUniformTextFragment((void*)self);
+				FreeUniformTextFragment(self);
 			}
 			else
 			{
-				@delete((void*)self, 40uL);
+				@delete(self, 40uL);
 			}
 		}
 		return self;
@@ -1297,7 +1297,7 @@ internal partial class Module1
 		DestructRaObject(self);
 		if ((flags & 1) != 0)
 		{
-			@delete((void*)self, 40uL);
+			@delete(self, 40uL);
 		}
 		return self;
 	}
@@ -1401,7 +1401,7 @@ internal partial class Module1
 
 	internal static unsafe void DeallocateNhArray(NativeTypes.ng* _Al, std.nh* _Ptr, ulong _Count)
 	{
-		FreeArrayBlock((void*)_Ptr);
+		FreeArrayBlock(_Ptr);
 	}
 
 	internal static unsafe std.nh* AllocateNhArray(NativeTypes.ng* _Al, ulong _Count)
@@ -1480,7 +1480,7 @@ internal partial class Module1
 		DestructNtObject((std.nt*)self);
 		if ((flags & 1) != 0)
 		{
-			@delete((void*)self, 16uL);
+			@delete(self, 16uL);
 		}
 		return self;
 	}

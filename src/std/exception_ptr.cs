@@ -15,7 +15,7 @@ namespace std
     internal unsafe static void DestroyExceptionPtr(exception_ptr* exceptionPtr)
     {
        // Destroys the native exception pointer in place; call it once per instance.
-       Module1.__ExceptionPtrDestroy((void*)exceptionPtr);
+       Module1.__ExceptionPtrDestroy(exceptionPtr);
 
     }
   }

@@ -41,7 +41,7 @@ internal unsafe partial class Module1
     /// <summary>Default options: at the origin, placed by the image's center.</summary>
     internal static ImagePlacementOptions* NewImagePlacementOptions()
     {
-        var state = new ImagePlacementOptionsState { PlacementPoint = (BoxPlacement.Enum)(int)BoxPlacementProxy.Center };
+        var state = new ImagePlacementOptionsState { PlacementPoint = (int)BoxPlacementProxy.Center };
         return (ImagePlacementOptions*)NativeObjects.Create(32, state);
     }
 

@@ -103,12 +103,12 @@ internal unsafe partial class Module1
 
     internal static ScheduleSortGroupField* CreateScheduleSortGroupField(ScheduleFieldIdProxy fieldId)
     {
-        return NewScheduleSortGroupField(FieldIdValue(fieldId), (ScheduleSortOrder.Enum)(int)ScheduleSortOrderProxy.Ascending);
+        return NewScheduleSortGroupField(FieldIdValue(fieldId), (int)ScheduleSortOrderProxy.Ascending);
     }
 
     internal static ScheduleSortGroupField* CreateScheduleSortGroupField()
     {
-        return NewScheduleSortGroupField(InvalidScheduleFieldId, (ScheduleSortOrder.Enum)(int)ScheduleSortOrderProxy.Ascending);
+        return NewScheduleSortGroupField(InvalidScheduleFieldId, (int)ScheduleSortOrderProxy.Ascending);
     }
 
     internal static void RunScheduleSortGroupFieldDestructor(ScheduleSortGroupField* field) => NativeObjects.Destruct(field);

@@ -56,7 +56,7 @@ internal class ProjectBrowserTabInfoWeakRef : IDisposable
         {
             if (!flag)
             {
-                Module1.delete((void*)weakPointer, 8uL);
+                Module1.delete(weakPointer, 8uL);
             }
         }
         this.m_weakPtr = weakPtr;
@@ -68,9 +68,9 @@ internal class ProjectBrowserTabInfoWeakRef : IDisposable
     /// </summary>
     internal unsafe ProjectBrowserTabInfo* getValidPtr()
     {
-        Module1.validateManagedInstance((void*)this.m_weakPtr);
+        Module1.validateManagedInstance(m_weakPtr);
         ProjectBrowserTabInfo* ptr = (ProjectBrowserTabInfo*)Module1.CPPProxyLink_getBackingObject((ProxyLink*)this.m_weakPtr);
-        Module1.validateNativeInstance((void*)ptr);
+        Module1.validateNativeInstance(ptr);
         GC.KeepAlive(this);
         return ptr;
     }

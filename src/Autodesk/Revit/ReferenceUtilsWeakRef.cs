@@ -57,9 +57,9 @@ internal class ReferenceUtilsWeakRef : IDisposable
     /// </summary>
     internal unsafe ReferenceUtils* getValidPtr()
     {
-        Module1.validateManagedInstance((void*)this.m_weakPtr);
+        Module1.validateManagedInstance(m_weakPtr);
         ReferenceUtils* ptr = (ReferenceUtils*)Module1.CPPProxyLink_getBackingObject((ProxyLink*)this.m_weakPtr);
-        Module1.validateNativeInstance((void*)ptr);
+        Module1.validateNativeInstance(ptr);
         GC.KeepAlive(this);
         return ptr;
     }

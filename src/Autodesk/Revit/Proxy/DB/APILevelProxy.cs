@@ -223,7 +223,7 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
                     // directly.
                     if (disposing)
                     {
-                        LightFamily* cppObjPtr = (LightFamily *)tmpPtr;
+                        LightFamily* cppObjPtr = tmpPtr;
                         Module1.RunLightFamilyDestructor(cppObjPtr);
                         Module1.delete(cppObjPtr, 32);
                     }
@@ -473,7 +473,7 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
                 {
                     if (disposing)
                     {
-                        LightType* cppObjPtr = (LightType *)tmpPtr;
+                        LightType* cppObjPtr = tmpPtr;
                         Module1.RunLightTypeDestructor(cppObjPtr);
                         Module1.delete(cppObjPtr, 24);
                     }
@@ -712,7 +712,7 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
                 {
                     if (disposing)
                     {
-                        LightGroupManager* cppObjPtr = (LightGroupManager *)tmpPtr;
+                        LightGroupManager* cppObjPtr = tmpPtr;
                         Module1.RunLightGroupManagerDestructor(cppObjPtr);
                         Module1.delete(cppObjPtr, 24);
                     }
@@ -951,7 +951,7 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
                 {
                     if (disposing)
                     {
-                        global::LightGroupProxy* cppObjPtr = (global::LightGroupProxy *)tmpPtr;
+                        global::LightGroupProxy* cppObjPtr = tmpPtr;
                         Module1.RunLightGroupDestructor(cppObjPtr);
                         Module1.delete(cppObjPtr, 32);
                     }

@@ -61,7 +61,7 @@ namespace Autodesk.Revit.Proxy.DB
         // delete.
         if (disposing)
         {
-          Module1.delete((void*)pOwnedObject, 64uL);
+          Module1.delete(pOwnedObject, 64uL);
         }
         else if (Module1.FindDiscardedObjectsHospiceHolder() != null)
         {
@@ -73,7 +73,7 @@ namespace Autodesk.Revit.Proxy.DB
         {
           // Without a hospice the object is deleted only if IsHostFinalized reports true; otherwise the
           // pointer is dropped without being freed.
-          Module1.delete((void*)m_pOwnedObject, 64uL);
+          Module1.delete(m_pOwnedObject, 64uL);
         }
         // Clearing the pointer makes every later release a no-op and makes getValidObject throw.
         m_pOwnedObject = null;

@@ -54,7 +54,7 @@ internal class AnnotationLabelParameterFormattingProxy : IDisposable
             {
                 ptr = ptr1;
                 Module1.ParamFormatting_Clear(ptr);
-                Module1.delete_ParamFormatting((void*)ptr);
+                Module1.delete_ParamFormatting(ptr);
             }
             else if (Module1.RevitContext_GetCurrent() != null)
             {
@@ -68,7 +68,7 @@ internal class AnnotationLabelParameterFormattingProxy : IDisposable
                 if (ptr != null)
                 {
                     Module1.ParamFormatting_Clear(ptr);
-                    Module1.delete_ParamFormatting((void*)ptr);
+                    Module1.delete_ParamFormatting(ptr);
                 }
             }
             m_pOwnedObject = null;

@@ -47,7 +47,7 @@ namespace Autodesk.Revit.Proxy.DB
                 {
                     AnnotationMultipleAlignmentHelper* pObject = this.m_pOwnedObject;
                     Module1.destroy(pObject);
-                    Module1.delete((void*)pObject);
+                    Module1.delete(pObject);
                 }
                 else if (Module1.theDiscardedObjectsHospice() != null)
                 {
@@ -61,7 +61,7 @@ namespace Autodesk.Revit.Proxy.DB
                     if (pObject != null)
                     {
                         Module1.destroy(pObject);
-                        Module1.delete((void*)pObject);
+                        Module1.delete(pObject);
                     }
                 }
                 this.m_pOwnedObject = null;

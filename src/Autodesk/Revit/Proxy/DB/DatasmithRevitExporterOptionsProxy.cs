@@ -68,7 +68,7 @@ internal partial class DatasmithRevitExporterOptionsProxy : IDisposable
                 {
                     Module1.destroy(pObj);
                     // The size passed to delete must match the native allocation of this type.
-                    Module1.delete((void*)pObj, 40ul);
+                    Module1.delete(pObj, 40ul);
                 }
             }
             else if (null != Module1.theDiscardedObjectsHospice())
@@ -85,7 +85,7 @@ internal partial class DatasmithRevitExporterOptionsProxy : IDisposable
                 if (null != pObj)
                 {
                     Module1.destroy(pObj);
-                    Module1.delete((void*)pObj, 40ul);
+                    Module1.delete(pObj, 40ul);
                 }
             }
             m_pOwnedObject = null;

@@ -59,7 +59,7 @@ internal partial class DimensionEqualityLabelFormattingProxy : IDisposable
                 DimensionEqualityLabelFormatting* pObj = m_pOwnedObject;
                 {
                     Module1.destroy(pObj);
-                    Module1.deleteDimensionEqualityLabelFormatting((void*)pObj);
+                    Module1.deleteDimensionEqualityLabelFormatting(pObj);
                 }
             }
             else if (null != Module1.theDiscardedObjectsHospice())
@@ -75,7 +75,7 @@ internal partial class DimensionEqualityLabelFormattingProxy : IDisposable
                 if (null != pObj)
                 {
                     Module1.destroy(pObj);
-                    Module1.deleteDimensionEqualityLabelFormatting((void*)pObj);
+                    Module1.deleteDimensionEqualityLabelFormatting(pObj);
                 }
             }
             m_pOwnedObject = null;

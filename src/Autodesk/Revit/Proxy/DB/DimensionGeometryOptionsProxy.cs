@@ -81,7 +81,7 @@ internal partial class DimensionGeometryOptionsProxy : IDisposable
       {
         global::DimensionGeometryOptions* pObj = m_pOwnedObject;
         Module1.destroy(pObj);
-        Module1.delete((void*)pObj);
+        Module1.delete(pObj);
       }
       else if (Module1.theDiscardedObjectsHospice() != null)
       {
@@ -95,7 +95,7 @@ internal partial class DimensionGeometryOptionsProxy : IDisposable
         if (pObj != null)
         {
           Module1.destroy(pObj);
-          Module1.delete((void*)pObj);
+          Module1.delete(pObj);
         }
       }
       m_pOwnedObject = null;
@@ -136,7 +136,7 @@ internal partial class DimensionGeometryOptionsProxy : IDisposable
     }
     else
     {
-      result = (global::DimensionGeometryOptions*)m_wpRefObject.getValidPtr();
+      result = m_wpRefObject.getValidPtr();
     }
     if (result == null)
     {

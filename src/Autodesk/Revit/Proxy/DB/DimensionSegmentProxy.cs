@@ -22,7 +22,7 @@ namespace Autodesk.Revit.Proxy.DB
 		/// </summary>
 		public override unsafe void ReleaseUnmanagedResources()
 		{
-			Module1.DeleteNativeObject((void*)m_pDimensionId);
+			Module1.DeleteNativeObject(m_pDimensionId);
 			m_pDimensionId = null;
 			base.ReleaseUnmanagedResources();
 		}

@@ -59,7 +59,7 @@ internal partial class FormaConnectedClientOptionsProxy : IDisposable
                 {
                     Module1.destroy(pObj);
                     // The size passed to delete must match this type's native allocation.
-                    Module1.delete((void*)pObj, 40ul);
+                    Module1.delete(pObj, 40ul);
                 }
             }
             else if (null != Module1.theDiscardedObjectsHospice())
@@ -76,7 +76,7 @@ internal partial class FormaConnectedClientOptionsProxy : IDisposable
                 if (null != pObj)
                 {
                     Module1.destroy(pObj);
-                    Module1.delete((void*)pObj, 40ul);
+                    Module1.delete(pObj, 40ul);
                 }
             }
             m_pOwnedObject = null;

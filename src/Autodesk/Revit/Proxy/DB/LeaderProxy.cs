@@ -61,7 +61,7 @@ internal partial class LeaderProxy : APIObjectProxy
                     Module1.destroy(pObj);
                     // Leader memory goes through its own delete function rather than a sized
                     // delete.
-                    Module1.deleteLeader((void*)pObj);
+                    Module1.deleteLeader(pObj);
                 }
             }
             else if (null != Module1.theDiscardedObjectsHospice())
@@ -78,7 +78,7 @@ internal partial class LeaderProxy : APIObjectProxy
                 if (null != pObj)
                 {
                     Module1.destroy(pObj);
-                    Module1.deleteLeader((void*)pObj);
+                    Module1.deleteLeader(pObj);
                 }
             }
             m_pOwnedObject = null;

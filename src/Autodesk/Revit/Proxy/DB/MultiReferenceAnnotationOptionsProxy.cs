@@ -64,7 +64,7 @@ namespace Autodesk.Revit.Proxy.DB
                 {
                     if (disposing)
                     {
-                        MultiReferenceAnnotationOptions* cppObjPtr = (MultiReferenceAnnotationOptions *)tmpPtr;
+                        MultiReferenceAnnotationOptions* cppObjPtr = tmpPtr;
                         Module1.TearDownMultiReferenceAnnotationOptions(cppObjPtr);
                         Module1.delete(cppObjPtr, 136);
                     }

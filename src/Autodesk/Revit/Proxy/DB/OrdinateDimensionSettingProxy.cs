@@ -58,7 +58,7 @@ internal partial class OrdinateDimensionSettingProxy : IDisposable
                 OrdinateDimSetting* pObj = m_pOwnedObject;
                 {
                     Module1.destroy(pObj);
-                    Module1.deleteOrdinateDimSetting((void*)pObj);
+                    Module1.deleteOrdinateDimSetting(pObj);
                 }
             }
             else if (null != Module1.theDiscardedObjectsHospice())
@@ -75,7 +75,7 @@ internal partial class OrdinateDimensionSettingProxy : IDisposable
                 if (null != pObj)
                 {
                     Module1.destroy(pObj);
-                    Module1.deleteOrdinateDimSetting((void*)pObj);
+                    Module1.deleteOrdinateDimSetting(pObj);
                 }
             }
             m_pOwnedObject = null;

@@ -69,7 +69,7 @@ namespace Autodesk.Revit.Proxy.DB
           // Explicit dispose: DestructPointLocationOnCurve runs on the object before FreePointLocationOnCurve, and that order must be kept.
           global::PointLocationOnCurve* pOwnedObjectLocal = pOwnedObject;
           global::Module1.DestructPointLocationOnCurve( pOwnedObjectLocal );
-          global::Module1.FreePointLocationOnCurve( (void*)pOwnedObjectLocal );
+          global::Module1.FreePointLocationOnCurve(pOwnedObjectLocal);
         }
         else
         {
@@ -91,7 +91,7 @@ namespace Autodesk.Revit.Proxy.DB
             if ( null != pOwnedObject2 )
             {
               global::Module1.DestructPointLocationOnCurve( pOwnedObject2 );
-              global::Module1.FreePointLocationOnCurve( (void*)pOwnedObject2 );
+              global::Module1.FreePointLocationOnCurve(pOwnedObject2);
             }
           }
         }

@@ -74,7 +74,7 @@ namespace Autodesk.Revit.Proxy.DB
           // RunSchedulableFieldDestructor runs before the memory is freed, and 24 is the size passed to delete; keep this
           // order.
           Module1.RunSchedulableFieldDestructor(pOwnedObjectLocal);
-          Module1.delete((void*)pOwnedObjectLocal, 24uL);
+          Module1.delete(pOwnedObjectLocal, 24uL);
         }
         else
         {
@@ -85,7 +85,7 @@ namespace Autodesk.Revit.Proxy.DB
 
             DiscardedObjectsHospice* pHospice = Module1.GetDiscardedObjectsHospiceFromHolder(Module1.FindDiscardedObjectsHospiceHolder());
 
-            SchedulableField* pOwnedObjectLocal = (SchedulableField*)m_pOwnedObject;
+            SchedulableField* pOwnedObjectLocal = m_pOwnedObject;
 
             // The hospice takes the object over, and the proxy no longer refers to it once the
             // pointer is cleared.
@@ -99,7 +99,7 @@ namespace Autodesk.Revit.Proxy.DB
             {
               Module1.RunSchedulableFieldDestructor(pOwnedObject2);
               // Same order as explicit dispose: RunSchedulableFieldDestructor first, then delete.
-              Module1.delete((void*)pOwnedObject2, 24uL);
+              Module1.delete(pOwnedObject2, 24uL);
             }
           }
         }

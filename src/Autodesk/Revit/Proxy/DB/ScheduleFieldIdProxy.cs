@@ -93,7 +93,7 @@ namespace Autodesk.Revit.Proxy.DB
     {
       // Boxes the id and formats it as plain decimal text, for example 7 becomes "7" and -1
       // becomes "-1".
-      return string.Format("{0}", (ValueType)m_Id);
+      return string.Format("{0}", m_Id);
     }
 
     /// <summary>

@@ -77,7 +77,7 @@ namespace Autodesk.Revit.Proxy.UI
           ExternalDataManagerCommand* val = unmanagedPtr;
           Module1.DestructExternalDataManagerCommand(val);
           // The size 40 must match the ExternalDataManagerCommand struct size.
-          Module1.delete((void*)val, 40uL);
+          Module1.delete(val, 40uL);
         }
         else if (Module1.GetCurrentDiscardedObjectsHospiceHolder() != null)
         {
@@ -92,7 +92,7 @@ namespace Autodesk.Revit.Proxy.UI
           if (obj != null)
           {
             Module1.DestructExternalDataManagerCommand(obj);
-            Module1.delete((void*)obj, 40uL);
+            Module1.delete(obj, 40uL);
           }
         }
         // Cleared on every path so release happens at most once.

@@ -78,7 +78,7 @@ namespace Autodesk.Revit.Proxy.UI
           ExternalDataManagerDataItem* val = unmanagedPtr;
           Module1.DestructExternalDataManagerDataItem(val);
           // The size 96 must match the ExternalDataManagerDataItem struct size.
-          Module1.delete((void*)val, 96uL);
+          Module1.delete(val, 96uL);
         }
         else if (Module1.GetCurrentDiscardedObjectsHospiceHolder() != null)
         {
@@ -93,7 +93,7 @@ namespace Autodesk.Revit.Proxy.UI
           if (obj != null)
           {
             Module1.DestructExternalDataManagerDataItem(obj);
-            Module1.delete((void*)obj, 96uL);
+            Module1.delete(obj, 96uL);
           }
         }
         // Cleared on every path so a repeated release does nothing.

@@ -81,7 +81,7 @@ namespace Autodesk.Revit.Proxy.UI
           ExternalDataManagerTool* val = unmanagedPtr;
           Module1.DestructExternalDataManagerTool(val);
           // The size passed to delete, 24, must match the ExternalDataManagerTool struct size.
-          Module1.delete((void*)val, 24uL);
+          Module1.delete(val, 24uL);
         }
         else if (Module1.GetCurrentDiscardedObjectsHospiceHolder() != null)
         {
@@ -96,7 +96,7 @@ namespace Autodesk.Revit.Proxy.UI
           if (obj != null)
           {
             Module1.DestructExternalDataManagerTool(obj);
-            Module1.delete((void*)obj, 24uL);
+            Module1.delete(obj, 24uL);
           }
         }
         // Cleared on every path so a second release is a no-op and getValidObject throws

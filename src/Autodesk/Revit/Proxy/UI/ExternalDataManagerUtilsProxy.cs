@@ -73,7 +73,7 @@ namespace Autodesk.Revit.Proxy.UI
           ExternalDataManagerUtils* val = unmanagedPtr;
           Module1.DestructExternalDataManagerUtils(val);
           // The size 16 must match the ExternalDataManagerUtils struct size.
-          Module1.delete((void*)val, 16uL);
+          Module1.delete(val, 16uL);
         }
         else if (Module1.GetCurrentDiscardedObjectsHospiceHolder() != null)
         {
@@ -88,7 +88,7 @@ namespace Autodesk.Revit.Proxy.UI
           if (obj != null)
           {
             Module1.DestructExternalDataManagerUtils(obj);
-            Module1.delete((void*)obj, 16uL);
+            Module1.delete(obj, 16uL);
           }
         }
         m_pOwnedObject = null;
@@ -147,7 +147,7 @@ namespace Autodesk.Revit.Proxy.UI
         }
         finally
         {
-          ((IDisposable)m_wpRefObject).Dispose();
+          m_wpRefObject.Dispose();
         }
       }
       // On the finalizer path the weak reference is not touched.

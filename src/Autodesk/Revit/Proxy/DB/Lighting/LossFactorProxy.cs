@@ -138,7 +138,7 @@ internal partial class LossFactorProxy : IDisposable
     }
     else
     {
-      result = (global::LossFactor*)m_wpRefObject.getValidPtr();
+      result = m_wpRefObject.getValidPtr();
     }
     if (result == null)
     {

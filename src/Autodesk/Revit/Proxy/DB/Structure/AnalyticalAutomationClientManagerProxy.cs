@@ -134,7 +134,7 @@ internal class AnalyticalAutomationClientManagerProxy : IDisposable
     }
     else
     {
-      result = (global::AnalyticalAutomationClientManager*)m_wpRefObject.getValidPtr();
+      result = m_wpRefObject.getValidPtr();
     }
     if (result == null)
     {

@@ -111,7 +111,7 @@ internal partial class IAnalyticalAutomationCallbackNativeWrapper : IAnalyticalA
     }
     else
     {
-      result = (global::IAnalyticalAutomationCallback*)m_wpRefObject.getValidPtr();
+      result = m_wpRefObject.getValidPtr();
     }
     if (result == null)
     {
