@@ -61,7 +61,7 @@ namespace Autodesk.Revit
                 NativeCustomFieldDataLink* weakPtr = m_weakPtr;
                 if (weakPtr != null)
                 {
-                    void* mem = Module1.FreeCustomFieldDataLink(weakPtr, 1U);
+                    Module1.FreeCustomFieldDataLink(weakPtr, 1U);
                 }
             }
             finally

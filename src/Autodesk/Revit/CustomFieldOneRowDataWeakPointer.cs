@@ -61,7 +61,7 @@ namespace Autodesk.Revit
                 NativeCustomFieldOneRowDataLink* weakPtr = m_weakPtr;
                 if (weakPtr != null)
                 {
-                    void* mem = Module1.FreeCustomFieldOneRowDataLink(weakPtr, 1U);
+                    Module1.FreeCustomFieldOneRowDataLink(weakPtr, 1U);
                 }
             }
             finally

@@ -50,7 +50,7 @@ namespace Autodesk.Revit
                 NativeCustomFieldPropertiesLink* weakPtr = m_weakPtr;
                 if (weakPtr != null)
                 {
-                    void* mem = Module1.FreeCustomFieldPropertiesLink(weakPtr, 1U);
+                    Module1.FreeCustomFieldPropertiesLink(weakPtr, 1U);
                 }
             }
             finally

@@ -66,7 +66,7 @@ namespace Autodesk.Revit
             try {
                 if (this.m_weakPtr != null)
                 {
-                    void* v1 = Module1.FreeCurveLoopOptionsLink(this.m_weakPtr, 1);
+                    Module1.FreeCurveLoopOptionsLink(this.m_weakPtr, 1);
                 }
             }
             finally {

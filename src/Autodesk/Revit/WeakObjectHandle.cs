@@ -98,7 +98,7 @@ namespace Autodesk.Revit
         if (null != m_weakPtr)
         {
           // Call our API to destroy the weak ptr
-          void* exception = Module1.DestroyWeakHandle(m_weakPtr, 1u);
+          Module1.DestroyWeakHandle(m_weakPtr, 1u);
         }
       }
       finally

@@ -93,7 +93,7 @@ namespace Autodesk.Revit
         if (null != m_weakPtr)
         {
           // Call our API to destroy the weak ptr
-          void* exception = Module1.FreeTrackedHandle(m_weakPtr, 1u);
+          Module1.FreeTrackedHandle(m_weakPtr, 1u);
         }
       }
       finally

@@ -283,7 +283,7 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
         /// </summary>
         protected unsafe LightFamily *getValidObject()
         {
-            LightFamily* retVal = null;
+            LightFamily* retVal;
             LightFamily* tmpPtr = m_pOwnedObject;
             if (tmpPtr != null)
             {
@@ -303,9 +303,7 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
         }
         internal unsafe LightFamily *getNativeObjectAsLightFamily()
         {
-            LightFamily* retVal;
-            retVal = getValidObject();
-            return retVal;
+            return getValidObject();
         }
 		
         /// <summary>
@@ -526,7 +524,7 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
         }
         protected unsafe LightType *getValidObject()
         {
-            LightType* retVal = null;
+            LightType* retVal;
             LightType* tmpPtr = m_pOwnedObject;
             if (tmpPtr != null)
             {
@@ -546,9 +544,7 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
         }
         internal unsafe LightType *getNativeObjectAsLightType()
         {
-            LightType* retVal;
-            retVal = getValidObject();
-            return retVal;
+            return getValidObject();
         }
 		
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
@@ -765,7 +761,7 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
         }
         protected unsafe LightGroupManager *getValidObject()
         {
-            LightGroupManager* retVal = null;
+            LightGroupManager* retVal;
             LightGroupManager* tmpPtr = m_pOwnedObject;
             if (tmpPtr != null)
             {
@@ -785,9 +781,7 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
         }
         internal unsafe LightGroupManager *getNativeObjectAsLightGroupManager()
         {
-            LightGroupManager* retVal;
-            retVal = getValidObject();
-            return retVal;
+            return getValidObject();
         }
 		
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
@@ -1004,7 +998,7 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
         }
         protected unsafe global::LightGroupProxy *getValidObject()
         {
-            global::LightGroupProxy* retVal = null;
+            global::LightGroupProxy* retVal;
             global::LightGroupProxy* tmpPtr = m_pOwnedObject;
             if (tmpPtr != null)
             {
@@ -1024,9 +1018,7 @@ namespace Autodesk.Revit.Proxy.DB.Lighting
         }
         internal unsafe global::LightGroupProxy *getNativeObjectAsLightGroupProxy()
         {
-            global::LightGroupProxy* retVal;
-            retVal = getValidObject();
-            return retVal;
+            return getValidObject();
         }
 		
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)

@@ -106,7 +106,7 @@ namespace Autodesk.Revit.Proxy.DB
         /// </summary>
         protected unsafe LevelAssociationCell *getValidObject()
         {
-            LevelAssociationCell* retVal = null;
+            LevelAssociationCell* retVal;
             LevelAssociationCell* tmpPtr = m_pOwnedObject;
             if (tmpPtr != null)
             {
@@ -128,9 +128,7 @@ namespace Autodesk.Revit.Proxy.DB
         }
         internal unsafe LevelAssociationCell *getNativeObjectAsLevelAssociationCell()
         {
-            LevelAssociationCell* retVal;
-            retVal = getValidObject();
-            return retVal;
+            return getValidObject();
         }
 		
         /// <summary>

@@ -114,9 +114,7 @@ namespace Autodesk.Revit.Proxy.DB
         }
         internal unsafe MultiReferenceAnnotationOptions *getNativeObjectAsMultiReferenceAnnotationOptions()
         {
-            MultiReferenceAnnotationOptions* retVal;
-            retVal = getValidObject();
-            return retVal;
+            return getValidObject();
         }
 		
         /// <summary>
