@@ -170,7 +170,7 @@ internal partial class Module1
     /// The owner-array-reference tag picks the overload that writes into an existing native record
     /// instead of returning a new one.
     /// </summary>
-    internal static unsafe void WriteLineListToNative(ref IList<LineProxy> managedObj, NativeRecordI* nativeObj, ManagedProxyToNativeParameter convParam)
+    internal static unsafe void WriteLineListToNative(ref IList<LineProxy> managedObj, NativeLinePointerList* nativeObj, ManagedProxyToNativeParameter convParam)
     {
         ConvertLineListToNative(ref managedObj, nativeObj, convParam, default(_api_proxytype_tag_ownerarrref));
     }
@@ -617,7 +617,7 @@ internal partial class Module1
         CustomFieldNecessaryDataFromNative(nativeObj, ref managedObj, default(_api_proxytype_tag_refclass));
     }
     
-    internal static unsafe void WriteCustomFieldOneRowDataListToNative(ref IList<CustomFieldOneRowDataProxy> managedObj, NativeRecordG* nativeObj, ManagedProxyToNativeParameter convParam)
+    internal static unsafe void WriteCustomFieldOneRowDataListToNative(ref IList<CustomFieldOneRowDataProxy> managedObj, NativeCustomFieldOneRowDataPointerList* nativeObj, ManagedProxyToNativeParameter convParam)
     {
         ConvertCustomFieldOneRowDataListToNative(ref managedObj, nativeObj, convParam, default(_api_proxytype_tag_ownerarrref));
     }
@@ -785,7 +785,7 @@ internal partial class Module1
         managedObj = ReadNativeList(nativeObj, 8, (byte* item, ref CurveProxy managedItem) => ConvertCurveToManaged((OwnedPointer*) item, ref managedItem, default(_api_proxytype_tag_owner)));
     }
 
-    internal static unsafe void ConvertLineListToNative(ref IList<LineProxy> managedObj, NativeRecordI* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_ownerarrref tag)
+    internal static unsafe void ConvertLineListToNative(ref IList<LineProxy> managedObj, NativeLinePointerList* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_ownerarrref tag)
     {
         WriteNativeList(managedObj, nativeObj, 8, (byte* item, ref LineProxy managedItem) => WriteLineToNative(ref managedItem, (GLine**) item, convParam), convParam);
     }
@@ -864,7 +864,7 @@ internal partial class Module1
         WriteNativeList(managedObj, nativeObj, 8, (byte* item, ref CustomFieldGraphicsProxy managedItem) => ConvertCustomFieldGraphicsToNative(managedItem, (CustomFieldGraphics**) item, convParam), convParam);
     }
 
-    internal static unsafe void ConvertCustomFieldOneRowDataListToNative(ref IList<CustomFieldOneRowDataProxy> managedObj, NativeRecordG* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_ownerarrref tag)
+    internal static unsafe void ConvertCustomFieldOneRowDataListToNative(ref IList<CustomFieldOneRowDataProxy> managedObj, NativeCustomFieldOneRowDataPointerList* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_ownerarrref tag)
     {
         WriteNativeList(managedObj, nativeObj, 8, (byte* item, ref CustomFieldOneRowDataProxy managedItem) => ConvertCustomFieldOneRowDataToNative(managedItem, (CustomFieldOneRowData**) item, convParam), convParam);
     }

@@ -226,7 +226,7 @@ internal partial class Module1 {
 	/// reports it as empty until it is assigned. The same pointer is returned so the call can be
 	/// chained.
 	/// </summary>
-	internal static unsafe NativeRecordH* InitializeNativeCurveArrayHandle(NativeRecordH* handle) {
+	internal static unsafe NativeCurvePointerList* InitializeNativeCurveArrayHandle(NativeCurvePointerList* handle) {
 		*(long*)handle = 0L;
 		return handle;
 	}

@@ -42,7 +42,7 @@ internal partial class Module1
     ToNativeConstGArc(managedObj, nativeObj, convParam);
   }
 
-  internal static unsafe void WriteReferenceList(ref IList<ReferenceProxy> managedObj, NativeRecordJ* nativeObj, ManagedProxyToNativeParameter convParam)
+  internal static unsafe void WriteReferenceList(ref IList<ReferenceProxy> managedObj, NativePickPointerList* nativeObj, ManagedProxyToNativeParameter convParam)
   {
     // Only the tag's type carries meaning, because a default value is passed. The
     // owner-array-reference tag distinguishes this from the plain array converters.
@@ -170,7 +170,7 @@ internal partial class Module1
   [return: MarshalAs(UnmanagedType.U1)]
   internal static unsafe bool IsNullCurveLoopHandle(CurveLoopHandle* x, void* reserved) => *(nint*) x == 0;
 
-  internal static unsafe void WriteCurveLoopList(ref IList<CurveLoopProxy> managedObj, NativeRecordF* nativeObj, ManagedProxyToNativeParameter convParam)
+  internal static unsafe void WriteCurveLoopList(ref IList<CurveLoopProxy> managedObj, NativeCurveLoopPointerList* nativeObj, ManagedProxyToNativeParameter convParam)
   {
     CurveLoopListToNative(ref managedObj, nativeObj, convParam, default(_api_proxytype_tag_ownerarrref));
   }
@@ -515,7 +515,7 @@ internal partial class Module1
     *nativeObj = (CustomFieldValueComputaionResult.Enum) managedObj;
   }
 
-  internal static unsafe void ReadScheduleItemList(NativeRecordA* nativeObj, ref IList<ScheduleItemProxy> managedObj)
+  internal static unsafe void ReadScheduleItemList(NativeOwnedScheduleItemList* nativeObj, ref IList<ScheduleItemProxy> managedObj)
   {
     ProxyScheduleItemList(nativeObj, ref managedObj, default(_api_proxytype_tag_ownerarr));
   }
@@ -758,7 +758,7 @@ internal partial class Module1
 
   internal unsafe delegate void NativeListItemWriter<T>(byte* item, ref T managedItem);
 
-  internal static unsafe void ConvertReferenceListToNative(ref IList<ReferenceProxy> managedObj, NativeRecordJ* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_ownerarrref tag)
+  internal static unsafe void ConvertReferenceListToNative(ref IList<ReferenceProxy> managedObj, NativePickPointerList* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_ownerarrref tag)
   {
     WriteNativeList(managedObj, nativeObj, 8, (byte* item, ref ReferenceProxy managedItem) => WritePickReference(ref managedItem, (Pick**) item, convParam), convParam);
   }

@@ -74,7 +74,7 @@ internal partial class Module1
         return constructor;
     }
 
-    internal static unsafe NativeRecordG* ResetCustomFieldOneRowDataPointerList(NativeRecordG* handle)
+    internal static unsafe NativeCustomFieldOneRowDataPointerList* ResetCustomFieldOneRowDataPointerList(NativeCustomFieldOneRowDataPointerList* handle)
     {
         *(long*)handle = 0L;
         return handle;

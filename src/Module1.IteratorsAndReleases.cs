@@ -1135,7 +1135,7 @@ internal partial class Module1
     /// <summary>
     /// Each owning slot of the vector hands its item over to a new proxy through ProxyScheduleItem.
     /// </summary>
-    internal static unsafe void ProxyScheduleItemList(NativeRecordA *nativeObj, ref System.Collections.Generic.IList<Autodesk.Revit.Proxy.DB.ScheduleItemProxy> managedObj, _api_proxytype_tag_ownerarr proxyTag )
+    internal static unsafe void ProxyScheduleItemList(NativeOwnedScheduleItemList *nativeObj, ref System.Collections.Generic.IList<Autodesk.Revit.Proxy.DB.ScheduleItemProxy> managedObj, _api_proxytype_tag_ownerarr proxyTag )
     {
         managedObj = ReadNativeList(nativeObj, 8, (byte *slot, ref Autodesk.Revit.Proxy.DB.ScheduleItemProxy managedItem) =>
             ProxyScheduleItem((ScheduleItemHandle *)slot, ref managedItem, default(_api_proxytype_tag_refclass)));

@@ -307,12 +307,12 @@ internal partial class Module1
 		DestructProxyLink((ProxyLink*)h);
 	}
 
-	internal unsafe static void ReleaseLevelAssociationCellLink(NativeAuxHandleR* h)
+	internal unsafe static void ReleaseLevelAssociationCellLink(NativeLevelAssociationCellLink* h)
 	{
 		DestructProxyLink((ProxyLink*)h);
 	}
 
-	internal unsafe static void ReleaseInitialIntensityLink(NativeAuxHandleQ* h)
+	internal unsafe static void ReleaseInitialIntensityLink(NativeInitialIntensityLink* h)
 	{
 		DestructProxyLink((ProxyLink*)h);
 	}
@@ -322,22 +322,22 @@ internal partial class Module1
 		DestructProxyLink((ProxyLink*)h);
 	}
 
-	internal unsafe static void ReleaseLightDistributionLink(NativeHandleW* h)
+	internal unsafe static void ReleaseLightDistributionLink(NativeLightDistributionLink* h)
 	{
 		DestructProxyLink((ProxyLink*)h);
 	}
 
-	internal unsafe static void ReleaseConnectedClientOptionsLink(NativeHandleV* h)
+	internal unsafe static void ReleaseConnectedClientOptionsLink(NativeConnectedClientOptionsLink* h)
 	{
 		DestructProxyLink((ProxyLink*)h);
 	}
 
-	internal unsafe static void ReleaseLeaderLink(NativeHandleU* h)
+	internal unsafe static void ReleaseLeaderLink(NativeLeaderLink* h)
 	{
 		DestructProxyLink((ProxyLink*)h);
 	}
 
-	internal unsafe static void ReleaseExporterOptionsLink(NativeHandleT* h)
+	internal unsafe static void ReleaseExporterOptionsLink(NativeExporterOptionsLink* h)
 	{
 		DestructProxyLink((ProxyLink*)h);
 	}
@@ -778,7 +778,7 @@ internal partial class Module1
 		ConvertNativeToLinkElementId(nativeObj, ref managedObj);
 	}
 
-	internal unsafe static void ConvertInitialColorToManaged(InitialColorHandle2* nativeObj, [In] [Out] ref InitialColorProxy managedObj, _api_proxytype_tag_refclass _param1)
+	internal unsafe static void ConvertInitialColorToManaged(NativeOwnedInitialColorPointer* nativeObj, [In] [Out] ref InitialColorProxy managedObj, _api_proxytype_tag_refclass _param1)
 	{
 		ConvertNativeToInitialColor(nativeObj, ref managedObj);
 	}
@@ -813,7 +813,7 @@ internal partial class Module1
 		LightGroupFromNative(nativeObj, ref managedObj);
 	}
 
-	internal unsafe static void ConvertLightShapeToManaged(LightShapeHandle2* nativeObj, [In] [Out] ref LightShapeProxy managedObj, _api_proxytype_tag_refclass _param1)
+	internal unsafe static void ConvertLightShapeToManaged(NativeOwnedLightShapePointer* nativeObj, [In] [Out] ref LightShapeProxy managedObj, _api_proxytype_tag_refclass _param1)
 	{
 		ConvertNativeToLightShape(nativeObj, ref managedObj);
 	}

@@ -115,7 +115,7 @@ internal partial class Module1
     {
         managedObj = (Autodesk.Revit.Proxy.DB.BendingDetailPositionOptionsProxy)(*(int*)nativeObj);
     }
-    internal static unsafe void InitialColorFromNative(InitialColorHandle2* nativeObj, ref Autodesk.Revit.Proxy.DB.Lighting.InitialColorProxy managedObj, _api_proxytype_tag_owner tag)
+    internal static unsafe void InitialColorFromNative(NativeOwnedInitialColorPointer* nativeObj, ref Autodesk.Revit.Proxy.DB.Lighting.InitialColorProxy managedObj, _api_proxytype_tag_owner tag)
     {
         // The first 8 bytes of the handle are read as a pointer-sized value. Zero means the handle
         // wraps nothing, and the caller gets null instead of a proxy around an empty handle. This
@@ -258,7 +258,7 @@ internal partial class Module1
             LightGroupFromNative(nativeObj, ref managedObj);
         }
     }
-    internal static unsafe void LightShapeFromNative(LightShapeHandle2* nativeObj, ref Autodesk.Revit.Proxy.DB.Lighting.LightShapeProxy managedObj, _api_proxytype_tag_owner tag)
+    internal static unsafe void LightShapeFromNative(NativeOwnedLightShapePointer* nativeObj, ref Autodesk.Revit.Proxy.DB.Lighting.LightShapeProxy managedObj, _api_proxytype_tag_owner tag)
     {
         if (*(long*)nativeObj == 0L)
         {

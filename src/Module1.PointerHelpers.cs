@@ -711,7 +711,7 @@ internal static unsafe partial class Module1
             *nativeObj = managedObj.getNativeObjectAsPick();
         }
     }
-    internal static unsafe NativeRecordJ* ResetPickPointerList(NativeRecordJ* self)
+    internal static unsafe NativePickPointerList* ResetPickPointerList(NativePickPointerList* self)
     {
         *(long*)self = 0L;
         return self;
@@ -978,7 +978,7 @@ internal static unsafe partial class Module1
         }
         return self;
     }
-    internal static unsafe NativeRecordF* ResetCurveLoopPointerList(NativeRecordF* self)
+    internal static unsafe NativeCurveLoopPointerList* ResetCurveLoopPointerList(NativeCurveLoopPointerList* self)
     {
         *(long*)self = 0L;
         return self;

@@ -1177,7 +1177,7 @@ internal partial class Module1
         return h;
     }
 
-    internal unsafe static void* DestroyLevelAssociationCellLink(NativeAuxHandleR* h, System.UInt32 flags)
+    internal unsafe static void* DestroyLevelAssociationCellLink(NativeLevelAssociationCellLink* h, System.UInt32 flags)
     {
         DestructProxyLink((ProxyLink*)h);
         if ((flags & 1) != 0)
@@ -1187,7 +1187,7 @@ internal partial class Module1
         return h;
     }
 
-    internal unsafe static void* DestroyInitialIntensityLink(NativeAuxHandleQ* h, System.UInt32 flags)
+    internal unsafe static void* DestroyInitialIntensityLink(NativeInitialIntensityLink* h, System.UInt32 flags)
     {
         DestructProxyLink((ProxyLink*)h);
         if ((flags & 1) != 0)
@@ -1228,7 +1228,7 @@ internal partial class Module1
         return h;
     }
 
-    internal unsafe static void* DestroyLightDistributionLink(NativeHandleW* h, System.UInt32 flags)
+    internal unsafe static void* DestroyLightDistributionLink(NativeLightDistributionLink* h, System.UInt32 flags)
     {
         DestructProxyLink((ProxyLink*)h);
         if ((flags & 1) != 0)
@@ -1238,7 +1238,7 @@ internal partial class Module1
         return h;
     }
 
-    internal unsafe static void* DestroyConnectedClientOptionsLink(NativeHandleV* h, System.UInt32 flags)
+    internal unsafe static void* DestroyConnectedClientOptionsLink(NativeConnectedClientOptionsLink* h, System.UInt32 flags)
     {
         DestructProxyLink((ProxyLink*)h);
         if ((flags & 1) != 0)
@@ -1248,7 +1248,7 @@ internal partial class Module1
         return h;
     }
 
-    internal unsafe static void* DestroyLeaderLink(NativeHandleU* h, System.UInt32 flags)
+    internal unsafe static void* DestroyLeaderLink(NativeLeaderLink* h, System.UInt32 flags)
     {
         DestructProxyLink((ProxyLink*)h);
         if ((flags & 1) != 0)
@@ -1258,7 +1258,7 @@ internal partial class Module1
         return h;
     }
 
-    internal unsafe static void* DestroyExporterOptionsLink(NativeHandleT* h, System.UInt32 flags)
+    internal unsafe static void* DestroyExporterOptionsLink(NativeExporterOptionsLink* h, System.UInt32 flags)
     {
         DestructProxyLink((ProxyLink*)h);
         if ((flags & 1) != 0)

@@ -995,19 +995,19 @@ internal partial class Module1
         return h;
     }
 
-    internal static unsafe InitialColor* ReleaseInitialColor(InitialColorHandle2* h)
+    internal static unsafe InitialColor* ReleaseInitialColor(NativeOwnedInitialColorPointer* h)
     {
         long result = *(long*)h;
         *(long*)h = 0L;
         return (InitialColor*)result;
     }
 
-    internal static unsafe InitialColor* GetInitialColor(InitialColorHandle2* h)
+    internal static unsafe InitialColor* GetInitialColor(NativeOwnedInitialColorPointer* h)
     {
         return (InitialColor*)(*(long*)h);
     }
 
-    internal static unsafe LightShape* ReleaseLightShape(LightShapeHandle2* h)
+    internal static unsafe LightShape* ReleaseLightShape(NativeOwnedLightShapePointer* h)
     {
         long result = *(long*)h;
         *(long*)h = 0L;
@@ -1017,7 +1017,7 @@ internal partial class Module1
     /// <summary>
     /// Borrowed view of the light shape; the handle keeps ownership.
     /// </summary>
-    internal static unsafe LightShape* GetLightShape(LightShapeHandle2* h)
+    internal static unsafe LightShape* GetLightShape(NativeOwnedLightShapePointer* h)
     {
         return (LightShape*)(*(long*)h);
     }

@@ -90,14 +90,14 @@ internal static unsafe void ReadBendingDetailPositionOptions(BendingDetailPositi
     managedObj = (Autodesk.Revit.Proxy.DB.BendingDetailPositionOptionsProxy)(*((int*)nativeObj));
 }
 
-internal static unsafe bool IsNullInitialColorHandle(InitialColorHandle2* x, void* reserved)
+internal static unsafe bool IsNullInitialColorHandle(NativeOwnedInitialColorPointer* x, void* reserved)
 {
     // Handle null checks read the first 8 bytes as a long and treat exactly zero as null. The
     // reserved pointer is never read.
     return (*(long*)x == 0);
 }
 
-internal static unsafe void ReadInitialColor(InitialColorHandle2* nativeObj, ref Autodesk.Revit.Proxy.DB.Lighting.InitialColorProxy managedObj)
+internal static unsafe void ReadInitialColor(NativeOwnedInitialColorPointer* nativeObj, ref Autodesk.Revit.Proxy.DB.Lighting.InitialColorProxy managedObj)
 {
     // A handle whose first 64-bit word is zero stands for no native object, so the proxy is set to
     // null and the converter is never called with an empty handle. The same check guards every
@@ -261,12 +261,12 @@ internal static unsafe void ReadLightGroups(NativeOwnedLightGroupList* nativeObj
     ConvertNativeToLightGroupList(nativeObj, ref managedObj, default(_api_proxytype_tag_ownerarr));
 }
 
-internal static unsafe bool IsNullLightShapeHandle(LightShapeHandle2* x, void* reserved)
+internal static unsafe bool IsNullLightShapeHandle(NativeOwnedLightShapePointer* x, void* reserved)
 {
     return (*(long*)x == 0);
 }
 
-internal static unsafe void ReadLightShape(LightShapeHandle2* nativeObj, ref Autodesk.Revit.Proxy.DB.Lighting.LightShapeProxy managedObj)
+internal static unsafe void ReadLightShape(NativeOwnedLightShapePointer* nativeObj, ref Autodesk.Revit.Proxy.DB.Lighting.LightShapeProxy managedObj)
 {
     if ((*(long*)nativeObj) == 0)
         managedObj = null;
@@ -629,7 +629,7 @@ internal static unsafe void ReadElementIdMap(NativeTypes.NativeElementIdMapHandl
     ConvertNativeToElementIdMap(nativeObj, ref managedObj, default(_api_proxytype_tag_map));
 }
 
-internal static unsafe void WriteCurveList(ref System.Collections.Generic.IList<Autodesk.Revit.Proxy.DB.CurveProxy> managedObj, NativeRecordH* nativeObj, ManagedProxyToNativeParameter convParam)
+internal static unsafe void WriteCurveList(ref System.Collections.Generic.IList<Autodesk.Revit.Proxy.DB.CurveProxy> managedObj, NativeCurvePointerList* nativeObj, ManagedProxyToNativeParameter convParam)
 {
     // The ownerarrref tag selects the write path for a list of curve proxies, unlike the plain
     // ownerarr tag used for reading light groups.

@@ -633,7 +633,7 @@ internal unsafe partial class Module1
 	/// The vector gets a new buffer that refers to the loop of each proxy, as CurveLoopToNative gives it; its
 	/// earlier buffer is freed.
 	/// </summary>
-	internal static unsafe void CurveLoopListToNative(ref System.Collections.Generic.IList<CurveLoopProxy> managedObj, NativeRecordF* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_ownerarrref tag)
+	internal static unsafe void CurveLoopListToNative(ref System.Collections.Generic.IList<CurveLoopProxy> managedObj, NativeCurveLoopPointerList* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_ownerarrref tag)
 	{
 		WriteNativeList(managedObj, nativeObj, 8, (byte* item, ref CurveLoopProxy managedItem) =>
 			CurveLoopToNative(ref managedItem, (CurveLoop**)item, convParam, default(_api_proxytype_tag_refclass)), convParam);

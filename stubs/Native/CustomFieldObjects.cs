@@ -107,7 +107,7 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static void ICustomFieldServer_getCustomFieldValue(ICustomFieldServer* server, NativeRecordG* rowsData, ScheduleField* scheduleField, CopyableSetHandle* values)
+    internal static void ICustomFieldServer_getCustomFieldValue(ICustomFieldServer* server, NativeCustomFieldOneRowDataPointerList* rowsData, ScheduleField* scheduleField, CopyableSetHandle* values)
     {
         IList<CustomFieldOneRowDataProxy> rows = null;
         ReadCustomFieldOneRowDataListFromNative((NativeOwnedCustomFieldOneRowDataList*)rowsData, ref rows);
@@ -115,7 +115,7 @@ internal unsafe partial class Module1
         WriteCustomFieldValuesToNative(ref result, values, null);
     }
 
-    internal static void ICustomFieldServer_getCustomFieldGraphics(ICustomFieldServer* server, NativeRecordG* rowsData, ScheduleField* scheduleField, CopyableHandle* graphics)
+    internal static void ICustomFieldServer_getCustomFieldGraphics(ICustomFieldServer* server, NativeCustomFieldOneRowDataPointerList* rowsData, ScheduleField* scheduleField, CopyableHandle* graphics)
     {
         IList<CustomFieldOneRowDataProxy> rows = null;
         ReadCustomFieldOneRowDataListFromNative((NativeOwnedCustomFieldOneRowDataList*)rowsData, ref rows);

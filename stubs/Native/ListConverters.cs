@@ -101,7 +101,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>The vector refers to the curves of the proxies; a null curve in the list fails.</summary>
-    internal static void ConvertCurveArrayToNative(ref IList<CurveProxy> managedObj, NativeRecordH* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_ownerarrref tag)
+    internal static void ConvertCurveArrayToNative(ref IList<CurveProxy> managedObj, NativeCurvePointerList* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_ownerarrref tag)
     {
         if (IsNullValueProxy(managedObj, convParam, "CurveArray"))
         {

@@ -80,7 +80,7 @@ internal unsafe partial class Module1
         managedObj = p == null ? null : (LeaderProxy)LeaderProxy_Leader_Creator(p, true);
     }
 
-    internal static void ConvertNativeToInitialColor(InitialColorHandle2* nativeObj, ref InitialColorProxy managedObj)
+    internal static void ConvertNativeToInitialColor(NativeOwnedInitialColorPointer* nativeObj, ref InitialColorProxy managedObj)
     {
         var p = ReleaseInitialColor(nativeObj);
         managedObj = p == null ? null : (InitialColorProxy)MapOfProxyCreators.create(p, true);
@@ -98,7 +98,7 @@ internal unsafe partial class Module1
         managedObj = p == null ? null : (LightDistributionProxy)MapOfProxyCreators.create(p, true);
     }
 
-    internal static void ConvertNativeToLightShape(LightShapeHandle2* nativeObj, ref LightShapeProxy managedObj)
+    internal static void ConvertNativeToLightShape(NativeOwnedLightShapePointer* nativeObj, ref LightShapeProxy managedObj)
     {
         var p = ReleaseLightShape(nativeObj);
         managedObj = p == null ? null : (LightShapeProxy)MapOfProxyCreators.create(p, true);

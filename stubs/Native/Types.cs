@@ -259,7 +259,7 @@ internal partial struct IndependentTag { }
 internal partial struct IndexPlusElementId { }
 internal partial struct InitialColor { }
 internal partial struct InitialColorHandle { }
-internal partial struct InitialColorHandle2 { }
+internal partial struct NativeOwnedInitialColorPointer { }
 internal partial struct InitialFluxIntensity { }
 internal partial struct InitialIlluminanceIntensity { }
 internal partial struct InitialIntensity { }
@@ -311,7 +311,7 @@ internal partial struct LightGroupManagerHandle { }
 internal partial struct LightGroupProxy { }
 internal partial struct LightShape { }
 internal partial struct LightShapeHandle { }
-internal partial struct LightShapeHandle2 { }
+internal partial struct NativeOwnedLightShapePointer { }
 internal partial struct LightShapeStyle
 {
 	internal enum Enum { }
@@ -334,8 +334,8 @@ internal partial struct MultiReferenceAnnotationOptions { }
 internal partial struct MultiReferenceAnnotationOptionsHandle { }
 internal partial struct MultiReferenceAnnotationType { }
 internal partial struct NativeAllocator { }
-internal partial struct NativeAuxHandleQ { }
-internal partial struct NativeAuxHandleR { }
+internal partial struct NativeInitialIntensityLink { }
+internal partial struct NativeLevelAssociationCellLink { }
 internal partial struct NativeBoolHandle { }
 internal partial struct NativeBoundaryLineLink { }
 internal partial struct NativeCell { }
@@ -385,10 +385,10 @@ internal partial struct NativeOwnedCurveList { }
 internal partial struct NativeOwnedGeometryObjectList { }
 internal partial struct NativeOwnedLightGroupList { }
 internal partial struct NativeOwnedReferenceList { }
-internal partial struct NativeHandleT { }
-internal partial struct NativeHandleU { }
-internal partial struct NativeHandleV { }
-internal partial struct NativeHandleW { }
+internal partial struct NativeExporterOptionsLink { }
+internal partial struct NativeLeaderLink { }
+internal partial struct NativeConnectedClientOptionsLink { }
+internal partial struct NativeLightDistributionLink { }
 internal partial struct NativeIdList { }
 internal partial struct NativeLightFamilyLink { }
 internal partial struct NativeLightGroupLink { }
@@ -398,11 +398,11 @@ internal partial struct NativeOwnerString { }
 internal partial struct NativePlanViewRangeErrorList { }
 internal partial struct NativeProjectBrowserTabLink { }
 internal partial struct NativeProjectBrowserTabListHandle { }
-internal partial struct NativeRecordA { }
-internal partial struct NativeRecordF { }
-internal partial struct NativeRecordG { }
-internal partial struct NativeRecordH { }
-internal partial struct NativeRecordJ { }
+internal partial struct NativeOwnedScheduleItemList { }
+internal partial struct NativeCurveLoopPointerList { }
+internal partial struct NativeCustomFieldOneRowDataPointerList { }
+internal partial struct NativeCurvePointerList { }
+internal partial struct NativePickPointerList { }
 internal partial struct NativeRecordM { }
 internal partial struct NativeRecordTable { }
 internal partial struct NativeReferenceUtilsLink { }

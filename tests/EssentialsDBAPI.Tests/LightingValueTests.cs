@@ -162,12 +162,12 @@ namespace EssentialsDBAPI.Tests
 
             InitialColorProxy color = null;
             slot = Module1.NewCustomInitialColor(5000);
-            Module1.InitialColorFromNative((InitialColorHandle2*)&slot, ref color, default(_api_proxytype_tag_owner));
+            Module1.InitialColorFromNative((NativeOwnedInitialColorPointer*)&slot, ref color, default(_api_proxytype_tag_owner));
             Assert.IsType<CustomInitialColorProxy>(color);
 
             LightShapeProxy shape = null;
             slot = Module1.NewLineLightShape(3);
-            Module1.LightShapeFromNative((LightShapeHandle2*)&slot, ref shape, default(_api_proxytype_tag_owner));
+            Module1.LightShapeFromNative((NativeOwnedLightShapePointer*)&slot, ref shape, default(_api_proxytype_tag_owner));
             Assert.IsType<LineLightShapeProxy>(shape);
 
             LightDistributionProxy distribution = null;

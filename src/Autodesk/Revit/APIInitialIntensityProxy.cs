@@ -5,7 +5,7 @@ namespace Autodesk.Revit
 {
    internal partial class InitialIntensityWeakPointer : System.IDisposable
    {
-      private unsafe global::NativeAuxHandleQ* m_weakPtr;
+      private unsafe global::NativeInitialIntensityLink* m_weakPtr;
 
 
       private void            dispose()
@@ -27,7 +27,7 @@ namespace Autodesk.Revit
       {
          try
          {
-            global::NativeAuxHandleQ* pPtr = m_weakPtr;
+            global::NativeInitialIntensityLink* pPtr = m_weakPtr;
             if (pPtr != null)
                global::Module1.DestroyInitialIntensityLink(pPtr, 1);
          }
@@ -49,7 +49,7 @@ namespace Autodesk.Revit
       internal unsafe void    assign(global::InitialIntensity* p)
       {
          deleteWeakPointer();
-         global::NativeAuxHandleQ* pPtr = (global::NativeAuxHandleQ*)global::Module1.@new(8);
+         global::NativeInitialIntensityLink* pPtr = (global::NativeInitialIntensityLink*)global::Module1.@new(8);
          global::Module1.SetProxyLinkTarget((global::ProxyLink*)pPtr, p != null ? global::Module1.GetReferenceableClass((global::ReferenceableClass*)p) : null);
          m_weakPtr = pPtr;
       }

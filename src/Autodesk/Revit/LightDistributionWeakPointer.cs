@@ -5,7 +5,7 @@ namespace Autodesk.Revit
 {
    internal partial class LightDistributionWeakPointer : System.IDisposable
    {
-      private unsafe global::NativeHandleW* m_weakPtr;
+      private unsafe global::NativeLightDistributionLink* m_weakPtr;
 
 
       private void            dispose()
@@ -31,7 +31,7 @@ namespace Autodesk.Revit
       internal unsafe void assign(global::LightDistribution* pObject)
       {
          deleteWeakPointer();
-         global::NativeHandleW* link = (global::NativeHandleW*)global::Module1.@new(8uL);
+         global::NativeLightDistributionLink* link = (global::NativeLightDistributionLink*)global::Module1.@new(8uL);
          global::Module1.SetProxyLinkTarget((ProxyLink*)link, pObject != null ? global::Module1.GetReferenceableClass((ReferenceableClass*)pObject) : null);
          m_weakPtr = link;
       }
@@ -67,7 +67,7 @@ namespace Autodesk.Revit
       {
          try
          {
-            global::NativeHandleW* pPtr = m_weakPtr;
+            global::NativeLightDistributionLink* pPtr = m_weakPtr;
             if (pPtr != null)
                global::Module1.DestroyLightDistributionLink(pPtr, 1);
          }

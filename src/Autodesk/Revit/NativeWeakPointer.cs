@@ -4,7 +4,7 @@ namespace Autodesk.Revit
 {
    internal class NativeWeakPointer : System.IDisposable
    {
-      private unsafe global::NativeAuxHandleR* m_weakPtr;
+      private unsafe global::NativeLevelAssociationCellLink* m_weakPtr;
 
 
       private void            dispose()
@@ -30,7 +30,7 @@ namespace Autodesk.Revit
       internal unsafe void assign(global::LevelAssociationCell* pObject)
       {
          deleteWeakPointer();
-         global::NativeAuxHandleR* link = (global::NativeAuxHandleR*)global::Module1.@new(8uL);
+         global::NativeLevelAssociationCellLink* link = (global::NativeLevelAssociationCellLink*)global::Module1.@new(8uL);
          global::Module1.SetProxyLinkTarget((ProxyLink*)link, pObject != null ? global::Module1.GetReferenceableClass((ReferenceableClass*)pObject) : null);
          m_weakPtr = link;
       }
@@ -66,7 +66,7 @@ namespace Autodesk.Revit
       {
          try
          {
-            global::NativeAuxHandleR* pPtr = m_weakPtr;
+            global::NativeLevelAssociationCellLink* pPtr = m_weakPtr;
             if (pPtr != null)
                global::Module1.DestroyLevelAssociationCellLink(pPtr, 1);
          }

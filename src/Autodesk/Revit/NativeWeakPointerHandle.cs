@@ -13,7 +13,7 @@ namespace Autodesk.Revit
     /// </summary>
     internal class NativeWeakPointerHandle : IDisposable
     {
-        private unsafe NativeHandleT* m_weakPtr;
+        private unsafe NativeExporterOptionsLink* m_weakPtr;
 
         private void NativeWeakPointerHandle_Dispose()
         {
@@ -37,7 +37,7 @@ namespace Autodesk.Revit
         internal unsafe void assign(DatasmithRevitExporterOptions* pObject)
         {
             deleteWeakPointer();
-            NativeHandleT* link = (NativeHandleT*)Module1.@new(8uL);
+            NativeExporterOptionsLink* link = (NativeExporterOptionsLink*)Module1.@new(8uL);
             Module1.SetProxyLinkTarget((ProxyLink*)link, pObject != null ? Module1.GetReferenceableClass((ReferenceableClass*)pObject) : null);
             m_weakPtr = link;
         }
@@ -72,7 +72,7 @@ namespace Autodesk.Revit
         {
             try
             {
-                NativeHandleT* ptr = m_weakPtr;
+                NativeExporterOptionsLink* ptr = m_weakPtr;
                 if (ptr != null)
                 {
                     Module1.DestroyExporterOptionsLink(ptr, 1u);

@@ -13,7 +13,7 @@ internal class WeakPointerHandle : IDisposable
     /// <summary>
     /// Native weak handle; null after deletion, which makes deleteWeakPointer safe to repeat.
     /// </summary>
-    private unsafe NativeHandleU* m_weakPtr;
+    private unsafe NativeLeaderLink* m_weakPtr;
 
     ~WeakPointerHandle()
     {
@@ -27,7 +27,7 @@ internal class WeakPointerHandle : IDisposable
     internal unsafe void assign(Leader* pObject)
     {
         deleteWeakPointer();
-        NativeHandleU* link = (NativeHandleU*)Module1.@new(8uL);
+        NativeLeaderLink* link = (NativeLeaderLink*)Module1.@new(8uL);
         Module1.SetProxyLinkTarget((ProxyLink*)link, pObject != null ? Module1.GetReferenceableClass((ReferenceableClass*)pObject) : null);
         m_weakPtr = link;
     }
@@ -62,7 +62,7 @@ internal class WeakPointerHandle : IDisposable
     {
         try
         {
-            NativeHandleU* pWeak = m_weakPtr;
+            NativeLeaderLink* pWeak = m_weakPtr;
             if (null != pWeak)
             {
                 Module1.DestroyLeaderLink(pWeak, 1u);

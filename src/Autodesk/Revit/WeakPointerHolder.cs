@@ -13,7 +13,7 @@ internal class WeakPointerHolder : IDisposable
     /// <summary>
     /// Native weak handle; clearing it after deletion makes repeated deletion safe.
     /// </summary>
-    private unsafe NativeHandleV* m_weakPtr;
+    private unsafe NativeConnectedClientOptionsLink* m_weakPtr;
 
     ~WeakPointerHolder()
     {
@@ -27,7 +27,7 @@ internal class WeakPointerHolder : IDisposable
     internal unsafe void assign(FormaConnectedClientOptions* pObject)
     {
         deleteWeakPointer();
-        NativeHandleV* link = (NativeHandleV*)Module1.@new(8uL);
+        NativeConnectedClientOptionsLink* link = (NativeConnectedClientOptionsLink*)Module1.@new(8uL);
         Module1.SetProxyLinkTarget((ProxyLink*)link, pObject != null ? Module1.GetReferenceableClass((ReferenceableClass*)pObject) : null);
         m_weakPtr = link;
     }
@@ -62,7 +62,7 @@ internal class WeakPointerHolder : IDisposable
     {
         try
         {
-            NativeHandleV* pWeak = m_weakPtr;
+            NativeConnectedClientOptionsLink* pWeak = m_weakPtr;
             if (null != pWeak)
             {
                 Module1.DestroyConnectedClientOptionsLink(pWeak, 1u);

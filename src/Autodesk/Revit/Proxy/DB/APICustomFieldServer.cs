@@ -91,9 +91,9 @@ namespace Autodesk.Revit.Proxy.DB
          long* rows = stackalloc long[3];
          long* values = stackalloc long[3];
          global::ScheduleField* pScheduleField = null;
-         global::Module1.WriteCustomFieldOneRowDataListToNative(ref rowsData, (global::NativeRecordG*) rows, null);
+         global::Module1.WriteCustomFieldOneRowDataListToNative(ref rowsData, (global::NativeCustomFieldOneRowDataPointerList*) rows, null);
          global::Module1.WriteScheduleFieldToNative(ref scheduleField, &pScheduleField, null);
-         global::Module1.ICustomFieldServer_getCustomFieldValue(getNativeObjectAsICustomFieldServer(), (global::NativeRecordG*) rows, pScheduleField, (global::CopyableSetHandle*) values);
+         global::Module1.ICustomFieldServer_getCustomFieldValue(getNativeObjectAsICustomFieldServer(), (global::NativeCustomFieldOneRowDataPointerList*) rows, pScheduleField, (global::CopyableSetHandle*) values);
          System.Collections.Generic.IList<CustomFieldValueProxy> result = null;
          global::Module1.ReadCustomFieldValuesFromNative((global::CopyableSetHandle*) values, ref result);
          System.GC.KeepAlive(this);
@@ -105,9 +105,9 @@ namespace Autodesk.Revit.Proxy.DB
          long* rows = stackalloc long[3];
          long* graphics = stackalloc long[3];
          global::ScheduleField* pScheduleField = null;
-         global::Module1.WriteCustomFieldOneRowDataListToNative(ref rowsData, (global::NativeRecordG*) rows, null);
+         global::Module1.WriteCustomFieldOneRowDataListToNative(ref rowsData, (global::NativeCustomFieldOneRowDataPointerList*) rows, null);
          global::Module1.WriteScheduleFieldToNative(ref scheduleField, &pScheduleField, null);
-         global::Module1.ICustomFieldServer_getCustomFieldGraphics(getNativeObjectAsICustomFieldServer(), (global::NativeRecordG*) rows, pScheduleField, (global::CopyableHandle*) graphics);
+         global::Module1.ICustomFieldServer_getCustomFieldGraphics(getNativeObjectAsICustomFieldServer(), (global::NativeCustomFieldOneRowDataPointerList*) rows, pScheduleField, (global::CopyableHandle*) graphics);
          System.Collections.Generic.IList<CustomFieldGraphicsProxy> result = null;
          global::Module1.ReadCustomFieldGraphicsFromNative((global::CopyableHandle*) graphics, ref result);
          System.GC.KeepAlive(this);

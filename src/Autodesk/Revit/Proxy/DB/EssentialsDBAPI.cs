@@ -99,7 +99,7 @@ namespace Autodesk.Revit.Proxy.DB
     {
     }
 }
-public struct NativeRecordI
+public struct NativeLinePointerList
 {
 }
 public struct NativeHandle135
@@ -692,7 +692,7 @@ internal unsafe partial class Module1
     /// Clears only the first 8 bytes at the handle and leaves any later bytes unchanged. The same
     /// pointer is returned so the call can be chained.
     /// </summary>
-    internal static NativeRecordI* ZeroNativeLineListHandle(NativeRecordI* handle)
+    internal static NativeLinePointerList* ZeroNativeLineListHandle(NativeLinePointerList* handle)
     {
         *(long*)handle = 0L;
         return handle;
