@@ -425,13 +425,13 @@ internal partial class Module1
         return (ScheduleItemHandle *)*(long *)self;
     }
 
-    internal static unsafe std70.cyi *ConstructScheduleItemHandleIterFromHandle(csf *self, std70.cyi *target )
+    internal static unsafe std70.cyi *ConstructScheduleItemHandleIterFromHandle(ScheduleItemHandleBuffer *self, std70.cyi *target )
     {
         *(long *)target = GetBufferBegin(*(long *)self);
         return target;
     }
 
-    internal static unsafe std70.cyi *CopyScheduleItemHandleIter(csf *self, std70.cyi *target )
+    internal static unsafe std70.cyi *CopyScheduleItemHandleIter(ScheduleItemHandleBuffer *self, std70.cyi *target )
     {
         *(long *)target = *(long *)self;
         return target;
@@ -580,13 +580,13 @@ internal partial class Module1
         return (OwnedPointer *)*(long *)self;
     }
 
-    internal static unsafe std70.cyl *ConstructOwnedCurveIterFromHandle(xg *self, std70.cyl *target )
+    internal static unsafe std70.cyl *ConstructOwnedCurveIterFromHandle(OwnedCurveBuffer *self, std70.cyl *target )
     {
         *(long *)target = GetBufferBegin(*(long *)self);
         return target;
     }
 
-    internal static unsafe std70.cyl *CopyOwnedCurveIter(xg *self, std70.cyl *target )
+    internal static unsafe std70.cyl *CopyOwnedCurveIter(OwnedCurveBuffer *self, std70.cyl *target )
     {
         *(long *)target = *(long *)self;
         return target;
@@ -947,13 +947,13 @@ internal partial class Module1
         return (NativeGeometryHandle *)*(long *)self;
     }
 
-    internal static unsafe std70.cyj *ConstructGeometryHandleIterFromHandle(ke *self, std70.cyj *target )
+    internal static unsafe std70.cyj *ConstructGeometryHandleIterFromHandle(NativeGeometryHandleBuffer *self, std70.cyj *target )
     {
         *(long *)target = GetBufferBegin(*(long *)self);
         return target;
     }
 
-    internal static unsafe std70.cyj *CopyGeometryHandleIter(ke *self, std70.cyj *target )
+    internal static unsafe std70.cyj *CopyGeometryHandleIter(NativeGeometryHandleBuffer *self, std70.cyj *target )
     {
         *(long *)target = *(long *)self;
         return target;

@@ -1092,13 +1092,13 @@ internal partial class Module1
 		return (LightGroupHandle*)(*(long*)h);
 	}
 
-	internal unsafe static std70.cyw* ConstructLightGroupHandleIterFromHandle([In] [Out] crm* h, std70.cyw* n)
+	internal unsafe static std70.cyw* ConstructLightGroupHandleIterFromHandle([In] [Out] LightGroupHandleBuffer* h, std70.cyw* n)
 	{
 		*(long*)n = GetBufferBegin(*(long*)h);
 		return n;
 	}
 
-	internal unsafe static std70.cyw* CopyLightGroupHandleIter(crm* h, std70.cyw* n)
+	internal unsafe static std70.cyw* CopyLightGroupHandleIter(LightGroupHandleBuffer* h, std70.cyw* n)
 	{
 		*(long*)n = *(long*)h;
 		return n;

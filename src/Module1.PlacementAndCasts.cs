@@ -1452,7 +1452,7 @@ internal partial class Module1
     /// <summary>
     /// Only ptr is stored, and the first parameter is not read.
     /// </summary>
-    internal static unsafe void ConstructProxyObject(ProxyObject* self, dx tag, ReferenceableClass* ptr)
+    internal static unsafe void ConstructProxyObject(ProxyObject* self, ProxyObjectConstructorTag tag, ReferenceableClass* ptr)
     {
         *((ReferenceableClass**) self) = ptr;
     }

@@ -19,7 +19,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void ReleaseBoxedHandle(APIUnmanagedBoxes.ReferenceBox* self)
 	{
-		FreeGcHandle((jw*)self);
+		FreeGcHandle((TypeGcHandleSlot*)self);
 	}
 
 	/// <summary>
@@ -28,7 +28,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe APIUnmanagedBoxes.ReferenceBox* CopyBoxedHandle(APIUnmanagedBoxes.ReferenceBox* self, APIUnmanagedBoxes.ReferenceBox* other)
 	{
-		CopyGcHandle((jw*)self, (jw*)other);
+		CopyGcHandle((TypeGcHandleSlot*)self, (TypeGcHandleSlot*)other);
 		return self;
 	}
 
@@ -38,7 +38,7 @@ internal partial class Module1
 	/// </summary>
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal static unsafe void FreeGcHandle(jw* self)
+	internal static unsafe void FreeGcHandle(TypeGcHandleSlot* self)
 	{
 		IntPtr intPtr = new IntPtr(*(long*)self);
 		GCHandle gCHandle = (GCHandle)intPtr;
@@ -50,7 +50,7 @@ internal partial class Module1
 	/// Allocates a second, independent GCHandle to the same target. Each slot owns its own handle,
 	/// so freeing one leaves the other valid. Whatever self held before is overwritten, not freed.
 	/// </summary>
-	internal static unsafe jw* CopyGcHandle(jw* self, jw* source)
+	internal static unsafe TypeGcHandleSlot* CopyGcHandle(TypeGcHandleSlot* self, TypeGcHandleSlot* source)
 	{
 		IntPtr intPtr = new IntPtr(*(long*)source);
 		GCHandle gCHandle = (GCHandle)intPtr;
@@ -70,7 +70,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe jw* AllocTypeGcHandle(jw* self, Type t)
+	internal static unsafe TypeGcHandleSlot* AllocTypeGcHandle(TypeGcHandleSlot* self, Type t)
 	{
 		IntPtr value = (IntPtr)GCHandle.Alloc(t);
 		*(long*)self = value;
@@ -234,7 +234,7 @@ internal partial class Module1
 	/// The source is read and zeroed before self is written, so self and source may be the same
 	/// slot. tag is not used.
 	/// </summary>
-	internal static unsafe ParameterValueHandle* MoveDoubleParameter(ParameterValueHandle* self, aax* source, void* tag)
+	internal static unsafe ParameterValueHandle* MoveDoubleParameter(ParameterValueHandle* self, DoubleParameterValueHandle* source, void* tag)
 	{
 		DoubleParameterValue* ptr = *(DoubleParameterValue**)source;
 		*(long*)source = 0L;
@@ -271,7 +271,7 @@ internal partial class Module1
 	/// <summary>
 	/// Same pattern as ReleaseSpecialParameter, using DestructDoubleParameterValue to destroy and FreeDoubleParameterValue to free.
 	/// </summary>
-	internal static unsafe void ReleaseDoubleParameter(aax* self)
+	internal static unsafe void ReleaseDoubleParameter(DoubleParameterValueHandle* self)
 	{
 		DoubleParameterValue* ptr = *(DoubleParameterValue**)self;
 		if (ptr != null)
@@ -355,7 +355,7 @@ internal partial class Module1
 	/// <summary>
 	/// Caller takes ownership and the slot is cleared.
 	/// </summary>
-	internal static unsafe DoubleParameterValue* TakeDoubleParameter(aax* self)
+	internal static unsafe DoubleParameterValue* TakeDoubleParameter(DoubleParameterValueHandle* self)
 	{
 		long num = *(long*)self;
 		*(long*)self = 0L;
@@ -365,7 +365,7 @@ internal partial class Module1
 	/// <summary>
 	/// Overwrites the slot without releasing its previous value.
 	/// </summary>
-	internal static unsafe aax* SetDoubleParameter(aax* self, DoubleParameterValue* p)
+	internal static unsafe DoubleParameterValueHandle* SetDoubleParameter(DoubleParameterValueHandle* self, DoubleParameterValue* p)
 	{
 		*(long*)self = (long)p;
 		return self;
@@ -524,9 +524,9 @@ internal partial class Module1
 		return (std.ahd*)self;
 	}
 
-	internal static unsafe ahp* AsAhpFromAgn(std.agn* self)
+	internal static unsafe ElementIdPlusIndexTreeAllocator* AsAhpFromAgn(std.agn* self)
 	{
-		return (ahp*)self;
+		return (ElementIdPlusIndexTreeAllocator*)self;
 	}
 
 	internal static unsafe NativeTypes.ahk* AsAhkFromAgd(NativeTypes.agd* self)
@@ -578,9 +578,9 @@ internal partial class Module1
 		return (std.ahg*)self;
 	}
 
-	internal static unsafe ahq* AsAhqFromAgq(std.agq* self)
+	internal static unsafe IndexPlusElementIdTreeAllocator* AsAhqFromAgq(std.agq* self)
 	{
-		return (ahq*)self;
+		return (IndexPlusElementIdTreeAllocator*)self;
 	}
 
 	internal static unsafe NativeTypes.ahn* AsAhnFromAgb(NativeTypes.agb* self)
@@ -658,9 +658,9 @@ internal partial class Module1
 		DestructIndexPlusElementIdTree((std.agq*)_Ptr);
 	}
 
-	internal static unsafe ahp* AsAhpFromAic(std.aic* self)
+	internal static unsafe ElementIdPlusIndexTreeAllocator* AsElementIdPlusIndexTreeAllocatorFromAic(std.aic* self)
 	{
-		return (ahp*)self;
+		return (ElementIdPlusIndexTreeAllocator*)self;
 	}
 
 	internal static unsafe std.aid* AsAidFromAgn(std.agn* self)
@@ -678,9 +678,9 @@ internal partial class Module1
 		return (std.agp*)AllocateZeroedArray(nObjects, 16uL);
 	}
 
-	internal static unsafe ahq* AsAhqFromAif(std.aif* self)
+	internal static unsafe IndexPlusElementIdTreeAllocator* AsIndexPlusElementIdTreeAllocatorFromAif(std.aif* self)
 	{
-		return (ahq*)self;
+		return (IndexPlusElementIdTreeAllocator*)self;
 	}
 
 	internal static unsafe std.aig* AsAigFromAgq(std.agq* self)
@@ -728,11 +728,11 @@ internal partial class Module1
 		*(long*)_Obj = *(long*)source;
 	}
 
-	internal static unsafe void NoOpDestroyElementId(ahp* _Al, ElementIdPlusIndex* _Ptr)
+	internal static unsafe void NoOpDestroyElementId(ElementIdPlusIndexTreeAllocator* _Al, ElementIdPlusIndex* _Ptr)
 	{
 	}
 
-	internal static unsafe void NoOpDestroyIndexPlusId(ahq* _Al, IndexPlusElementId* _Ptr)
+	internal static unsafe void NoOpDestroyIndexPlusId(IndexPlusElementIdTreeAllocator* _Al, IndexPlusElementId* _Ptr)
 	{
 	}
 
@@ -840,50 +840,50 @@ internal partial class Module1
 		return _Location;
 	}
 
-	internal static unsafe void NoOpAllocatorDestroyElementId(ahp* self, ElementIdPlusIndex* p)
+	internal static unsafe void NoOpAllocatorDestroyElementId(ElementIdPlusIndexTreeAllocator* self, ElementIdPlusIndex* p)
 	{
 	}
 
-	internal static unsafe void NoOpAllocatorDestroyIndexPlusId(ahq* self, IndexPlusElementId* p)
+	internal static unsafe void NoOpAllocatorDestroyIndexPlusId(IndexPlusElementIdTreeAllocator* self, IndexPlusElementId* p)
 	{
 	}
 
-	internal static unsafe ahp* ForwardAhpAllocator(ahp* self, ahp* _Al)
-	{
-		return self;
-	}
-
-	internal static unsafe ahp* AsAhpFromAgnAlt(std.agn* self)
-	{
-		return (ahp*)self;
-	}
-
-	internal static unsafe ahq* ForwardAhqAllocator(ahq* self, ahq* _Al)
+	internal static unsafe ElementIdPlusIndexTreeAllocator* ForwardElementIdPlusIndexTreeAllocatorCopy(ElementIdPlusIndexTreeAllocator* self, ElementIdPlusIndexTreeAllocator* _Al)
 	{
 		return self;
 	}
 
-	internal static unsafe ahq* AsAhqFromAgqAlt(std.agq* self)
+	internal static unsafe ElementIdPlusIndexTreeAllocator* AsAhpFromAgnAlt(std.agn* self)
 	{
-		return (ahq*)self;
+		return (ElementIdPlusIndexTreeAllocator*)self;
 	}
 
-	internal static unsafe ahp* ForwardAhp(ahp* _Arg)
+	internal static unsafe IndexPlusElementIdTreeAllocator* ForwardIndexPlusElementIdTreeAllocatorCopy(IndexPlusElementIdTreeAllocator* self, IndexPlusElementIdTreeAllocator* _Al)
+	{
+		return self;
+	}
+
+	internal static unsafe IndexPlusElementIdTreeAllocator* AsAhqFromAgqAlt(std.agq* self)
+	{
+		return (IndexPlusElementIdTreeAllocator*)self;
+	}
+
+	internal static unsafe ElementIdPlusIndexTreeAllocator* ForwardElementIdPlusIndexTreeAllocator(ElementIdPlusIndexTreeAllocator* _Arg)
 	{
 		return _Arg;
 	}
 
-	internal static unsafe ahq* ForwardAhq(ahq* _Arg)
+	internal static unsafe IndexPlusElementIdTreeAllocator* ForwardIndexPlusElementIdTreeAllocator(IndexPlusElementIdTreeAllocator* _Arg)
 	{
 		return _Arg;
 	}
 
-	internal static unsafe ahp* AsAhpFromAicAlt(std.aic* self)
+	internal static unsafe ElementIdPlusIndexTreeAllocator* AsElementIdPlusIndexTreeAllocatorFromAicAlt(std.aic* self)
 	{
-		return (ahp*)self;
+		return (ElementIdPlusIndexTreeAllocator*)self;
 	}
 
-	internal static unsafe ahp* AssignAhpOperator(ahp* self, ahp* other)
+	internal static unsafe ElementIdPlusIndexTreeAllocator* AssignElementIdPlusIndexTreeAllocatorOperator(ElementIdPlusIndexTreeAllocator* self, ElementIdPlusIndexTreeAllocator* other)
 	{
 		return self;
 	}
@@ -893,12 +893,12 @@ internal partial class Module1
 		return n;
 	}
 
-	internal static unsafe ahq* AsAhqFromAifAlt(std.aif* self)
+	internal static unsafe IndexPlusElementIdTreeAllocator* AsIndexPlusElementIdTreeAllocatorFromAifAlt(std.aif* self)
 	{
-		return (ahq*)self;
+		return (IndexPlusElementIdTreeAllocator*)self;
 	}
 
-	internal static unsafe ahq* AssignAhqOperator(ahq* self, ahq* other)
+	internal static unsafe IndexPlusElementIdTreeAllocator* AssignIndexPlusElementIdTreeAllocatorOperator(IndexPlusElementIdTreeAllocator* self, IndexPlusElementIdTreeAllocator* other)
 	{
 		return self;
 	}
@@ -950,7 +950,7 @@ internal partial class Module1
 	internal static unsafe std.ahc* InsertElementIdImpl(std.agn* self, ElementIdPlusIndex* n)
 	{
 		long head = *(long*)self;
-		return NewElementIdPlusIndexTreeNode((ahp*)self, head, n);
+		return NewElementIdPlusIndexTreeNode((ElementIdPlusIndexTreeAllocator*)self, head, n);
 	}
 
 	/// <summary>
@@ -959,7 +959,7 @@ internal partial class Module1
 	internal static unsafe std.ahf* InsertIndexPlusIdImpl(std.agq* self, IndexPlusElementId* n)
 	{
 		long head = *(long*)self;
-		return NewIndexPlusElementIdTreeNode((ahq*)self, head, n);
+		return NewIndexPlusElementIdTreeNode((IndexPlusElementIdTreeAllocator*)self, head, n);
 	}
 
 	internal static unsafe std.ahf** ForwardAhfPointerThird(std.ahf** _Arg)
@@ -994,22 +994,22 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal static unsafe void ConstructElementId(ahp* _Al, ElementIdPlusIndex* _Ptr, ElementIdPlusIndex* source)
+	internal static unsafe void ConstructElementId(ElementIdPlusIndexTreeAllocator* _Al, ElementIdPlusIndex* _Ptr, ElementIdPlusIndex* source)
 	{
 		CopyConstructElementIdPlusIndex(_Ptr, source);
 	}
 
-	internal static unsafe void ConstructIndexPlusId(ahq* _Al, IndexPlusElementId* _Ptr, IndexPlusElementId* source)
+	internal static unsafe void ConstructIndexPlusId(IndexPlusElementIdTreeAllocator* _Al, IndexPlusElementId* _Ptr, IndexPlusElementId* source)
 	{
 		CopyConstructIndexPlusElementId(_Ptr, source);
 	}
 
-	internal static unsafe void AllocatorConstructElementId(ahp* self, ElementIdPlusIndex* p, ElementIdPlusIndex* n)
+	internal static unsafe void AllocatorConstructElementId(ElementIdPlusIndexTreeAllocator* self, ElementIdPlusIndex* p, ElementIdPlusIndex* n)
 	{
 		CopyConstructElementIdPlusIndex(p, n);
 	}
 
-	internal static unsafe void AllocatorConstructIndexPlusId(ahq* self, IndexPlusElementId* p, IndexPlusElementId* n)
+	internal static unsafe void AllocatorConstructIndexPlusId(IndexPlusElementIdTreeAllocator* self, IndexPlusElementId* p, IndexPlusElementId* n)
 	{
 		CopyConstructIndexPlusElementId(p, n);
 	}
@@ -1090,7 +1090,7 @@ internal partial class Module1
 		return *(long*)self;
 	}
 
-	internal static unsafe ake* ResetAke(ake* self)
+	internal static unsafe GTransformStackHandle* ResetGTransformStackHandle(GTransformStackHandle* self)
 	{
 		*(long*)self = 0L;
 		return self;
@@ -1115,7 +1115,7 @@ internal partial class Module1
 		return null;
 	}
 
-	internal static unsafe GTransformStack.GTransformData* GetGTransformData(ake* self)
+	internal static unsafe GTransformStack.GTransformData* GetGTransformData(GTransformStackHandle* self)
 	{
 		// GetGTransformStackData is given the 8-byte value stored in self, not the address of self.
 		return GetGTransformStackData(*(long*)self);
@@ -1195,12 +1195,12 @@ internal partial class Module1
 	/// n does not overflow int. Neither n nor the element count is checked, so a negative or too
 	/// large n yields an address outside the block.
 	/// </summary>
-	internal static unsafe DimSegInfo* GetDimSegInfoAt(amu* self, int n)
+	internal static unsafe DimSegInfo* GetDimSegInfoAt(DimSegInfoArray* self, int n)
 	{
 		return (DimSegInfo*)(n * 256L + *(long*)self);
 	}
 
-	internal static unsafe DimSegInfo* GetDimSegInfoAtAlt(amu* self, int n)
+	internal static unsafe DimSegInfo* GetDimSegInfoAtAlt(DimSegInfoArray* self, int n)
 	{
 		return (DimSegInfo*)(n * 256L + *(long*)self);
 	}
@@ -1246,12 +1246,12 @@ internal partial class Module1
 		*_Right = ptr;
 	}
 
-	internal static unsafe DimSegInfo* GetDimSegInfoFirst(amu* self)
+	internal static unsafe DimSegInfo* GetDimSegInfoFirst(DimSegInfoArray* self)
 	{
 		return *(DimSegInfo**)self;
 	}
 
-	internal static unsafe DimSegInfo* GetDimSegInfoFirstAlt(amu* self)
+	internal static unsafe DimSegInfo* GetDimSegInfoFirstAlt(DimSegInfoArray* self)
 	{
 		return *(DimSegInfo**)self;
 	}

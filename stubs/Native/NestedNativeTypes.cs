@@ -12,7 +12,7 @@ internal partial struct GTransformStack
 }
 
 /// <summary>Tag passed by value to select a constructor overload; carries nothing.</summary>
-internal partial struct dx { }
+internal partial struct ProxyObjectConstructorTag { }
 
 internal partial struct c
 {

@@ -25,14 +25,14 @@ internal unsafe partial class Module1
         return node;
     }
 
-    internal static std.ahc* NewElementIdPlusIndexTreeNode(ahp* allocator, long head, ElementIdPlusIndex* value)
+    internal static std.ahc* NewElementIdPlusIndexTreeNode(ElementIdPlusIndexTreeAllocator* allocator, long head, ElementIdPlusIndex* value)
     {
         byte* node = BuyTreeNode(head, (ulong)sizeof(ElementIdPlusIndex));
         CopyConstructElementIdPlusIndex((ElementIdPlusIndex*)(node + TreeNodeValueOffset), value);
         return (std.ahc*)node;
     }
 
-    internal static std.ahf* NewIndexPlusElementIdTreeNode(ahq* allocator, long head, IndexPlusElementId* value)
+    internal static std.ahf* NewIndexPlusElementIdTreeNode(IndexPlusElementIdTreeAllocator* allocator, long head, IndexPlusElementId* value)
     {
         byte* node = BuyTreeNode(head, (ulong)sizeof(IndexPlusElementId));
         CopyConstructIndexPlusElementId((IndexPlusElementId*)(node + TreeNodeValueOffset), value);

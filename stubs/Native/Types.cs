@@ -695,7 +695,7 @@ internal partial struct aa
 {
 	internal partial struct __clr_placement_new_t { }
 }
-internal partial struct aax { }
+internal partial struct DoubleParameterValueHandle { }
 internal partial struct ab
 {
 	internal partial struct __clr_placement_new_t { }
@@ -720,8 +720,8 @@ internal partial struct ah
 {
 	internal partial struct __clr_placement_new_t { }
 }
-internal partial struct ahp { }
-internal partial struct ahq { }
+internal partial struct ElementIdPlusIndexTreeAllocator { }
+internal partial struct IndexPlusElementIdTreeAllocator { }
 internal partial struct ai
 {
 	internal partial struct __clr_placement_new_t { }
@@ -730,13 +730,13 @@ internal partial struct aj
 {
 	internal partial struct __clr_placement_new_t { }
 }
-internal partial struct ake { }
+internal partial struct GTransformStackHandle { }
 internal partial struct akl { }
 internal partial struct al
 {
 	internal partial struct __clr_placement_new_t { }
 }
-internal partial struct amu { }
+internal partial struct DimSegInfoArray { }
 internal partial struct an
 {
 	internal partial struct __clr_placement_new_t { }
@@ -814,8 +814,8 @@ internal partial struct bp
 {
 	internal partial struct __clr_placement_new_t { }
 }
-internal partial struct crm { }
-internal partial struct csf { }
+internal partial struct LightGroupHandleBuffer { }
+internal partial struct ScheduleItemHandleBuffer { }
 internal partial struct d
 {
 	internal partial struct __clr_placement_new_t { }
@@ -843,12 +843,12 @@ internal partial struct j
 internal partial struct jd { }
 internal partial struct je { }
 internal partial struct jg { }
-internal partial struct jw { }
+internal partial struct TypeGcHandleSlot { }
 internal partial struct k
 {
 	internal partial struct __clr_placement_new_t { }
 }
-internal partial struct ke { }
+internal partial struct NativeGeometryHandleBuffer { }
 internal partial struct l
 {
 	internal partial struct __clr_placement_new_t { }
@@ -869,7 +869,7 @@ internal partial struct w
 {
 	internal partial struct __clr_placement_new_t { }
 }
-internal partial struct xg { }
+internal partial struct OwnedCurveBuffer { }
 internal partial struct z
 {
 	internal partial struct __clr_placement_new_t { }

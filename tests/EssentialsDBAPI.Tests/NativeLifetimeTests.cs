@@ -30,16 +30,16 @@ namespace EssentialsDBAPI.Tests
             DoubleParameterValue* first = Module1.NewDoubleParameterValue(1.5), second = Module1.NewDoubleParameterValue(2.5);
             long slot = 0, moved = 0;
 
-            Module1.SetDoubleParameter((aax*)&slot, first);
-            Assert.True(Module1.TakeDoubleParameter((aax*)&slot) == first);
+            Module1.SetDoubleParameter((DoubleParameterValueHandle*)&slot, first);
+            Assert.True(Module1.TakeDoubleParameter((DoubleParameterValueHandle*)&slot) == first);
             Assert.Equal(0L, slot);
 
-            Module1.SetDoubleParameter((aax*)&slot, second);
-            Module1.MoveDoubleParameter((ParameterValueHandle*)&moved, (aax*)&slot, null);
+            Module1.SetDoubleParameter((DoubleParameterValueHandle*)&slot, second);
+            Module1.MoveDoubleParameter((ParameterValueHandle*)&moved, (DoubleParameterValueHandle*)&slot, null);
             Assert.Equal((0L, (long)second), (slot, moved));
 
-            Module1.ReleaseDoubleParameter((aax*)&moved);
-            Module1.ReleaseDoubleParameter((aax*)&moved);
+            Module1.ReleaseDoubleParameter((DoubleParameterValueHandle*)&moved);
+            Module1.ReleaseDoubleParameter((DoubleParameterValueHandle*)&moved);
             Assert.Equal(0L, moved);
             Assert.False(NativeObjects.IsAllocated(second));
             Assert.True(NativeObjects.IsLive(first));
