@@ -1045,7 +1045,7 @@ internal partial class Module1
     internal static unsafe AString* InitAString(AString* self, string pString)
     {
         *((void**) self) = null;
-        ConstructAStringFromManaged(((ATL.bhh*) self), pString);
+        ConstructAStringFromManaged(((ATL.AtlWideString*) self), pString);
         return self;
     }
 
@@ -1380,7 +1380,7 @@ internal partial class Module1
         *((std._Stop_state**) self) = _Other_state;
         if (_Other_state != null)
         {
-            AtomicFetchAddStopStateCount(((std.bqr*) _Other_state), 1, std.memory_order.memory_order_relaxed);
+            AtomicFetchAddStopStateCount(((std.AtomicStopStateCount*) _Other_state), 1, std.memory_order.memory_order_relaxed);
         }
         return self;
     }
@@ -1941,7 +1941,7 @@ internal partial class Module1
 
     #region Function MoveFromHolder
 
-    internal static unsafe std.boq* MoveFromHolder(std.boq* self, std.NativeValueHolder* _Right)
+    internal static unsafe std.OnDetachedFieldConceptHolder* MoveFromHolder(std.OnDetachedFieldConceptHolder* self, std.NativeValueHolder* _Right)
     {
         // The source is read and cleared before the target is stored, so only one holder refers to
         // the concept afterwards.
@@ -1994,7 +1994,7 @@ internal partial class Module1
 
     #region Function HasDetachedConcept
 
-    internal static unsafe bool HasDetachedConcept(std.boq* self)
+    internal static unsafe bool HasDetachedConcept(std.OnDetachedFieldConceptHolder* self)
     {
         return 0L != *((long*) self);
     }
@@ -2003,7 +2003,7 @@ internal partial class Module1
 
     #region Function GetDetachedConcept
 
-    internal static unsafe OnDetachedField.OnDetachedFieldConcept* GetDetachedConcept(std.boq* self)
+    internal static unsafe OnDetachedField.OnDetachedFieldConcept* GetDetachedConcept(std.OnDetachedFieldConceptHolder* self)
     {
         return *((OnDetachedField.OnDetachedFieldConcept**) self);
     }
@@ -2064,7 +2064,7 @@ internal partial class Module1
 
     #region Function ConstructConceptPair
 
-    internal static unsafe std.btj* ConstructConceptPair(std.btj* self, std._One_then_variadic_args_t tag, std.NativeTargetHandle* _Val1, OnDetachedField.OnDetachedFieldConcept** _Val2)
+    internal static unsafe std.OnDetachedFieldConceptPointerPair* ConstructConceptPair(std.OnDetachedFieldConceptPointerPair* self, std._One_then_variadic_args_t tag, std.NativeTargetHandle* _Val1, OnDetachedField.OnDetachedFieldConcept** _Val2)
     {
         *((OnDetachedField.OnDetachedFieldConcept**) self) = *_Val2;
         return self;
@@ -2120,7 +2120,7 @@ internal partial class Module1
 
     #region Function PairAsIterator
 
-    internal static unsafe std.BthNativeIterator* PairAsIterator(std.btj* self)
+    internal static unsafe std.BthNativeIterator* PairAsIterator(std.OnDetachedFieldConceptPointerPair* self)
     {
         return ((std.BthNativeIterator*) self);
     }

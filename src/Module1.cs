@@ -407,14 +407,14 @@ internal partial class Module1
 	{
 	}
 
-	internal static unsafe std.agp** AsStdAgpPointerPointer(NativeTypes.agd* self)
+	internal static unsafe std.ElementIdPlusIndexTreeContainer** AsStdElementIdPlusIndexTreeContainerPointerPointer(NativeTypes.agd* self)
 	{
-		return (std.agp**)self;
+		return (std.ElementIdPlusIndexTreeContainer**)self;
 	}
 
-	internal static unsafe std.agp* GetStdAgpPointer(NativeTypes.agd* self)
+	internal static unsafe std.ElementIdPlusIndexTreeContainer* GetStdElementIdPlusIndexTreeContainerPointer(NativeTypes.agd* self)
 	{
-		return *(std.agp**)self;
+		return *(std.ElementIdPlusIndexTreeContainer**)self;
 	}
 
 	/// <summary>
@@ -439,14 +439,14 @@ internal partial class Module1
 	{
 	}
 
-	internal static unsafe std.ags** AsStdAgsPointerPointer(NativeTypes.agb* self)
+	internal static unsafe std.IndexPlusElementIdTreeContainer** AsStdIndexPlusElementIdTreeContainerPointerPointer(NativeTypes.agb* self)
 	{
-		return (std.ags**)self;
+		return (std.IndexPlusElementIdTreeContainer**)self;
 	}
 
-	internal static unsafe std.ags* GetStdAgsPointer(NativeTypes.agb* self)
+	internal static unsafe std.IndexPlusElementIdTreeContainer* GetStdIndexPlusElementIdTreeContainerPointer(NativeTypes.agb* self)
 	{
-		return *(std.ags**)self;
+		return *(std.IndexPlusElementIdTreeContainer**)self;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -464,12 +464,12 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe std.agp* ForwardAgp(std.agp* _Arg)
+	internal static unsafe std.ElementIdPlusIndexTreeContainer* ForwardElementIdPlusIndexTreeContainer(std.ElementIdPlusIndexTreeContainer* _Arg)
 	{
 		return _Arg;
 	}
 
-	internal static unsafe std.ags* ForwardAgs(std.ags* _Arg)
+	internal static unsafe std.IndexPlusElementIdTreeContainer* ForwardIndexPlusElementIdTreeContainer(std.IndexPlusElementIdTreeContainer* _Arg)
 	{
 		return _Arg;
 	}
@@ -477,7 +477,7 @@ internal partial class Module1
 	/// <summary>
 	/// _Count is ignored, and the whole block goes back through FreeArrayBlock.
 	/// </summary>
-	internal static unsafe void DeallocateAgsArray(NativeTypes.ahn* _Al, std.ags* _Ptr, ulong _Count)
+	internal static unsafe void DeallocateIndexPlusElementIdTreeContainerArray(NativeTypes.ahn* _Al, std.IndexPlusElementIdTreeContainer* _Ptr, ulong _Count)
 	{
 		FreeArrayBlock(_Ptr);
 	}
@@ -485,19 +485,19 @@ internal partial class Module1
 	/// <summary>
 	/// AllocateZeroedArray receives the element count together with 16.
 	/// </summary>
-	internal static unsafe std.ags* AllocateAgsArray(NativeTypes.ahn* _Al, ulong _Count)
+	internal static unsafe std.IndexPlusElementIdTreeContainer* AllocateIndexPlusElementIdTreeContainerArray(NativeTypes.ahn* _Al, ulong _Count)
 	{
-		return (std.ags*)AllocateZeroedArray(_Count, 16uL);
+		return (std.IndexPlusElementIdTreeContainer*)AllocateZeroedArray(_Count, 16uL);
 	}
 
-	internal static unsafe void DeallocateAgpArray(NativeTypes.ahk* _Al, std.agp* _Ptr, ulong _Count)
+	internal static unsafe void DeallocateElementIdPlusIndexTreeContainerArray(NativeTypes.ahk* _Al, std.ElementIdPlusIndexTreeContainer* _Ptr, ulong _Count)
 	{
 		FreeArrayBlock(_Ptr);
 	}
 
-	internal static unsafe std.agp* AllocateAgpArray(NativeTypes.ahk* _Al, ulong _Count)
+	internal static unsafe std.ElementIdPlusIndexTreeContainer* AllocateElementIdPlusIndexTreeContainerArray(NativeTypes.ahk* _Al, ulong _Count)
 	{
-		return (std.agp*)AllocateZeroedArray(_Count, 16uL);
+		return (std.ElementIdPlusIndexTreeContainer*)AllocateZeroedArray(_Count, 16uL);
 	}
 
 	internal static unsafe void NoOpAhs(NativeTypes.ahs* self)
@@ -510,21 +510,21 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe void NoOpAhdAhc(std.ahd* self, std.ahc* _Ptr)
+	internal static unsafe void NoOpElementIdPlusIndexTreeHeadAndSizeElementIdPlusIndexTreeNode(std.ElementIdPlusIndexTreeHeadAndSize* self, std.ElementIdPlusIndexTreeNode* _Ptr)
 	{
 	}
 
-	internal static unsafe std.ahd* AsAhdFromAgn(std.agn* self)
+	internal static unsafe std.ElementIdPlusIndexTreeHeadAndSize* AsElementIdPlusIndexTreeHeadAndSizeFromElementIdPlusIndexTree(std.ElementIdPlusIndexTree* self)
 	{
-		return (std.ahd*)self;
+		return (std.ElementIdPlusIndexTreeHeadAndSize*)self;
 	}
 
-	internal static unsafe std.ahd* AsAhdFromAgnAlt(std.agn* self)
+	internal static unsafe std.ElementIdPlusIndexTreeHeadAndSize* AsElementIdPlusIndexTreeHeadAndSizeFromElementIdPlusIndexTreeAlt(std.ElementIdPlusIndexTree* self)
 	{
-		return (std.ahd*)self;
+		return (std.ElementIdPlusIndexTreeHeadAndSize*)self;
 	}
 
-	internal static unsafe ElementIdPlusIndexTreeAllocator* AsAhpFromAgn(std.agn* self)
+	internal static unsafe ElementIdPlusIndexTreeAllocator* AsAhpFromAgn(std.ElementIdPlusIndexTree* self)
 	{
 		return (ElementIdPlusIndexTreeAllocator*)self;
 	}
@@ -534,9 +534,9 @@ internal partial class Module1
 		return (NativeTypes.ahk*)self;
 	}
 
-	internal static unsafe std.agp** AsStdAgpPointerPointerAlt(NativeTypes.agd* self)
+	internal static unsafe std.ElementIdPlusIndexTreeContainer** AsStdElementIdPlusIndexTreeContainerPointerPointerAlt(NativeTypes.agd* self)
 	{
-		return (std.agp**)self;
+		return (std.ElementIdPlusIndexTreeContainer**)self;
 	}
 
 	/// <summary>
@@ -548,7 +548,7 @@ internal partial class Module1
 		long pointer = *(long*)self;
 		if (pointer != 0L)
 		{
-			DestructElementIdPlusIndexTree((std.agn*)pointer);
+			DestructElementIdPlusIndexTree((std.ElementIdPlusIndexTree*)pointer);
 			FreeArrayBlock((void*)(*(long*)self));
 			*(long*)self = 0L;
 		}
@@ -564,21 +564,21 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe void NoOpAhgAhf(std.ahg* self, std.ahf* _Ptr)
+	internal static unsafe void NoOpIndexPlusElementIdTreeHeadAndSizeIndexPlusElementIdTreeNode(std.IndexPlusElementIdTreeHeadAndSize* self, std.IndexPlusElementIdTreeNode* _Ptr)
 	{
 	}
 
-	internal static unsafe std.ahg* AsAhgFromAgq(std.agq* self)
+	internal static unsafe std.IndexPlusElementIdTreeHeadAndSize* AsIndexPlusElementIdTreeHeadAndSizeFromIndexPlusElementIdTree(std.IndexPlusElementIdTree* self)
 	{
-		return (std.ahg*)self;
+		return (std.IndexPlusElementIdTreeHeadAndSize*)self;
 	}
 
-	internal static unsafe std.ahg* AsAhgFromAgqAlt(std.agq* self)
+	internal static unsafe std.IndexPlusElementIdTreeHeadAndSize* AsIndexPlusElementIdTreeHeadAndSizeFromIndexPlusElementIdTreeAlt(std.IndexPlusElementIdTree* self)
 	{
-		return (std.ahg*)self;
+		return (std.IndexPlusElementIdTreeHeadAndSize*)self;
 	}
 
-	internal static unsafe IndexPlusElementIdTreeAllocator* AsAhqFromAgq(std.agq* self)
+	internal static unsafe IndexPlusElementIdTreeAllocator* AsAhqFromAgq(std.IndexPlusElementIdTree* self)
 	{
 		return (IndexPlusElementIdTreeAllocator*)self;
 	}
@@ -588,9 +588,9 @@ internal partial class Module1
 		return (NativeTypes.ahn*)self;
 	}
 
-	internal static unsafe std.ags** AsStdAgsPointerPointerAlt(NativeTypes.agb* self)
+	internal static unsafe std.IndexPlusElementIdTreeContainer** AsStdIndexPlusElementIdTreeContainerPointerPointerAlt(NativeTypes.agb* self)
 	{
-		return (std.ags**)self;
+		return (std.IndexPlusElementIdTreeContainer**)self;
 	}
 
 	/// <summary>
@@ -601,7 +601,7 @@ internal partial class Module1
 		long pointer = *(long*)self;
 		if (pointer != 0L)
 		{
-			DestructIndexPlusElementIdTree((std.agq*)pointer);
+			DestructIndexPlusElementIdTree((std.IndexPlusElementIdTree*)pointer);
 			FreeArrayBlock((void*)(*(long*)self));
 			*(long*)self = 0L;
 		}
@@ -611,26 +611,26 @@ internal partial class Module1
 	/// Returns the old pointer and installs the new one. The source location keeps its value and is
 	/// not cleared.
 	/// </summary>
-	internal static unsafe std.ahc* ExchangeAhcPointer(std.ahc** _Val, std.ahc** _New_val)
+	internal static unsafe std.ElementIdPlusIndexTreeNode* ExchangeElementIdPlusIndexTreeNodePointer(std.ElementIdPlusIndexTreeNode** _Val, std.ElementIdPlusIndexTreeNode** _New_val)
 	{
 		long num = *(long*)_Val;
 		*(long*)_Val = *(long*)_New_val;
-		return (std.ahc*)num;
+		return (std.ElementIdPlusIndexTreeNode*)num;
 	}
 
-	internal static unsafe std.ahf* ExchangeAhfPointer(std.ahf** _Val, std.ahf** _New_val)
+	internal static unsafe std.IndexPlusElementIdTreeNode* ExchangeIndexPlusElementIdTreeNodePointer(std.IndexPlusElementIdTreeNode** _Val, std.IndexPlusElementIdTreeNode** _New_val)
 	{
 		long num = *(long*)_Val;
 		*(long*)_Val = *(long*)_New_val;
-		return (std.ahf*)num;
+		return (std.IndexPlusElementIdTreeNode*)num;
 	}
 
-	internal static unsafe std.ahd* ForwardAhd(std.ahd* _Val)
+	internal static unsafe std.ElementIdPlusIndexTreeHeadAndSize* ForwardElementIdPlusIndexTreeHeadAndSize(std.ElementIdPlusIndexTreeHeadAndSize* _Val)
 	{
 		return _Val;
 	}
 
-	internal static unsafe std.ahd* ForwardAhdAlt(std.ahd* _Val)
+	internal static unsafe std.ElementIdPlusIndexTreeHeadAndSize* ForwardElementIdPlusIndexTreeHeadAndSizeAlt(std.ElementIdPlusIndexTreeHeadAndSize* _Val)
 	{
 		return _Val;
 	}
@@ -638,24 +638,24 @@ internal partial class Module1
 	/// <summary>
 	/// Only runs DestructElementIdPlusIndexTree on the element. The memory itself is freed elsewhere.
 	/// </summary>
-	internal static unsafe void DeallocateAgpSingle(NativeTypes.ahk* _Al, std.agp* _Ptr)
+	internal static unsafe void DeallocateElementIdPlusIndexTreeContainerSingle(NativeTypes.ahk* _Al, std.ElementIdPlusIndexTreeContainer* _Ptr)
 	{
-		DestructElementIdPlusIndexTree((std.agn*)_Ptr);
+		DestructElementIdPlusIndexTree((std.ElementIdPlusIndexTree*)_Ptr);
 	}
 
-	internal static unsafe std.ahg* ForwardAhg(std.ahg* _Val)
+	internal static unsafe std.IndexPlusElementIdTreeHeadAndSize* ForwardIndexPlusElementIdTreeHeadAndSize(std.IndexPlusElementIdTreeHeadAndSize* _Val)
 	{
 		return _Val;
 	}
 
-	internal static unsafe std.ahg* ForwardAhgAlt(std.ahg* _Val)
+	internal static unsafe std.IndexPlusElementIdTreeHeadAndSize* ForwardIndexPlusElementIdTreeHeadAndSizeAlt(std.IndexPlusElementIdTreeHeadAndSize* _Val)
 	{
 		return _Val;
 	}
 
-	internal static unsafe void DeallocateAgsSingle(NativeTypes.ahn* _Al, std.ags* _Ptr)
+	internal static unsafe void DeallocateIndexPlusElementIdTreeContainerSingle(NativeTypes.ahn* _Al, std.IndexPlusElementIdTreeContainer* _Ptr)
 	{
-		DestructIndexPlusElementIdTree((std.agq*)_Ptr);
+		DestructIndexPlusElementIdTree((std.IndexPlusElementIdTree*)_Ptr);
 	}
 
 	internal static unsafe ElementIdPlusIndexTreeAllocator* AsElementIdPlusIndexTreeAllocatorFromAic(std.aic* self)
@@ -663,7 +663,7 @@ internal partial class Module1
 		return (ElementIdPlusIndexTreeAllocator*)self;
 	}
 
-	internal static unsafe std.aid* AsAidFromAgn(std.agn* self)
+	internal static unsafe std.aid* AsAidFromElementIdPlusIndexTree(std.ElementIdPlusIndexTree* self)
 	{
 		return (std.aid*)self;
 	}
@@ -673,9 +673,9 @@ internal partial class Module1
 		FreeArrayBlock(p);
 	}
 
-	internal static unsafe std.agp* AllocateRawAhk(NativeTypes.ahk* self, ulong nObjects)
+	internal static unsafe std.ElementIdPlusIndexTreeContainer* AllocateRawAhk(NativeTypes.ahk* self, ulong nObjects)
 	{
-		return (std.agp*)AllocateZeroedArray(nObjects, 16uL);
+		return (std.ElementIdPlusIndexTreeContainer*)AllocateZeroedArray(nObjects, 16uL);
 	}
 
 	internal static unsafe IndexPlusElementIdTreeAllocator* AsIndexPlusElementIdTreeAllocatorFromAif(std.aif* self)
@@ -683,7 +683,7 @@ internal partial class Module1
 		return (IndexPlusElementIdTreeAllocator*)self;
 	}
 
-	internal static unsafe std.aig* AsAigFromAgq(std.agq* self)
+	internal static unsafe std.aig* AsAigFromIndexPlusElementIdTree(std.IndexPlusElementIdTree* self)
 	{
 		return (std.aig*)self;
 	}
@@ -693,17 +693,17 @@ internal partial class Module1
 		FreeArrayBlock(p);
 	}
 
-	internal static unsafe std.ags* AllocateRawAhn(NativeTypes.ahn* self, ulong nObjects)
+	internal static unsafe std.IndexPlusElementIdTreeContainer* AllocateRawAhn(NativeTypes.ahn* self, ulong nObjects)
 	{
-		return (std.ags*)AllocateZeroedArray(nObjects, 16uL);
+		return (std.IndexPlusElementIdTreeContainer*)AllocateZeroedArray(nObjects, 16uL);
 	}
 
-	internal static unsafe std.ahc** ForwardAhcPointerPointer(std.ahc** _Arg)
+	internal static unsafe std.ElementIdPlusIndexTreeNode** ForwardElementIdPlusIndexTreeNodePointerPointer(std.ElementIdPlusIndexTreeNode** _Arg)
 	{
 		return _Arg;
 	}
 
-	internal static unsafe std.ahf** ForwardAhfPointerPointer(std.ahf** _Arg)
+	internal static unsafe std.IndexPlusElementIdTreeNode** ForwardIndexPlusElementIdTreeNodePointerPointer(std.IndexPlusElementIdTreeNode** _Arg)
 	{
 		return _Arg;
 	}
@@ -713,7 +713,7 @@ internal partial class Module1
 		return _Val;
 	}
 
-	internal static unsafe void AssignAhcPointer(std.ahc** _Obj, std.ahc** source)
+	internal static unsafe void AssignElementIdPlusIndexTreeNodePointer(std.ElementIdPlusIndexTreeNode** _Obj, std.ElementIdPlusIndexTreeNode** source)
 	{
 		*(long*)_Obj = *(long*)source;
 	}
@@ -723,7 +723,7 @@ internal partial class Module1
 		return _Val;
 	}
 
-	internal static unsafe void AssignAhfPointer(std.ahf** _Obj, std.ahf** source)
+	internal static unsafe void AssignIndexPlusElementIdTreeNodePointer(std.IndexPlusElementIdTreeNode** _Obj, std.IndexPlusElementIdTreeNode** source)
 	{
 		*(long*)_Obj = *(long*)source;
 	}
@@ -736,38 +736,38 @@ internal partial class Module1
 	{
 	}
 
-	internal static unsafe void DeallocateAgpFromAhk(NativeTypes.ahk* self, std.agp* p)
+	internal static unsafe void DeallocateAgpFromAhk(NativeTypes.ahk* self, std.ElementIdPlusIndexTreeContainer* p)
 	{
-		DestructElementIdPlusIndexTree((std.agn*)p);
+		DestructElementIdPlusIndexTree((std.ElementIdPlusIndexTree*)p);
 	}
 
-	internal static unsafe void DeallocateAgsFromAhn(NativeTypes.ahn* self, std.ags* p)
+	internal static unsafe void DeallocateAgsFromAhn(NativeTypes.ahn* self, std.IndexPlusElementIdTreeContainer* p)
 	{
-		DestructIndexPlusElementIdTree((std.agq*)p);
+		DestructIndexPlusElementIdTree((std.IndexPlusElementIdTree*)p);
 	}
 
 	/// <summary>
-	/// Same exchange as ExchangeAhcPointer, taking the new value from a void pointer slot.
+	/// Same exchange as ExchangeElementIdPlusIndexTreeNodePointer, taking the new value from a void pointer slot.
 	/// </summary>
-	internal static unsafe std.ahf* ExchangeAhfVoid(std.ahf** _Val, void** _New_val)
+	internal static unsafe std.IndexPlusElementIdTreeNode* ExchangeIndexPlusElementIdTreeNodeVoid(std.IndexPlusElementIdTreeNode** _Val, void** _New_val)
 	{
 		long num = *(long*)_Val;
 		*(long*)_Val = *(long*)_New_val;
-		return (std.ahf*)num;
+		return (std.IndexPlusElementIdTreeNode*)num;
 	}
 
-	internal static unsafe void NoOpAhfPointer(std.ahf** _Obj)
+	internal static unsafe void NoOpIndexPlusElementIdTreeNodePointer(std.IndexPlusElementIdTreeNode** _Obj)
 	{
 	}
 
-	internal static unsafe std.ahc* ExchangeAhcVoid(std.ahc** _Val, void** _New_val)
+	internal static unsafe std.ElementIdPlusIndexTreeNode* ExchangeElementIdPlusIndexTreeNodeVoid(std.ElementIdPlusIndexTreeNode** _Val, void** _New_val)
 	{
 		long num = *(long*)_Val;
 		*(long*)_Val = *(long*)_New_val;
-		return (std.ahc*)num;
+		return (std.ElementIdPlusIndexTreeNode*)num;
 	}
 
-	internal static unsafe void NoOpAhcPointer(std.ahc** _Obj)
+	internal static unsafe void NoOpElementIdPlusIndexTreeNodePointer(std.ElementIdPlusIndexTreeNode** _Obj)
 	{
 	}
 
@@ -785,9 +785,9 @@ internal partial class Module1
 	/// DestructElementIdPlusIndexTree always runs. Bit 1 of flags also frees the 16-byte block. The return value is only the
 	/// original address.
 	/// </summary>
-	internal static unsafe void* DeleteAgpObject(std.agp* self, uint flags)
+	internal static unsafe void* DeleteElementIdPlusIndexTreeContainerObject(std.ElementIdPlusIndexTreeContainer* self, uint flags)
 	{
-		DestructElementIdPlusIndexTree((std.agn*)self);
+		DestructElementIdPlusIndexTree((std.ElementIdPlusIndexTree*)self);
 		if ((flags & 1) != 0)
 		{
 			@delete(self, 16uL);
@@ -795,17 +795,17 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe void DestroyAgp(std.agp* self)
+	internal static unsafe void DestroyElementIdPlusIndexTreeContainer(std.ElementIdPlusIndexTreeContainer* self)
 	{
-		DestructElementIdPlusIndexTree((std.agn*)self);
+		DestructElementIdPlusIndexTree((std.ElementIdPlusIndexTree*)self);
 	}
 
 	/// <summary>
 	/// DestructIndexPlusElementIdTree always runs. Bit 1 of flags also frees the 16-byte block.
 	/// </summary>
-	internal static unsafe void* DeleteAgsObject(std.ags* self, uint flags)
+	internal static unsafe void* DeleteIndexPlusElementIdTreeContainerObject(std.IndexPlusElementIdTreeContainer* self, uint flags)
 	{
-		DestructIndexPlusElementIdTree((std.agq*)self);
+		DestructIndexPlusElementIdTree((std.IndexPlusElementIdTree*)self);
 		if ((flags & 1) != 0)
 		{
 			@delete(self, 16uL);
@@ -813,28 +813,28 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe void DestroyAgs(std.ags* self)
+	internal static unsafe void DestroyIndexPlusElementIdTreeContainer(std.IndexPlusElementIdTreeContainer* self)
 	{
-		DestructIndexPlusElementIdTree((std.agq*)self);
+		DestructIndexPlusElementIdTree((std.IndexPlusElementIdTree*)self);
 	}
 
-	internal static unsafe std.ahc** ForwardAhcPointerAlt(std.ahc** _Val)
+	internal static unsafe std.ElementIdPlusIndexTreeNode** ForwardElementIdPlusIndexTreeNodePointerAlt(std.ElementIdPlusIndexTreeNode** _Val)
 	{
 		return _Val;
 	}
 
-	internal static unsafe std.ahc** AssignAhcLocation(std.ahc** _Location, std.ahc** source)
+	internal static unsafe std.ElementIdPlusIndexTreeNode** AssignElementIdPlusIndexTreeNodeLocation(std.ElementIdPlusIndexTreeNode** _Location, std.ElementIdPlusIndexTreeNode** source)
 	{
 		*(long*)_Location = *(long*)source;
 		return _Location;
 	}
 
-	internal static unsafe std.ahf** ForwardAhfPointerAlt(std.ahf** _Val)
+	internal static unsafe std.IndexPlusElementIdTreeNode** ForwardIndexPlusElementIdTreeNodePointerAlt(std.IndexPlusElementIdTreeNode** _Val)
 	{
 		return _Val;
 	}
 
-	internal static unsafe std.ahf** AssignAhfLocation(std.ahf** _Location, std.ahf** source)
+	internal static unsafe std.IndexPlusElementIdTreeNode** AssignIndexPlusElementIdTreeNodeLocation(std.IndexPlusElementIdTreeNode** _Location, std.IndexPlusElementIdTreeNode** source)
 	{
 		*(long*)_Location = *(long*)source;
 		return _Location;
@@ -853,7 +853,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe ElementIdPlusIndexTreeAllocator* AsAhpFromAgnAlt(std.agn* self)
+	internal static unsafe ElementIdPlusIndexTreeAllocator* AsAhpFromAgnAlt(std.ElementIdPlusIndexTree* self)
 	{
 		return (ElementIdPlusIndexTreeAllocator*)self;
 	}
@@ -863,7 +863,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe IndexPlusElementIdTreeAllocator* AsAhqFromAgqAlt(std.agq* self)
+	internal static unsafe IndexPlusElementIdTreeAllocator* AsAhqFromAgqAlt(std.IndexPlusElementIdTree* self)
 	{
 		return (IndexPlusElementIdTreeAllocator*)self;
 	}
@@ -888,7 +888,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe std.aid* ForwardAidFromAgn(std.agn* self, std.aid* n)
+	internal static unsafe std.aid* ForwardAidFromElementIdPlusIndexTree(std.ElementIdPlusIndexTree* self, std.aid* n)
 	{
 		return n;
 	}
@@ -903,7 +903,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe std.aig* ForwardAigFromAgq(std.agq* self, std.aig* n)
+	internal static unsafe std.aig* ForwardAigFromIndexPlusElementIdTree(std.IndexPlusElementIdTree* self, std.aig* n)
 	{
 		return n;
 	}
@@ -923,22 +923,22 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal static unsafe std.ahc* InsertElementId(std.agn* self, ElementIdPlusIndex* _Val)
+	internal static unsafe std.ElementIdPlusIndexTreeNode* InsertElementId(std.ElementIdPlusIndexTree* self, ElementIdPlusIndex* _Val)
 	{
 		return InsertElementIdImpl(self, _Val);
 	}
 
-	internal static unsafe std.ahf* InsertIndexPlusId(std.agq* self, IndexPlusElementId* _Val)
+	internal static unsafe std.IndexPlusElementIdTreeNode* InsertIndexPlusId(std.IndexPlusElementIdTree* self, IndexPlusElementId* _Val)
 	{
 		return InsertIndexPlusIdImpl(self, _Val);
 	}
 
-	internal static unsafe void AssignAhfObject(std.ahf** _Obj, std.ahf** source)
+	internal static unsafe void AssignIndexPlusElementIdTreeNodeObject(std.IndexPlusElementIdTreeNode** _Obj, std.IndexPlusElementIdTreeNode** source)
 	{
 		*(long*)_Obj = *(long*)source;
 	}
 
-	internal static unsafe void AssignAhcObject(std.ahc** _Obj, std.ahc** source)
+	internal static unsafe void AssignElementIdPlusIndexTreeNodeObject(std.ElementIdPlusIndexTreeNode** _Obj, std.ElementIdPlusIndexTreeNode** source)
 	{
 		*(long*)_Obj = *(long*)source;
 	}
@@ -947,7 +947,7 @@ internal partial class Module1
 	/// The current head pointer, read from the first 8 bytes of self, is passed to NewElementIdPlusIndexTreeNode together
 	/// with the value.
 	/// </summary>
-	internal static unsafe std.ahc* InsertElementIdImpl(std.agn* self, ElementIdPlusIndex* n)
+	internal static unsafe std.ElementIdPlusIndexTreeNode* InsertElementIdImpl(std.ElementIdPlusIndexTree* self, ElementIdPlusIndex* n)
 	{
 		long head = *(long*)self;
 		return NewElementIdPlusIndexTreeNode((ElementIdPlusIndexTreeAllocator*)self, head, n);
@@ -956,29 +956,29 @@ internal partial class Module1
 	/// <summary>
 	/// Same as InsertElementIdImpl, using NewIndexPlusElementIdTreeNode.
 	/// </summary>
-	internal static unsafe std.ahf* InsertIndexPlusIdImpl(std.agq* self, IndexPlusElementId* n)
+	internal static unsafe std.IndexPlusElementIdTreeNode* InsertIndexPlusIdImpl(std.IndexPlusElementIdTree* self, IndexPlusElementId* n)
 	{
 		long head = *(long*)self;
 		return NewIndexPlusElementIdTreeNode((IndexPlusElementIdTreeAllocator*)self, head, n);
 	}
 
-	internal static unsafe std.ahf** ForwardAhfPointerThird(std.ahf** _Arg)
+	internal static unsafe std.IndexPlusElementIdTreeNode** ForwardIndexPlusElementIdTreeNodePointerThird(std.IndexPlusElementIdTreeNode** _Arg)
 	{
 		return _Arg;
 	}
 
-	internal static unsafe std.ahf** AssignAhfLocationAlt(std.ahf** _Location, std.ahf** source)
+	internal static unsafe std.IndexPlusElementIdTreeNode** AssignIndexPlusElementIdTreeNodeLocationAlt(std.IndexPlusElementIdTreeNode** _Location, std.IndexPlusElementIdTreeNode** source)
 	{
 		*(long*)_Location = *(long*)source;
 		return _Location;
 	}
 
-	internal static unsafe std.ahc** ForwardAhcPointerThird(std.ahc** _Arg)
+	internal static unsafe std.ElementIdPlusIndexTreeNode** ForwardElementIdPlusIndexTreeNodePointerThird(std.ElementIdPlusIndexTreeNode** _Arg)
 	{
 		return _Arg;
 	}
 
-	internal static unsafe std.ahc** AssignAhcLocationAlt(std.ahc** _Location, std.ahc** source)
+	internal static unsafe std.ElementIdPlusIndexTreeNode** AssignElementIdPlusIndexTreeNodeLocationAlt(std.ElementIdPlusIndexTreeNode** _Location, std.ElementIdPlusIndexTreeNode** source)
 	{
 		*(long*)_Location = *(long*)source;
 		return _Location;

@@ -51,7 +51,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>Atomically adds to the 32-bit count; returns the count before the add.</summary>
-    internal static uint AtomicFetchAddStopStateCount(std.bqr* counter, uint value, std.memory_order order)
+    internal static uint AtomicFetchAddStopStateCount(std.AtomicStopStateCount* counter, uint value, std.memory_order order)
     {
         return (uint)Interlocked.Add(ref *(int*)counter, (int)value) - value;
     }
@@ -66,7 +66,7 @@ internal unsafe partial class Module1
     /// Builds the native string from a managed one (null gives an empty string): the string's first
     /// 8 bytes receive the address of its NUL-terminated UTF-16 characters.
     /// </summary>
-    internal static void ConstructAStringFromManaged(ATL.bhh* self, string value)
+    internal static void ConstructAStringFromManaged(ATL.AtlWideString* self, string value)
     {
         *(char**)self = NewNativeChars(value ?? string.Empty);
     }

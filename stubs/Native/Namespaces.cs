@@ -15,7 +15,7 @@ namespace ATL
 	internal partial struct CHandle { }
 	internal partial struct CNilStringData { }
 	internal partial struct IAtlStringMgr { }
-	internal partial struct bhh { }
+	internal partial struct AtlWideString { }
 	internal partial struct bos { }
 }
 
@@ -114,14 +114,14 @@ namespace std
 	internal partial struct _One_then_variadic_args_t { }
 	internal partial struct _Stop_state { }
 	internal partial struct _Zero_then_variadic_args_t { }
-	internal partial struct agn { }
-	internal partial struct agp { }
-	internal partial struct agq { }
-	internal partial struct ags { }
-	internal partial struct ahc { }
-	internal partial struct ahd { }
-	internal partial struct ahf { }
-	internal partial struct ahg { }
+	internal partial struct ElementIdPlusIndexTree { }
+	internal partial struct ElementIdPlusIndexTreeContainer { }
+	internal partial struct IndexPlusElementIdTree { }
+	internal partial struct IndexPlusElementIdTreeContainer { }
+	internal partial struct ElementIdPlusIndexTreeNode { }
+	internal partial struct ElementIdPlusIndexTreeHeadAndSize { }
+	internal partial struct IndexPlusElementIdTreeNode { }
+	internal partial struct IndexPlusElementIdTreeHeadAndSize { }
 	internal partial struct aic { }
 	internal partial struct aid { }
 	internal partial struct aif { }
@@ -132,9 +132,9 @@ namespace std
 	internal partial struct ane { }
 	internal partial struct ass { }
 	internal partial struct bdy { }
-	internal partial struct boq { }
-	internal partial struct bqr { }
-	internal partial struct btj { }
+	internal partial struct OnDetachedFieldConceptHolder { }
+	internal partial struct AtomicStopStateCount { }
+	internal partial struct OnDetachedFieldConceptPointerPair { }
 	internal partial struct btk { }
 	internal partial struct btv { }
 	internal partial struct cgc { }

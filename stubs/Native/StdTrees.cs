@@ -25,18 +25,18 @@ internal unsafe partial class Module1
         return node;
     }
 
-    internal static std.ahc* NewElementIdPlusIndexTreeNode(ElementIdPlusIndexTreeAllocator* allocator, long head, ElementIdPlusIndex* value)
+    internal static std.ElementIdPlusIndexTreeNode* NewElementIdPlusIndexTreeNode(ElementIdPlusIndexTreeAllocator* allocator, long head, ElementIdPlusIndex* value)
     {
         byte* node = BuyTreeNode(head, (ulong)sizeof(ElementIdPlusIndex));
         CopyConstructElementIdPlusIndex((ElementIdPlusIndex*)(node + TreeNodeValueOffset), value);
-        return (std.ahc*)node;
+        return (std.ElementIdPlusIndexTreeNode*)node;
     }
 
-    internal static std.ahf* NewIndexPlusElementIdTreeNode(IndexPlusElementIdTreeAllocator* allocator, long head, IndexPlusElementId* value)
+    internal static std.IndexPlusElementIdTreeNode* NewIndexPlusElementIdTreeNode(IndexPlusElementIdTreeAllocator* allocator, long head, IndexPlusElementId* value)
     {
         byte* node = BuyTreeNode(head, (ulong)sizeof(IndexPlusElementId));
         CopyConstructIndexPlusElementId((IndexPlusElementId*)(node + TreeNodeValueOffset), value);
-        return (std.ahf*)node;
+        return (std.IndexPlusElementIdTreeNode*)node;
     }
 
     internal static std.NativeNode* NewElementIdTreeNode(NativeAllocator* allocator, long head, ElementId* value)
@@ -51,9 +51,9 @@ internal unsafe partial class Module1
 
     internal static void CopyConstructIndexPlusElementId(IndexPlusElementId* p, IndexPlusElementId* source) => *p = *source;
 
-    internal static void DestructElementIdPlusIndexTree(std.agn* tree) => DestroyTree(tree);
+    internal static void DestructElementIdPlusIndexTree(std.ElementIdPlusIndexTree* tree) => DestroyTree(tree);
 
-    internal static void DestructIndexPlusElementIdTree(std.agq* tree) => DestroyTree(tree);
+    internal static void DestructIndexPlusElementIdTree(std.IndexPlusElementIdTree* tree) => DestroyTree(tree);
 
     /// <summary>Frees every node under the root (the head's parent link), then the head itself.</summary>
     private static void DestroyTree(void* tree)
