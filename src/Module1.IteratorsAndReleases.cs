@@ -22,7 +22,7 @@ internal partial class Module1
     /// so two iterators are equal exactly when they point at the same slot.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsSameCustomFieldGraphicsIter(std70.cyt *self, std70.cyt *_Right )
+    internal static unsafe bool IsSameCustomFieldGraphicsIter(std70.CustomFieldGraphicsPointerListIterator *self, std70.CustomFieldGraphicsPointerListIterator *_Right )
     {
         return *(long *)self == *(long *)_Right;
     }
@@ -31,7 +31,7 @@ internal partial class Module1
     /// Each iterator in this file is a single 64-bit address, and advancing adds the element's byte
     /// size to it. Here the step is 8, one pointer-sized slot per element.
     /// </summary>
-    internal static unsafe std70.cyt *AdvanceCustomFieldGraphicsIter(std70.cyt *self )
+    internal static unsafe std70.CustomFieldGraphicsPointerListIterator *AdvanceCustomFieldGraphicsIter(std70.CustomFieldGraphicsPointerListIterator *self )
     {
         *(long *)self += 8;
         return self;
@@ -41,24 +41,24 @@ internal partial class Module1
     /// The slot address is returned as is, so the result points into the container's storage. It is
     /// valid only while that storage is neither reallocated nor freed.
     /// </summary>
-    internal static unsafe CustomFieldGraphics **CurrentCustomFieldGraphics(std70.cyt *self )
+    internal static unsafe CustomFieldGraphics **CurrentCustomFieldGraphics(std70.CustomFieldGraphicsPointerListIterator *self )
     {
         return (CustomFieldGraphics **)*(long *)self;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsSameCustomFieldOneRowIter(std70.cyr *self, std70.cyr *_Right )
+    internal static unsafe bool IsSameCustomFieldOneRowIter(std70.CustomFieldOneRowDataHandleListIterator *self, std70.CustomFieldOneRowDataHandleListIterator *_Right )
     {
         return *(long *)self == *(long *)_Right;
     }
 
-    internal static unsafe std70.cyr *AdvanceCustomFieldOneRowIter(std70.cyr *self )
+    internal static unsafe std70.CustomFieldOneRowDataHandleListIterator *AdvanceCustomFieldOneRowIter(std70.CustomFieldOneRowDataHandleListIterator *self )
     {
         *(long *)self += 8;
         return self;
     }
 
-    internal static unsafe CustomFieldOneRowDataHandle *CurrentCustomFieldOneRow(std70.cyr *self )
+    internal static unsafe CustomFieldOneRowDataHandle *CurrentCustomFieldOneRow(std70.CustomFieldOneRowDataHandleListIterator *self )
     {
         return (CustomFieldOneRowDataHandle *)*(long *)self;
     }
@@ -76,7 +76,7 @@ internal partial class Module1
     /// The begin position comes from passing the handle's first word to GetBufferBegin. The matching Copy
     /// method below stores that word without any conversion.
     /// </summary>
-    internal static unsafe std70.cyr *ConstructCustomFieldOneRowIterFromHandle(NativeEntryTable *self, std70.cyr *target )
+    internal static unsafe std70.CustomFieldOneRowDataHandleListIterator *ConstructCustomFieldOneRowIterFromHandle(NativeEntryTable *self, std70.CustomFieldOneRowDataHandleListIterator *target )
     {
         *(long *)target = GetBufferBegin(*(long *)self);
         return target;
@@ -86,79 +86,79 @@ internal partial class Module1
     /// This stores the handle's first word unchanged, unlike the Construct variant, which passes it
     /// through GetBufferBegin first.
     /// </summary>
-    internal static unsafe std70.cyr *CopyCustomFieldOneRowIter(NativeEntryTable *self, std70.cyr *target )
+    internal static unsafe std70.CustomFieldOneRowDataHandleListIterator *CopyCustomFieldOneRowIter(NativeEntryTable *self, std70.CustomFieldOneRowDataHandleListIterator *target )
     {
         *(long *)target = *(long *)self;
         return target;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsSameCustomFieldValueIter(std70.cys *self, std70.cys *_Right )
+    internal static unsafe bool IsSameCustomFieldValueIter(std70.CustomFieldValuePointerListIterator *self, std70.CustomFieldValuePointerListIterator *_Right )
     {
         return *(long *)self == *(long *)_Right;
     }
 
-    internal static unsafe std70.cys *AdvanceCustomFieldValueIter(std70.cys *self )
+    internal static unsafe std70.CustomFieldValuePointerListIterator *AdvanceCustomFieldValueIter(std70.CustomFieldValuePointerListIterator *self )
     {
         *(long *)self += 8;
         return self;
     }
 
-    internal static unsafe CustomFieldValue **CurrentCustomFieldValue(std70.cys *self )
+    internal static unsafe CustomFieldValue **CurrentCustomFieldValue(std70.CustomFieldValuePointerListIterator *self )
     {
         return (CustomFieldValue **)*(long *)self;
     }
 
     /// <summary>
-    /// The source here is a CopyableHandle and the target is a cyt iterator, not a cys iterator.
+    /// The source here is a CopyableHandle and the target is a CustomFieldGraphicsPointerListIterator iterator, not a CustomFieldValuePointerListIterator iterator.
     /// </summary>
-    internal static unsafe std70.cyt *ConstructCustomFieldValueIterFromHandle(CopyableHandle *self, std70.cyt *target )
+    internal static unsafe std70.CustomFieldGraphicsPointerListIterator *ConstructCustomFieldValueIterFromHandle(CopyableHandle *self, std70.CustomFieldGraphicsPointerListIterator *target )
     {
         *(long *)target = GetBufferBegin(*(long *)self);
         return target;
     }
 
-    internal static unsafe std70.cyt *CopyCustomFieldValueIter(CopyableHandle *self, std70.cyt *target )
+    internal static unsafe std70.CustomFieldGraphicsPointerListIterator *CopyCustomFieldValueIter(CopyableHandle *self, std70.CustomFieldGraphicsPointerListIterator *target )
     {
         *(long *)target = *(long *)self;
         return target;
     }
 
     /// <summary>
-    /// The source here is a CopyableSetHandle and the target is a cys iterator, the type that
+    /// The source here is a CopyableSetHandle and the target is a CustomFieldValuePointerListIterator iterator, the type that
     /// CustomFieldValue iteration uses above.
     /// </summary>
-    internal static unsafe std70.cys *ConstructScheduleFieldIterFromHandle(CopyableSetHandle *self, std70.cys *target )
+    internal static unsafe std70.CustomFieldValuePointerListIterator *ConstructScheduleFieldIterFromHandle(CopyableSetHandle *self, std70.CustomFieldValuePointerListIterator *target )
     {
         *(long *)target = GetBufferBegin(*(long *)self);
         return target;
     }
 
-    internal static unsafe std70.cys *CopyScheduleFieldIter(CopyableSetHandle *self, std70.cys *target )
+    internal static unsafe std70.CustomFieldValuePointerListIterator *CopyScheduleFieldIter(CopyableSetHandle *self, std70.CustomFieldValuePointerListIterator *target )
     {
         *(long *)target = *(long *)self;
         return target;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsSameToleranceParamIter(std70.cyq *self, std70.cyq *_Right )
+    internal static unsafe bool IsSameToleranceParamIter(std70.ToleranceParamPointerListIterator *self, std70.ToleranceParamPointerListIterator *_Right )
     {
         return *(long *)self == *(long *)_Right;
     }
 
-    internal static unsafe std70.cyq *AdvanceToleranceParamIter(std70.cyq *self )
+    internal static unsafe std70.ToleranceParamPointerListIterator *AdvanceToleranceParamIter(std70.ToleranceParamPointerListIterator *self )
     {
         *(long *)self += 8;
         return self;
     }
 
-    internal static unsafe ToleranceParam **CurrentToleranceParam(std70.cyq *self )
+    internal static unsafe ToleranceParam **CurrentToleranceParam(std70.ToleranceParamPointerListIterator *self )
     {
         return (ToleranceParam **)*(long *)self;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsSameInlineToleranceParamIter(std70.cyo *self, std70.cyo *_Right )
+    internal static unsafe bool IsSameInlineToleranceParamIter(std70.InlineToleranceParamListIterator *self, std70.InlineToleranceParamListIterator *_Right )
     {
         return *(long *)self == *(long *)_Right;
     }
@@ -166,7 +166,7 @@ internal partial class Module1
     /// <summary>
     /// The stride is 32 bytes, so each element is stored inline rather than as an 8-byte pointer.
     /// </summary>
-    internal static unsafe std70.cyo *AdvanceInlineToleranceParamIter(std70.cyo *self )
+    internal static unsafe std70.InlineToleranceParamListIterator *AdvanceInlineToleranceParamIter(std70.InlineToleranceParamListIterator *self )
     {
         *(long *)self += 32;
         return self;
@@ -175,7 +175,7 @@ internal partial class Module1
     /// <summary>
     /// The pointer is cast to ToleranceParam even though this iterator walks 32-byte elements.
     /// </summary>
-    internal static unsafe ToleranceParam *CurrentInlineToleranceParam(std70.cyo *self )
+    internal static unsafe ToleranceParam *CurrentInlineToleranceParam(std70.InlineToleranceParamListIterator *self )
     {
         return (ToleranceParam *)*(long *)self;
     }
@@ -229,7 +229,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsSameScheduleFilterIter(std70.cze *self, std70.cze *_Right )
+    internal static unsafe bool IsSameScheduleFilterIter(std70.ScheduleFilterListIterator *self, std70.ScheduleFilterListIterator *_Right )
     {
         return *(long *)self == *(long *)_Right;
     }
@@ -237,19 +237,19 @@ internal partial class Module1
     /// <summary>
     /// The stride is 40 bytes, one inline ScheduleFilter element per step.
     /// </summary>
-    internal static unsafe std70.cze *AdvanceScheduleFilterIter(std70.cze *self )
+    internal static unsafe std70.ScheduleFilterListIterator *AdvanceScheduleFilterIter(std70.ScheduleFilterListIterator *self )
     {
         *(long *)self += 40;
         return self;
     }
 
-    internal static unsafe ScheduleFilter *CurrentScheduleFilter(std70.cze *self )
+    internal static unsafe ScheduleFilter *CurrentScheduleFilter(std70.ScheduleFilterListIterator *self )
     {
         return (ScheduleFilter *)*(long *)self;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsSameScheduleSortGroupFieldIter(std70.czd *self, std70.czd *_Right )
+    internal static unsafe bool IsSameScheduleSortGroupFieldIter(std70.ScheduleSortGroupFieldListIterator *self, std70.ScheduleSortGroupFieldListIterator *_Right )
     {
         return *(long *)self == *(long *)_Right;
     }
@@ -257,19 +257,19 @@ internal partial class Module1
     /// <summary>
     /// The stride is 12 bytes, which keeps elements 4-byte aligned but not 8-byte aligned.
     /// </summary>
-    internal static unsafe std70.czd *AdvanceScheduleSortGroupFieldIter(std70.czd *self )
+    internal static unsafe std70.ScheduleSortGroupFieldListIterator *AdvanceScheduleSortGroupFieldIter(std70.ScheduleSortGroupFieldListIterator *self )
     {
         *(long *)self += 12;
         return self;
     }
 
-    internal static unsafe ScheduleSortGroupField *CurrentScheduleSortGroupField(std70.czd *self )
+    internal static unsafe ScheduleSortGroupField *CurrentScheduleSortGroupField(std70.ScheduleSortGroupFieldListIterator *self )
     {
         return (ScheduleSortGroupField *)*(long *)self;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsSameScheduleFieldIdIter(std70.czc *self, std70.czc *_Right )
+    internal static unsafe bool IsSameScheduleFieldIdIter(std70.ScheduleFieldIdListIterator *self, std70.ScheduleFieldIdListIterator *_Right )
     {
         return *(long *)self == *(long *)_Right;
     }
@@ -277,55 +277,55 @@ internal partial class Module1
     /// <summary>
     /// The stride is 4 bytes, one 32-bit element per step.
     /// </summary>
-    internal static unsafe std70.czc *AdvanceScheduleFieldIdIter(std70.czc *self )
+    internal static unsafe std70.ScheduleFieldIdListIterator *AdvanceScheduleFieldIdIter(std70.ScheduleFieldIdListIterator *self )
     {
         *(long *)self += 4;
         return self;
     }
 
-    internal static unsafe ScheduleFieldId *CurrentScheduleFieldId(std70.czc *self )
+    internal static unsafe ScheduleFieldId *CurrentScheduleFieldId(std70.ScheduleFieldIdListIterator *self )
     {
         return (ScheduleFieldId *)*(long *)self;
     }
 
-    internal static unsafe std70.cze *ConstructScheduleFilterIterFromHandle(NativeGroupHandle *self, std70.cze *target )
+    internal static unsafe std70.ScheduleFilterListIterator *ConstructScheduleFilterIterFromHandle(NativeGroupHandle *self, std70.ScheduleFilterListIterator *target )
     {
         *(long *)target = GetBufferBegin(*(long *)self);
         return target;
     }
 
-    internal static unsafe std70.cze *CopyScheduleFilterIter(NativeGroupHandle *self, std70.cze *target )
+    internal static unsafe std70.ScheduleFilterListIterator *CopyScheduleFilterIter(NativeGroupHandle *self, std70.ScheduleFilterListIterator *target )
     {
         *(long *)target = *(long *)self;
         return target;
     }
 
-    internal static unsafe std70.czd *ConstructScheduleSortGroupFieldIterFromHandle(NativeSortKeyHandle *self, std70.czd *target )
+    internal static unsafe std70.ScheduleSortGroupFieldListIterator *ConstructScheduleSortGroupFieldIterFromHandle(NativeSortKeyHandle *self, std70.ScheduleSortGroupFieldListIterator *target )
     {
         *(long *)target = GetBufferBegin(*(long *)self);
         return target;
     }
 
-    internal static unsafe std70.czd *CopyScheduleSortGroupFieldIter(NativeSortKeyHandle *self, std70.czd *target )
+    internal static unsafe std70.ScheduleSortGroupFieldListIterator *CopyScheduleSortGroupFieldIter(NativeSortKeyHandle *self, std70.ScheduleSortGroupFieldListIterator *target )
     {
         *(long *)target = *(long *)self;
         return target;
     }
 
-    internal static unsafe std70.czc *ConstructScheduleFieldIdIterFromHandle(NativeSortHandle *self, std70.czc *target )
+    internal static unsafe std70.ScheduleFieldIdListIterator *ConstructScheduleFieldIdIterFromHandle(NativeSortHandle *self, std70.ScheduleFieldIdListIterator *target )
     {
         *(long *)target = GetBufferBegin(*(long *)self);
         return target;
     }
 
-    internal static unsafe std70.czc *CopyScheduleFieldIdIter(NativeSortHandle *self, std70.czc *target )
+    internal static unsafe std70.ScheduleFieldIdListIterator *CopyScheduleFieldIdIter(NativeSortHandle *self, std70.ScheduleFieldIdListIterator *target )
     {
         *(long *)target = *(long *)self;
         return target;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsSameSchedulableFieldIter(std70.czf *self, std70.czf *_Right )
+    internal static unsafe bool IsSameSchedulableFieldIter(std70.SchedulableFieldListIterator *self, std70.SchedulableFieldListIterator *_Right )
     {
         return *(long *)self == *(long *)_Right;
     }
@@ -333,31 +333,31 @@ internal partial class Module1
     /// <summary>
     /// The stride is 24 bytes per inline SchedulableField element.
     /// </summary>
-    internal static unsafe std70.czf *AdvanceSchedulableFieldIter(std70.czf *self )
+    internal static unsafe std70.SchedulableFieldListIterator *AdvanceSchedulableFieldIter(std70.SchedulableFieldListIterator *self )
     {
         *(long *)self += 24;
         return self;
     }
 
-    internal static unsafe SchedulableField *CurrentSchedulableField(std70.czf *self )
+    internal static unsafe SchedulableField *CurrentSchedulableField(std70.SchedulableFieldListIterator *self )
     {
         return (SchedulableField *)*(long *)self;
     }
 
-    internal static unsafe std70.czf *ConstructSchedulableFieldIterFromHandle(SchedulableFieldListHandle *self, std70.czf *target )
+    internal static unsafe std70.SchedulableFieldListIterator *ConstructSchedulableFieldIterFromHandle(SchedulableFieldListHandle *self, std70.SchedulableFieldListIterator *target )
     {
         *(long *)target = GetBufferBegin(*(long *)self);
         return target;
     }
 
-    internal static unsafe std70.czf *CopySchedulableFieldIter(SchedulableFieldListHandle *self, std70.czf *target )
+    internal static unsafe std70.SchedulableFieldListIterator *CopySchedulableFieldIter(SchedulableFieldListHandle *self, std70.SchedulableFieldListIterator *target )
     {
         *(long *)target = *(long *)self;
         return target;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsSameTableCellCombinedParameterDataIter(std70.czb *self, std70.czb *_Right )
+    internal static unsafe bool IsSameTableCellCombinedParameterDataIter(std70.TableCellCombinedParameterDataListIterator *self, std70.TableCellCombinedParameterDataListIterator *_Right )
     {
         return *(long *)self == *(long *)_Right;
     }
@@ -365,19 +365,19 @@ internal partial class Module1
     /// <summary>
     /// The stride is 64 bytes per inline TableCellCombinedParameterData element.
     /// </summary>
-    internal static unsafe std70.czb *AdvanceTableCellCombinedParameterDataIter(std70.czb *self )
+    internal static unsafe std70.TableCellCombinedParameterDataListIterator *AdvanceTableCellCombinedParameterDataIter(std70.TableCellCombinedParameterDataListIterator *self )
     {
         *(long *)self += 64;
         return self;
     }
 
-    internal static unsafe TableCellCombinedParameterData *CurrentTableCellCombinedParameterData(std70.czb *self )
+    internal static unsafe TableCellCombinedParameterData *CurrentTableCellCombinedParameterData(std70.TableCellCombinedParameterDataListIterator *self )
     {
         return (TableCellCombinedParameterData *)*(long *)self;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsSamePlanViewRangeErrorIter(std70.cyk *self, std70.cyk *_Right )
+    internal static unsafe bool IsSamePlanViewRangeErrorIter(std70.PlanViewRangeErrorListIterator *self, std70.PlanViewRangeErrorListIterator *_Right )
     {
         return *(long *)self == *(long *)_Right;
     }
@@ -385,53 +385,53 @@ internal partial class Module1
     /// <summary>
     /// The stride is 4 bytes, matching a 32-bit enum value per element.
     /// </summary>
-    internal static unsafe std70.cyk *AdvancePlanViewRangeErrorIter(std70.cyk *self )
+    internal static unsafe std70.PlanViewRangeErrorListIterator *AdvancePlanViewRangeErrorIter(std70.PlanViewRangeErrorListIterator *self )
     {
         *(long *)self += 4;
         return self;
     }
 
-    internal static unsafe PlanViewRangeError.Enum *CurrentPlanViewRangeError(std70.cyk *self )
+    internal static unsafe PlanViewRangeError.Enum *CurrentPlanViewRangeError(std70.PlanViewRangeErrorListIterator *self )
     {
         return (PlanViewRangeError.Enum *)*(long *)self;
     }
 
-    internal static unsafe std70.cyk *ConstructPlanViewRangeErrorIterFromHandle(NativePlanViewRangeErrorList *self, std70.cyk *target )
+    internal static unsafe std70.PlanViewRangeErrorListIterator *ConstructPlanViewRangeErrorIterFromHandle(NativePlanViewRangeErrorList *self, std70.PlanViewRangeErrorListIterator *target )
     {
         *(long *)target = GetBufferBegin(*(long *)self);
         return target;
     }
 
-    internal static unsafe std70.cyk *CopyPlanViewRangeErrorIter(NativePlanViewRangeErrorList *self, std70.cyk *target )
+    internal static unsafe std70.PlanViewRangeErrorListIterator *CopyPlanViewRangeErrorIter(NativePlanViewRangeErrorList *self, std70.PlanViewRangeErrorListIterator *target )
     {
         *(long *)target = *(long *)self;
         return target;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsSameScheduleItemHandleIter(std70.cyi *self, std70.cyi *_Right )
+    internal static unsafe bool IsSameScheduleItemHandleIter(std70.ScheduleItemHandleListIterator *self, std70.ScheduleItemHandleListIterator *_Right )
     {
         return *(long *)self == *(long *)_Right;
     }
 
-    internal static unsafe std70.cyi *AdvanceScheduleItemHandleIter(std70.cyi *self )
+    internal static unsafe std70.ScheduleItemHandleListIterator *AdvanceScheduleItemHandleIter(std70.ScheduleItemHandleListIterator *self )
     {
         *(long *)self += 8;
         return self;
     }
 
-    internal static unsafe ScheduleItemHandle *CurrentScheduleItemHandle(std70.cyi *self )
+    internal static unsafe ScheduleItemHandle *CurrentScheduleItemHandle(std70.ScheduleItemHandleListIterator *self )
     {
         return (ScheduleItemHandle *)*(long *)self;
     }
 
-    internal static unsafe std70.cyi *ConstructScheduleItemHandleIterFromHandle(ScheduleItemHandleBuffer *self, std70.cyi *target )
+    internal static unsafe std70.ScheduleItemHandleListIterator *ConstructScheduleItemHandleIterFromHandle(ScheduleItemHandleBuffer *self, std70.ScheduleItemHandleListIterator *target )
     {
         *(long *)target = GetBufferBegin(*(long *)self);
         return target;
     }
 
-    internal static unsafe std70.cyi *CopyScheduleItemHandleIter(ScheduleItemHandleBuffer *self, std70.cyi *target )
+    internal static unsafe std70.ScheduleItemHandleListIterator *CopyScheduleItemHandleIter(ScheduleItemHandleBuffer *self, std70.ScheduleItemHandleListIterator *target )
     {
         *(long *)target = *(long *)self;
         return target;
@@ -457,82 +457,82 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsSameForgeTypeIdIter(std70.cyh *self, std70.cyh *_Right )
+    internal static unsafe bool IsSameForgeTypeIdIter(std70.ForgeTypeIdListIterator *self, std70.ForgeTypeIdListIterator *_Right )
     {
         return *(long *)self == *(long *)_Right;
     }
 
-    internal static unsafe std70.cyh *AdvanceForgeTypeIdIter(std70.cyh *self )
+    internal static unsafe std70.ForgeTypeIdListIterator *AdvanceForgeTypeIdIter(std70.ForgeTypeIdListIterator *self )
     {
         *(long *)self += 8;
         return self;
     }
 
-    internal static unsafe ForgeTypeId *CurrentForgeTypeId(std70.cyh *self )
+    internal static unsafe ForgeTypeId *CurrentForgeTypeId(std70.ForgeTypeIdListIterator *self )
     {
         return (ForgeTypeId *)*(long *)self;
     }
 
-    internal static unsafe std70.czb *ConstructTableCellIterFromHandle(NativeScheduleHandle *self, std70.czb *target )
+    internal static unsafe std70.TableCellCombinedParameterDataListIterator *ConstructTableCellIterFromHandle(NativeScheduleHandle *self, std70.TableCellCombinedParameterDataListIterator *target )
     {
         *(long *)target = GetBufferBegin(*(long *)self);
         return target;
     }
 
-    internal static unsafe std70.czb *CopyTableCellIter(NativeScheduleHandle *self, std70.czb *target )
+    internal static unsafe std70.TableCellCombinedParameterDataListIterator *CopyTableCellIter(NativeScheduleHandle *self, std70.TableCellCombinedParameterDataListIterator *target )
     {
         *(long *)target = *(long *)self;
         return target;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsSameCurveElemPtrIter(std70.cyg *self, std70.cyg *_Right )
+    internal static unsafe bool IsSameCurveElemPtrIter(std70.CurveElemPointerListIterator *self, std70.CurveElemPointerListIterator *_Right )
     {
         return *(long *)self == *(long *)_Right;
     }
 
-    internal static unsafe std70.cyg *AdvanceCurveElemPtrIter(std70.cyg *self )
+    internal static unsafe std70.CurveElemPointerListIterator *AdvanceCurveElemPtrIter(std70.CurveElemPointerListIterator *self )
     {
         *(long *)self += 8;
         return self;
     }
 
-    internal static unsafe CurveElem **CurrentCurveElemPtr(std70.cyg *self )
+    internal static unsafe CurveElem **CurrentCurveElemPtr(std70.CurveElemPointerListIterator *self )
     {
         return (CurveElem **)*(long *)self;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsSameGCurveIter(std70.cyp *self, std70.cyp *_Right )
+    internal static unsafe bool IsSameGCurveIter(std70.GCurvePointerListIterator *self, std70.GCurvePointerListIterator *_Right )
     {
         return *(long *)self == *(long *)_Right;
     }
 
-    internal static unsafe std70.cyp *AdvanceGCurveIter(std70.cyp *self )
+    internal static unsafe std70.GCurvePointerListIterator *AdvanceGCurveIter(std70.GCurvePointerListIterator *self )
     {
         *(long *)self += 8;
         return self;
     }
 
-    internal static unsafe GCurve **CurrentGCurve(std70.cyp *self )
+    internal static unsafe GCurve **CurrentGCurve(std70.GCurvePointerListIterator *self )
     {
         return (GCurve **)*(long *)self;
     }
 
-    internal static unsafe std70.cyg *ConstructCurveElemPtrIterFromHandle(NativeCurveElementList *self, std70.cyg *target )
+    internal static unsafe std70.CurveElemPointerListIterator *ConstructCurveElemPtrIterFromHandle(NativeCurveElementList *self, std70.CurveElemPointerListIterator *target )
     {
         *(long *)target = GetBufferBegin(*(long *)self);
         return target;
     }
 
-    internal static unsafe std70.cyg *CopyCurveElemPtrIter(NativeCurveElementList *self, std70.cyg *target )
+    internal static unsafe std70.CurveElemPointerListIterator *CopyCurveElemPtrIter(NativeCurveElementList *self, std70.CurveElemPointerListIterator *target )
     {
         *(long *)target = *(long *)self;
         return target;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsSameFolderItemInfoIter(std70.cyd *self, std70.cyd *_Right )
+    internal static unsafe bool IsSameFolderItemInfoIter(std70.FolderItemInfoListIterator *self, std70.FolderItemInfoListIterator *_Right )
     {
         return *(long *)self == *(long *)_Right;
     }
@@ -540,60 +540,60 @@ internal partial class Module1
     /// <summary>
     /// The stride is 24 bytes per inline FolderItemInfo element.
     /// </summary>
-    internal static unsafe std70.cyd *AdvanceFolderItemInfoIter(std70.cyd *self )
+    internal static unsafe std70.FolderItemInfoListIterator *AdvanceFolderItemInfoIter(std70.FolderItemInfoListIterator *self )
     {
         *(long *)self += 24;
         return self;
     }
 
-    internal static unsafe FolderItemInfo *CurrentFolderItemInfo(std70.cyd *self )
+    internal static unsafe FolderItemInfo *CurrentFolderItemInfo(std70.FolderItemInfoListIterator *self )
     {
         return (FolderItemInfo *)*(long *)self;
     }
 
-    internal static unsafe std70.cyd *ConstructFolderItemInfoIterFromHandle(NativeFolderItemInfoList *self, std70.cyd *target )
+    internal static unsafe std70.FolderItemInfoListIterator *ConstructFolderItemInfoIterFromHandle(NativeFolderItemInfoList *self, std70.FolderItemInfoListIterator *target )
     {
         *(long *)target = GetBufferBegin(*(long *)self);
         return target;
     }
 
-    internal static unsafe std70.cyd *CopyFolderItemInfoIter(NativeFolderItemInfoList *self, std70.cyd *target )
+    internal static unsafe std70.FolderItemInfoListIterator *CopyFolderItemInfoIter(NativeFolderItemInfoList *self, std70.FolderItemInfoListIterator *target )
     {
         *(long *)target = *(long *)self;
         return target;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsSameOwnedCurveIter(std70.cyl *self, std70.cyl *_Right )
+    internal static unsafe bool IsSameOwnedCurveIter(std70.OwnedCurveListIterator *self, std70.OwnedCurveListIterator *_Right )
     {
         return *(long *)self == *(long *)_Right;
     }
 
-    internal static unsafe std70.cyl *AdvanceOwnedCurveIter(std70.cyl *self )
+    internal static unsafe std70.OwnedCurveListIterator *AdvanceOwnedCurveIter(std70.OwnedCurveListIterator *self )
     {
         *(long *)self += 8;
         return self;
     }
 
-    internal static unsafe OwnedPointer *CurrentOwnedCurve(std70.cyl *self )
+    internal static unsafe OwnedPointer *CurrentOwnedCurve(std70.OwnedCurveListIterator *self )
     {
         return (OwnedPointer *)*(long *)self;
     }
 
-    internal static unsafe std70.cyl *ConstructOwnedCurveIterFromHandle(OwnedCurveBuffer *self, std70.cyl *target )
+    internal static unsafe std70.OwnedCurveListIterator *ConstructOwnedCurveIterFromHandle(OwnedCurveBuffer *self, std70.OwnedCurveListIterator *target )
     {
         *(long *)target = GetBufferBegin(*(long *)self);
         return target;
     }
 
-    internal static unsafe std70.cyl *CopyOwnedCurveIter(OwnedCurveBuffer *self, std70.cyl *target )
+    internal static unsafe std70.OwnedCurveListIterator *CopyOwnedCurveIter(OwnedCurveBuffer *self, std70.OwnedCurveListIterator *target )
     {
         *(long *)target = *(long *)self;
         return target;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsSameAnnotationCleanupResultIter(std70.cyb *self, std70.cyb *_Right )
+    internal static unsafe bool IsSameAnnotationCleanupResultIter(std70.AnnotationCleanupResultListIterator *self, std70.AnnotationCleanupResultListIterator *_Right )
     {
         return *(long *)self == *(long *)_Right;
     }
@@ -601,24 +601,24 @@ internal partial class Module1
     /// <summary>
     /// The stride is 32 bytes per inline AnnotationCleanupResult element.
     /// </summary>
-    internal static unsafe std70.cyb *AdvanceAnnotationCleanupResultIter(std70.cyb *self )
+    internal static unsafe std70.AnnotationCleanupResultListIterator *AdvanceAnnotationCleanupResultIter(std70.AnnotationCleanupResultListIterator *self )
     {
         *(long *)self += 32;
         return self;
     }
 
-    internal static unsafe AnnotationCleanupResult *CurrentAnnotationCleanupResult(std70.cyb *self )
+    internal static unsafe AnnotationCleanupResult *CurrentAnnotationCleanupResult(std70.AnnotationCleanupResultListIterator *self )
     {
         return (AnnotationCleanupResult *)*(long *)self;
     }
 
-    internal static unsafe std70.cyb *ConstructAnnotationCleanupResultIterFromHandle(NativeCleanupResultList *self, std70.cyb *target )
+    internal static unsafe std70.AnnotationCleanupResultListIterator *ConstructAnnotationCleanupResultIterFromHandle(NativeCleanupResultList *self, std70.AnnotationCleanupResultListIterator *target )
     {
         *(long *)target = GetBufferBegin(*(long *)self);
         return target;
     }
 
-    internal static unsafe std70.cyb *CopyAnnotationCleanupResultIter(NativeCleanupResultList *self, std70.cyb *target )
+    internal static unsafe std70.AnnotationCleanupResultListIterator *CopyAnnotationCleanupResultIter(NativeCleanupResultList *self, std70.AnnotationCleanupResultListIterator *target )
     {
         *(long *)target = *(long *)self;
         return target;
@@ -709,18 +709,18 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsSamePickHandleIter(std70.cyf *self, std70.cyf *_Right )
+    internal static unsafe bool IsSamePickHandleIter(std70.PickHandleListIterator *self, std70.PickHandleListIterator *_Right )
     {
         return *(long *)self == *(long *)_Right;
     }
 
-    internal static unsafe std70.cyf *AdvancePickHandleIter(std70.cyf *self )
+    internal static unsafe std70.PickHandleListIterator *AdvancePickHandleIter(std70.PickHandleListIterator *self )
     {
         *(long *)self += 8;
         return self;
     }
 
-    internal static unsafe PickHandle *CurrentPickHandle(std70.cyf *self )
+    internal static unsafe PickHandle *CurrentPickHandle(std70.PickHandleListIterator *self )
     {
         return (PickHandle *)*(long *)self;
     }
@@ -730,20 +730,20 @@ internal partial class Module1
         return (PickHandle *)*(long *)self;
     }
 
-    internal static unsafe std70.cyf *ConstructPickHandleIterFromHandle(ChmNativeObject *self, std70.cyf *target )
+    internal static unsafe std70.PickHandleListIterator *ConstructPickHandleIterFromHandle(ChmNativeObject *self, std70.PickHandleListIterator *target )
     {
         *(long *)target = GetBufferBegin(*(long *)self);
         return target;
     }
 
-    internal static unsafe std70.cyf *CopyPickHandleIter(ChmNativeObject *self, std70.cyf *target )
+    internal static unsafe std70.PickHandleListIterator *CopyPickHandleIter(ChmNativeObject *self, std70.PickHandleListIterator *target )
     {
         *(long *)target = *(long *)self;
         return target;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsSameDimensionEqualityLabelFormattingIter(std70.cym *self, std70.cym *_Right )
+    internal static unsafe bool IsSameDimensionEqualityLabelFormattingIter(std70.DimensionEqualityLabelFormattingListIterator *self, std70.DimensionEqualityLabelFormattingListIterator *_Right )
     {
         return *(long *)self == *(long *)_Right;
     }
@@ -751,42 +751,42 @@ internal partial class Module1
     /// <summary>
     /// The stride is 80 bytes per inline DimensionEqualityLabelFormatting element.
     /// </summary>
-    internal static unsafe std70.cym *AdvanceDimensionEqualityLabelFormattingIter(std70.cym *self )
+    internal static unsafe std70.DimensionEqualityLabelFormattingListIterator *AdvanceDimensionEqualityLabelFormattingIter(std70.DimensionEqualityLabelFormattingListIterator *self )
     {
         *(long *)self += 80;
         return self;
     }
 
-    internal static unsafe DimensionEqualityLabelFormatting *CurrentDimensionEqualityLabelFormatting(std70.cym *self )
+    internal static unsafe DimensionEqualityLabelFormatting *CurrentDimensionEqualityLabelFormatting(std70.DimensionEqualityLabelFormattingListIterator *self )
     {
         return (DimensionEqualityLabelFormatting *)*(long *)self;
     }
 
-    internal static unsafe std70.cym *ConstructDimensionEqualityLabelFormattingIterFromHandle(NativeDimensionEqualityHandle *self, std70.cym *target )
+    internal static unsafe std70.DimensionEqualityLabelFormattingListIterator *ConstructDimensionEqualityLabelFormattingIterFromHandle(NativeDimensionEqualityHandle *self, std70.DimensionEqualityLabelFormattingListIterator *target )
     {
         *(long *)target = GetBufferBegin(*(long *)self);
         return target;
     }
 
-    internal static unsafe std70.cym *CopyDimensionEqualityLabelFormattingIter(NativeDimensionEqualityHandle *self, std70.cym *target )
+    internal static unsafe std70.DimensionEqualityLabelFormattingListIterator *CopyDimensionEqualityLabelFormattingIter(NativeDimensionEqualityHandle *self, std70.DimensionEqualityLabelFormattingListIterator *target )
     {
         *(long *)target = *(long *)self;
         return target;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsSameCurveLoopHandleIter(std70.cyn *self, std70.cyn *_Right )
+    internal static unsafe bool IsSameCurveLoopHandleIter(std70.CurveLoopHandleListIterator *self, std70.CurveLoopHandleListIterator *_Right )
     {
         return *(long *)self == *(long *)_Right;
     }
 
-    internal static unsafe std70.cyn *AdvanceCurveLoopHandleIter(std70.cyn *self )
+    internal static unsafe std70.CurveLoopHandleListIterator *AdvanceCurveLoopHandleIter(std70.CurveLoopHandleListIterator *self )
     {
         *(long *)self += 8;
         return self;
     }
 
-    internal static unsafe CurveLoopHandle *CurrentCurveLoopHandle(std70.cyn *self )
+    internal static unsafe CurveLoopHandle *CurrentCurveLoopHandle(std70.CurveLoopHandleListIterator *self )
     {
         return (CurveLoopHandle *)*(long *)self;
     }
@@ -796,13 +796,13 @@ internal partial class Module1
         return (CurveLoopHandle *)*(long *)self;
     }
 
-    internal static unsafe std70.cyn *ConstructCurveLoopHandleIterFromHandle(NativeRecordTable *self, std70.cyn *target )
+    internal static unsafe std70.CurveLoopHandleListIterator *ConstructCurveLoopHandleIterFromHandle(NativeRecordTable *self, std70.CurveLoopHandleListIterator *target )
     {
         *(long *)target = GetBufferBegin(*(long *)self);
         return target;
     }
 
-    internal static unsafe std70.cyn *CopyCurveLoopHandleIter(NativeRecordTable *self, std70.cyn *target )
+    internal static unsafe std70.CurveLoopHandleListIterator *CopyCurveLoopHandleIter(NativeRecordTable *self, std70.CurveLoopHandleListIterator *target )
     {
         *(long *)target = *(long *)self;
         return target;
@@ -853,34 +853,34 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// The types are a ForgeTypeId list and the cyh iterator, which steps
+    /// The types are a ForgeTypeId list and the ForgeTypeIdListIterator iterator, which steps
     /// 8 bytes at a time.
     /// </summary>
-    internal static unsafe std70.cyh *ConstructForgeTypeIdIterFromHandle(NativeForgeTypeIdList *self, std70.cyh *target )
+    internal static unsafe std70.ForgeTypeIdListIterator *ConstructForgeTypeIdIterFromHandle(NativeForgeTypeIdList *self, std70.ForgeTypeIdListIterator *target )
     {
         *(long *)target = GetBufferBegin(*(long *)self);
         return target;
     }
 
-    internal static unsafe std70.cyh *CopyForgeTypeIdIter(NativeForgeTypeIdList *self, std70.cyh *target )
+    internal static unsafe std70.ForgeTypeIdListIterator *CopyForgeTypeIdIter(NativeForgeTypeIdList *self, std70.ForgeTypeIdListIterator *target )
     {
         *(long *)target = *(long *)self;
         return target;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsSameElementIdIter(std70.cxy *self, std70.cxy *_Right )
+    internal static unsafe bool IsSameElementIdIter(std70.ElementIdListIterator *self, std70.ElementIdListIterator *_Right )
     {
         return *(long *)self == *(long *)_Right;
     }
 
-    internal static unsafe std70.cxy *AdvanceElementIdIter(std70.cxy *self )
+    internal static unsafe std70.ElementIdListIterator *AdvanceElementIdIter(std70.ElementIdListIterator *self )
     {
         *(long *)self += 8;
         return self;
     }
 
-    internal static unsafe ElementId *CurrentElementId(std70.cxy *self )
+    internal static unsafe ElementId *CurrentElementId(std70.ElementIdListIterator *self )
     {
         return (ElementId *)*(long *)self;
     }
@@ -894,131 +894,131 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std70.cyq *ConstructToleranceParamIterFromHandle(NativeBoundsHandle *self, std70.cyq *target )
+    internal static unsafe std70.ToleranceParamPointerListIterator *ConstructToleranceParamIterFromHandle(NativeBoundsHandle *self, std70.ToleranceParamPointerListIterator *target )
     {
         *(long *)target = GetBufferBegin(*(long *)self);
         return target;
     }
 
-    internal static unsafe std70.cyq *CopyToleranceParamIter(NativeBoundsHandle *self, std70.cyq *target )
+    internal static unsafe std70.ToleranceParamPointerListIterator *CopyToleranceParamIter(NativeBoundsHandle *self, std70.ToleranceParamPointerListIterator *target )
     {
         *(long *)target = *(long *)self;
         return target;
     }
 
-    internal static unsafe std70.cyo *ConstructInlineToleranceParamIterFromHandle(NativeRecordHandle *self, std70.cyo *target )
+    internal static unsafe std70.InlineToleranceParamListIterator *ConstructInlineToleranceParamIterFromHandle(NativeRecordHandle *self, std70.InlineToleranceParamListIterator *target )
     {
         *(long *)target = GetBufferBegin(*(long *)self);
         return target;
     }
 
-    internal static unsafe std70.cyo *CopyInlineToleranceParamIter(NativeRecordHandle *self, std70.cyo *target )
+    internal static unsafe std70.InlineToleranceParamListIterator *CopyInlineToleranceParamIter(NativeRecordHandle *self, std70.InlineToleranceParamListIterator *target )
     {
         *(long *)target = *(long *)self;
         return target;
     }
 
-    internal static unsafe std70.cyp *ConstructGCurveIterFromHandle(NativeCell *self, std70.cyp *target )
+    internal static unsafe std70.GCurvePointerListIterator *ConstructGCurveIterFromHandle(NativeCell *self, std70.GCurvePointerListIterator *target )
     {
         *(long *)target = GetBufferBegin(*(long *)self);
         return target;
     }
 
-    internal static unsafe std70.cyp *CopyGCurveIter(NativeCell *self, std70.cyp *target )
+    internal static unsafe std70.GCurvePointerListIterator *CopyGCurveIter(NativeCell *self, std70.GCurvePointerListIterator *target )
     {
         *(long *)target = *(long *)self;
         return target;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsSameGeometryHandleIter(std70.cyj *self, std70.cyj *_Right )
+    internal static unsafe bool IsSameGeometryHandleIter(std70.NativeGeometryHandleListIterator *self, std70.NativeGeometryHandleListIterator *_Right )
     {
         return *(long *)self == *(long *)_Right;
     }
 
-    internal static unsafe std70.cyj *AdvanceGeometryHandleIter(std70.cyj *self )
+    internal static unsafe std70.NativeGeometryHandleListIterator *AdvanceGeometryHandleIter(std70.NativeGeometryHandleListIterator *self )
     {
         *(long *)self += 8;
         return self;
     }
 
-    internal static unsafe NativeGeometryHandle *CurrentGeometryHandle(std70.cyj *self )
+    internal static unsafe NativeGeometryHandle *CurrentGeometryHandle(std70.NativeGeometryHandleListIterator *self )
     {
         return (NativeGeometryHandle *)*(long *)self;
     }
 
-    internal static unsafe std70.cyj *ConstructGeometryHandleIterFromHandle(NativeGeometryHandleBuffer *self, std70.cyj *target )
+    internal static unsafe std70.NativeGeometryHandleListIterator *ConstructGeometryHandleIterFromHandle(NativeGeometryHandleBuffer *self, std70.NativeGeometryHandleListIterator *target )
     {
         *(long *)target = GetBufferBegin(*(long *)self);
         return target;
     }
 
-    internal static unsafe std70.cyj *CopyGeometryHandleIter(NativeGeometryHandleBuffer *self, std70.cyj *target )
+    internal static unsafe std70.NativeGeometryHandleListIterator *CopyGeometryHandleIter(NativeGeometryHandleBuffer *self, std70.NativeGeometryHandleListIterator *target )
     {
         *(long *)target = *(long *)self;
         return target;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsSameDoubleIter(std70.cye *self, std70.cye *_Right )
+    internal static unsafe bool IsSameDoubleIter(std70.DoubleListIterator *self, std70.DoubleListIterator *_Right )
     {
         return *(long *)self == *(long *)_Right;
     }
 
-    internal static unsafe std70.cye *AdvanceDoubleIter(std70.cye *self )
+    internal static unsafe std70.DoubleListIterator *AdvanceDoubleIter(std70.DoubleListIterator *self )
     {
         *(long *)self += 8;
         return self;
     }
 
-    internal static unsafe double *CurrentDouble(std70.cye *self )
+    internal static unsafe double *CurrentDouble(std70.DoubleListIterator *self )
     {
         return (double *)*(long *)self;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsSameAStringIter(std70.cyx *self, std70.cyx *_Right )
+    internal static unsafe bool IsSameAStringIter(std70.AStringListIterator *self, std70.AStringListIterator *_Right )
     {
         return *(long *)self == *(long *)_Right;
     }
 
-    internal static unsafe std70.cyx *AdvanceAStringIter(std70.cyx *self )
+    internal static unsafe std70.AStringListIterator *AdvanceAStringIter(std70.AStringListIterator *self )
     {
         *(long *)self += 8;
         return self;
     }
 
-    internal static unsafe AString *CurrentAString(std70.cyx *self )
+    internal static unsafe AString *CurrentAString(std70.AStringListIterator *self )
     {
         return (AString *)*(long *)self;
     }
 
-    internal static unsafe std70.cyx *ConstructAStringIterFromHandle(NativeStringListHandle *self, std70.cyx *target )
+    internal static unsafe std70.AStringListIterator *ConstructAStringIterFromHandle(NativeStringListHandle *self, std70.AStringListIterator *target )
     {
         *(long *)target = GetBufferBegin(*(long *)self);
         return target;
     }
 
-    internal static unsafe std70.cyx *CopyAStringIter(NativeStringListHandle *self, std70.cyx *target )
+    internal static unsafe std70.AStringListIterator *CopyAStringIter(NativeStringListHandle *self, std70.AStringListIterator *target )
     {
         *(long *)target = *(long *)self;
         return target;
     }
 
-    internal static unsafe std70.cxy *ConstructElementIdIterFromHandle(NativeIdList *self, std70.cxy *target )
+    internal static unsafe std70.ElementIdListIterator *ConstructElementIdIterFromHandle(NativeIdList *self, std70.ElementIdListIterator *target )
     {
         *(long *)target = GetBufferBegin(*(long *)self);
         return target;
     }
 
-    internal static unsafe std70.cxy *CopyElementIdIter(NativeIdList *self, std70.cxy *target )
+    internal static unsafe std70.ElementIdListIterator *CopyElementIdIter(NativeIdList *self, std70.ElementIdListIterator *target )
     {
         *(long *)target = *(long *)self;
         return target;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsSameXYZIter(std70.cyc *self, std70.cyc *_Right )
+    internal static unsafe bool IsSameXYZIter(std70.XYZListIterator *self, std70.XYZListIterator *_Right )
     {
         return *(long *)self == *(long *)_Right;
     }
@@ -1026,36 +1026,36 @@ internal partial class Module1
     /// <summary>
     /// The stride is 24 bytes, one inline XYZ per element.
     /// </summary>
-    internal static unsafe std70.cyc *AdvanceXYZIter(std70.cyc *self )
+    internal static unsafe std70.XYZListIterator *AdvanceXYZIter(std70.XYZListIterator *self )
     {
         *(long *)self += 24;
         return self;
     }
 
-    internal static unsafe XYZUtils.XYZ *CurrentXYZ(std70.cyc *self )
+    internal static unsafe XYZUtils.XYZ *CurrentXYZ(std70.XYZListIterator *self )
     {
         return (XYZUtils.XYZ *)*(long *)self;
     }
 
-    internal static unsafe std70.cyc *ConstructXYZIterFromHandle(NativeXyzList *self, std70.cyc *target )
+    internal static unsafe std70.XYZListIterator *ConstructXYZIterFromHandle(NativeXyzList *self, std70.XYZListIterator *target )
     {
         *(long *)target = GetBufferBegin(*(long *)self);
         return target;
     }
 
-    internal static unsafe std70.cyc *CopyXYZIter(NativeXyzList *self, std70.cyc *target )
+    internal static unsafe std70.XYZListIterator *CopyXYZIter(NativeXyzList *self, std70.XYZListIterator *target )
     {
         *(long *)target = *(long *)self;
         return target;
     }
 
-    internal static unsafe std70.cye *ConstructDoubleIterFromHandle(ValueBuffer *self, std70.cye *target )
+    internal static unsafe std70.DoubleListIterator *ConstructDoubleIterFromHandle(ValueBuffer *self, std70.DoubleListIterator *target )
     {
         *(long *)target = GetBufferBegin(*(long *)self);
         return target;
     }
 
-    internal static unsafe std70.cye *CopyDoubleIter(ValueBuffer *self, std70.cye *target )
+    internal static unsafe std70.DoubleListIterator *CopyDoubleIter(ValueBuffer *self, std70.DoubleListIterator *target )
     {
         *(long *)target = *(long *)self;
         return target;

@@ -1041,64 +1041,64 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool IsSameProjectBrowserTabTypeIter([In] [Out] std70.cyy* h, [In] std70.cyy* _Right)
+	internal unsafe static bool IsSameProjectBrowserTabTypeIter([In] [Out] std70.ProjectBrowserTabTypeListIterator* h, [In] std70.ProjectBrowserTabTypeListIterator* _Right)
 	{
 		// Iterators compare equal only when they hold the same raw address; no range or container
 		// check is made.
 		return *(long*)h == *(long*)_Right;
 	}
 
-	internal unsafe static std70.cyy* AdvanceProjectBrowserTabTypeIter([In] [Out] std70.cyy* h)
+	internal unsafe static std70.ProjectBrowserTabTypeListIterator* AdvanceProjectBrowserTabTypeIter([In] [Out] std70.ProjectBrowserTabTypeListIterator* h)
 	{
 		*(long*)h += 4L;
 		return h;
 	}
 
-	internal unsafe static ProjectBrowserTabType.Enum* CurrentProjectBrowserTabType([In] std70.cyy* h)
+	internal unsafe static ProjectBrowserTabType.Enum* CurrentProjectBrowserTabType([In] std70.ProjectBrowserTabTypeListIterator* h)
 	{
 		// Yields the address of the current element, not its value; callers dereference it
 		// themselves.
 		return (ProjectBrowserTabType.Enum*)(*(long*)h);
 	}
 
-	internal unsafe static std70.cyy* ConstructProjectBrowserTabTypeIterFromHandle([In] [Out] NativeProjectBrowserTabListHandle* h, std70.cyy* n)
+	internal unsafe static std70.ProjectBrowserTabTypeListIterator* ConstructProjectBrowserTabTypeIterFromHandle([In] [Out] NativeProjectBrowserTabListHandle* h, std70.ProjectBrowserTabTypeListIterator* n)
 	{
 		*(long*)n = GetBufferBegin(*(long*)h);
 		return n;
 	}
 
-	internal unsafe static std70.cyy* CopyProjectBrowserTabTypeIter(NativeProjectBrowserTabListHandle* h, std70.cyy* n)
+	internal unsafe static std70.ProjectBrowserTabTypeListIterator* CopyProjectBrowserTabTypeIter(NativeProjectBrowserTabListHandle* h, std70.ProjectBrowserTabTypeListIterator* n)
 	{
 		*(long*)n = *(long*)h;
 		return n;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool IsSameLightGroupHandleIter([In] [Out] std70.cyw* h, [In] std70.cyw* _Right)
+	internal unsafe static bool IsSameLightGroupHandleIter([In] [Out] std70.LightGroupHandleListIterator* h, [In] std70.LightGroupHandleListIterator* _Right)
 	{
 		return *(long*)h == *(long*)_Right;
 	}
 
-	internal unsafe static std70.cyw* AdvanceLightGroupHandleIter([In] [Out] std70.cyw* h)
+	internal unsafe static std70.LightGroupHandleListIterator* AdvanceLightGroupHandleIter([In] [Out] std70.LightGroupHandleListIterator* h)
 	{
 		*(long*)h += 8L;
 		return h;
 	}
 
-	internal unsafe static LightGroupHandle* CurrentLightGroupHandle([In] std70.cyw* h)
+	internal unsafe static LightGroupHandle* CurrentLightGroupHandle([In] std70.LightGroupHandleListIterator* h)
 	{
 		// Returns the address of the current entry, which is the entry slot rather than the value
 		// it holds.
 		return (LightGroupHandle*)(*(long*)h);
 	}
 
-	internal unsafe static std70.cyw* ConstructLightGroupHandleIterFromHandle([In] [Out] LightGroupHandleBuffer* h, std70.cyw* n)
+	internal unsafe static std70.LightGroupHandleListIterator* ConstructLightGroupHandleIterFromHandle([In] [Out] LightGroupHandleBuffer* h, std70.LightGroupHandleListIterator* n)
 	{
 		*(long*)n = GetBufferBegin(*(long*)h);
 		return n;
 	}
 
-	internal unsafe static std70.cyw* CopyLightGroupHandleIter(LightGroupHandleBuffer* h, std70.cyw* n)
+	internal unsafe static std70.LightGroupHandleListIterator* CopyLightGroupHandleIter(LightGroupHandleBuffer* h, std70.LightGroupHandleListIterator* n)
 	{
 		*(long*)n = *(long*)h;
 		return n;

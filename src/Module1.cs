@@ -407,12 +407,12 @@ internal partial class Module1
 	{
 	}
 
-	internal static unsafe std.ElementIdPlusIndexTreeContainer** AsStdElementIdPlusIndexTreeContainerPointerPointer(NativeTypes.agd* self)
+	internal static unsafe std.ElementIdPlusIndexTreeContainer** AsStdElementIdPlusIndexTreeContainerPointerPointer(NativeTypes.ElementIdPlusIndexTreeContainerSlot* self)
 	{
 		return (std.ElementIdPlusIndexTreeContainer**)self;
 	}
 
-	internal static unsafe std.ElementIdPlusIndexTreeContainer* GetStdElementIdPlusIndexTreeContainerPointer(NativeTypes.agd* self)
+	internal static unsafe std.ElementIdPlusIndexTreeContainer* GetStdElementIdPlusIndexTreeContainerPointer(NativeTypes.ElementIdPlusIndexTreeContainerSlot* self)
 	{
 		return *(std.ElementIdPlusIndexTreeContainer**)self;
 	}
@@ -421,7 +421,7 @@ internal partial class Module1
 	/// A non-zero first 8 bytes means a value is held.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool HasAgdValue(NativeTypes.agd* self)
+	internal static unsafe bool HasElementIdPlusIndexTreeContainerSlotValue(NativeTypes.ElementIdPlusIndexTreeContainerSlot* self)
 	{
 		return *(long*)self != 0L;
 	}
@@ -429,7 +429,7 @@ internal partial class Module1
 	/// <summary>
 	/// Clears the slot without freeing what it pointed to. Release the buffer first if it is owned.
 	/// </summary>
-	internal static unsafe NativeTypes.agd* ResetAgd(NativeTypes.agd* self)
+	internal static unsafe NativeTypes.ElementIdPlusIndexTreeContainerSlot* ResetElementIdPlusIndexTreeContainerSlot(NativeTypes.ElementIdPlusIndexTreeContainerSlot* self)
 	{
 		*(long*)self = 0L;
 		return self;
@@ -439,26 +439,26 @@ internal partial class Module1
 	{
 	}
 
-	internal static unsafe std.IndexPlusElementIdTreeContainer** AsStdIndexPlusElementIdTreeContainerPointerPointer(NativeTypes.agb* self)
+	internal static unsafe std.IndexPlusElementIdTreeContainer** AsStdIndexPlusElementIdTreeContainerPointerPointer(NativeTypes.IndexPlusElementIdTreeContainerSlot* self)
 	{
 		return (std.IndexPlusElementIdTreeContainer**)self;
 	}
 
-	internal static unsafe std.IndexPlusElementIdTreeContainer* GetStdIndexPlusElementIdTreeContainerPointer(NativeTypes.agb* self)
+	internal static unsafe std.IndexPlusElementIdTreeContainer* GetStdIndexPlusElementIdTreeContainerPointer(NativeTypes.IndexPlusElementIdTreeContainerSlot* self)
 	{
 		return *(std.IndexPlusElementIdTreeContainer**)self;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool HasAgbValue(NativeTypes.agb* self)
+	internal static unsafe bool HasIndexPlusElementIdTreeContainerSlotValue(NativeTypes.IndexPlusElementIdTreeContainerSlot* self)
 	{
 		return *(long*)self != 0L;
 	}
 
 	/// <summary>
-	/// Clears the slot without freeing. Same rule as ResetAgd.
+	/// Clears the slot without freeing. Same rule as ResetElementIdPlusIndexTreeContainerSlot.
 	/// </summary>
-	internal static unsafe NativeTypes.agb* ResetAgb(NativeTypes.agb* self)
+	internal static unsafe NativeTypes.IndexPlusElementIdTreeContainerSlot* ResetIndexPlusElementIdTreeContainerSlot(NativeTypes.IndexPlusElementIdTreeContainerSlot* self)
 	{
 		*(long*)self = 0L;
 		return self;
@@ -477,7 +477,7 @@ internal partial class Module1
 	/// <summary>
 	/// _Count is ignored, and the whole block goes back through FreeArrayBlock.
 	/// </summary>
-	internal static unsafe void DeallocateIndexPlusElementIdTreeContainerArray(NativeTypes.ahn* _Al, std.IndexPlusElementIdTreeContainer* _Ptr, ulong _Count)
+	internal static unsafe void DeallocateIndexPlusElementIdTreeContainerArray(NativeTypes.IndexPlusElementIdTreeContainerAllocator* _Al, std.IndexPlusElementIdTreeContainer* _Ptr, ulong _Count)
 	{
 		FreeArrayBlock(_Ptr);
 	}
@@ -485,17 +485,17 @@ internal partial class Module1
 	/// <summary>
 	/// AllocateZeroedArray receives the element count together with 16.
 	/// </summary>
-	internal static unsafe std.IndexPlusElementIdTreeContainer* AllocateIndexPlusElementIdTreeContainerArray(NativeTypes.ahn* _Al, ulong _Count)
+	internal static unsafe std.IndexPlusElementIdTreeContainer* AllocateIndexPlusElementIdTreeContainerArray(NativeTypes.IndexPlusElementIdTreeContainerAllocator* _Al, ulong _Count)
 	{
 		return (std.IndexPlusElementIdTreeContainer*)AllocateZeroedArray(_Count, 16uL);
 	}
 
-	internal static unsafe void DeallocateElementIdPlusIndexTreeContainerArray(NativeTypes.ahk* _Al, std.ElementIdPlusIndexTreeContainer* _Ptr, ulong _Count)
+	internal static unsafe void DeallocateElementIdPlusIndexTreeContainerArray(NativeTypes.ElementIdPlusIndexTreeContainerAllocator* _Al, std.ElementIdPlusIndexTreeContainer* _Ptr, ulong _Count)
 	{
 		FreeArrayBlock(_Ptr);
 	}
 
-	internal static unsafe std.ElementIdPlusIndexTreeContainer* AllocateElementIdPlusIndexTreeContainerArray(NativeTypes.ahk* _Al, ulong _Count)
+	internal static unsafe std.ElementIdPlusIndexTreeContainer* AllocateElementIdPlusIndexTreeContainerArray(NativeTypes.ElementIdPlusIndexTreeContainerAllocator* _Al, ulong _Count)
 	{
 		return (std.ElementIdPlusIndexTreeContainer*)AllocateZeroedArray(_Count, 16uL);
 	}
@@ -529,12 +529,12 @@ internal partial class Module1
 		return (ElementIdPlusIndexTreeAllocator*)self;
 	}
 
-	internal static unsafe NativeTypes.ahk* AsAhkFromAgd(NativeTypes.agd* self)
+	internal static unsafe NativeTypes.ElementIdPlusIndexTreeContainerAllocator* AsElementIdPlusIndexTreeContainerAllocatorFromElementIdPlusIndexTreeContainerSlot(NativeTypes.ElementIdPlusIndexTreeContainerSlot* self)
 	{
-		return (NativeTypes.ahk*)self;
+		return (NativeTypes.ElementIdPlusIndexTreeContainerAllocator*)self;
 	}
 
-	internal static unsafe std.ElementIdPlusIndexTreeContainer** AsStdElementIdPlusIndexTreeContainerPointerPointerAlt(NativeTypes.agd* self)
+	internal static unsafe std.ElementIdPlusIndexTreeContainer** AsStdElementIdPlusIndexTreeContainerPointerPointerAlt(NativeTypes.ElementIdPlusIndexTreeContainerSlot* self)
 	{
 		return (std.ElementIdPlusIndexTreeContainer**)self;
 	}
@@ -543,7 +543,7 @@ internal partial class Module1
 	/// Only a non-null buffer is torn down. DestructElementIdPlusIndexTree runs on it before FreeArrayBlock returns the memory, and the
 	/// slot is then cleared so a second call does nothing.
 	/// </summary>
-	internal static unsafe void ReleaseAgdBuffer(NativeTypes.agd* self)
+	internal static unsafe void ReleaseElementIdPlusIndexTreeContainerSlotBuffer(NativeTypes.ElementIdPlusIndexTreeContainerSlot* self)
 	{
 		long pointer = *(long*)self;
 		if (pointer != 0L)
@@ -583,20 +583,20 @@ internal partial class Module1
 		return (IndexPlusElementIdTreeAllocator*)self;
 	}
 
-	internal static unsafe NativeTypes.ahn* AsAhnFromAgb(NativeTypes.agb* self)
+	internal static unsafe NativeTypes.IndexPlusElementIdTreeContainerAllocator* AsIndexPlusElementIdTreeContainerAllocatorFromIndexPlusElementIdTreeContainerSlot(NativeTypes.IndexPlusElementIdTreeContainerSlot* self)
 	{
-		return (NativeTypes.ahn*)self;
+		return (NativeTypes.IndexPlusElementIdTreeContainerAllocator*)self;
 	}
 
-	internal static unsafe std.IndexPlusElementIdTreeContainer** AsStdIndexPlusElementIdTreeContainerPointerPointerAlt(NativeTypes.agb* self)
+	internal static unsafe std.IndexPlusElementIdTreeContainer** AsStdIndexPlusElementIdTreeContainerPointerPointerAlt(NativeTypes.IndexPlusElementIdTreeContainerSlot* self)
 	{
 		return (std.IndexPlusElementIdTreeContainer**)self;
 	}
 
 	/// <summary>
-	/// Same order as ReleaseAgdBuffer, with DestructIndexPlusElementIdTree in place of DestructElementIdPlusIndexTree.
+	/// Same order as ReleaseElementIdPlusIndexTreeContainerSlotBuffer, with DestructIndexPlusElementIdTree in place of DestructElementIdPlusIndexTree.
 	/// </summary>
-	internal static unsafe void ReleaseAgbBuffer(NativeTypes.agb* self)
+	internal static unsafe void ReleaseIndexPlusElementIdTreeContainerSlotBuffer(NativeTypes.IndexPlusElementIdTreeContainerSlot* self)
 	{
 		long pointer = *(long*)self;
 		if (pointer != 0L)
@@ -638,7 +638,7 @@ internal partial class Module1
 	/// <summary>
 	/// Only runs DestructElementIdPlusIndexTree on the element. The memory itself is freed elsewhere.
 	/// </summary>
-	internal static unsafe void DeallocateElementIdPlusIndexTreeContainerSingle(NativeTypes.ahk* _Al, std.ElementIdPlusIndexTreeContainer* _Ptr)
+	internal static unsafe void DeallocateElementIdPlusIndexTreeContainerSingle(NativeTypes.ElementIdPlusIndexTreeContainerAllocator* _Al, std.ElementIdPlusIndexTreeContainer* _Ptr)
 	{
 		DestructElementIdPlusIndexTree((std.ElementIdPlusIndexTree*)_Ptr);
 	}
@@ -653,7 +653,7 @@ internal partial class Module1
 		return _Val;
 	}
 
-	internal static unsafe void DeallocateIndexPlusElementIdTreeContainerSingle(NativeTypes.ahn* _Al, std.IndexPlusElementIdTreeContainer* _Ptr)
+	internal static unsafe void DeallocateIndexPlusElementIdTreeContainerSingle(NativeTypes.IndexPlusElementIdTreeContainerAllocator* _Al, std.IndexPlusElementIdTreeContainer* _Ptr)
 	{
 		DestructIndexPlusElementIdTree((std.IndexPlusElementIdTree*)_Ptr);
 	}
@@ -668,12 +668,12 @@ internal partial class Module1
 		return (std.aid*)self;
 	}
 
-	internal static unsafe void DeallocateRawAhk(NativeTypes.ahk* self, void* p, ulong count)
+	internal static unsafe void DeallocateRawElementIdPlusIndexTreeContainerAllocator(NativeTypes.ElementIdPlusIndexTreeContainerAllocator* self, void* p, ulong count)
 	{
 		FreeArrayBlock(p);
 	}
 
-	internal static unsafe std.ElementIdPlusIndexTreeContainer* AllocateRawAhk(NativeTypes.ahk* self, ulong nObjects)
+	internal static unsafe std.ElementIdPlusIndexTreeContainer* AllocateRawElementIdPlusIndexTreeContainerAllocator(NativeTypes.ElementIdPlusIndexTreeContainerAllocator* self, ulong nObjects)
 	{
 		return (std.ElementIdPlusIndexTreeContainer*)AllocateZeroedArray(nObjects, 16uL);
 	}
@@ -688,12 +688,12 @@ internal partial class Module1
 		return (std.aig*)self;
 	}
 
-	internal static unsafe void DeallocateRawAhn(NativeTypes.ahn* self, void* p, ulong count)
+	internal static unsafe void DeallocateRawIndexPlusElementIdTreeContainerAllocator(NativeTypes.IndexPlusElementIdTreeContainerAllocator* self, void* p, ulong count)
 	{
 		FreeArrayBlock(p);
 	}
 
-	internal static unsafe std.IndexPlusElementIdTreeContainer* AllocateRawAhn(NativeTypes.ahn* self, ulong nObjects)
+	internal static unsafe std.IndexPlusElementIdTreeContainer* AllocateRawIndexPlusElementIdTreeContainerAllocator(NativeTypes.IndexPlusElementIdTreeContainerAllocator* self, ulong nObjects)
 	{
 		return (std.IndexPlusElementIdTreeContainer*)AllocateZeroedArray(nObjects, 16uL);
 	}
@@ -736,12 +736,12 @@ internal partial class Module1
 	{
 	}
 
-	internal static unsafe void DeallocateAgpFromAhk(NativeTypes.ahk* self, std.ElementIdPlusIndexTreeContainer* p)
+	internal static unsafe void DeallocateAgpFromAhk(NativeTypes.ElementIdPlusIndexTreeContainerAllocator* self, std.ElementIdPlusIndexTreeContainer* p)
 	{
 		DestructElementIdPlusIndexTree((std.ElementIdPlusIndexTree*)p);
 	}
 
-	internal static unsafe void DeallocateAgsFromAhn(NativeTypes.ahn* self, std.IndexPlusElementIdTreeContainer* p)
+	internal static unsafe void DeallocateAgsFromAhn(NativeTypes.IndexPlusElementIdTreeContainerAllocator* self, std.IndexPlusElementIdTreeContainer* p)
 	{
 		DestructIndexPlusElementIdTree((std.IndexPlusElementIdTree*)p);
 	}
@@ -1435,7 +1435,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Same order as ReleaseAgdBuffer, with DestructNtObject tearing down the contents before FreeArrayBlock frees the
+	/// Same order as ReleaseElementIdPlusIndexTreeContainerSlotBuffer, with DestructNtObject tearing down the contents before FreeArrayBlock frees the
 	/// block.
 	/// </summary>
 	internal static unsafe void ReleaseNativeMappedHandleBuffer(NativeTypes.NativeMappedHandle* self)

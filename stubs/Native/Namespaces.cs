@@ -32,12 +32,12 @@ namespace NativeTypes
 	internal partial struct NativeMappedHandle { }
 	internal partial struct NativeSlotHandle { }
 	internal partial struct NativeViewSlot { }
-	internal partial struct agb { }
-	internal partial struct agd { }
+	internal partial struct IndexPlusElementIdTreeContainerSlot { }
+	internal partial struct ElementIdPlusIndexTreeContainerSlot { }
 	internal partial struct agz { }
 	internal partial struct aha { }
-	internal partial struct ahk { }
-	internal partial struct ahn { }
+	internal partial struct ElementIdPlusIndexTreeContainerAllocator { }
+	internal partial struct IndexPlusElementIdTreeContainerAllocator { }
 	internal partial struct ahs { }
 	internal partial struct aht { }
 	internal partial struct aly { }
@@ -171,34 +171,34 @@ namespace std
 
 namespace std70
 {
-	internal partial struct cxy { }
-	internal partial struct cyb { }
-	internal partial struct cyc { }
-	internal partial struct cyd { }
-	internal partial struct cye { }
-	internal partial struct cyf { }
-	internal partial struct cyg { }
-	internal partial struct cyh { }
-	internal partial struct cyi { }
-	internal partial struct cyj { }
-	internal partial struct cyk { }
-	internal partial struct cyl { }
-	internal partial struct cym { }
-	internal partial struct cyn { }
-	internal partial struct cyo { }
-	internal partial struct cyp { }
-	internal partial struct cyq { }
-	internal partial struct cyr { }
-	internal partial struct cys { }
-	internal partial struct cyt { }
-	internal partial struct cyw { }
-	internal partial struct cyx { }
-	internal partial struct cyy { }
-	internal partial struct czb { }
-	internal partial struct czc { }
-	internal partial struct czd { }
-	internal partial struct cze { }
-	internal partial struct czf { }
+	internal partial struct ElementIdListIterator { }
+	internal partial struct AnnotationCleanupResultListIterator { }
+	internal partial struct XYZListIterator { }
+	internal partial struct FolderItemInfoListIterator { }
+	internal partial struct DoubleListIterator { }
+	internal partial struct PickHandleListIterator { }
+	internal partial struct CurveElemPointerListIterator { }
+	internal partial struct ForgeTypeIdListIterator { }
+	internal partial struct ScheduleItemHandleListIterator { }
+	internal partial struct NativeGeometryHandleListIterator { }
+	internal partial struct PlanViewRangeErrorListIterator { }
+	internal partial struct OwnedCurveListIterator { }
+	internal partial struct DimensionEqualityLabelFormattingListIterator { }
+	internal partial struct CurveLoopHandleListIterator { }
+	internal partial struct InlineToleranceParamListIterator { }
+	internal partial struct GCurvePointerListIterator { }
+	internal partial struct ToleranceParamPointerListIterator { }
+	internal partial struct CustomFieldOneRowDataHandleListIterator { }
+	internal partial struct CustomFieldValuePointerListIterator { }
+	internal partial struct CustomFieldGraphicsPointerListIterator { }
+	internal partial struct LightGroupHandleListIterator { }
+	internal partial struct AStringListIterator { }
+	internal partial struct ProjectBrowserTabTypeListIterator { }
+	internal partial struct TableCellCombinedParameterDataListIterator { }
+	internal partial struct ScheduleFieldIdListIterator { }
+	internal partial struct ScheduleSortGroupFieldListIterator { }
+	internal partial struct ScheduleFilterListIterator { }
+	internal partial struct SchedulableFieldListIterator { }
 }
 
 namespace Autodesk.Revit.Proxy
