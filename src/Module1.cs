@@ -524,7 +524,7 @@ internal partial class Module1
 		return (std.ElementIdPlusIndexTreeHeadAndSize*)self;
 	}
 
-	internal static unsafe ElementIdPlusIndexTreeAllocator* AsAhpFromAgn(std.ElementIdPlusIndexTree* self)
+	internal static unsafe ElementIdPlusIndexTreeAllocator* AsElementIdPlusIndexTreeAllocator(std.ElementIdPlusIndexTree* self)
 	{
 		return (ElementIdPlusIndexTreeAllocator*)self;
 	}
@@ -578,7 +578,7 @@ internal partial class Module1
 		return (std.IndexPlusElementIdTreeHeadAndSize*)self;
 	}
 
-	internal static unsafe IndexPlusElementIdTreeAllocator* AsAhqFromAgq(std.IndexPlusElementIdTree* self)
+	internal static unsafe IndexPlusElementIdTreeAllocator* AsIndexPlusElementIdTreeAllocator(std.IndexPlusElementIdTree* self)
 	{
 		return (IndexPlusElementIdTreeAllocator*)self;
 	}
@@ -736,12 +736,12 @@ internal partial class Module1
 	{
 	}
 
-	internal static unsafe void DeallocateAgpFromAhk(NativeTypes.ElementIdPlusIndexTreeContainerAllocator* self, std.ElementIdPlusIndexTreeContainer* p)
+	internal static unsafe void DeallocateElementIdPlusIndexTreeContainer(NativeTypes.ElementIdPlusIndexTreeContainerAllocator* self, std.ElementIdPlusIndexTreeContainer* p)
 	{
 		DestructElementIdPlusIndexTree((std.ElementIdPlusIndexTree*)p);
 	}
 
-	internal static unsafe void DeallocateAgsFromAhn(NativeTypes.IndexPlusElementIdTreeContainerAllocator* self, std.IndexPlusElementIdTreeContainer* p)
+	internal static unsafe void DeallocateIndexPlusElementIdTreeContainer(NativeTypes.IndexPlusElementIdTreeContainerAllocator* self, std.IndexPlusElementIdTreeContainer* p)
 	{
 		DestructIndexPlusElementIdTree((std.IndexPlusElementIdTree*)p);
 	}
@@ -853,7 +853,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe ElementIdPlusIndexTreeAllocator* AsAhpFromAgnAlt(std.ElementIdPlusIndexTree* self)
+	internal static unsafe ElementIdPlusIndexTreeAllocator* AsElementIdPlusIndexTreeAllocatorAlt(std.ElementIdPlusIndexTree* self)
 	{
 		return (ElementIdPlusIndexTreeAllocator*)self;
 	}
@@ -863,7 +863,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe IndexPlusElementIdTreeAllocator* AsAhqFromAgqAlt(std.IndexPlusElementIdTree* self)
+	internal static unsafe IndexPlusElementIdTreeAllocator* AsIndexPlusElementIdTreeAllocatorAlt(std.IndexPlusElementIdTree* self)
 	{
 		return (IndexPlusElementIdTreeAllocator*)self;
 	}
