@@ -10,7 +10,7 @@ internal partial class Module1
 	/// reversing that order would lose the pointer. After the call, the caller owns the arc and the
 	/// slot holds no pointer.
 	/// </summary>
-	internal unsafe static GArc* TakeHandle(HandleSlot* h)
+	internal unsafe static GArc* TakeArc(HandleSlot* h)
 	{
 		GArc* ptr = *(GArc**)h;
 		*(long*)h = 0L;
@@ -21,7 +21,7 @@ internal partial class Module1
 	/// The null check makes this a no-op on an empty or already released slot. Because the slot is
 	/// always zeroed afterwards, a second call finds null and never frees twice.
 	/// </summary>
-	internal unsafe static void ReleaseHandle(HandleSlot* h)
+	internal unsafe static void ReleaseArc(HandleSlot* h)
 	{
 		GArc* ptr = *(GArc**)h;
 		if (ptr != null)
@@ -49,7 +49,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Unlike ReleaseHandle, there is no null check here, so a zeroed slot is passed straight to
+	/// Unlike ReleaseArc, there is no null check here, so a zeroed slot is passed straight to
 	/// DestroyTransform. The slot is cleared afterwards in every case.
 	/// </summary>
 	internal unsafe static void ReleaseTransform(NativeTransformHandle* h)

@@ -110,31 +110,31 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// The source here is a CopyableHandle and the target is a CustomFieldGraphicsPointerListIterator iterator, not a CustomFieldValuePointerListIterator iterator.
+    /// The source here is a CopyableHandle and the target is a CustomFieldGraphicsPointerListIterator.
     /// </summary>
-    internal static unsafe std70.CustomFieldGraphicsPointerListIterator *ConstructCustomFieldValueIterFromHandle(CopyableHandle *self, std70.CustomFieldGraphicsPointerListIterator *target )
+    internal static unsafe std70.CustomFieldGraphicsPointerListIterator *ConstructCustomFieldGraphicsIterFromHandle(CopyableHandle *self, std70.CustomFieldGraphicsPointerListIterator *target )
     {
         *(long *)target = GetBufferBegin(*(long *)self);
         return target;
     }
 
-    internal static unsafe std70.CustomFieldGraphicsPointerListIterator *CopyCustomFieldValueIter(CopyableHandle *self, std70.CustomFieldGraphicsPointerListIterator *target )
+    internal static unsafe std70.CustomFieldGraphicsPointerListIterator *CopyCustomFieldGraphicsIter(CopyableHandle *self, std70.CustomFieldGraphicsPointerListIterator *target )
     {
         *(long *)target = *(long *)self;
         return target;
     }
 
     /// <summary>
-    /// The source here is a CopyableSetHandle and the target is a CustomFieldValuePointerListIterator iterator, the type that
+    /// The source here is a CopyableSetHandle and the target is a CustomFieldValuePointerListIterator, the type that
     /// CustomFieldValue iteration uses above.
     /// </summary>
-    internal static unsafe std70.CustomFieldValuePointerListIterator *ConstructScheduleFieldIterFromHandle(CopyableSetHandle *self, std70.CustomFieldValuePointerListIterator *target )
+    internal static unsafe std70.CustomFieldValuePointerListIterator *ConstructCustomFieldValueIterFromHandle(CopyableSetHandle *self, std70.CustomFieldValuePointerListIterator *target )
     {
         *(long *)target = GetBufferBegin(*(long *)self);
         return target;
     }
 
-    internal static unsafe std70.CustomFieldValuePointerListIterator *CopyScheduleFieldIter(CopyableSetHandle *self, std70.CustomFieldValuePointerListIterator *target )
+    internal static unsafe std70.CustomFieldValuePointerListIterator *CopyCustomFieldValueIter(CopyableSetHandle *self, std70.CustomFieldValuePointerListIterator *target )
     {
         *(long *)target = *(long *)self;
         return target;
@@ -672,7 +672,7 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe void ReleaseCxpRecord(NativeTypes.cxz *self )
+    internal static unsafe void ReleaseCxzRecord(NativeTypes.cxz *self )
     {
     }
 
@@ -853,7 +853,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// The types are a ForgeTypeId list and the ForgeTypeIdListIterator iterator, which steps
+    /// The types are a ForgeTypeId list and the ForgeTypeIdListIterator, which steps
     /// 8 bytes at a time.
     /// </summary>
     internal static unsafe std70.ForgeTypeIdListIterator *ConstructForgeTypeIdIterFromHandle(NativeForgeTypeIdList *self, std70.ForgeTypeIdListIterator *target )
