@@ -510,16 +510,16 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe void NoOpElementIdPlusIndexTreeHeadAndSizeElementIdPlusIndexTreeNode(std.ElementIdPlusIndexTreeHeadAndSize* self, std.ElementIdPlusIndexTreeNode* _Ptr)
+	internal static unsafe void NoOpElementIdPlusIndexTreeNode(std.ElementIdPlusIndexTreeHeadAndSize* self, std.ElementIdPlusIndexTreeNode* _Ptr)
 	{
 	}
 
-	internal static unsafe std.ElementIdPlusIndexTreeHeadAndSize* AsElementIdPlusIndexTreeHeadAndSizeFromElementIdPlusIndexTree(std.ElementIdPlusIndexTree* self)
+	internal static unsafe std.ElementIdPlusIndexTreeHeadAndSize* AsElementIdPlusIndexTreeHeadAndSize(std.ElementIdPlusIndexTree* self)
 	{
 		return (std.ElementIdPlusIndexTreeHeadAndSize*)self;
 	}
 
-	internal static unsafe std.ElementIdPlusIndexTreeHeadAndSize* AsElementIdPlusIndexTreeHeadAndSizeFromElementIdPlusIndexTreeAlt(std.ElementIdPlusIndexTree* self)
+	internal static unsafe std.ElementIdPlusIndexTreeHeadAndSize* AsElementIdPlusIndexTreeHeadAndSizeAlt(std.ElementIdPlusIndexTree* self)
 	{
 		return (std.ElementIdPlusIndexTreeHeadAndSize*)self;
 	}
@@ -529,7 +529,7 @@ internal partial class Module1
 		return (ElementIdPlusIndexTreeAllocator*)self;
 	}
 
-	internal static unsafe NativeTypes.ElementIdPlusIndexTreeContainerAllocator* AsElementIdPlusIndexTreeContainerAllocatorFromElementIdPlusIndexTreeContainerSlot(NativeTypes.ElementIdPlusIndexTreeContainerSlot* self)
+	internal static unsafe NativeTypes.ElementIdPlusIndexTreeContainerAllocator* AsElementIdPlusIndexTreeContainerAllocator(NativeTypes.ElementIdPlusIndexTreeContainerSlot* self)
 	{
 		return (NativeTypes.ElementIdPlusIndexTreeContainerAllocator*)self;
 	}
@@ -564,16 +564,16 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe void NoOpIndexPlusElementIdTreeHeadAndSizeIndexPlusElementIdTreeNode(std.IndexPlusElementIdTreeHeadAndSize* self, std.IndexPlusElementIdTreeNode* _Ptr)
+	internal static unsafe void NoOpIndexPlusElementIdTreeNode(std.IndexPlusElementIdTreeHeadAndSize* self, std.IndexPlusElementIdTreeNode* _Ptr)
 	{
 	}
 
-	internal static unsafe std.IndexPlusElementIdTreeHeadAndSize* AsIndexPlusElementIdTreeHeadAndSizeFromIndexPlusElementIdTree(std.IndexPlusElementIdTree* self)
+	internal static unsafe std.IndexPlusElementIdTreeHeadAndSize* AsIndexPlusElementIdTreeHeadAndSize(std.IndexPlusElementIdTree* self)
 	{
 		return (std.IndexPlusElementIdTreeHeadAndSize*)self;
 	}
 
-	internal static unsafe std.IndexPlusElementIdTreeHeadAndSize* AsIndexPlusElementIdTreeHeadAndSizeFromIndexPlusElementIdTreeAlt(std.IndexPlusElementIdTree* self)
+	internal static unsafe std.IndexPlusElementIdTreeHeadAndSize* AsIndexPlusElementIdTreeHeadAndSizeAlt(std.IndexPlusElementIdTree* self)
 	{
 		return (std.IndexPlusElementIdTreeHeadAndSize*)self;
 	}
@@ -583,7 +583,7 @@ internal partial class Module1
 		return (IndexPlusElementIdTreeAllocator*)self;
 	}
 
-	internal static unsafe NativeTypes.IndexPlusElementIdTreeContainerAllocator* AsIndexPlusElementIdTreeContainerAllocatorFromIndexPlusElementIdTreeContainerSlot(NativeTypes.IndexPlusElementIdTreeContainerSlot* self)
+	internal static unsafe NativeTypes.IndexPlusElementIdTreeContainerAllocator* AsIndexPlusElementIdTreeContainerAllocator(NativeTypes.IndexPlusElementIdTreeContainerSlot* self)
 	{
 		return (NativeTypes.IndexPlusElementIdTreeContainerAllocator*)self;
 	}
